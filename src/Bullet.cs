@@ -1,0 +1,11 @@
+using UnityEngine;
+
+
+/// <summary>
+/// 子弹或是技能
+/// </summary>
+public class Bullet : MonoBehaviour
+{
+
+
+}

@@ -1,0 +1,20 @@
+using net.telderix.common;
+using net.telderix.common.util;
+using UnityEngine;
+
+public class ResConfig : object
+{
+    
+    /// <summary>
+    /// Ends in "/"; version.txt, update paths and file names are appended to it directly.
+    /// </summary>
+    public static string GetServerURI()
+    {
+        //测试连接
+        string text = "https://assets.example/AssetBundle/AssetBundle_u5_en_release/";
+        text += "Andriod/";
+        return text;
+       
+    }
+
+}

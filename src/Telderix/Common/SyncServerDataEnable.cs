@@ -1,0 +1,6 @@
+namespace Telderix.Common
+{
+    public abstract partial class SyncServerDataEnable
+    {
+    }
+}

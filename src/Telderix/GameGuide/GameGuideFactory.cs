@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
+using net.telderix.utils;
+
+namespace Telderix.GameGuide
+{
+	public class GameGuideFactory
+	{
+		public static GuideObject CreateGuideObject(TguideinfoGuideinfo4Proto config)
+		{
+			// triggerParam is split on both ';' and ','; only the first field picks the condition
+			// type. A null triggerParam throws here.
+			string b = config.triggerParam.Replace(';', ',');
+			string[] conditionArray = b.Split(',');
+			switch (StringUtil.ToInteger(conditionArray[0]))
+			{
+				case 1:
+					PlayGuideLevelCondition rs3 = new PlayGuideLevelCondition();
+					rs3.SetContent(config.guideId);
+					return rs3;
+				case 2:
+					PlayGuideTaskCondition rs5 =new PlayGuideTaskCondition();
+					rs5.SetContent(config.guideId);
+					return rs5;
+				case 3:
+					// Type 3 has no condition object, so the caller gets null as it does for
+					// unknown types.
+					return null;
+				case 4:
+					PlayGuideMapLevelCondition rs7= new PlayGuideMapLevelCondition();
+					rs7.SetContent(config.guideId);
+					return rs7;
+				default:
+					if(BLDebug.isLogWarningEnabled)
+						BLDebug.LogWarningFormat("<color=#00C6FFFF>未支持的触发类型： {0}  {1} {2}</color>", conditionArray[0],config.guideId,config.guideName);
+					break;
+			}
+
+			return null;
+		}
+
+		/// <summary>
+		/// Returns one (triggerId, restriction) pair per known restriction type. Unknown types are
+		/// logged and skipped.
+		/// </summary>
+		public static List<KeyValuePair<int, GuideRestriction>> CreateGuideRestrictions(PlayGuide playGuide)
+		{
+			List<KeyValuePair<int, GuideRestriction>> rs = new List<KeyValuePair<int, GuideRestriction>>();
+			for (int i = 0; i < playGuide.config.restrictions.Count; i++)
+			{
+				int triggerId = playGuide.config.restrictions[i].Key;
+				int restrictionType = playGuide.config.restrictions[i].Value;
+				switch (restrictionType)
+				{
+					case 1:
+						var ckp1=new KeyValuePair<int, GuideRestriction>(triggerId, new WindowContextRestriction(playGuide));
+						rs.Add(ckp1);
+						break;
+					case 2:
+						var ckp2=new KeyValuePair<int, GuideRestriction>(triggerId, new OnlineTimeOkRestriction(playGuide));
+						rs.Add(ckp2);
+						break;
+					case 3:
+						var ckp3=new KeyValuePair<int, GuideRestriction>(triggerId, new GiveEnergyRestriction(playGuide));
+						rs.Add(ckp3);
+						break;
+					default:
+						if (BLDebug.isLogWarningEnabled)
+						{
+							BLDebug.LogWarningFormat("<color=#00C6FFFF>未支持的限制器类型： guide: {0}   trigger: {1}  rectirction: {2}</color>", playGuide.guideId, triggerId, restrictionType);
+						}
+
+						break;
+				}
+			}
+			return rs;
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using Telderix.Common;
+using net.telderix.common.redis.cluster;
+using net.telderix.net.ksbackendproto;
+using Telderix.UI;
+using ProtoBuf;
+using IProto = net.telderix.gecaoshoulie.mgameproto.CrossServerWarProto;
+using Telderix.DataCenter;
+
+namespace Telderix.Net {
+	/// <summary>
+	/// The event is matched by this string value, so any listener that hard-codes the text must be
+	/// updated together with it.
+	/// </summary>
+	public static class CrossServerWarEvents
+	{
+		public const string CrossServerWarRedPointInfoChanged = "CrossServerWarRedPointInfoChanged";
+	}
+}

@@ -1,0 +1,31 @@
+using net.telderix.common;
+using Telderix.NewPk.Core;
+using Telderix.NewPk.View;
+
+namespace Telderix.NewPk
+{
+    /// <summary>
+    /// 战斗视图事件
+    /// </summary>
+    public class KuaichuanViewEvent : ViewEvent
+    {
+        public Role role;
+
+        public static KuaichuanViewEvent NewEvent()
+        {
+            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.kuaichuanViewEvent;
+            instance.role = null;
+
+            return instance;
+        }
+
+        /// <summary>
+        /// Re-snaps the role to the ground. A null viewer throws because there is no guard here.
+        /// </summary>
+        public void OnKuaichuanViewEvent(KuaichuanViewEvent evt)
+        {
+            var viewer = PkViewManager.GetInstance().GetRoleViewerBy(evt.role);
+            viewer.ResetGroundPoint();
+        }
+    }
+}

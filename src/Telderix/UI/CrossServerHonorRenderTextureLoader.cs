@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
+using net.telderix.utils;
+using Telderix.Common;
+
+namespace Telderix.UI
+{
+
+	/// <summary>
+	/// Same loading as the mecha loader, but it also moves the models onto the "Player" layer.
+	/// </summary>
+	public class CrossServerHonorRenderTextureLoader : AbstractRenderTextureLoader
+	{
+		protected override UnityEngine.GameObject OnInstantiate3DModel(string resourceName)
+		{
+			var oModelId = StringUtil.ToInteger(resourceName);
+			var mecha = UIMappings.LoadShowModel(oModelId);
+			// A null model still adds list entries, keeping the indexes aligned.
+			if (mecha != null)
+			{
+				var tmodelActionreqinfo4Proto =
+					TmodelActionreqinfo4ProtoArrayCsvHelper.GetBy(s => s.modelName == mecha.name);
+				if (tmodelActionreqinfo4Proto != null)
+				{
+					lightMode.Add(tmodelActionreqinfo4Proto.isAlphaEnable);
+					useCullOffs.Add(tmodelActionreqinfo4Proto.isCulloff);
+				}
+				else
+				{
+					lightMode.Add(0);
+					useCullOffs.Add(0);
+				}
+
+				return mecha.gameObject;
+			}
+
+			lightMode.Add(0);
+			useCullOffs.Add(0);
+			return null;
+		}
+
+		protected override void OnHandleShader(List<UnityEngine.Transform> modelTransforms)
+		{
+			base.OnHandleShader(modelTransforms);
+			// Alpha cut 0.01 replaces the base default of 1 for the image material.
+			_cutValue = 0.01f;
+		}
+
+		protected override void OnCustomOperationForModel(List<UnityEngine.Transform> modelTransforms)
+		{
+			for (var i = 0; i < modelTransforms.Count; i++)
+			{
+				var obj = modelTransforms[i];
+				// The layer change likely keeps the model visible only to cameras culling on
+				// "Player".
+				obj.SetModelLayer(UnityEngine.LayerMask.NameToLayer("Player"));
+				LightUtil.SetLight(obj.name, obj, new UnityEngine.Vector3(0, 0, 8.3f));
+			}
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using Telderix.Common;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.utils;
+
+namespace Telderix.UI.RedPoint
+{
+    public class ArmyRankSubEntranceRedPoint : UIRedPoint
+    {
+        protected override bool Verify()
+        {
+            // Covers the army rank entrance on the commander page.
+            return RedPointUtility.CheckIfArmyRankOfCommanderGetRedPoint();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Telderix.Common;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.utils;
+
+
+namespace Telderix.UI.RedPoint
+{
+    public class EquipementSubEntranceRedPoint : UIRedPoint
+    {
+        protected override bool Verify()
+        {
+            // Covers the equipment entrance on the commander page.
+            return RedPointUtility.CheckIfEquipmentOfCommanderGetRedPoint();
+        }
+    }
+}

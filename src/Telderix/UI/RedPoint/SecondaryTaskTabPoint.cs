@@ -1,0 +1,18 @@
+using net.telderix.common;
+using UnityEngine;
+
+
+namespace Telderix.UI.RedPoint
+{
+    public class SecondaryTaskTabPoint : UIRedPoint
+    {
+        /// <summary>
+        /// Lit while any achievement task has a reward ready to accept.
+        /// </summary>
+        protected override bool Verify()
+        {
+            bool hasCanBeAccepted = GecaoMonoBehaviourSingleton4UnityGolbal<TaskManager>.Instance.CheckTaskCanBeAcceptedGift(TaskType.Achievements);
+            return hasCanBeAccepted;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Telderix.UI.RedPoint
+{
+    public class StarCraftRedPoint : UIRedPoint
+    {
+        protected override bool Verify()
+        {
+
+            // Combines every StarCraft badge for the entrance.
+            bool has = RedPointUtility.HasAnyStarCraftRedPointRedPoint();
+            return has;
+        }
+    }
+}

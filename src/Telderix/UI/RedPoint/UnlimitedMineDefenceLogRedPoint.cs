@@ -1,0 +1,15 @@
+using Telderix.Common;
+using net.telderix.common;
+
+
+namespace Telderix.UI.RedPoint
+{
+    public class UnlimitedMineDefenceLogRedPoint : UIRedPoint
+    {
+        protected override bool Verify()
+        {
+            bool hasNewDefenceLog = GecaoMonoBehaviourSingleton4UnityGolbal<UnlimitedMineManager>.Instance.IsNewDefenceLogReceived();
+            return hasNewDefenceLog;
+        }
+    }
+}

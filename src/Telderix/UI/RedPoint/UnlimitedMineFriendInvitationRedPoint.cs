@@ -1,0 +1,17 @@
+using net.telderix.common;
+
+
+namespace Telderix.UI.RedPoint
+{
+    public class UnlimitedMineFriendInvitationRedPoint : UIRedPoint
+    {
+        /// <summary>
+        /// Lit while the mine allows inviting a friend.
+        /// </summary>
+        protected override bool Verify()
+        {
+            bool canInviteFriend = GecaoMonoBehaviourSingleton4UnityGolbal<UnlimitedMineManager>.Instance.CanInviteFriend();
+            return canInviteFriend;
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using ProtoBuf;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
+{
+	/// <summary>
+	/// Wrapper holding a list of role-info records and two timestamps.
+	/// </summary>
+	[ProtoContract(Name="TloadingReferroleinfo4ProtoArray")]
+	[Serializable]
+	public class TloadingReferroleinfo4ProtoArray : IExtensible
+	{
+		/// <summary>
+		/// This list is readonly with no setter, so protobuf-net appends into it. Deserializing
+		/// into an instance that already has items adds to them instead of replacing them. An empty
+		/// list writes nothing.
+		/// </summary>
+		private readonly List<TloadingReferroleinfo4Proto> _tloadingReferroleinfoItems = new List<TloadingReferroleinfo4Proto>();
+		
+		private long _lastUpdateTime;
+		
+		private long _lastUpdatedTime;
+		private IExtension extensionObject;
+		
+		[ProtoMember(1, IsRequired=false, Name="lastUpdateTime", DataFormat=DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long lastUpdateTime
+		{
+			get
+			{
+				return this._lastUpdateTime;
+			}
+			set
+			{
+				this._lastUpdateTime = value;
+			}
+		}
+		
+		[ProtoMember(2, IsRequired=false, Name="tloadingReferroleinfoItems", DataFormat=DataFormat.Default)]
+		public List<TloadingReferroleinfo4Proto> tloadingReferroleinfoItems
+		{
+			get
+			{
+				return this._tloadingReferroleinfoItems;
+			}
+		}
+		
+		/// <summary>
+		/// Tag 8 is a separate field from lastUpdateTime at tag 1, and setting one never sets the
+		/// other.
+		/// </summary>
+		[ProtoMember(8, IsRequired=false, Name="lastUpdatedTime", DataFormat=DataFormat.TwosComplement)]
+		[DefaultValue(default(long))]
+		public long lastUpdatedTime
+		{
+			get
+			{
+				return this._lastUpdatedTime;
+			}
+			set
+			{
+				this._lastUpdatedTime = value;
+			}
+		}
+		
+		IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+}

@@ -1,0 +1,327 @@
+using System;
+using System.Collections.Generic;
+using net.telderix.common.util;
+
+//!!!!此文件为代码生成器生成，切勿手动修改！！！！
+namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
+{
+    
+    /// <summary>
+    /// Static cache for the planet-conquest base table. localArray holds the rows, and localDic
+    /// indexes them by id. Only syncServerConfig fills localDic, so rows loaded from bytes or the
+    /// csv path are found by a linear scan.
+    /// </summary>
+    public class TstarcraftBasetable4ProtoArrayCsvHelper
+    {
+        /// <summary>
+        /// 服务器配置数据
+        /// </summary>
+        static TstarcraftBasetable4ProtoArray localArray = null;
+
+        /// <summary>
+        /// Stays null until the first syncServerConfig call. GetById skips it while it is null or
+        /// empty.
+        /// </summary>
+        static Dictionary<int, TstarcraftBasetable4Proto> localDic = null;
+
+        /// <summary>
+        /// 本地不存在配置的id
+        /// </summary>
+        private static HashSet<int> notExistIdList = new HashSet<int>();
+
+        /// <summary>
+        /// 客户端加载本地二进制配置文件
+        /// </summary>
+        public static void loadBytesOnAndroidOrIOS()
+        {
+            loadProtobufBytes(obj =>
+            {
+                //客户端加载本地二进制配置文件
+                localArray = obj;
+            }, delegate(string msg)
+            {
+                // A load failure is only logged. localArray keeps its previous value.
+                BLDebug.LogError("TstarcraftBasetable4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
+            });
+        }
+
+        /// <summary>
+        /// 服务器延时加载配置数据
+        /// </summary>
+        /// <param name="arr"></param>
+        public static void syncServerConfig(TstarcraftBasetable4ProtoArray arr)
+        {
+            // A null array is ignored, so the previous server data stays in place.
+            if (arr != null)
+            {
+                //服务器延时加载配置数据
+                localArray = arr;
+                // The dictionary is reused and cleared, so ids from an earlier sync do not survive
+                // a new one.
+                if (localDic == null)
+                {
+                    localDic = new Dictionary<int, TstarcraftBasetable4Proto>();
+                }
+                else
+                {
+                    localDic.Clear();
+                }
+                for (int i = 0; i < arr.tstarcraftBasetableItems.Count; i++)
+                {
+                    TstarcraftBasetable4Proto tp = arr.tstarcraftBasetableItems[i];
+                    // With duplicate id values the last row wins here. The linear lookups return
+                    // the first match instead.
+                    localDic[tp.id] = tp;
+
+                }
+            }
+        }
+
+        public static List<TstarcraftBasetable4Proto> GetList()
+        {
+            // This can return null if the cached array has no item list, since nothing here checks
+            // it.
+            return loadTstarcraftBasetable4ProtoArrayFromCsvFile().tstarcraftBasetableItems;
+        }
+
+        public static TstarcraftBasetable4Proto GetById(System.Int32 idTmp)
+        {
+            // The dictionary is used only when it holds rows. An id missing from it falls through
+            // to the scan, which can return the -1000 default row.
+            if (localArray != null && localDic != null && localDic.Count > 0)
+            {
+                TstarcraftBasetable4Proto t = null;
+                if (localDic.TryGetValue(idTmp, out t))
+                {
+                    return t;
+                }
+            }
+            // The scan returns the row for the id, else the row with id -1000, else null.
+            return getTstarcraftBasetable4ProtobyId(loadTstarcraftBasetable4ProtoArrayFromCsvFile(), idTmp);
+        }
+
+        public static TstarcraftBasetable4Proto GetBy(Func<TstarcraftBasetable4Proto, bool> compareFunc)
+        {
+            return getTstarcraftBasetable4Proto(loadTstarcraftBasetable4ProtoArrayFromCsvFile(), compareFunc);
+        }
+
+        /// <summary>
+        /// This is also true when the id is absent but a row with id -1000 exists. For example,
+        /// asking for id 5 with only rows 3 and -1000 gives true.
+        /// </summary>
+        public static bool ExistsById(System.Int32 idTmp)
+        {
+            return ExistsTstarcraftBasetable4ProtoById(loadTstarcraftBasetable4ProtoArrayFromCsvFile(), idTmp);
+        }
+
+        public static bool ExistsBy(Func<TstarcraftBasetable4Proto, bool> compareFunc)
+        {
+            // This is true if any row matches. A null predicate gives false.
+            return getTstarcraftBasetable4Proto(loadTstarcraftBasetable4ProtoArrayFromCsvFile(), compareFunc) != null;
+        }
+        
+        public static TstarcraftBasetable4ProtoArray loadTstarcraftBasetable4ProtoArrayFromCsvFile()
+        {
+            // Once localArray is set, the csv path is never read again.
+            if (localArray != null)
+            {
+                return localArray;
+            }
+            // The result is not stored in localArray, so each call without cached data builds a
+            // new array.
+            String csvFilePath = "/csvfiles/Public/Common/Tstarcraft(星球争霸)_Basetable(基础表).csv";
+            return loadTstarcraftBasetable4ProtoArrayFromCsvFile(csvFilePath);
+        }
+
+        /// <summary>
+        /// 加载csv并赋值到静态内存对象
+        /// </summary>
+        public static TstarcraftBasetable4ProtoArray loadTstarcraftBasetable4ProtoArrayFromCsvFile2Memory()
+        {
+            // Unlike the method above, this one stores the result in localArray, so later lookups
+            // see it.
+            if(localArray != null)
+            {
+                return localArray;
+            }
+            String csvFilePath = "/csvfiles/Public/Common/Tstarcraft(星球争霸)_Basetable(基础表).csv";
+            localArray = loadTstarcraftBasetable4ProtoArrayFromCsvFile( csvFilePath);
+            return localArray;
+        }
+
+        /// <summary>
+        /// The path is not read. The result is always a new empty array, so lookups on it return
+        /// null.
+        /// </summary>
+        public static TstarcraftBasetable4ProtoArray loadTstarcraftBasetable4ProtoArrayFromCsvFile(String csvFilePath)
+        {
+            TstarcraftBasetable4ProtoArray tcpa = new TstarcraftBasetable4ProtoArray();
+            return tcpa;
+        }
+
+        public static TstarcraftBasetable4Proto getTstarcraftBasetable4ProtobyId(TstarcraftBasetable4ProtoArray tcpa,System.Int32 idTmp)
+        {
+            // First match wins, and null rows are skipped.
+            TstarcraftBasetable4Proto tstarcraftBasetable4Proto = getTstarcraftBasetable4Proto(tcpa, tcp => tcp != null && tcp.id == idTmp);
+            if(tstarcraftBasetable4Proto == null)
+            {
+                // -1000 is the id of the fallback row used when the requested id is missing.
+                tstarcraftBasetable4Proto = getTstarcraftBasetable4Proto(tcpa, tcp => tcp != null && tcp.id == -1000);
+            }
+            return tstarcraftBasetable4Proto;
+        }
+
+        public static bool ExistsTstarcraftBasetable4ProtoById(TstarcraftBasetable4ProtoArray tcpa,System.Int32 idTmp)
+        {
+            TstarcraftBasetable4Proto tstarcraftBasetable4Proto = getTstarcraftBasetable4Proto(tcpa, tcp => tcp != null && tcp.id == idTmp);
+            if(tstarcraftBasetable4Proto == null)
+            {
+                tstarcraftBasetable4Proto = getTstarcraftBasetable4Proto(tcpa, tcp => tcp != null && tcp.id == -1000);
+            }
+            return tstarcraftBasetable4Proto != null;
+        }
+
+        /// <summary>
+        /// 根据条件获取列表中的某个元素
+        /// </summary>
+        public static TstarcraftBasetable4Proto getTstarcraftBasetable4Proto(TstarcraftBasetable4ProtoArray tcpa,Func<TstarcraftBasetable4Proto , bool> compareFunc)
+        {
+            // A null array, a null item list or a null predicate gives null instead of throwing.
+            if(tcpa == null || tcpa.tstarcraftBasetableItems == null || compareFunc == null)
+            {
+                return null;
+            }
+            for(int i=0;i<tcpa.tstarcraftBasetableItems.Count;++i)
+            {
+                TstarcraftBasetable4Proto tcp = tcpa.tstarcraftBasetableItems[i];
+                if(compareFunc(tcp))
+                {
+                    return tcp;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 根据条件获取列表中的某些元素
+        /// </summary>
+        public static List<TstarcraftBasetable4Proto> getTstarcraftBasetable4ProtoList(TstarcraftBasetable4ProtoArray tcpa, Func<TstarcraftBasetable4Proto, bool> compareFunc)
+        {
+            // Here invalid input gives null, not an empty list. Callers must check for null.
+            if (tcpa == null || tcpa.tstarcraftBasetableItems == null || compareFunc == null)
+            {
+                return null;
+            }
+
+            List<TstarcraftBasetable4Proto> retList = new List<TstarcraftBasetable4Proto>();
+
+            for (int i = 0; i < tcpa.tstarcraftBasetableItems.Count; ++i)
+            {
+                TstarcraftBasetable4Proto tcp = tcpa.tstarcraftBasetableItems[i];
+                if (compareFunc(tcp))
+                {
+                    retList.Add(tcp);
+                }
+            }
+
+            return retList;
+        }
+
+        /// <summary>
+        /// This is a shallow copy of the listed fields. Reference fields are shared with src.
+        /// </summary>
+        public static TstarcraftBasetable4Proto CloneTstarcraftBasetable4Proto(TstarcraftBasetable4Proto src)
+        {
+            if (src == null)
+            {
+                return null;
+            }
+            else
+            {
+                // Fields added to the proto later must be added here too, or the clone will drop
+                // them.
+                return new TstarcraftBasetable4Proto
+                {
+                    added_time_long = src.added_time_long,
+                    id = src.id,
+                    openingTime = src.openingTime,
+                    endTime = src.endTime,
+                    plunderFrequency = src.plunderFrequency,
+                    resourceLandNumber = src.resourceLandNumber,
+                    firstUnlockLevel = src.firstUnlockLevel,
+                    firstCostNumber = src.firstCostNumber,
+                    secondUnlockLevel = src.secondUnlockLevel,
+                    secondCostNumber = src.secondCostNumber,
+                    thirdUnlockLevel = src.thirdUnlockLevel,
+                    thirdCostNumber = src.thirdCostNumber,
+                    fourthUnlockLevel = src.fourthUnlockLevel,
+                    fourthCostNumber = src.fourthCostNumber,
+                    fifthUnlockLevel = src.fifthUnlockLevel,
+                    fifthCostNumber = src.fifthCostNumber,
+                    pairGuardTime = src.pairGuardTime,
+                    pairNum = src.pairNum,
+                    pairArena = src.pairArena,
+                    unpickTime = src.unpickTime,
+                    arrayNum = src.arrayNum,
+                };
+            }
+        }
+
+        public static void saveProtobufBytes(TstarcraftBasetable4ProtoArray tcpa)
+        {
+            // On phones streamingAssets is inside the package, so nothing is written there.
+            if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android
+                || UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer)
+            {
+                //安卓和IOS平台存储需要自己打包进替换data目录下的文件。采用在线下载配置，要先传到服务器上在做下载
+                return;
+            }
+
+            // lastUpdateTime is reset on the caller's object before it is serialized, so the
+            // caller sees this change too.
+            tcpa.lastUpdateTime = 0;
+            String filePath = UnityEngine.Application.streamingAssetsPath + "/ProtoBufBytes" + "/" + "TstarcraftBasetable4ProtoArray" + ".bytes";
+            System.IO.FileInfo f = new System.IO.FileInfo(filePath);
+            string path = f.FullName;            //规范化的绝对路径 
+            // This throws if the item list is null, before anything is written.
+            BLDebug.LogWarning("saveProtobufBytes==" + f.Name + "|" + "元素个数：" + tcpa.tstarcraftBasetableItems.Count + filePath + "|" + path);
+            byte[] ftbytes = ProtoBufUtil.ProtoBufToBytes<TstarcraftBasetable4ProtoArray>(tcpa);
+            FileUtil.WriteAllBytes(filePath, ftbytes);
+        }
+
+        public static void loadProtobufBytes(Action<TstarcraftBasetable4ProtoArray> loadSuccCallBack, Action<string> failCallBack)
+        {
+            if (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android
+                || UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer)
+            {
+                String filePath = UnityEngine.Application.streamingAssetsPath + "/ProtoBufBytes" + "/" + "TstarcraftBasetable4ProtoArray" + ".bytes";
+                if (!filePath.Contains("://"))
+                {
+                    filePath = "file://" + filePath;
+                }
+                WWWResLoadUtil.loadProtoBufObjectByWWW<TstarcraftBasetable4ProtoArray>(filePath,loadSuccCallBack , failCallBack);
+            }
+            else
+            {
+                // Off phones this returns localArray if it is set, or else a new empty array that
+                // is never null, so the fail branch does not run with the code shown.
+                TstarcraftBasetable4ProtoArray dataObj = loadTstarcraftBasetable4ProtoArrayFromCsvFile();
+                if (dataObj != null)
+                {
+                    if(loadSuccCallBack != null)
+                    {
+                        loadSuccCallBack(dataObj);
+                    }
+                }
+                else 
+                {
+                    if(failCallBack != null)
+                    {
+                        failCallBack("obj is null");
+                    }
+                }
+
+            }
+        }
+    }
+}

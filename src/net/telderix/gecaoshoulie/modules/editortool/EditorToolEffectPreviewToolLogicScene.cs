@@ -1,0 +1,42 @@
+using net.telderix.common;
+using net.telderix.gecaoshoulie.modules.editortool.abstracts;
+
+namespace net.telderix.gecaoshoulie.modules.editortool
+{
+	/// <summary>
+	/// 逻辑场景抽象实现(编辑器工具特效预览工具场景)
+	/// </summary>
+	public class EditorToolEffectPreviewToolLogicScene : AbstractEditorToolEffectPreviewToolLogicScene
+	{
+		
+		
+		/// <summary>
+		/// Default constructor; the base starts with no UI root and both flags false.
+		/// </summary>
+		public EditorToolEffectPreviewToolLogicScene()
+		{
+		}
+		
+		
+		/// <summary>
+		/// 加载资源(入口主方法)
+		/// </summary>
+		public void loadUnityRes()
+		{
+			if (BLDebug.isLogEnabled)
+				BLDebug.Log(this + ".loadUnityRes");
+		}
+		
+		/// <summary>
+		/// 展示逻辑场景核心逻辑方法(供子类重载)
+		/// </summary>
+		/// <param name="showParam"> 展示时使用的参数 </param>
+		public override LogicSceneShowResult showSceneInternal(EditorToolEffectPreviewToolLogicSceneShowParam showParam)
+		{
+			if (BLDebug.isLogEnabled)
+				BLDebug.Log(this + ".showSceneInternal|" + showParam);
+			
+			return new LogicSceneShowResult(){showResult = true};
+		}
+	}
+}

@@ -1,0 +1,23 @@
+using net.telderix.common;
+using net.telderix.gecaoshoulie.modules.editortool;
+using net.telderix.gecaoshoulie.modules.editortool.abstracts;
+
+namespace net.telderix.gecaoshoulie.modules.editortool
+{
+	/// <summary>
+	/// 逻辑场景展示参数组装对象实现(编辑器工具GameCenter测试场景)
+	/// </summary>
+	public class EditorToolGameCenterTestLogicSceneShowParam : AbstractEditorToolGameCenterTestLogicSceneShowParam
+	{
+		
+		
+		/// <summary>
+		/// No data; its type alone lets showScene accept it.
+		/// </summary>
+		public EditorToolGameCenterTestLogicSceneShowParam()
+		{
+		}
+		
+		
+	}
+}

@@ -1,0 +1,39 @@
+using net.telderix.common;
+using net.telderix.gecaoshoulie.modules.editortool.abstracts;
+
+namespace net.telderix.gecaoshoulie.modules.editortool
+{
+	/// <summary>
+	/// 逻辑场景抽象实现(编辑器工具样式场景显示测试场景)
+	/// </summary>
+	public class EditorToolSceneStyleTestLogicScene : AbstractEditorToolSceneStyleTestLogicScene
+	{
+		
+		
+		public EditorToolSceneStyleTestLogicScene()
+		{
+		}
+		
+		
+		/// <summary>
+		/// 加载资源(入口主方法)
+		/// </summary>
+		public void loadUnityRes()
+		{
+			if (BLDebug.isLogEnabled)
+				BLDebug.Log(this + ".loadUnityRes");
+		}
+		
+		/// <summary>
+		/// 展示逻辑场景核心逻辑方法(供子类重载)
+		/// </summary>
+		/// <param name="showParam"> 展示时使用的参数 </param>
+		public override LogicSceneShowResult showSceneInternal(EditorToolSceneStyleTestLogicSceneShowParam showParam)
+		{
+			if (BLDebug.isLogEnabled)
+				BLDebug.Log(this + ".showSceneInternal|" + showParam);
+			
+			return new LogicSceneShowResult(){showResult = true};
+		}
+	}
+}

@@ -1,0 +1,100 @@
+namespace net.telderix.gecaoshoulie.modules.editortool.abstracts
+{
+    using global::net.telderix.common;
+    using global::net.telderix.gecaoshoulie.modules.editortool;
+    using UnityEngine;
+
+    /// <summary>
+    ///         IAP测试
+    /// </summary>
+    public abstract class AbstractEditorToolIAPTestLogicScene : LogicScene
+    {
+        /// <summary>
+        /// Owned by this scene and destroyed in onHideNotify.
+        /// </summary>
+        protected GameObject uiRootWindow;
+        protected bool isSceneLoadDone;
+        protected bool isSceneReady4UI;
+
+        ///<summary>
+        ///        场景是否加载完成
+        ///</summary>
+        public bool IsSceneLoadDone()
+        {
+            return this.isSceneLoadDone;
+        }
+
+        /// <summary>
+        ///         场景是否已经初始化，可以开始Update操作了
+        /// </summary>
+        public bool IsSceneReady4UI()
+        {
+            return this.isSceneReady4UI;
+        }
+
+        ///<summary>
+        ///        获取Unity场景名称
+        ///</summary>
+        public string getUnitySceneName()
+        {
+            return "IAPTestScene";
+        }
+
+        /// <summary>
+        /// 指定unity资源存放目录
+        /// </summary>
+        public string getUnityUIPrefabDir()
+        {
+            return "forClient/ui/editortool/";
+        }
+
+        ///<summary>
+        ///        加载场景后，需要加载的一些资源
+        ///</summary>
+        public void loadUnityRes()
+        {
+            BLDebug.Log(this + ".loadUnityRes");
+        }
+
+        /// <summary>
+        ///         显示场景
+        /// </summary>
+        public LogicSceneShowResult showScene(LogicSceneShowParam showParam)
+        {
+            BLDebug.Log(this + ".showScene|" + showParam);
+            // Any other parameter type, or null, is rejected with a null result, which the module
+            // reports as a failed show.
+            if ((showParam != null) && ((showParam is EditorToolIAPTestLogicSceneShowParam)))
+            {
+                EditorToolIAPTestLogicSceneShowParam realShowParam = (EditorToolIAPTestLogicSceneShowParam)showParam;
+                return showSceneInternal(realShowParam);
+            }
+            return null;
+        }
+
+        ///<summary>
+        ///        显示场景内部处理
+        ///</summary>
+        public virtual LogicSceneShowResult showSceneInternal(EditorToolIAPTestLogicSceneShowParam showParam)
+        {
+            // Returns null unless overridden, so a subclass must return a result with showResult
+            // true to be recorded as shown.
+            return null;
+        }
+
+        ///<summary>
+        ///        当这个场景不显示的时候（可能隐藏了、也可能被切换其他场景了（那么将会先调用这个方法后调其他场景的show方法））。
+        ///</summary>
+        public virtual void onHideNotify()
+        {
+            BLDebug.Log(this + ".onHideNotify");
+            // The field is cleared after Destroy so a repeated hide does not destroy the same
+            // object twice. Unity destroys the object at the end of the frame.
+            if (this.uiRootWindow != null)
+            {
+                Object.Destroy(this.uiRootWindow);
+                this.uiRootWindow = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using net.telderix.gecaoshoulie.modules.herogrow.abstracts;
+
+namespace net.telderix.gecaoshoulie.modules.herogrow
+{
+    /// <summary>
+    /// Concrete parameter type that showScene requires for the resonate scene.
+    /// </summary>
+    public class HeroGrowResonateSceneLogicSceneShowParam : AbstractHeroGrowResonateSceneLogicSceneShowParam
+    {
+    }
+}

@@ -1,0 +1,88 @@
+using UnityEngine;
+using net.telderix.common;
+using UnityEngine.UI;
+using Telderix.Loader;
+
+namespace net.telderix.gecaoshoulie.modules.herogrow.abstracts
+{
+    /// <summary>合成界面窗口的逻辑场景
+    /// 
+    /// 
+    /// </summary>
+    public abstract class AbstractHeroGrowComposeSceneLogicScene : LogicScene
+    {
+        /// <summary>
+        /// UI root owned by this scene; the base onHideNotify destroys it.
+        /// </summary>
+        protected GameObject uiRootWindow;
+
+        protected bool isSceneLoadDone;
+        protected bool isSceneReady4UI;
+
+        public bool IsSceneLoadDone()
+        {
+            return isSceneLoadDone;
+        }
+
+        public bool IsSceneReady4UI()
+        {
+            return isSceneReady4UI;
+        }
+
+        /// <summary> 场景ab里面unity场景名字。 </summary>
+        public string getUnitySceneName()
+        {
+            return "Main_Scene";
+        }
+
+        /// <summary> 场景ab里面UI PrefabDir名字。 </summary>
+        public string getUnityUIPrefabDir()
+        {
+            return "forClient/ui/herogrow/";
+        }
+
+        /// <summary> 打开场景, 加载界面资源。加载数据。 </summary>
+        public void loadUnityRes()
+        {
+            BLDebug.Log(this + ".loadUnityRes");
+        }
+
+        /// <summary>合成界面场景逻辑显示
+        /// 
+        /// </summary>
+        public LogicSceneShowResult showScene(LogicSceneShowParam showParam)
+        {
+            // A null or wrong-typed parameter returns null instead of throwing; the module turns
+            // that null into a failed result.
+            BLDebug.Log(this + ".showScene|" + showParam);
+
+            // The is-check already rejects null, so the null test is redundant but harmless.
+            if (showParam != null && (showParam is HeroGrowComposeSceneLogicSceneShowParam))
+            {
+                HeroGrowComposeSceneLogicSceneShowParam param = (HeroGrowComposeSceneLogicSceneShowParam)showParam;
+                return showSceneInternal(param);
+            }
+
+            return null;
+        }
+
+        public virtual LogicSceneShowResult showSceneInternal(HeroGrowComposeSceneLogicSceneShowParam showParam)
+        {
+            // Default returns null, which the module reads as failure; subclasses override this.
+            return null;
+        }
+
+        /// <summary> 通知界面被隐藏了。 </summary>
+        public virtual void onHideNotify()
+        {
+            BLDebug.Log(this + ".onHideNotify");
+
+            // After the destroy the field is nulled, so a repeated hide does nothing.
+            if (uiRootWindow != null)
+            {
+                GameObject.Destroy(uiRootWindow);
+                uiRootWindow = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using net.telderix.common;
+
+namespace net.telderix.gecaoshoulie.modules.herogrow.abstracts
+{
+    /// <summary>合成界面窗口逻辑场景的打开参数
+    /// 
+    /// 
+    /// </summary>
+    public abstract class AbstractHeroGrowComposeSceneLogicSceneShowParam : LogicSceneShowParam
+    {
+    }
+}

@@ -1,0 +1,68 @@
+using net.telderix.common;
+using net.telderix.gecaoshoulie.modules.ranking;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace net.telderix.gecaoshoulie.modules.ranking.abstracts
+{
+	/// <summary>
+	/// Stub module: no scenes are supported, names map to empty strings, and showing always reports
+	/// false.
+	/// </summary>
+	public class AbstractRankingGameModule : GameModule
+	{
+		protected Dictionary<string, LogicScene> showedSceneMap = new Dictionary<string, LogicScene>();
+
+		public virtual string getMoudleName()
+		{
+			return "RankingGameModule";
+		}
+
+		public HashSet<string> getSupportedLogicSceneList()
+		{
+			HashSet<string> hashSet = new HashSet<string>();
+			return hashSet;
+		}
+
+		public virtual string getUnityScenebyLogicSceneName(string logicSceneName, LogicSceneShowParam showParam)
+		{
+			return string.Empty;
+		}
+
+		public LogicScene newLogicScene(string logicSceneName)
+		{
+			switch (logicSceneName)
+			{
+				default:
+					return null;
+			}
+		}
+
+		public virtual LogicSceneShowResult showLogicScene(string logicSceneName, LogicSceneShowParam showParam)
+		{
+			LogicSceneShowResult result = null;
+			// The condition always holds, so every call builds a false result.
+			if (result == null)
+			{
+				result = new LogicSceneShowResult();
+				result.showResult = false;
+			}
+			return result;
+		}
+
+		public LogicSceneShowParam newLogicSceneShowParam(string logicSceneName)
+		{
+			return null;
+		}
+
+		public void onHiddenLogicScene(string logicSceneName, LogicSceneShowParam showParam)
+		{
+			LogicScene logicScene = null;
+			if (this.showedSceneMap.TryGetValue(logicSceneName, out logicScene))
+			{
+				logicScene.onHideNotify();
+				this.showedSceneMap.Remove(logicSceneName);
+			}
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using net.telderix.common;
+using net.telderix.gecaoshoulie.common;
+using net.telderix.gecaoshoulie.controller;
+using net.telderix.gecaoshoulie.dataaccess.local;
+using net.telderix.gecaoshoulie.modules.shop.abstracts;
+using UnityEngine;
+
+namespace net.telderix.gecaoshoulie.modules.shop {
+	/// <summary>
+	/// Concrete shop module. All of its behaviour comes from the base.
+	/// </summary>
+	public class ShopGameModule : AbstractShopGameModule {
+
+	}
+}

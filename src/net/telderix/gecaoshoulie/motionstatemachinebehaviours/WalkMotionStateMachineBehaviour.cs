@@ -1,0 +1,26 @@
+using Telderix.NewPk.View;
+using net.telderix.gecaoshoulie.skills;
+using UnityEngine;
+
+namespace net.telderix.gecaoshoulie.motionstatemachinebehaviours
+{
+	/// <summary>
+	/// Every hook is empty. Attaching this to a walk state adds no behaviour.
+	/// </summary>
+	public class WalkMotionStateMachineBehaviour : StateMachineBehaviour
+	{
+		private bool isMoveByProgram;
+
+		public override void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+		{
+		}
+
+		public override void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+		{
+		}
+
+		public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+		{
+		}
+	}
+}
