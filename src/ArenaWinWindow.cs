@@ -10,6 +10,7 @@ using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.utils;
 using Telderix.NewPk;
 using Telderix.NewPk.Core;
+using ElementType = Telderix.UI.ElementType;
 /// <summary>
 /// 竞技场胜利界面
 /// </summary>

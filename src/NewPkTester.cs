@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Telderix.NewPk.Core;
-using Telderix.NewPk.Log;
 
 
 /// <summary>

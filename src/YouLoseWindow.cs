@@ -7,7 +7,6 @@ using Telderix.Common;
 using net.telderix.common;
 using Telderix.NewPk;
 using Telderix.NewPk.Core;
-using Telderix.NewPk.Mecha;
 using UnityEngine.SceneManagement;
 
 /// <summary>

@@ -54,7 +54,7 @@ namespace AssetFrameWork
         private static List<string> extractFiles = new List<string> ();
         public static string serverURI = string.Empty;
         public static string perDataPath = string.Empty;
-        private static string streamDataPath = string.Empty;
+        public static string streamDataPath = string.Empty;
         private static string md5FileName = "md5.txt";
         private static string versionFileName = "version.txt";
         private static string androidZipFileName = "AndroidAB.zip";

@@ -5,7 +5,6 @@ using UnityEngine.EventSystems;
 using Telderix.UI;
 using Telderix.UI.Chapter;
 using Telderix.UI.Pve;
-using Telderix.UI.Mecha;
 using net.telderix.beans;
 using net.telderix.common;
 using net.telderix.common.uihelpers;

@@ -16,7 +16,6 @@ namespace Telderix.Common
 	{
 		static Action<DbbeansConfig4Proto> configLoadedCallback;
 		static Action<string> configErrorCallback;
-		public static bool localConfigLoadDone = false;
 		
 		public static DbbeansConfig4Proto dbbeansConfigLocal;
 

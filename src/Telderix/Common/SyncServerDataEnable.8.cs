@@ -1,6 +1,5 @@
 using UnityEngine;
 using net.telderix.gecaoshoulie.mgameproto.common;
-using Telderix.Mode.FightMode;
 
 using Telderix.Framework;
 
@@ -658,11 +657,170 @@ namespace Telderix.Common
         }
 
         /// <summary>
-        /// This is the last hook in this declaration. Adding a new notification means declaring
-        /// another empty virtual method named the same way, so that existing subclasses keep
-        /// compiling and ignore it by default.
+        /// Adding a new notification means declaring another empty virtual method named the same
+        /// way, so that existing subclasses keep compiling and ignore it by default.
         /// </summary>
         public virtual void syncServerDataNotifyFromDataNotifyTimeLimitRecruitChanged ( DataNotifyTimeLimitRecruitChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifySendedFriendGiftChanged ( DataNotifySendedFriendGiftChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyPlayerRankingSeasonInfoChanged ( DataNotifyPlayerRankingSeasonInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyDailyRankingSeasonInfoChanged ( DataNotifyDailyRankingSeasonInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyWorldRankingSeasonInfoChanged ( DataNotifyWorldRankingSeasonInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyInvestRewardActivityChanged ( DataNotifyInvestRewardActivityChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyTimeLimitDiscountChanged ( DataNotifyTimeLimitDiscountChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyTestRewardChanged ( DataNotifyTestRewardChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRankingSeasonFightReportChanged ( DataNotifyRankingSeasonFightReportChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRankingSeasonMatchResultChanged ( DataNotifyRankingSeasonMatchResultChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyInviteCodeInfoChanged ( DataNotifyInviteCodeInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyMineAreaInfoChanged ( DataNotifyMineAreaInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyMineMyInfoChanged ( DataNotifyMineMyInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyPopularPromotionChanged ( DataNotifyPopularPromotionChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyTimeLimitBufferChanged ( DataNotifyTimeLimitBufferChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyMineOpeningChanged ( DataNotifyMineOpeningChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyWeeklyTimeLimitBufferChanged ( DataNotifyWeeklyTimeLimitBufferChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyAssistantInfoArrayChanged ( DataNotifyAssistantInfoArrayChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyAssistantInfoChanged ( DataNotifyAssistantInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyAssistantChooseChanged ( DataNotifyAssistantChooseChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifySocialSendFriendGiftChanged ( DataNotifySocialSendFriendGiftChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyVoiceMsgStatusSyncChanged ( DataNotifyVoiceMsgStatusSyncChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyPlayerFunctionOpenInfoChanged ( DataNotifyPlayerFunctionOpenInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyWarningNotifyChanged ( DataNotifyWarningNotifyChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyBlackCrystallChanged ( DataNotifyBlackCrystallChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyGradientItemBoughtRecordChanged ( DataNotifyGradientItemBoughtRecordChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyMechaReformLevelChanged ( DataNotifyMechaReformLevelChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyCrossServerWarPlayerInfoChanged ( DataNotifyCrossServerWarPlayerInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyCrossServerResourceInfoChanged ( DataNotifyCrossServerResourceInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyCrossServerWarSeasonInfoChanged ( DataNotifyCrossServerWarSeasonInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyCrossServerWarBossInfoChanged ( DataNotifyCrossServerWarBossInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyCrossServerWarStatusInfoChanged ( DataNotifyCrossServerWarStatusInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRobotInfoChanged ( DataNotifyRobotInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRobotInfoArrayChanged ( DataNotifyRobotInfoArrayChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRobotEquipmentInfoChanged ( DataNotifyRobotEquipmentInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRobotEquipmentArrayChanged ( DataNotifyRobotEquipmentArrayChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyDownloadRewardInfoChanged ( DataNotifyDownloadRewardInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRobotRankingPlayerInfoChanged ( DataNotifyRobotRankingPlayerInfoChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRobotRankingMatchResultChanged ( DataNotifyRobotRankingMatchResultChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyRobotRankingFightReportChanged ( DataNotifyRobotRankingFightReportChanged notify )
+        {
+        }
+
+        public virtual void syncServerDataNotifyFromDataNotifyLifeLongLimitInfoChanged ( DataNotifyLifeLongLimitInfoChanged notify )
         {
         }
     }

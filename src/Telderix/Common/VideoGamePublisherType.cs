@@ -1,5 +1,4 @@
 using UnityEngine;
-using LoginType = net.telderix.net.mreconmwproto.LoginReplyProto.LoginType;
 using Telderix.DataCenter;
 using Telderix.Common;
 

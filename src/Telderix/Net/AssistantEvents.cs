@@ -3,7 +3,6 @@ using Telderix.Common;
 using net.telderix.gecaoshoulie.mgameproto.assistant;
 using Telderix.DataCenter;
 using Telderix.Net;
-using Assistant = net.telderix.gecaoshoulie.mgameproto.assistant.Assistant;
 
 namespace Telderix.Net
 {

@@ -1,10 +1,8 @@
 using UnityEngine;
 using Telderix.Common;
 using net.telderix.common.redis.cluster;
-using net.telderix.net.ksbackendproto;
 using Telderix.UI;
 using ProtoBuf;
-using IProto = net.telderix.gecaoshoulie.mgameproto.CrossServerWarProto;
 using Telderix.DataCenter;
 
 namespace Telderix.Net {

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Telderix.UI;
-using Telderix.Util;
 using Telderix.GameData;
 using Telderix.Gameplay;
-using Telderix.Animation;
 using Telderix.Interface;
 using Telderix.Scene;
 using Telderix.Platform;

@@ -1,5 +1,4 @@
 using Telderix.Config;
-using Telderix.Data;
 using Telderix.Common;
 
 namespace Telderix.Net

@@ -25,7 +25,7 @@ namespace Telderix.NewPk
 		/// Fills every field of the shared instance. receiver must be non-null, and for a BOSS the
 		/// passed heightOffset is replaced by the global bossflybloodheightoffset value.
 		/// </summary>
-		public static PiaoziViewEvent NewEvent(Core.Role sender, Core.Role receiver, int shanghaiLeixing, long shanghai, Core.BloodType bloodType, float heightOffset)
+		public static PiaoziViewEvent NewEvent(Core.Role sender, Core.Role receiver, int shanghaiLeixing, long shanghai, Core.BloodType bloodType, float heightOffset = 0f)
 		{
 			PiaoziViewEvent evt = PKViewEventManager.Instance.piaoziViewEvent;
 			evt.sender = sender;

@@ -2,7 +2,6 @@ using UnityEngine;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using Telderix.NewPk.Core;
 using Telderix.NewPk.View;
-using Telderix.NewPk.Log;
 
 namespace Telderix.NewPk
 {

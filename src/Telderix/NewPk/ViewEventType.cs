@@ -62,38 +62,6 @@ namespace Telderix.NewPk
 		Hide = 1,
 	}
 
-	public enum MoveGuideTargetViewEventType
-	{
-		Add = 0,
-		Touch = 1,
-		Remove = 2,
-	}
-
-	public enum RankedGameViewEventType
-	{
-		TransportActionBlue = 0,
-		TransportActionRed = 1,
-		HideEffectBlue = 2,
-		HideEffectRed = 3,
-		ShowKuangBao = 4,
-		HideKuangBao = 5,
-	}
-
-	public enum SceneViewEventType
-	{
-		GenChuansongmen = 0,
-		ShowChuansongmen = 1,
-		HideChuansongmen = 2,
-		AddRoleCollection = 3,
-		BeginnerGuideArrow = 4,
-	}
-
-	public enum ShengranZhinuViewEventType
-	{
-		Show = 0,
-		Hide = 1,
-	}
-
 	/// <summary>
 	/// The values run from 0 to 6 without gaps. Appending at the end keeps the existing codes.
 	/// </summary>

@@ -5,7 +5,6 @@ namespace Telderix.UI
     using System.IO;
     using ProtoBuf;
     using UI;
-    using UI.Event;
     using UnityEngine;
     using UnityEngine.UI;
     using DG.Tweening;

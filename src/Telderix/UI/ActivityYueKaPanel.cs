@@ -5,7 +5,6 @@ namespace Telderix.UI
     using net.telderix.gecaoshoulie.mgameproto.building;
     using net.telderix.gecaoshoulie.mgameproto.gooditem;
     using Logic;
-    using UI.Event;
     using UnityEngine;
     using UnityEngine.UI;
     using Common;

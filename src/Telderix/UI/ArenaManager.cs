@@ -4,7 +4,6 @@ using net.telderix.gecaoshoulie.mgameproto.arena;
 using UnityEngine;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
-using DataCenter.ArenaDataCenter;
 using Telderix.DataCenter;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using net.telderix.gecaoshoulie.modules.pk;

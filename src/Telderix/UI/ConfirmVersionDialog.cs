@@ -1,4 +1,3 @@
-using Telderix.Util;
 using UnityEngine;
 using UnityEngine.UI;
 using Telderix.Common;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Telderix.Common;
-using Telderix.Common.Data;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.crossserverwar;
 using UnityEngine.UI;

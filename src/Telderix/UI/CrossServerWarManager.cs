@@ -1,5 +1,4 @@
 using Telderix.Common;
-using Telderix.Common.Data;
 using Telderix.DataCenter;
 using Telderix.Net;
 using Telderix.NewPk.Core;

@@ -3,7 +3,6 @@ namespace Telderix.UI
     using System.Collections.Generic;
     using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
     using net.telderix.common;
-    using PrimitiveUtil = net.telderix.util.PrimitiveUtil;
 
     using UnityEngine;
     using UnityEngine.UI;

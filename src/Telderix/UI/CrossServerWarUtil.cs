@@ -5,7 +5,6 @@ using Telderix.UI;
 using net.telderix.utils;
 using net.telderix.gecaoshoulie.mgameproto.crossserverwar;
 using net.telderix.common;
-using Telderix.Common.Data;
 using net.telderix.gecaoshoulie.mgameproto.hero;
 
 namespace Telderix.UI

@@ -5,7 +5,6 @@ using net.telderix.common;
 using Telderix.Common;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.utils;
-using net.telderix.net.protobuf;
 using net.telderix.gecaoshoulie.mgameproto.message;
 using net.telderix.gecaoshoulie.mgameproto.@struct.battle;
 using net.telderix.gecaoshoulie.mgameproto.message.ext;

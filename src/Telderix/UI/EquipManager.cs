@@ -4,6 +4,7 @@ using System.Linq;
 using Telderix.Common;
 using Telderix.DataCenter;
 using Telderix.Net;
+using Telderix.UI;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.backpack;
 using net.telderix.gecaoshoulie.mgameproto.common;
@@ -527,9 +528,9 @@ namespace Telderix.UI
         /// </summary>
         /// <param name="id">id</param>
         /// <returns></returns>
-        public global::RequiredItemCell.Data GetEquipmentOrItem(int id, long seq = 0L)
+        public RequiredItemCell.Data GetEquipmentOrItem(int id, long seq = 0L)
         {
-            var data = new global::RequiredItemCell.Data();
+            var data = new RequiredItemCell.Data();
             // Ids of 200000 and above are treated as equipment and lower ids as backpack props.
             // The equipment count is the number of unworn copies, excluding seq.
             if (id >= 200000)

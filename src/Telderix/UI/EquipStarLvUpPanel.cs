@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Telderix.Common;
-using Telderix.Net.EquipmentEvents;
+using static Telderix.Net.EquipmentEvents;
 using UnityEngine;
 using UnityEngine.UI;
 using net.telderix.common;

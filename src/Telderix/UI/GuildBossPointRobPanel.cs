@@ -1,5 +1,5 @@
 using System;
-using Telderix.Net.GuildBossEvents;
+using static Telderix.Net.GuildBossEvents;
 using Telderix.Common;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.armyboss;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Telderix.Common;
-using Telderix.Localization;
 using UnityEngine;
 using UnityEngine.UI;
 

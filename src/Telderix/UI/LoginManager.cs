@@ -381,5 +381,11 @@ namespace Telderix.UI
         private void CustomHandleLogingetServerList(LogingetServerListProtoBufResponse resp)
         {
         }
+
+        /// <summary>Drops a queued login request, so its late reply is not acted on.</summary>
+        public void RemoveProtoBufTask(ProtoBufRPCUtil.ProtoBufTask task)
+        {
+            ProtoBufRPCUtil.RemoveProtoBufTask(task);
+        }
     }
 }

@@ -17,7 +17,7 @@ using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.skilleffect;
 using Telderix.UI.RedPoint;
 using Telderix.NewPk.Core;
 using Telderix.Common;
-using Telderix.Net.GuildBossEvents;
+using static Telderix.Net.GuildBossEvents;
 
 namespace Telderix.UI
 {

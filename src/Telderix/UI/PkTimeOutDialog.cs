@@ -9,8 +9,6 @@ using net.telderix.gecaoshoulie.art.mblueprint4cs;
 using net.telderix.gecaoshoulie.mgameproto.pvp;
 using net.telderix.protocols.mgameProto.lua;
 using net.telderix.utils;
-using RValue = CaltariaAPI.RValue;
-using Telderix.Input;
 using Telderix.NewPk;
 using Telderix.NewPk.Core;
 

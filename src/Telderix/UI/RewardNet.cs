@@ -17,7 +17,6 @@ using UnityEngine;
 using GecaoUtil;
 using btdf;
 using btdf.router;
-using Telderix.Util;
 using ProtoBuf;
 
 namespace Telderix.UI

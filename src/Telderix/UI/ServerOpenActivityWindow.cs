@@ -1,5 +1,5 @@
 using Telderix.Common;
-using Telderix.Net.OpenServerActivityEvents;
+using static Telderix.Net.OpenServerActivityEvents;
 using DG.Tweening;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.activity;

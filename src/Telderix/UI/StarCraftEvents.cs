@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using Telderix.GameData;
-using Telderix.Util;
 using Telderix.Active;
 using Telderix.Net;
 using GecaoUtil;

@@ -219,6 +219,7 @@ namespace Telderix.UI
     /// </summary>
     public enum CurrencyType
     {
+        None = 0,
         Gold = 201,
         Diamond = 202,
         ActionPoint = 203,

@@ -3,7 +3,6 @@ namespace Telderix.UI
     using net.telderix.gecaoshoulie.mgameproto.activity;
     using net.telderix.common;
     using UI;
-    using UI.Event;
     using UnityEngine;
     using UnityEngine.UI;
     using Common;

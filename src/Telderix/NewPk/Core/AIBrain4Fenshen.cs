@@ -4,7 +4,6 @@ using UnityEngine;
 using Telderix.NewPk.Core;
 using Telderix.NewPk.Core.fp;
 using Telderix.NewPk.Message.Core.PKLogin;
-using Telderix.NewPk.Util.Math;
 using Telderix.NewPk.UI;
 
 namespace Telderix.NewPk.Core
@@ -95,7 +94,7 @@ namespace Telderix.NewPk.Core
                 for (int index = 0, count = roleCollect.GetRoleCount(); index < count; ++index)
                 {
                     Role role = roleCollect.GetRoleByIndex(index);
-                    if (role.GetRoleType() == Telderix.Common.RoleType.Pet) continue;
+                    if (role.GetRoleType() == RoleType.Pet) continue;
                     if (role.stateMachine.IsFightable())
                     {
                         float distance = (role.GetPosition().ZeroY() - thisRole.GetPosition().ZeroY()).sqrMagnitude;

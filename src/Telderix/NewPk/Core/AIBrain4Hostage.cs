@@ -2,7 +2,6 @@ using UnityEngine;
 using Telderix.NewPk.Core;
 using Telderix.NewPk.Core.fp;
 using Telderix.NewPk.Message.Core.PKLogin;
-using Telderix.NewPk.Util.Math;
 using Telderix.NewPk.UI;
 using Telderix.Common;
 

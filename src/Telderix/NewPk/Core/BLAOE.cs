@@ -1,4 +1,3 @@
-using Telderix.NewPk.Core.Log;
 using UnityEngine;
 
 namespace Telderix.NewPk.Core

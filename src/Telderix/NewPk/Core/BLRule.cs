@@ -1,4 +1,3 @@
-using Telderix.NewPk.Core.Log;
 
 namespace Telderix.NewPk.Core
 {

@@ -18,7 +18,7 @@ namespace Telderix.NewPk.Core
 								private bool _actived;
 								private bool _activating;
 								
-								public RoleCollectionActivator (RoleCollection roleCollection, RoleCollectionActiveType activeType, int intParam, float floatParam, string stringParam)
+								public RoleCollectionActivator (RoleCollection roleCollection, RoleCollectionActiveType activeType, int intParam = 0, float floatParam = 0f, string stringParam = "")
 								{
 												roleCollectionActiveType = activeType;
 												this.intParam = intParam;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Telderix.Common.Time;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using net.telderix.gecaoshoulie.mgameproto.clientpbs2c;
 using net.telderix.anim;

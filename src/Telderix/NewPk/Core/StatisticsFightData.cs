@@ -20,7 +20,7 @@ namespace Telderix.NewPk.Core {
 		}
 		#endregion
 
-		public void AddPickUpElement(BottleType type, int id){
+		public void AddPickUpElement(BottleType type, int id = 0){
 			for (int i = 0; i < pickElements.Count; i++) {
 				if(pickElements[i].type == type && pickElements[i].id == id){
 					// Each (type, id) pair keeps a single entry; repeat pickups only raise its

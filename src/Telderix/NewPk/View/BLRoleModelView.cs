@@ -1,7 +1,6 @@
 using System;
 using Telderix.NewPk.Core;
 using Telderix.NewPk.Core.AI;
-using Telderix.NewPk.Core.Log;
 using Telderix.Widget;
 using UnityEngine;
 

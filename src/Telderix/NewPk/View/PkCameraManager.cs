@@ -33,7 +33,7 @@ namespace Telderix.NewPk.View
         /// </summary>
         public void OnStart()
         {
-            PKViewEventManager.AddListener<Telderix.NewPk.Core.SwitchRoleSuccEvent>(OnSwitchRoleSucc);
+            PKViewEventManager.AddListener<SwitchRoleSuccEvent>(OnSwitchRoleSucc);
             Telderix.NewPk.View.RoleViewer viewer = PkViewManager.GetInstance().GetCrtRoleViewer();
 
             string name = "Camera001";
@@ -70,7 +70,7 @@ namespace Telderix.NewPk.View
             fightTip.Init();
         }
 
-        public void OnSwitchRoleSucc(Telderix.NewPk.Core.SwitchRoleSuccEvent srsEvent)
+        public void OnSwitchRoleSucc(SwitchRoleSuccEvent srsEvent)
         {
             if (BLDebug.isLogWarningEnabled)
             {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Telderix.NewPk.Core;
 using Telderix.UI;
+using ElementType = Telderix.UI.ElementType;
 
 namespace Telderix.NewPk.View
 {

@@ -8,6 +8,7 @@ using net.telderix.common;
 using Telderix.Common;
 using net.telderix.utils;
 using Telderix.UI;
+using ElementType = Telderix.UI.ElementType;
 
 namespace Telderix.NewPk.View
 {

@@ -15,6 +15,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Rendering;
+using ElementType = Telderix.UI.ElementType;
 
 namespace Telderix.NewPk.View {
 	/// <summary>

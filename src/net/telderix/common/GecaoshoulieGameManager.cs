@@ -2633,7 +2633,7 @@ namespace net.telderix.common
 		{
 			initGecaoshoulieGameRunned = false;
 			BLDebug.Log("Application ending after " + Time.time + " seconds");
-			net.telderix.common.util.ProtoBufRPCTcpHelper ppc = net.telderix.common.util.ProtoBufRPCTcpHelper.InstanceWithNotCreate;
+			global::net.telderix.common.util.ProtoBufRPCTcpHelper ppc = global::net.telderix.common.util.ProtoBufRPCTcpHelper.InstanceWithNotCreate;
 			if (ppc != null)
 			{
                 BLDebug.LogWarning("主动关闭连接OnApplicationQuit");

@@ -12,7 +12,7 @@ namespace net.telderix.common.uihelpers
         /// </summary>
         public static GameObject CreatePiaozi(string prefabPath,string gameObjectName, Vector3 position, object value,float lifeTime = 0.0f)
         {
-            GameObject goPiaozi = net.telderix.common.util.PrefabUtils.LoadUIToCanvas("forClient/ui/common/pk/pkpiaozi", position, null);
+            GameObject goPiaozi = global::net.telderix.common.util.PrefabUtils.LoadUIToCanvas("forClient/ui/common/pk/pkpiaozi", position, null);
             Text component = goPiaozi.GetComponent<Text>();
             // Concatenation turns a null value into empty text instead of throwing.
             component.text = string.Empty + value;

@@ -15,9 +15,10 @@ using Telderix;
 using Telderix.Audio;
 using Asset;
 using Telderix.Guide;
-using Telderix.Role;
 namespace net.telderix.common.util
 {
+		// net.telderix.common.net exists too, so "net." below has to name the root namespace.
+		using net = global::net;
 		public class ProtoBufRPCTcpHelper : GecaoMonoBehaviourSingleton4UnityGolbal<ProtoBufRPCTcpHelper>
 		{
 			private Socket socketClient;

@@ -192,7 +192,7 @@ namespace net.telderix.common.util
 
                 try
                 {
-                    if (BLDebug.isLogWarningEnabled) { BLDebug.LogWarning("WWWResLoadUtil.LoadProtoBufObjectAsync() |ReadAllBytes| " + Time.frameCount + "|path: " + url + net.telderix.utils.StringUtil.toXML<T>(obj)); }
+                    if (BLDebug.isLogWarningEnabled) { BLDebug.LogWarning("WWWResLoadUtil.LoadProtoBufObjectAsync() |ReadAllBytes| " + Time.frameCount + "|path: " + url + global::net.telderix.utils.StringUtil.toXML<T>(obj)); }
                     if (loadSuccCallBack != null)
                     {
                         loadSuccCallBack(obj);

@@ -49,7 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._diamondsDonated;
       set => 
-        (this._diamondsDonated = value);
+        this._diamondsDonated = value;
     }
 
     /// <summary>
@@ -62,7 +62,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._legionContributionGained;
       set => 
-        (this._legionContributionGained = value);
+        this._legionContributionGained = value;
     }
 
     [ProtoMember(3, IsRequired=false, Name="legionFundGained", DataFormat=DataFormat.TwosComplement), DefaultValue(0)]
@@ -71,7 +71,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._legionFundGained;
       set => 
-        (this._legionFundGained = value);
+        this._legionFundGained = value;
     }
 
     /// <summary>
@@ -84,7 +84,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._isSuccess;
       set => 
-        (this._isSuccess = value);
+        this._isSuccess = value;
     }
 
     /// <summary>
@@ -98,7 +98,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -121,7 +121,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._worshipPlayerId;
       set => 
-        (this._worshipPlayerId = value);
+        this._worshipPlayerId = value;
     }
   }
 
@@ -144,7 +144,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._worshipProfit;
       set => 
-        (this._worshipProfit = value);
+        this._worshipProfit = value;
     }
 
     /// <summary>
@@ -156,7 +156,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -184,7 +184,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._groupId;
       set => 
-        (this._groupId = value);
+        this._groupId = value;
     }
 
     [DefaultValue(""), ProtoMember(2, IsRequired=false, Name="noticeContent", DataFormat=DataFormat.Default)]
@@ -193,7 +193,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._noticeContent;
       set => 
-        (this._noticeContent = value);
+        this._noticeContent = value;
     }
   }
 
@@ -221,7 +221,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._noticeContent;
       set => 
-        (this._noticeContent = value);
+        this._noticeContent = value;
     }
 
     [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
@@ -230,7 +230,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -249,7 +249,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._groupId;
       set => 
-        (this._groupId = value);
+        this._groupId = value;
     }
   }
 
@@ -276,7 +276,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._exitTime;
       set => 
-        (this._exitTime = value);
+        this._exitTime = value;
     }
 
     [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
@@ -285,7 +285,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -304,7 +304,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._groupId;
       set => 
-        (this._groupId = value);
+        this._groupId = value;
     }
   }
 
@@ -337,7 +337,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -356,7 +356,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._groupId;
       set => 
-        (this._groupId = value);
+        this._groupId = value;
     }
   }
 
@@ -383,7 +383,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._groupDetailInfo;
       set => 
-        (this._groupDetailInfo = value);
+        this._groupDetailInfo = value;
     }
 
     [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
@@ -392,7 +392,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -411,7 +411,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._groupId;
       set => 
-        (this._groupId = value);
+        this._groupId = value;
     }
   }
 
@@ -438,7 +438,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._duty;
       set => 
-        (this._duty = value);
+        this._duty = value;
     }
 
     /// <summary>
@@ -455,7 +455,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -480,7 +480,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._inputText;
       set => 
-        (this._inputText = value);
+        this._inputText = value;
     }
   }
 
@@ -517,7 +517,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -539,7 +539,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._playerId;
       set => 
-        (this._playerId = value);
+        this._playerId = value;
     }
   }
 
@@ -581,7 +581,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -600,7 +600,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._groupId;
       set => 
-        (this._groupId = value);
+        this._groupId = value;
     }
   }
 
@@ -630,7 +630,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -671,7 +671,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._todayDonationCount;
       set => 
-        (this._todayDonationCount = value);
+        this._todayDonationCount = value;
     }
 
     [ProtoMember(2, IsRequired=false, Name="playerCurrentContribution", DataFormat=DataFormat.TwosComplement), DefaultValue(0)]
@@ -680,7 +680,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._playerCurrentContribution;
       set => 
-        (this._playerCurrentContribution = value);
+        this._playerCurrentContribution = value;
     }
 
     /// <summary>
@@ -693,7 +693,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 
@@ -741,7 +741,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       get => 
         this._orgReqObj;
       set => 
-        (this._orgReqObj = value);
+        this._orgReqObj = value;
     }
   }
 }

@@ -20,7 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.backpack {
         /// A request and its reply share one number, so both types map to the same command. For
         /// example, a sale request and a sale reply both give 140002.
         /// </summary>
-        public override int getCmdFromRequest(object obj) {
+        public int getCmdFromRequest(object obj) {
             if (((obj is BackPackGetBackPackListProtoBufRequest) 
                         || (obj is BackPackGetBackPackListProtoBufResponse))) {
                 return 140001;
@@ -62,7 +62,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.backpack {
         /// Returns null when the command is not a backpack command, and also when decoding throws.
         /// The exception is only logged, so callers must handle a null result.
         /// </summary>
-        public override ProtoBuf.IExtensible getProtoBufRequestFrom(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd, byte[] bytes) {
+        public ProtoBuf.IExtensible getProtoBufRequestFrom(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd, byte[] bytes) {
             try {
                 switch (cmd) {
                     case net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd.BACKPACK_GETBACKPACKLIST:
@@ -94,7 +94,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.backpack {
         /// Works like the request decoder: it gives null for an unknown command or for bytes that
         /// fail to decode, and logs the exception.
         /// </summary>
-        public override ProtoBuf.IExtensible getProtoBufResponseFrom(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd, byte[] bytes) {
+        public ProtoBuf.IExtensible getProtoBufResponseFrom(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd, byte[] bytes) {
             try {
                 switch (cmd) {
                     case net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd.BACKPACK_GETBACKPACKLIST:
@@ -124,7 +124,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.backpack {
         /// Returns an empty message with all fields at their defaults. It gives null for a command
         /// that is not handled here.
         /// </summary>
-        public override ProtoBuf.IExtensible newProtoBufRPCRequest(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd) {
+        public ProtoBuf.IExtensible newProtoBufRPCRequest(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd) {
             switch (cmd) {
                 case net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd.BACKPACK_GETBACKPACKLIST:
                     return new BackPackGetBackPackListProtoBufRequest();
@@ -150,7 +150,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.backpack {
         /// Returns an empty reply with all fields at their defaults, and null for any other
         /// command.
         /// </summary>
-        public override ProtoBuf.IExtensible newProtoBufRPCResponse(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd) {
+        public ProtoBuf.IExtensible newProtoBufRPCResponse(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd cmd) {
             switch (cmd) {
                 case net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd.BACKPACK_GETBACKPACKLIST:
                     return new BackPackGetBackPackListProtoBufResponse();
@@ -177,7 +177,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.backpack {
         /// same map, or registering another helper that claims these commands, fails partway
         /// through the list. A null map is skipped.
         /// </summary>
-        public override void regProtoRpcCmdHelperMap(Dictionary<net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd, net.telderix.gecaoshoulie.mgameprotorpc.ProtoRpcCmdHelper> map) {
+        public void regProtoRpcCmdHelperMap(Dictionary<net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd, net.telderix.gecaoshoulie.mgameprotorpc.ProtoRpcCmdHelper> map) {
             if ((map != null)) {
                 map.Add(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd.BACKPACK_GETBACKPACKLIST, this);
                 map.Add(net.telderix.gecaoshoulie.mgameproto.common.TProto_Cmd.BACKPACK_SALEITEM, this);

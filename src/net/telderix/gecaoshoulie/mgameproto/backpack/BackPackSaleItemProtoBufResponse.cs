@@ -25,5 +25,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.backpack {
         /// Keeps fields this class does not declare across a read and write.
         /// </summary>
         private ProtoBuf.IExtension extensionObject;
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        }
     }
 }

@@ -12,7 +12,7 @@ public class ChatProtoRpcCmdHelper : ProtoRpcCmdHelper
 	{
 	}
 	
-	public override int getCmdFromRequest (object obj)
+	public int getCmdFromRequest (object obj)
 	{
 		// A request and its response map to the same command, so this works on either direction of
 		// a call.
@@ -41,7 +41,7 @@ public class ChatProtoRpcCmdHelper : ProtoRpcCmdHelper
 	/// Returns null both for a command this helper does not handle and for bytes that fail to
 	/// deserialize; the exception is logged, not rethrown.
 	/// </summary>
-	public override IExtensible getProtoBufRequestFrom (TProto_Cmd cmd, byte[] bytes)
+	public IExtensible getProtoBufRequestFrom (TProto_Cmd cmd, byte[] bytes)
 	{
 		try
 		{
@@ -68,7 +68,7 @@ public class ChatProtoRpcCmdHelper : ProtoRpcCmdHelper
 	/// Same contract as the request variant: null means either an unhandled command or bytes that
 	/// did not parse.
 	/// </summary>
-	public override IExtensible getProtoBufResponseFrom (TProto_Cmd cmd, byte[] bytes)
+	public IExtensible getProtoBufResponseFrom (TProto_Cmd cmd, byte[] bytes)
 	{
 		try
 		{
@@ -94,7 +94,7 @@ public class ChatProtoRpcCmdHelper : ProtoRpcCmdHelper
 	/// <summary>
 	/// Returns null for commands outside the chat set.
 	/// </summary>
-	public override IExtensible newProtoBufRPCRequest (TProto_Cmd cmd)
+	public IExtensible newProtoBufRPCRequest (TProto_Cmd cmd)
 	{
 		switch (cmd) 
 		{
@@ -106,7 +106,7 @@ public class ChatProtoRpcCmdHelper : ProtoRpcCmdHelper
 		return null;
 	}
 	
-	public override IExtensible newProtoBufRPCResponse (TProto_Cmd cmd)
+	public IExtensible newProtoBufRPCResponse (TProto_Cmd cmd)
 	{
 		switch (cmd) 
 		{
@@ -123,7 +123,7 @@ public class ChatProtoRpcCmdHelper : ProtoRpcCmdHelper
 	/// Dictionary.Add throws if any of these commands is already registered, so each command must
 	/// be registered by one helper only, and this method only once per map. A null map is ignored.
 	/// </summary>
-	public override void regProtoRpcCmdHelperMap (Dictionary<TProto_Cmd, ProtoRpcCmdHelper> map)
+	public void regProtoRpcCmdHelperMap (Dictionary<TProto_Cmd, ProtoRpcCmdHelper> map)
 	{
 		if (map != null) 
 		{

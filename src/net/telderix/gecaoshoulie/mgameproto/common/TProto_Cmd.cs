@@ -19,6 +19,16 @@ namespace net.telderix.gecaoshoulie.mgameproto.common
 		COMMON_UNKNOWCMD = 0,
 
 		/// <summary>
+		/// What a helper's getCmdFromRequest returns for an object that is none of its messages:
+		/// ProtoRpcCmdHelperUtil.getCmdFromRequest skips a helper only on -2499. Never sent.
+		/// </summary>
+		[ProtoEnum(Name = @"RPC_ERROR", Value = -2499)]
+		RPC_ERROR = -2499,
+
+		[ProtoEnum(Name = @"ERROR_STARTUP_CMDNOTIMPL", Value = -2499)]
+		ERROR_STARTUP_CMDNOTIMPL = -2499,
+
+		/// <summary>
 		/// The login block starts at 10001 and runs without gaps up to 10012. Further login
 		/// commands continue from 10013.
 		/// </summary>

@@ -5,7 +5,7 @@ using net.telderix.common.csvutil;
 using net.telderix.common.util;
 using ProtoBuf;
 using UnityEngine;
-using Debug = BLDebug;
+using Debug = net.telderix.common.util.BLDebug;
 
 namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 {

@@ -37,7 +37,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
         }
 
         private net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo _failInfo = null;
-        [global::ProtoBuf.ProtoMember(199, IsRequired = false, Name=@"failInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"failInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo failInfo
         {

@@ -1,0 +1,10 @@
+namespace NewModeHelper
+{
+    /// <summary>
+    /// Global variables of the scene-trigger helper. Only its name is used in this project
+    /// (RegisterTrigger and CrystalObject alias it without calling it).
+    /// </summary>
+    public static class GlobalVariableProvide
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using ProtoBuf;
+using net.telderix.gecaoshoulie.mgameproto.armygroup;
+namespace net.telderix.gecaoshoulie.mgameproto.armygroup {
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ArmyGroupRelieveDutyProtoBufResponse")]
+    public class ArmyGroupRelieveDutyProtoBufResponse : global::ProtoBuf.IExtensible
+    {
+        public ArmyGroupRelieveDutyProtoBufResponse() {}
+        
+        private ArmyGroupRelieveDutyProtoBufRequest _orgReqObj = null;
+        [global::ProtoBuf.ProtoMember(199, IsRequired = false, Name=@"orgReqObj", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public ArmyGroupRelieveDutyProtoBufRequest orgReqObj
+        {
+            get { return _orgReqObj; }
+            set { _orgReqObj = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  
+}

@@ -1,0 +1,23 @@
+using System;
+using ProtoBuf;
+using net.telderix.gecaoshoulie.mgameproto.armygroup;
+namespace net.telderix.gecaoshoulie.mgameproto.armygroup {
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ArmyGroupWithdrawApplicationArmyGroupProtoBufRequest")]
+    public class ArmyGroupWithdrawApplicationArmyGroupProtoBufRequest : global::ProtoBuf.IExtensible
+    {
+        public ArmyGroupWithdrawApplicationArmyGroupProtoBufRequest() {}
+        
+        private int _groupId = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"groupId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int groupId
+        {
+            get { return _groupId; }
+            set { _groupId = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  
+}

@@ -1,0 +1,30 @@
+namespace net.telderix.gecaoshoulie.mgameproto.common
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"IntStringMapEntry")]
+    public class IntStringMapEntry : global::ProtoBuf.IExtensible
+    {
+        public IntStringMapEntry() {}
+
+        private int _key = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"key", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int key
+        {
+            get { return _key; }
+            set { _key = value; }
+        }
+
+        private string _value = string.Empty;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

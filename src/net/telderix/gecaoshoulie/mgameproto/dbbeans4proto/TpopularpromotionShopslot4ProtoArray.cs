@@ -1,0 +1,30 @@
+/*
+ * The shop slot table of the popular promotion (爆款特卖) shop as protobuf-net carries it: the row
+ * list plus lastUpdateTime.
+ */
+namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TpopularpromotionShopslot4ProtoArray")]
+    public class TpopularpromotionShopslot4ProtoArray : global::ProtoBuf.IExtensible
+    {
+        public TpopularpromotionShopslot4ProtoArray() {}
+
+        private long _lastUpdateTime;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"lastUpdateTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long lastUpdateTime
+        {
+            get { return _lastUpdateTime; }
+            set { _lastUpdateTime = value; }
+        }
+        private readonly global::System.Collections.Generic.List<TpopularpromotionShopslot4Proto> _tpopularpromotionShopslotItems = new global::System.Collections.Generic.List<TpopularpromotionShopslot4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"tpopularpromotionShopslotItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<TpopularpromotionShopslot4Proto> tpopularpromotionShopslotItems
+        {
+            get { return _tpopularpromotionShopslotItems; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using ProtoBuf;
+using net.telderix.gecaoshoulie.mgameproto.rewardsystem;
+namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem {
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RewardSystemGetAvailableFindBackRewardsProtoBufRequest")]
+    public class RewardSystemGetAvailableFindBackRewardsProtoBufRequest : global::ProtoBuf.IExtensible
+    {
+        public RewardSystemGetAvailableFindBackRewardsProtoBufRequest() {}
+        
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+  
+}

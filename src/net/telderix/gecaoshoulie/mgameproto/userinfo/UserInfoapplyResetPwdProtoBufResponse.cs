@@ -1,0 +1,21 @@
+namespace net.telderix.gecaoshoulie.mgameproto.userinfo
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UserInfoapplyResetPwdProtoBufResponse")]
+    public class UserInfoapplyResetPwdProtoBufResponse : global::ProtoBuf.IExtensible
+    {
+        public UserInfoapplyResetPwdProtoBufResponse() {}
+
+        private UserInfoapplyResetPwdProtoBufRequest _orgReqObj = null;
+        [global::ProtoBuf.ProtoMember(199, IsRequired = false, Name=@"orgReqObj", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public UserInfoapplyResetPwdProtoBufRequest orgReqObj
+        {
+            get { return _orgReqObj; }
+            set { _orgReqObj = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

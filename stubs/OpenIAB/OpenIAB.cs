@@ -1,0 +1,2 @@
+// Stand-in for the OpenIAB in-app billing plug-in (OnePF): only the members that the project calls.
+namespace OnePF {}

@@ -1,0 +1,170 @@
+// Stand-in for the Unity player: the start of a run, the frames, and the typed commands that take
+// the place of the screen and the touch (frames, wait, click, type, show, quit).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace Player
+{
+	public class GamePlayer
+	{
+		public const float FrameTime = 1f / 30f;
+		public const int WaitBound = 3000;
+		public readonly List<string> Arguments = new List<string>();
+
+		/// <summary>Makes "Splash" the active scene and calls the game's RuntimeInitializeOnLoadMethod methods, those before the scene load first.</summary>
+		public void Start()
+		{
+			Engine.Reset("Splash");
+			Assembly game = typeof(net.telderix.common.util.BLDebug).Assembly;
+			List<KeyValuePair<MethodInfo, RuntimeInitializeOnLoadMethodAttribute>> methods = new List<KeyValuePair<MethodInfo, RuntimeInitializeOnLoadMethodAttribute>>();
+			foreach (Type t in game.GetTypes())
+			{
+				foreach (MethodInfo m in t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					RuntimeInitializeOnLoadMethodAttribute a = m.GetCustomAttribute<RuntimeInitializeOnLoadMethodAttribute>();
+					if (a != null && !m.ContainsGenericParameters) methods.Add(new KeyValuePair<MethodInfo, RuntimeInitializeOnLoadMethodAttribute>(m, a));
+				}
+			}
+			foreach (KeyValuePair<MethodInfo, RuntimeInitializeOnLoadMethodAttribute> p in methods.OrderBy(p => p.Value.loadType == RuntimeInitializeLoadType.AfterSceneLoad ? 1 : 0))
+			{
+				try { p.Key.Invoke(null, null); }
+				catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+			}
+		}
+
+		public void Frames(int count)
+		{
+			for (int i = 0; i < count; i++) Engine.RunFrame(FrameTime);
+		}
+
+		/// <summary>Runs frames until text shows on screen; false when it has not within the bound.</summary>
+		public bool Wait(string text)
+		{
+			for (int i = 0; i < WaitBound; i++)
+			{
+				if (Shows(text)) return true;
+				Engine.RunFrame(FrameTime);
+			}
+			return Shows(text);
+		}
+
+		public bool Shows(string text)
+		{
+			return ActiveObjects(null).Any(go => go.GetComponents<Text>().Any(t => t.text != null && t.text.Contains(text)) || go.GetComponents<InputField>().Any(f => f.text != null && f.text.Contains(text)));
+		}
+
+		/// <summary>The active objects under the object at path (all roots when path is empty).</summary>
+		public IEnumerable<GameObject> ActiveObjects(string path)
+		{
+			IEnumerable<GameObject> tops = string.IsNullOrEmpty(path) ? Engine.AllGameObjects().Where(g => g.transform.parent == null) : new[] { Find(path) }.Where(g => g != null);
+			foreach (GameObject top in tops)
+			{
+				foreach (Transform t in top.GetComponentsInChildren<Transform>(false)) yield return t.gameObject;
+			}
+		}
+
+		/// <summary>The active object at a path of names from a root object.</summary>
+		public GameObject Find(string path)
+		{
+			string[] parts = path.Trim('/').Split('/');
+			foreach (GameObject root in Engine.AllGameObjects().Where(g => g.transform.parent == null && g.activeInHierarchy && g.name == parts[0]))
+			{
+				Transform t = root.transform;
+				for (int i = 1; i < parts.Length && t != null; i++)
+				{
+					t = t.Cast<Transform>().FirstOrDefault(c => c.gameObject.activeInHierarchy && c.name == parts[i]);
+				}
+				if (t != null) return t.gameObject;
+			}
+			return null;
+		}
+
+		/// <summary>Presses the Button, Toggle or pointer handler at path; false when there is none.</summary>
+		public bool Click(string path)
+		{
+			GameObject go = Find(path);
+			if (go == null) return false;
+			PointerEventData data = new PointerEventData(EventSystem.current);
+			data.pointerPress = go;
+			data.pointerEnter = go;
+			bool handled = false;
+			foreach (IPointerDownHandler h in go.GetComponents<IPointerDownHandler>()) { h.OnPointerDown(data); handled = true; }
+			foreach (IPointerUpHandler h in go.GetComponents<IPointerUpHandler>()) { h.OnPointerUp(data); handled = true; }
+			foreach (IPointerClickHandler h in go.GetComponents<IPointerClickHandler>()) { h.OnPointerClick(data); handled = true; }
+			return handled;
+		}
+
+		/// <summary>Types text into the InputField at path and ends the edit.</summary>
+		public bool Type(string path, string text)
+		{
+			GameObject go = Find(path);
+			InputField field = go == null ? null : go.GetComponent<InputField>();
+			if (field == null) return false;
+			field.text = text;
+			field.onEndEdit.Invoke(text);
+			return true;
+		}
+
+		public void Show(string path, TextWriter output)
+		{
+			foreach (GameObject go in ActiveObjects(path))
+			{
+				List<string> texts = go.GetComponents<Text>().Select(t => t.text).Concat(go.GetComponents<InputField>().Select(f => f.text)).Where(t => !string.IsNullOrEmpty(t)).ToList();
+				output.WriteLine(PathOf(go) + (texts.Count > 0 ? "  \"" + string.Join("\" \"", texts) + "\"" : ""));
+			}
+		}
+
+		static string PathOf(GameObject go)
+		{
+			string path = go.name;
+			for (Transform t = go.transform.parent; t != null; t = t.parent) path = t.name + "/" + path;
+			return path;
+		}
+
+		/// <summary>Runs one typed command; false on quit.</summary>
+		public bool Command(string line, TextWriter output)
+		{
+			line = line.Trim();
+			if (line.Length == 0) return true;
+			int space = line.IndexOf(' ');
+			string verb = space < 0 ? line : line.Substring(0, space);
+			string rest = space < 0 ? "" : line.Substring(space + 1).Trim();
+			switch (verb)
+			{
+				case "frames":
+					int n;
+					Frames(int.TryParse(rest, out n) ? n : 1);
+					output.WriteLine("ok frames " + Time.frameCount);
+					return true;
+				case "wait":
+					output.WriteLine(Wait(rest) ? "ok shows " + rest : "timeout " + rest);
+					return true;
+				case "click":
+					output.WriteLine(Click(rest) ? "ok clicked " + rest : "no button at " + rest);
+					Frames(1);
+					return true;
+				case "type":
+					int cut = rest.IndexOf(' ');
+					string path = cut < 0 ? rest : rest.Substring(0, cut);
+					string text = cut < 0 ? "" : rest.Substring(cut + 1);
+					output.WriteLine(Type(path, text) ? "ok typed " + path : "no input field at " + path);
+					Frames(1);
+					return true;
+				case "show":
+					Show(rest, output);
+					return true;
+				case "quit":
+					return false;
+				default:
+					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, type PATH TEXT, show [PATH], quit)");
+					return true;
+			}
+		}
+	}
+}

@@ -1,0 +1,28 @@
+// Stand-in for the Unity player: does what the engine does at the start of a build (makes
+// "Splash" the active scene, calls the game's [RuntimeInitializeOnLoadMethod] methods), then runs
+// frames at a fixed step, and stands in for the screen and the touch through typed commands.
+using System;
+using System.IO;
+
+namespace Player
+{
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			GamePlayer player = new GamePlayer();
+			for (int i = 0; i < args.Length; i++)
+			{
+				if (args[i] == "--data" && i + 1 < args.Length) UnityEngine.Application.dataFolder = args[++i];
+				else player.Arguments.Add(args[i]);
+			}
+			player.Start();
+			string line;
+			while ((line = Console.ReadLine()) != null)
+			{
+				if (!player.Command(line, Console.Out)) break;
+			}
+			return 0;
+		}
+	}
+}

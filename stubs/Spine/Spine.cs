@@ -1,0 +1,2 @@
+// Stand-in for the Spine runtime: only the members that the project calls.
+namespace Spine.Unity {}

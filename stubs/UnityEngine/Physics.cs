@@ -1,0 +1,187 @@
+// Stand-in for the Unity engine's physics and navigation: colliders, rigidbodies and character
+// controllers keep the values set on them (a character controller moves its transform), casts
+// hit nothing, and the navigation mesh is one open plane (every point is on it, every path is
+// the straight line).
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum QueryTriggerInteraction { Ignore = 1 }
+	[Flags]
+	public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+
+	public class Collider : Component
+	{
+		bool enabledValue = true;
+		public bool enabled { get { return enabledValue; } set { enabledValue = value; } }
+		public bool isTrigger { get; set; }
+		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 center { get; set; }
+		public Vector3 size { get; set; } = Vector3.one;
+	}
+
+	/// <summary>Moves its transform by what it is asked, with nothing in the way.</summary>
+	public class CharacterController : Collider
+	{
+		Vector3 velocityValue;
+		public Vector3 center { get; set; }
+		public float radius { get; set; } = 0.5f;
+		public float height { get; set; } = 2f;
+		public float skinWidth { get; set; } = 0.08f;
+		public float minMoveDistance { get; set; } = 0.001f;
+		public bool isGrounded { get { return true; } }
+		public Vector3 velocity { get { return velocityValue; } }
+		public CollisionFlags Move(Vector3 motion)
+		{
+			if (motion.sqrMagnitude < minMoveDistance * minMoveDistance) return CollisionFlags.Below;
+			transform.position += motion;
+			velocityValue = Time.deltaTime > 0f ? motion / Time.deltaTime : Vector3.zero;
+			return CollisionFlags.Below;
+		}
+	}
+
+	public struct RaycastHit
+	{
+		internal Vector3 pointValue, normalValue;
+		internal float distanceValue;
+		internal Collider colliderValue;
+		public Vector3 point { get { return pointValue; } set { pointValue = value; } }
+		public Vector3 normal { get { return normalValue; } set { normalValue = value; } }
+		public float distance { get { return distanceValue; } set { distanceValue = value; } }
+		public Collider collider { get { return colliderValue; } }
+		public Transform transform { get { return colliderValue == null ? null : colliderValue.transform; } }
+	}
+
+	public class Collision
+	{
+		public Collider collider { get; internal set; }
+		public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
+		public Transform transform { get { return collider == null ? null : collider.transform; } }
+	}
+
+	public static class Physics
+	{
+		public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
+
+		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Ray ray) { return false; }
+		public static bool Raycast(Ray ray, float maxDistance) { return false; }
+		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { hitInfo = new RaycastHit(); return false; }
+		public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
+		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
+		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
+		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return new RaycastHit[0]; }
+		public static bool Linecast(Vector3 start, Vector3 end) { return false; }
+		public static bool Linecast(Vector3 start, Vector3 end, int layerMask) { return false; }
+		public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
+		public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask) { hitInfo = new RaycastHit(); return false; }
+		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
+		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
+		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
+		public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
+		public static void Simulate(float step) { }
+	}
+
+	/// <summary>Layer names: the engine's built-in ones, and each other name given the next free user layer on first use.</summary>
+	[Serializable]
+	public struct LayerMask
+	{
+		static readonly string[] names = new string[32];
+		static LayerMask()
+		{
+			names[0] = "Default"; names[1] = "TransparentFX"; names[2] = "Ignore Raycast"; names[4] = "Water"; names[5] = "UI";
+		}
+
+		int mask;
+		public int value { get { return mask; } set { mask = value; } }
+		public static implicit operator int(LayerMask mask) { return mask.mask; }
+		public static implicit operator LayerMask(int intVal) { LayerMask m; m.mask = intVal; return m; }
+
+		public static int NameToLayer(string layerName)
+		{
+			if (string.IsNullOrEmpty(layerName)) return -1;
+			lock (names)
+			{
+				int i = Array.IndexOf(names, layerName);
+				if (i >= 0) return i;
+				for (i = 8; i < 32; i++)
+				{
+					if (names[i] == null) { names[i] = layerName; return i; }
+				}
+			}
+			return -1;
+		}
+		public static string LayerToName(int layer) { return layer >= 0 && layer < 32 ? names[layer] ?? "" : ""; }
+		public static int GetMask(params string[] layerNames)
+		{
+			int m = 0;
+			foreach (string n in layerNames)
+			{
+				int layer = NameToLayer(n);
+				if (layer >= 0) m |= 1 << layer;
+			}
+			return m;
+		}
+	}
+
+	public enum NavMeshPathStatus { PathComplete = 0, PathInvalid = 2 }
+
+	public struct NavMeshHit
+	{
+		public Vector3 position { get; set; }
+		public Vector3 normal { get; set; }
+		public float distance { get; set; }
+		public int mask { get; set; }
+		public bool hit { get; set; }
+	}
+
+	public sealed class NavMeshPath
+	{
+		internal Vector3[] cornerList = new Vector3[0];
+		public Vector3[] corners { get { return (Vector3[])cornerList.Clone(); } }
+		public NavMeshPathStatus status { get; internal set; } = NavMeshPathStatus.PathInvalid;
+	}
+
+	/// <summary>One open walkable plane: no edges, no walls.</summary>
+	public static class NavMesh
+	{
+		public const int AllAreas = -1;
+		public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int areaMask)
+		{
+			hit = new NavMeshHit { position = sourcePosition, normal = Vector3.up, distance = 0f, mask = 1, hit = true };
+			return true;
+		}
+		public static bool Raycast(Vector3 sourcePosition, Vector3 targetPosition, out NavMeshHit hit, int areaMask)
+		{
+			hit = new NavMeshHit { position = targetPosition, normal = Vector3.zero, distance = Vector3.Distance(sourcePosition, targetPosition), mask = 1, hit = false };
+			return false;
+		}
+		public static bool FindClosestEdge(Vector3 sourcePosition, out NavMeshHit hit, int areaMask)
+		{
+			hit = new NavMeshHit { position = sourcePosition, normal = Vector3.zero, distance = float.PositiveInfinity, hit = false };
+			return false;
+		}
+		public static bool CalculatePath(Vector3 sourcePosition, Vector3 targetPosition, int areaMask, NavMeshPath path)
+		{
+			path.cornerList = new[] { sourcePosition, targetPosition };
+			path.status = NavMeshPathStatus.PathComplete;
+			return true;
+		}
+	}
+}
