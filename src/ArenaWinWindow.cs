@@ -7,6 +7,7 @@ using net.telderix;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.arena;
 using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.gecaoshoulie.mgameproto.herogrow;
 using net.telderix.utils;
 using Telderix.NewPk;
 using Telderix.NewPk.Core;
@@ -34,7 +35,7 @@ public class ArenaWinWindow : AbstractFightResultWindow
         // hidden when the window opens.
         rawImages = this.tran.GetComponentsInChildren<RawImage>(true);
         quitBtn = this.tran.GetChildComponent<Button>("QuitBtn");
-        quitBtn.AppendClick(OnQuit);
+        quitBtn.AppendClick<Button>(OnQuit);
     }
 
     protected override void OnOpened()

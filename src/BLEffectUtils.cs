@@ -249,7 +249,7 @@ public class BLEffectUtils {
 				eaf.autoSize = eci.autoSize;
 				// World effects are unparented and only take the parent's current position and
 				// rotation.
-				if (eci.effectFollowType == EffectFollowType.E_World && parentGo != null) {
+				if (eci.effectFollowType == EffectFollowType.NOT_FOLLOW_WITH_WORLD && parentGo != null) {
 					effectGo.transform.parent = null;
 					eaf.setTargetModel (parentGo, parentGo, false, false);
 					effectGo.transform.rotation = parentGo.rotation;

@@ -40,9 +40,9 @@ public class CaltariaGPUSkinning : MonoBehaviour
 				mr = gameObject.GetComponent<MeshRenderer> ();
 				// This is the renderer's own material copy, which OnDestroy destroys.
 				newMtrl = mr.material;
-				newMtrl.shader = CyretoMonoBehaviourSingleton4UnityGolbal<ResShaderManager>.Instance.Instiantiate("Unlit/GPUSkinning") as Shader;
+				newMtrl.shader = GecaoMonoBehaviourSingleton4UnityGolbal<ResShaderManager>.Instance.Instiantiate("Unlit/GPUSkinning") as Shader;
 
-				_caltariaAnims = CyretoMonoBehaviourSingleton4UnityGolbal<CaltariaAnimatorManager>.Instance.GetAnims(modelName);
+				_caltariaAnims = GecaoMonoBehaviourSingleton4UnityGolbal<CaltariaAnimatorManager>.Instance.GetAnims(modelName);
 
 				for (int i = 0; i < _caltariaAnims.Count; i++) {
 						CaltariaAnimation animation = _caltariaAnims [i];
@@ -196,7 +196,7 @@ public class CaltariaGPUSkinning : MonoBehaviour
 			{
 				mr = gameObject.GetComponent<MeshRenderer> ();
 				newMtrl = mr.material;
-				newMtrl.shader = CyretoMonoBehaviourSingleton4UnityGolbal<ResShaderManager>.Instance.Instiantiate("Unlit/GPUSkinning") as Shader;
+				newMtrl.shader = GecaoMonoBehaviourSingleton4UnityGolbal<ResShaderManager>.Instance.Instiantiate("Unlit/GPUSkinning") as Shader;
 			}
 
 			if(texture != null)

@@ -104,8 +104,8 @@ public class EquipCalculator
 		// propType2.
 		List<KeyValuePair<MechaAttributeType, long>> previewStats = GetPreviewStats(equipment, 0, 0, false);
 		MechaEquipSlotInfo slotInfoOfEquipment = EquipmentUtil.GetSlotInfoOfEquipment(equipment);
-		float starRatio = (float)CommonConfManager.getInt("xingjixishu") / (float)FightConst.BASE_RATIO;
-		float starBase = (float)CommonConfManager.getInt("xingjijishu") / (float)FightConst.BASE_RATIO;
+		float starRatio = (float)CommonConfManager.getInt("xingjixishu", 0) / (float)FightConst.BASE_RATIO;
+		float starBase = (float)CommonConfManager.getInt("xingjijishu", 0) / (float)FightConst.BASE_RATIO;
 		int starLevel = slotInfoOfEquipment.starLevel;
 		// The preview shows the next star level. The same starLevel value also scales the flat
 		// propStarNum bonus.

@@ -16,7 +16,7 @@ public class FightValCalculator
 	/// entry count as zero. The total is then scaled by the skill factor and two global fight
 	/// params in float.
 	/// </summary>
-	public static long CalcFightVal(List<MechaAttributeType> calcStats, Dictionary<MechaAttributeType, long> statsVal, float skillFightValFactor)
+	public static long CalcFightVal(List<MechaAttributeType> calcStats, Dictionary<MechaAttributeType, long> statsVal, float skillFightValFactor = 1f)
 	{
 		long num = 0L;
 		for (int i = 0; i < calcStats.Count; i++)

@@ -160,7 +160,7 @@ public class MainsceneLobbyButtonClickHandler
 	{
 		// A new helper is made on every call, so calling this method twice sets up a second,
 		// separate set of bindings.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		// Each name comes from the enum via ToString, so it always matches a member name and never
 		// a number.

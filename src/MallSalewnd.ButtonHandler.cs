@@ -63,7 +63,7 @@ public class MallSalewndButtonClickHandler
 	public void bindClick4MallSalewnd()
 	{
 		// Only the four plain buttons are added below; controls of other kinds are left out.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_mall_buy.ToString(), this.btnBuyMallSalewndOnClick);
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_mall_close.ToString(), this.btnCloseMallSalewndOnClick);

@@ -92,6 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.constant {}
 namespace net.telderix.gecaoshoulie.mgameproto.constant4proto {}
 namespace net.telderix.gecaoshoulie.mgameproto.contant {}
 namespace net.telderix.gecaoshoulie.mgameproto.dbbeans {}
+namespace net.telderix.gecaoshoulie.mgameproto.dbbeans.@base {}
 namespace net.telderix.gecaoshoulie.mgameproto.dbbeans0csv {}
 namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.dbstore.dao {}
 namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.dbstore.daoimpl {}
@@ -209,7 +210,6 @@ namespace Telderix.Office {}
 namespace Telderix.Platform {}
 namespace Telderix.Pve {}
 namespace Telderix.Rule {}
-namespace Telderix.Scene {}
 namespace Telderix.Service {}
 namespace Telderix.Services {}
 namespace Telderix.Tools {}
@@ -486,6 +486,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rist {}
 namespace net.telderix.gecaoshoulie.mgameproto.role {}
 namespace net.telderix.gecaoshoulie.mgameproto.role.handle {}
 namespace net.telderix.gecaoshoulie.mgameproto.roll {}
+namespace net.telderix.gecaoshoulie.mgameproto.serialize.enumDefine {}
 namespace net.telderix.gecaoshoulie.mgameproto.server {}
 namespace net.telderix.gecaoshoulie.mgameproto.serveractivity {}
 namespace net.telderix.gecaoshoulie.mgameproto.serverproto4client {}
@@ -498,9 +499,11 @@ namespace net.telderix.gecaoshoulie.mgameproto.sign {}
 namespace net.telderix.gecaoshoulie.mgameproto.signin {}
 namespace net.telderix.gecaoshoulie.mgameproto.social.team {}
 namespace net.telderix.gecaoshoulie.mgameproto.staticVar {}
+namespace net.telderix.gecaoshoulie.mgameproto.staticdata {}
 namespace net.telderix.gecaoshoulie.mgameproto.status {}
 namespace net.telderix.gecaoshoulie.mgameproto.store {}
 namespace net.telderix.gecaoshoulie.mgameproto.streakvoucher {}
+namespace net.telderix.gecaoshoulie.mgameproto.@struct.battle {}
 namespace net.telderix.gecaoshoulie.mgameproto.sys {}
 namespace net.telderix.gecaoshoulie.mgameproto.team {}
 namespace net.telderix.gecaoshoulie.mgameproto.teamraid.request {}

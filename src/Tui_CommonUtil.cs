@@ -5,6 +5,7 @@ using System;
 using net.telderix.common;
 using System.Collections.Generic;
 using net.telderix.common.uihelpers;
+using GecaoBossHpBar = Telderix.NewPk.View.BLBossHPBar;
 
 /// <summary>
 /// Maps UI component type names to the Unity type used for them.

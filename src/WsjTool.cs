@@ -24,7 +24,7 @@ public class WsjTool : MonoBehaviour {
                 ct = Instantiate(t.GetChild(0).gameObject);
             }
             ct.gameObject.SetActive(true);
-            ct.GetComponent<Image>().sprite = q.QualityToStar();
+            ct.GetComponent<Image>().sprite = UIMappings.QualityToStar(q);
         }
     }
 }

@@ -34,7 +34,7 @@ public class YouLoseWindow : AbstractFightResultWindow
     protected override void InitUI()
     {
         quitBtn = tran.GetChildComponent<Button>("QuitBtn");
-        quitBtn.AppendClick(OnQuit);
+        quitBtn.AppendClick<Button>(OnQuit);
 
         equipLevelButton = tran.GetChildComponent<Button>("MainBody/MechaCrystal");
         equipLevelButton.AppendClick(OnClickedEquipLevelButton);

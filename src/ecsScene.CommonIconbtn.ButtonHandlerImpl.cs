@@ -16,7 +16,7 @@ public class CommonIconbtnButtonClickHandlerImpl : CommonIconbtnButtonClickHandl
 	public void bindClick4CommonIconbtnSceneXXXXXX()
 	{
 		// No actions are added before binding, so no button is tied here.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.BindButtonOnClickEvent();
 	}

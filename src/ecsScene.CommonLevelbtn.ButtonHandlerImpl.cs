@@ -16,7 +16,7 @@ public class CommonLevelbtnButtonClickHandlerImpl : CommonLevelbtnButtonClickHan
 	public void bindClick4CommonLevelbtnSceneXXXXXX()
 	{
 		// No actions are added before binding, so no button is tied here.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.BindButtonOnClickEvent();
 	}

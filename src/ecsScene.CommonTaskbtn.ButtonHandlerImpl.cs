@@ -25,7 +25,7 @@ public class CommonTaskbtnButtonClickHandlerImpl : CommonTaskbtnButtonClickHandl
 	public void bindClick4CommonTaskbtnSceneXXXXXX()
 	{
 		// The name comes from the inherited enum, so it must match that enum's member.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_common_taskbtn.ToString(), this.btnTaskbtnCommonTaskbtnOnClick);
 		vHelper.BindButtonOnClickEvent();

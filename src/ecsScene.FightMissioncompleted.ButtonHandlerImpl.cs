@@ -33,7 +33,7 @@ public class FightMissioncompletedButtonClickHandlerImpl : FightMissioncompleted
 	public void bindClick4FightMissioncompletedSceneXXXXXX()
 	{
 		// Both actions are added before the single binding call.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_fight_close.ToString(), this.btnCloseFightMissioncompletedOnClick);
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_fight_sharetofb.ToString(), this.btnSharetofbFightMissioncompletedOnClick);

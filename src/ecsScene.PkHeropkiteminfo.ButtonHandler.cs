@@ -30,7 +30,7 @@ public class PkHeropkiteminfoButtonClickHandler
 	{
 		// No click actions are added, so this binding call ties nothing but keeps the same setup
 		// as the other screens.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.BindButtonOnClickEvent();
 	}

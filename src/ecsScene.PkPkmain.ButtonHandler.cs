@@ -131,7 +131,7 @@ public class PkPkmainButtonClickHandler
 	public void bindClick4PkPkmain()
 	{
 		// Eleven actions are added below, one for each plain button member of the enum.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_pk_cameratoback.ToString(), this.btnCameratobackPkPkmainOnClick);
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_pk_autofight.ToString(), this.btnAutofightPkPkmainOnClick);

@@ -37,7 +37,7 @@ public class PkPveButtonClickHandler
 
 	public void bindClick4PkPve()
 	{
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_pk_close.ToString(), this.btnClosePkPveOnClick);
 		vHelper.BindButtonOnClickEvent();

@@ -24,7 +24,7 @@ public class PkPvechapterinfoButtonClickHandler
 	public void bindClick4PkPvechapterinfo()
 	{
 		// No actions are added, so binding ties nothing.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.BindButtonOnClickEvent();
 	}

@@ -69,7 +69,7 @@ public class PkPvelevelinfoButtonClickHandler
 	public void bindClick4PkPvelevelinfo()
 	{
 		// Four actions are added below, then bound in a single call.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_pk_saodang5.ToString(), this.btnSaodang5PkPvelevelinfoOnClick);
 		vHelper.AddOnClickEvent(CTRL_NAME.ui_btn_pk_saodang1.ToString(), this.btnSaodang1PkPvelevelinfoOnClick);

@@ -24,7 +24,7 @@ public class PkPvelevelitemButtonClickHandler
 	public void bindClick4PkPvelevelitem()
 	{
 		// No actions are added, so binding ties nothing.
-		CyretoButtonOnClickHelper vHelper = CyretoButtonOnClickHelper.newInstance();
+		GecaoButtonOnClickHelper vHelper = GecaoButtonOnClickHelper.newInstance();
 
 		vHelper.BindButtonOnClickEvent();
 	}

@@ -88,27 +88,14 @@ namespace Player
 		/// <summary>Presses the Button, Toggle or pointer handler at path; false when there is none.</summary>
 		public bool Click(string path)
 		{
-			GameObject go = Find(path);
-			if (go == null) return false;
-			PointerEventData data = new PointerEventData(EventSystem.current);
-			data.pointerPress = go;
-			data.pointerEnter = go;
-			bool handled = false;
-			foreach (IPointerDownHandler h in go.GetComponents<IPointerDownHandler>()) { h.OnPointerDown(data); handled = true; }
-			foreach (IPointerUpHandler h in go.GetComponents<IPointerUpHandler>()) { h.OnPointerUp(data); handled = true; }
-			foreach (IPointerClickHandler h in go.GetComponents<IPointerClickHandler>()) { h.OnPointerClick(data); handled = true; }
-			return handled;
+			return PlayerInput.Click(Find(path));
 		}
 
 		/// <summary>Types text into the InputField at path and ends the edit.</summary>
 		public bool Type(string path, string text)
 		{
 			GameObject go = Find(path);
-			InputField field = go == null ? null : go.GetComponent<InputField>();
-			if (field == null) return false;
-			field.text = text;
-			field.onEndEdit.Invoke(text);
-			return true;
+			return go != null && PlayerInput.Type(go, text);
 		}
 
 		public void Show(string path, TextWriter output)

@@ -11,6 +11,8 @@ namespace Player
 		public static int Main(string[] args)
 		{
 			GamePlayer player = new GamePlayer();
+			object dataFolder = AppContext.GetData("Player.DataFolder");
+			if (dataFolder != null && Environment.GetEnvironmentVariable("GAME_DATA_DIR") == null) UnityEngine.Application.dataFolder = (string)dataFolder;
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--data" && i + 1 < args.Length) UnityEngine.Application.dataFolder = args[++i];

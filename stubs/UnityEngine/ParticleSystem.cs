@@ -4,8 +4,6 @@ using System;
 
 namespace UnityEngine
 {
-	public enum ParticleSystemSimulationSpace { Local = 0, World = 1, Custom = 2 }
-	public enum ParticleSystemScalingMode { Hierarchy = 0, Local = 1, Shape = 2 }
 	public enum ParticleSystemStopBehavior { StopEmitting = 1 }
 	public enum ParticleSystemCurveMode { Constant = 0, Curve = 1, TwoConstants = 3 }
 
@@ -14,12 +12,9 @@ namespace UnityEngine
 		internal sealed class Settings : ICloneOnInstantiate
 		{
 			public object CloneOnInstantiate() { return MemberwiseClone(); }
-			internal float duration = 5f, startDelay, startLifetime = 5f, startSpeed = 5f, startSize = 1f, startRotation, simulationSpeed = 1f, gravityModifier, rateOverTime = 10f;
+			internal float duration = 5f, startDelay, startLifetime = 5f, startSpeed = 5f, startSize = 1f, simulationSpeed = 1f, gravityModifier;
 			internal Color startColor = Color.white;
-			internal bool loop = true, playOnAwake = true, emissionEnabled = true;
-			internal int maxParticles = 1000;
-			internal ParticleSystemSimulationSpace simulationSpace;
-			internal ParticleSystemScalingMode scalingMode = ParticleSystemScalingMode.Local;
+			internal bool loop = true, emissionEnabled = true;
 		}
 
 		public struct MinMaxCurve

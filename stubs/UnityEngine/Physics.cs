@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's physics and navigation: colliders, rigidbodies and character
+// Stand-in for the Unity engine's physics and navigation: colliders and character
 // controllers keep the values set on them (a character controller moves its transform), casts
 // hit nothing, and the navigation mesh is one open plane (every point is on it, every path is
 // the straight line).

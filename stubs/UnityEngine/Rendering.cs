@@ -20,19 +20,17 @@ namespace UnityEngine
 		public TextureWrapMode wrapMode { get; set; }
 	}
 
-	/// <summary>A texture that keeps its pixels (so that what is set is read back) and its encoded bytes.</summary>
+	/// <summary>A texture: its size and format (LoadImage reads the size from a PNG or JPEG header); no pixels are kept.</summary>
 	public sealed class Texture2D : Texture
 	{
-		Color[] pixels;
 		public TextureFormat format { get; private set; }
 		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
 		public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain)
 		{
 			widthValue = width; heightValue = height; format = textureFormat;
 		}
-		Color[] Pixels() { if (pixels == null || pixels.Length != width * height) pixels = new Color[width * height]; return pixels; }
-		public void SetPixels(Color[] colors) { Array.Copy(colors, Pixels(), Math.Min(colors.Length, width * height)); }
-		public bool Resize(int width, int height) { widthValue = width; heightValue = height; pixels = null; return true; }
+		public void SetPixels(Color[] colors) { }
+		public bool Resize(int width, int height) { widthValue = width; heightValue = height; return true; }
 		public bool Resize(int width, int height, TextureFormat format, bool hasMipMap) { this.format = format; return Resize(width, height); }
 		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }
@@ -368,6 +366,5 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-	public enum GraphicsDeviceType { OpenGLES3 = 11, Null = 4 }
-	public enum BlendMode { Zero = 0, One = 1 }
+	public enum GraphicsDeviceType { OpenGLES3 = 11 }
 }

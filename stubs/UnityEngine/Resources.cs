@@ -57,11 +57,15 @@ namespace UnityEngine
 			return o;
 		}
 
+		static string loadedFrom;
+
+		/// <summary>The object that path gave before (assets loaded from another data folder are forgotten).</summary>
 		static Object Cached(string path, Type type)
 		{
 			string key = (type == null ? "" : type.FullName) + "|" + path;
 			lock (loaded)
 			{
+				if (loadedFrom != Application.dataFolder) { loaded.Clear(); loadedFrom = Application.dataFolder; }
 				Object o;
 				if (loaded.TryGetValue(key, out o) && o) return o;
 				o = Placeholder(path, type);
@@ -73,6 +77,12 @@ namespace UnityEngine
 		public static Object Load(string path) { return Cached(path, null); }
 		public static Object Load(string path, Type systemTypeInstance) { return Cached(path, systemTypeInstance); }
 		public static T Load<T>(string path) where T : Object { return Cached(path, typeof(T)) as T; }
+		/// <summary>The assets at path: the one placeholder (or text asset) that a load there gives, none when there is none.</summary>
+		public static T[] LoadAll<T>(string path) where T : Object
+		{
+			T one = Load<T>(path);
+			return one == null ? new T[0] : new[] { one };
+		}
 
 		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
 		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
@@ -141,20 +151,6 @@ namespace UnityEngine
 			assets.Clear();
 			destroyed = true;
 		}
-	}
-
-	public class AssetBundleRequest : AsyncOperation
-	{
-		readonly Object loadedAsset;
-		internal AssetBundleRequest(Object asset) { loadedAsset = asset; Complete(); }
-		public Object asset { get { return loadedAsset; } }
-	}
-
-	public class AssetBundleCreateRequest : AsyncOperation
-	{
-		readonly AssetBundle bundle;
-		internal AssetBundleCreateRequest(AssetBundle bundle) { this.bundle = bundle; Complete(); }
-		public AssetBundle assetBundle { get { return bundle; } }
 	}
 
 	public class ScriptableObject : Object

@@ -269,7 +269,7 @@ namespace Telderix.Common
 			// noShow other than 0, or a non-positive total, suppresses the toast.
 			if (notify != null && notify.noShow == 0 && notify.palyerTotalFightValue > 0)
 			{
-				Scene scene = SceneManager.GetActiveScene();
+				UnityEngine.SceneManagement.Scene scene = SceneManager.GetActiveScene();
 				string sceneName = scene.name;
 				if (sceneName == "Main_Scene" || sceneName == "PK" || sceneName.StartsWith("level_"))
 				{
@@ -287,7 +287,7 @@ namespace Telderix.Common
 						if (!lotteryWinNames.Contains(winOps[i].Value))
 						{
 							//LeaderFightValueChanged
-							var cmd = new WinPushing.FightValueChangedToastCommand(new FightValueChangedToast.Data {
+							var cmd = new Telderix.UI.WinPushing.FightValueChangedToastCommand(new FightValueChangedToast.Data {
 								baseFightValue = notify.oldPalyerTotalFightValue, 
 								addonFightValue = notify.palyerTotalFightValue - notify.oldPalyerTotalFightValue
 							});

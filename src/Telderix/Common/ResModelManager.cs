@@ -160,7 +160,7 @@ namespace Telderix.Common
         /// 实例化模型。
         /// 先从对象池中获取，池中没有就加载并实例化
         /// </summary>
-        public GameObject GetModelInPool(string name, bool alwaysExist)
+        public GameObject GetModelInPool(string name, bool alwaysExist = false)
         {
             // Objects taken from the pool are resized, but their shadow settings are left
             // unchanged.

@@ -73,6 +73,26 @@ namespace Telderix.DataCenter
             googleEntities = newGoogleEntities;
         }
 
+        /// <summary>
+        /// Asks the server for the pay item list (the VIP shop's in-app purchase items).
+        /// </summary>
+        public void RequestTpayIosiapitemList()
+        {
+            net.telderix.gecaoshoulie.mgameproto.iap.GetVipShopInfoProtoBufRequest request = new net.telderix.gecaoshoulie.mgameproto.iap.GetVipShopInfoProtoBufRequest();
+            request.playerId = GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayerId();
+            request.type = (int)net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TpayIositemtype4Proto.IAP;
+            RPCSender.SendRequest(request, null);
+        }
+
+        /// <summary>
+        /// Asks the server which first-purchase items the player has bought; the reply replaces
+        /// the used first-item keys.
+        /// </summary>
+        public void RequestBoughtTimesList()
+        {
+            GecaoMonoBehaviourSingleton4UnityGolbal<IAPManager>.Instance.IAPGetFirstChargeInfo();
+        }
+
         public void RequestSyncAllDataFromElnolinSDKForAndroid()
         {
             // Android and iOS share this one timestamp, so a request on either platform holds back

@@ -194,8 +194,8 @@ namespace Telderix.ElnolinUsdk
                 request.uid = uid;
                 request.token = jsonObject["token"].ToString();
                 request.extra = jsonObject["extra"].ToString();
-                request.cpid = WorldConfigUtil.GetAppCpId();
-                RPCSender.SendRequest(request, HandleCallBack4LoginbyElnolinUsdk);
+                request.cpId = WorldConfigUtil.GetAppCpId();
+                LoginbyElnolinUsdkManager.lastElnolinTask = RPCSender.SendRequest(request, HandleCallBack4LoginbyElnolinUsdk);
             }
             catch (Exception e)
             {
@@ -459,9 +459,9 @@ namespace Telderix.ElnolinUsdk
             TpayIosiapitem4Proto tpayIosiapitem = GecaoMonoBehaviourSingleton4UnityGolbal<PurchaseItemManager>.Instance.GetTpayIosiapitem4Proto(itemId);
             try
             {
-				// A missing item throws here on iapProductId, and the catch reads it again, so the
+				// A missing item throws here on googlePlayProductId, and the catch reads it again, so the
 				// error escapes this method.
-				Debuger.MahjongLog("GecaoshoulieOnlineMainAndroid|callUsdkPay|itemId=" + itemId + "|productId=" + tpayIosiapitem.iapProductId, (int)Log.LogLvl.ERROR, Log.Channel.USDK);
+				Debuger.MahjongLog("GecaoshoulieOnlineMainAndroid|callUsdkPay|itemId=" + itemId + "|productId=" + tpayIosiapitem.googlePlayProductId, (int)Log.LogLvl.ERROR, Log.Channel.USDK);
                 IAPElnolinUsdkPreOrderAndroidProtoBufRequest request = new IAPElnolinUsdkPreOrderAndroidProtoBufRequest();
                 request.itemId = itemId;
                 RPCSender.SendRequest(request, HandleCallBack4IAPElnolinUsdkPreOrderAndroid);
@@ -470,7 +470,7 @@ namespace Telderix.ElnolinUsdk
             {
                 Debuger.MahjongLog("callUsdkPay错误 "
                                     + "itemId=" + itemId
-                                                + ",iapProductId=" + tpayIosiapitem.iapProductId
+                                                + ",iapProductId=" + tpayIosiapitem.googlePlayProductId
                                     + ",e=" + e.Message, (int)Log.LogLvl.ERROR, Log.Channel.USDK);
 
             }
@@ -484,14 +484,14 @@ namespace Telderix.ElnolinUsdk
             // notify URI; the price is sent as decimal to keep its digits.
             json[PurchaseConstants.PRODUCT_ID] = lastGoogleProductEntity.productId;
             json[PurchaseConstants.PRODUCT_TYPE] = lastGoogleProductEntity.type;
-            json[PurchaseConstants.PRODUCT_TITLE] = lastGoogleProductEntity.Title;
-            json[PurchaseConstants.PRODUCT_DISCRIPTION] = lastGoogleProductEntity.discription;
-            json[PurchaseConstants.PRODUCT_PRICE] = (decimal)lastGoogleProductEntity.price;
+            json[PurchaseConstants.PRODUCT_TITLE] = lastGoogleProductEntity.title;
+            json[PurchaseConstants.PRODUCT_DISCRIPTION] = lastGoogleProductEntity.description;
+            json[PurchaseConstants.PRODUCT_PRICE] = lastGoogleProductEntity.decimalPrice;
             json[PurchaseConstants.PRODUCT_ITEM_ID] = lastGoogleProductEntity.itemId;
             json[PurchaseConstants.PRODUCT_ROLE_ID] = response.roleId;
-            json[PurchaseConstants.PRODUCT_NOTIFY_URI] = response.notifyUri;
-            json[PurchaseConstants.PRODUCT_PRODUCT_PUBLIC_KEY] = response.productPublicKey;
-            json[PurchaseConstants.PRODUCT_ORDER_NO] = response.orderNo;
+            json[PurchaseConstants.PRODUCT_NOTIFY_URI] = response.noticeUrl;
+            json[PurchaseConstants.PRODUCT_PRODUCT_PUBLIC_KEY] = response.rsaUpayPublic;
+            json[PurchaseConstants.PRODUCT_ORDER_NO] = response.orderSeq;
             TSingleton<ElnolinChannelData>.Instance.USDK_googlepay(json.ToString());
         }
 
@@ -588,9 +588,9 @@ namespace Telderix.ElnolinUsdk
             List<string> list = new List<string>();
             foreach (var tpay in GecaoMonoBehaviourSingleton4UnityGolbal<PurchaseItemManager>.Instance.tpayIosiapitemList)
             {
-                if (tpay.iapProductId != MConstants.CIPHER)
+                if (tpay.googlePlayProductId != MConstants.CIPHER)
                 {
-                    list.Add(tpay.iapProductId);
+                    list.Add(tpay.googlePlayProductId);
                 }
             }
             string json = SimpleJsonHelper.toStringFromListString(list);
@@ -634,10 +634,10 @@ namespace Telderix.ElnolinUsdk
             }
             // The prices are stored before the item and purchase-count lists are requested, so
             // those requests can match prices to items.
-            GecaoMonoBehaviourSingleton4UnityGolbal<DataCenterManager>.Instance.Get<IAPDataCenter>().TempLoadPriceElnolin = list;
+            GecaoMonoBehaviourSingleton4UnityGolbal<DataCenterManager>.Instance.GetIAPDataCenter().SetElnolinGoogleIapProducts(list);
             try
             {
-                var iapDataCenter = GecaoMonoBehaviourSingleton4UnityGolbal<DataCenterManager>.Instance.Get<IAPDataCenter>();
+                var iapDataCenter = GecaoMonoBehaviourSingleton4UnityGolbal<DataCenterManager>.Instance.GetIAPDataCenter();
                 iapDataCenter.RequestTpayIosiapitemList();
                 iapDataCenter.RequestBoughtTimesList();
             }

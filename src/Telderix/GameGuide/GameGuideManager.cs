@@ -156,13 +156,13 @@ namespace Telderix.GameGuide
             this.gameTimeScale = Time.timeScale;
             FeatureGateManager.onFeatureActivated.AddListener(OnFeatureActivated);
 
-            CaltariaUnityEventManager.AddListener<DataNotifyDbbeansOnfigChanged>(nameof(CaltariaUnityEventManager.OnDataNotifyDbbeansOnfigChanged), OnDataNotifyDbbeansOnfigChanged);
+            CaltariaUnityEventManager.AddListener<DataNotifyDbbeansOnfigChanged>(nameof(DataNotifyEvents.OnDataNotifyDbbeansOnfigChanged), OnDataNotifyDbbeansOnfigChanged);
         }
 
         protected override void OnRelease()
         {
             FeatureGateManager.onFeatureActivated.RemoveListener(OnFeatureActivated);
-            CaltariaUnityEventManager.RemoveListener<DataNotifyDbbeansOnfigChanged>(nameof(CaltariaUnityEventManager.OnDataNotifyDbbeansOnfigChanged), OnDataNotifyDbbeansOnfigChanged);
+            CaltariaUnityEventManager.RemoveListener<DataNotifyDbbeansOnfigChanged>(nameof(DataNotifyEvents.OnDataNotifyDbbeansOnfigChanged), OnDataNotifyDbbeansOnfigChanged);
         }
 
         /// <summary>

@@ -43,13 +43,13 @@ namespace Telderix.GameGuide
                 return -1;
             }
             BaseTaskCell taskCell = GetComponentInParent<BaseTaskCell>();
-            if (taskCell != null && taskCell.task != null)
+            if (taskCell != null)
             {
                 return taskCell.task.id;
             }
 
-            // A BaseTaskCell with a task wins. SimpleTaskCell is tried only after that, and only a
-            // positive id counts.
+            // A BaseTaskCell wins (its task is a struct, always set). SimpleTaskCell is tried only
+            // after that, and only a positive id counts.
             SimpleTaskCell simpleTaskCell = GetComponentInParent<SimpleTaskCell>();
             if (simpleTaskCell != null && simpleTaskCell.taskEntity.id > 0)
             {

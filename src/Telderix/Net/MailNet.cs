@@ -4,7 +4,6 @@ using Telderix.UI;
 using Telderix.GameData;
 using Telderix.Gameplay;
 using Telderix.Interface;
-using Telderix.Scene;
 using Telderix.Platform;
 using Telderix.Battle;
 using GecaoUI;

@@ -112,7 +112,7 @@ namespace Telderix.NewPk
         /// <summary>
         /// 根据技能触发挂特殊buff
         /// </summary>
-        public static void TianjiaTeshuBuffByTrigger(Role thisRole, int teshuBuffTriggerId, Skill skill)
+        public static void TianjiaTeshuBuffByTrigger(Role thisRole, int teshuBuffTriggerId, Skill skill = null)
         {
             // Zero or negative ids mean no special buff is configured.
             if (teshuBuffTriggerId <= 0)

@@ -103,12 +103,12 @@ namespace Telderix.NewPk
 			//受击者血量改变后触发被动技能
 			receiver.passiveSkillProxy.OnHpChanaged(receiver.hpValue.GetNormalizedHp(), (float)(afterHpValue - curHpValue) / receiver.hpValue.maxValue);
 
-			if (this.skill.type == BLSkillType.SHOUDONG) {
+			if (this.skill.type == SkillType.Pugong) {
 				//我触发普攻伤害时触发
 				sender.passiveSkillProxy.OnPugongDamageHappen(receiver, this.skill);
 			}
 
-			if (this.skill.type == BLSkillType.SHOUDONG && dr.isCritDamaged) {
+			if (this.skill.type == SkillType.Pugong && dr.isCritDamaged) {
 				//我触发普通技能暴击时触发
 				sender.passiveSkillProxy.OnPugongBaoji();
 			}

@@ -173,7 +173,7 @@ namespace Telderix.NewPk
                 {
                     continue;
                 }
-                if (collection.GetRCType() != RoleCollection.RCType.RCT_BOSS)
+                if (collection.GetRCType() != RCType.Batch)
                 {
                     continue;
                 }

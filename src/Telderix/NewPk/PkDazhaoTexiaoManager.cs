@@ -1,5 +1,6 @@
 using UnityEngine;
 using Telderix.NewPk;
+using Telderix.Common;
 using net.telderix.gecaoshoulie.effects;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using System;

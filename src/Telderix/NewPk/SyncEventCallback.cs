@@ -156,10 +156,10 @@ namespace Telderix.NewPk
                 }
                 return;
             }
-            // When a Normal or BOSS role does not own the skill id, the assistant whose current
+            // When a Mecha or BOSS role does not own the skill id, the assistant whose current
             // skill matches takes over as caster. If no assistant matches, the original role keeps
             // the id.
-            if((role.GetRoleType() == RoleType.Normal || role.GetRoleType() == RoleType.BOSS)){
+            if((role.GetRoleType() == RoleType.Mecha || role.GetRoleType() == RoleType.BOSS)){
                 SkillManager sm = role.GetSkillManager();
                 Skill skill = sm.GetSkillById(skillId);
                 if(skill == null)

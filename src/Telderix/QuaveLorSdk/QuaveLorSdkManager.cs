@@ -865,7 +865,7 @@ namespace Telderix.QuaveLorSdk
         private Action<bool> onGetCanShowFreeResult;
 
         //android 查询所有的奖励信息
-        public void callQueryFreeRewardObjs(Action newOnDoneQueryFreeRewardObjs)
+        public void callQueryFreeRewardObjs(Action newOnDoneQueryFreeRewardObjs = null)
         {
             this.onDoneQueryFreeRewardObjs = newOnDoneQueryFreeRewardObjs;
             JsonObject jsonObj = new JsonObject();

@@ -7,6 +7,7 @@ namespace Telderix.SceneSync
     using MainScene;
     using net.telderix.common;
     using net.telderix.gecaoshoulie.mgameproto.common;
+    using net.telderix.gecaoshoulie.mgameproto.herogrow;
     using net.telderix.utils;
     using UI;
     using UnityEngine;

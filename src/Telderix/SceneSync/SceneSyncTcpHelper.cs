@@ -560,8 +560,8 @@ namespace Telderix.SceneSync
                 // has arrived; partial frames stay buffered.
                 while (cachedReceivedBytes != null && cachedReceivedBytes.LongLength > 4 && cachedReceivedBytes.Length >= packLen)
                 {
-                    var data = cachedReceivedBytes.SubArray(4, packLen - 4);
-                    cachedReceivedBytes = cachedReceivedBytes.SubArray(packLen, cachedReceivedBytes.LongLength - packLen);
+                    var data = ProtoBufUtil.SubArray(cachedReceivedBytes, 4, packLen - 4);
+                    cachedReceivedBytes = ProtoBufUtil.SubArray(cachedReceivedBytes, packLen, cachedReceivedBytes.LongLength - packLen);
                     // The prefix of the next frame is read before this one is decoded.
                     packLen = IntUtil.javaBytes2Int(cachedReceivedBytes);
                     var sceneSyncData = ProtoBufUtil.ProtoBufFromBytes<SceneSyncData>(data);

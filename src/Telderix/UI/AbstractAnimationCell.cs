@@ -15,7 +15,7 @@ namespace Telderix.UI
         {
             if (this.audioTip != null)
             {
-                this.audioTip.Play();
+                this.audioTip.Play(0f);
             }
             if (this.uiFx != null)
             {

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using net.telderix.common;
+using Telderix.Common;
 using net.telderix.gecaoshoulie.mgameproto.task;
 using UnityEngine;
 using UnityEngine.UI;

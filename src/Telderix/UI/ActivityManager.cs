@@ -27,7 +27,7 @@ namespace Telderix.UI
     /// </summary>
     public class ActivityManager : GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>
     {
-        Net.ActivityNet net;
+        Telderix.Net.ActivityNet net;
 
         public bool ActiveRewardGetRedPoint;
 

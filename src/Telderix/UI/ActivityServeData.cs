@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DreamTeam.MVC;
 using Telderix.DataCenter;
 using Telderix.Common;
-using ActivityType = net.telderix.gecaoshoulie.mgameproto.common.ActivityType;
+using ActivityType = Telderix.UI.ActivityType;
 using net.telderix.gecaoshoulie.mgameproto.common;
 //活动开启条件的数据类
 namespace Telderix.UI

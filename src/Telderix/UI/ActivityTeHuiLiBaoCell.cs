@@ -1,4 +1,5 @@
 using net.telderix.common;
+using Telderix.Common;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using System;
 using UnityEngine;

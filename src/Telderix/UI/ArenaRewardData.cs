@@ -25,6 +25,8 @@ namespace Telderix.UI
 		/// </summary>
 		Unreached = 0,
 		Get,
-		Reached
+		Reached,
+		NotReached = Unreached,
+		HasBeenPickUp
 	}
 }

@@ -1146,7 +1146,7 @@ namespace Telderix.UI
         {
             base.Init();
             // The net object must exist before the requests below are sent.
-            net = new Net.ArmyGroupNet();
+            net = new Telderix.Net.ArmyGroupNet();
             RegisterEvent();
             // Detail and members are fetched only when the player already belongs to a group (id
             // above 0).

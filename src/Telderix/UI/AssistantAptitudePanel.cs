@@ -73,7 +73,7 @@ namespace Telderix.UI
             get {
                 if(_assistantSkillListPanel == null)
                 {
-                    _assistantSkillListPanel = AddPanel<AssistantSkillListPanel>(assistantSkillListPanelRootTransform);
+                    _assistantSkillListPanel = UIWindow.AddPanel<AssistantSkillListPanel>(assistantSkillListPanelRootTransform);
                 }
                 return _assistantSkillListPanel;
             }

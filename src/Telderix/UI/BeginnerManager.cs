@@ -131,8 +131,8 @@ namespace Telderix.UI
         public void HandleBegingerBuyBeginnerUpGood(BegingerBuyBeginnerUpGoodProtoBufResponse resp)
         {
             moduleCache.SetBoughtItem(resp.targetRewardId, resp.targetItemId);
-            CaltariaUnityEventManager.Send<Net.BeginnerOpenServerActivityEvents.OnServerActivityBuyGoodsData>("OnBeginnerServerOpenActivityBuyGoods",
-                new Net.BeginnerOpenServerActivityEvents.OnServerActivityBuyGoodsData { storeId = resp.targetRewardId, slotId = resp.targetItemId });
+            CaltariaUnityEventManager.Send<Telderix.Net.BeginnerOpenServerActivityEvents.OnServerActivityBuyGoodsData>("OnBeginnerServerOpenActivityBuyGoods",
+                new Telderix.Net.BeginnerOpenServerActivityEvents.OnServerActivityBuyGoodsData { storeId = resp.targetRewardId, slotId = resp.targetItemId });
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace Telderix.UI
         /// 增加界面小部件界面
         /// 这种加载模式只加载本地资源
         /// </summary>
-        public static T AddWidgetPanel<T>(Transform parentTrans, object data) where T : UIPanel
+        public static T AddWidgetPanel<T>(this Transform parentTrans, object data = null) where T : UIPanel
 
         {
             // The prefab path and object name are both the type's name, so the prefab must be

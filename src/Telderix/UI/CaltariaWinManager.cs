@@ -562,7 +562,7 @@ namespace Telderix.UI
         /// <summary>
         /// Opens the window before SetContent, so content is applied to an already active window.
         /// </summary>
-        public static T Show<T>(object data) where T : UIWindow
+        public static T Show<T>(object data = null) where T : UIWindow
         {
             long time1 = TimeUtil.currentTimeMillis();
 

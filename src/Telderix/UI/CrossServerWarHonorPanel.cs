@@ -48,7 +48,7 @@ namespace Telderix.UI
         /// Rank cells beyond the number of boss players are cleared and hidden, so fewer than three
         /// entries leave the lower slots empty.
         /// </summary>
-        public override void SetContent(object data)
+        public override void SetContent(object data = null)
         {
             var bossInfo = GecaoMonoBehaviourSingleton4UnityGolbal<CrossServerWarManager>.Instance
                     .GetCrossServerWarBossInfo();

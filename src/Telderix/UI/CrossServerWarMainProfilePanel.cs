@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Telderix.Common;
 using net.telderix.common;
@@ -86,7 +87,7 @@ namespace Telderix.UI
         /// The countdown panel is set in both modes; it calls GetActivityNextStartTime to get its
         /// target time.
         /// </summary>
-        public override void SetContent(object data)
+        public override void SetContent(object data = null)
         {
             var isCrossWarServerActivitySeasonOpen
                 = GecaoMonoBehaviourSingleton4UnityGolbal<CrossServerWarManager>.Instance.

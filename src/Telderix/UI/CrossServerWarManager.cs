@@ -450,7 +450,7 @@ namespace Telderix.UI
                 // types and is used below to prefer larger combinations.
                 if (matchedCount >= sortedConfigSpecialResourceType.Count)
                 {
-                    ownedSpecialGroupInfos.Add(Telderix.Common.Data.ValueTuple.Create(config, sortedConfigSpecialResourceType.Count, groupedResourceIds));
+                    ownedSpecialGroupInfos.Add(ValueTuple.Create(config, sortedConfigSpecialResourceType.Count, groupedResourceIds));
                 }
                 // The required-type list is only needed during matching and goes back to the pool
                 // here. The matched-id list stays with the candidate until the selection loop

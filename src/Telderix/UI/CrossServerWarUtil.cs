@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;

@@ -49,6 +49,15 @@ namespace Telderix.UI
             RefreshContent();
         }
 
+        /// <summary>
+        /// A store names its own currency here; it shows in the special entry.
+        /// </summary>
+        public void SetThreeType(CurrencyType type)
+        {
+            specialCurrencyType = type;
+            RefreshContent();
+        }
+
         public override void RefreshContent()
         {
             var currencyManager = GecaoMonoBehaviourSingleton4UnityGolbal<CurrencyManager>.Instance;

@@ -142,7 +142,7 @@ namespace Telderix.UI
 			}
 		}
 
-		public static string GetMoneyDescribe(int currencyId)
+		public static string GetMoneyDescribe(this int currencyId)
 		{
 			TcommMoneyenumeration4Proto config = GetCurrencyConfig(currencyId);
 
@@ -156,7 +156,7 @@ namespace Telderix.UI
 			}
 		}
 
-		public static string GetJumpDestination(int currencyId)
+		public static string GetJumpDestination(this int currencyId)
 		{
 			TcommMoneyenumeration4Proto config = GetCurrencyConfig(currencyId);
 

@@ -104,11 +104,11 @@ namespace Telderix.UI
             ClearContent();
             /*         通关界面仅显示计算出来的【最大】扫荡楼层，【当前】扫荡楼层需要去数据库里面取  */
             experienceCell.SetContent(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance
-                .CreateCurrencyRewardEntity((UInt32)CurrencyType.Experiences, 0));
+                .CreateCurrencyRewardEntity((int)CurrencyType.Experiences, 0));
 
             //所有楼层扫荡后累计获得的经验和金币
             moneyCell.SetContent(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance
-                .CreateCurrencyRewardEntity((UInt32)CurrencyType.Gold, 0));
+                .CreateCurrencyRewardEntity((int)CurrencyType.Gold, 0));
 
             DefendBaseSweepEntity entity = GecaoMonoBehaviourSingleton4UnityGolbal<DefendBaseManager>.Instance.GetSweepEntity();
 
@@ -284,8 +284,8 @@ namespace Telderix.UI
                 sumOfMoney += GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetCurrencyItemCount(CurrencyType.Gold, gifts);
                 sumOfExp += GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetCurrencyItemCount(CurrencyType.Experiences, gifts);
 
-                moneyCell.SetContent(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.CreateCurrencyRewardEntity((UInt32)CurrencyType.Gold, sumOfMoney));
-                experienceCell.SetContent(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.CreateCurrencyRewardEntity((UInt32)CurrencyType.Experiences, sumOfExp));
+                moneyCell.SetContent(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.CreateCurrencyRewardEntity((int)CurrencyType.Gold, sumOfMoney));
+                experienceCell.SetContent(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.CreateCurrencyRewardEntity((int)CurrencyType.Experiences, sumOfExp));
 
                 // Saved as the baseline for the next floor's leftFloor comparison; without it the
                 // wait would compare against a stale count.

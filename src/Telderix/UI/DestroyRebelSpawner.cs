@@ -70,7 +70,7 @@ namespace Telderix.UI
                 count++;
                 var seqId = enemy.seqId;
 
-                SimpleCharacter character = SimpleCharacter.GetCharacterFromRoleTable(enemy.mechaId, SimpleCharacter.Identity.Enemy, isNpc: false);
+                SimpleCharacter character = SimpleCharacter.GetCharacterFromRoleTable(enemy.mechaId, SimpleCharacter.Identity.Enemy);
                 if (character)
                 {
                     character.cachedTransform.SetParent(enemyContainer.transform);

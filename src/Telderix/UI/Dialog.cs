@@ -33,7 +33,7 @@ namespace Telderix.UI
             }
         }
 
-        public sealed override UIWindow SetContent(object data)
+        public sealed override UIWindow SetContent(object data = null)
         {
             long t1 = net.telderix.utils.TimeUtil.currentTimeMillis();
             UIWindow result = SetInnerContent(data);

@@ -1,8 +1,9 @@
 namespace Telderix.UI
 {
     /// <summary>
-    /// Product details from the Google Play store. All fields, including price_amount_micros, are
-    /// kept as strings.
+    /// Product details from the Google Play store. The store's fields, including
+    /// price_amount_micros, are kept as strings; price is the price text the store shows, while
+    /// fPrice and decimalPrice hold the price as numbers, and itemId the game's pay item id.
     /// </summary>
     public class ElnolinGoogleProductEntity
     {
@@ -13,5 +14,20 @@ namespace Telderix.UI
         public string price_currency_code;
         public string title;
         public string description;
+        public float fPrice;
+        public decimal decimalPrice;
+        public int itemId;
+
+        public ElnolinGoogleProductEntity(string productId, string type, string title, string description,
+            float fPrice, decimal decimalPrice, string priceText)
+        {
+            this.productId = productId;
+            this.type = type;
+            this.title = title;
+            this.description = description;
+            this.fPrice = fPrice;
+            this.decimalPrice = decimalPrice;
+            this.price = priceText;
+        }
     }
 }

@@ -59,6 +59,28 @@ namespace Telderix.UI
         public const int Custom = 100; //自定义
     }
 
+    /// <summary>
+    /// Card ids: rows of the month card table (GetMonthCardInfos) and the pick-up type sent when
+    /// claiming a card's daily reward.
+    /// </summary>
+    public class MonthCardType
+    {
+        public const int MonthCard = 1;
+        public const int FinalMonthCard = 2;
+        /// <summary>
+        /// The shared reward for owning both cards.
+        /// </summary>
+        public const int DoubleCard = 3;
+    }
+
+    public class DoubleCardType
+    {
+        /// <summary>
+        /// The month card table row of the shared reward for owning both cards.
+        /// </summary>
+        public const int All = MonthCardType.DoubleCard;
+    }
+
     public class ActivityCommonModel
     {
         public int id;                  // 页签号
@@ -304,6 +326,7 @@ namespace Telderix.UI
     {
         public int needNum;                                                     // 套装效果需要几个部件
         public KeyValuePair<MechaAttributeType, long> attribute;                // 套装属性效果
+        public int type;
     }
     public class EquipBreakInfo 
     {

@@ -81,22 +81,22 @@ namespace Telderix.UI
 		{
 			ClearContent ();
 
-			Button closeButton = GetChildComponent<Button> (tran, "Close");
+			Button closeButton = MonoExt.GetChildComponent<Button> (tran, "Close");
 			closeButton.AppendClick (OnClickedCloseButton);
 
-			titleText = GetChildComponent<Text> (tran, "DialogHeader/Titles/TextCN");
+			titleText = MonoExt.GetChildComponent<Text> (tran, "DialogHeader/Titles/TextCN");
 
-			advanceFx = GetChildComponent<UISpriteAnimationFxLoader>(tran, "AdvanceCodeFx");
+			advanceFx = MonoExt.GetChildComponent<UISpriteAnimationFxLoader>(tran, "AdvanceCodeFx");
 			advanceFx.loopOption = false;
 			advanceFx.autoPlayOption = false;
 
 			{
 				Transform beforePanel = tran.FindChild("Before");
-				beforeCell.name = GetChildComponent<CaltariaTextExt>(beforePanel, "Name/0");
+				beforeCell.name = MonoExt.GetChildComponent<CaltariaTextExt>(beforePanel, "Name/0");
 				Transform cellPanel = beforePanel.FindChild("Icon");
 				{
-					beforeCell.cell.icon = GetChildComponent<Image>(cellPanel, "Icon");
-					beforeCell.cell.qulity = GetChildComponent<Image>(cellPanel, "Quality");
+					beforeCell.cell.icon = MonoExt.GetChildComponent<Image>(cellPanel, "Icon");
+					beforeCell.cell.qulity = MonoExt.GetChildComponent<Image>(cellPanel, "Quality");
 				}
 
 				beforePanel = beforePanel.FindChild("Attr");
@@ -106,43 +106,43 @@ namespace Telderix.UI
 				for (int i = 0; i < beforePanel.childCount; i++)
 				{
 					Transform child = beforePanel.GetChild(i);
-					beforeCell.attrHeads[i] = GetChildComponent<CaltariaTextExt>(child, 0);
+					beforeCell.attrHeads[i] = MonoExt.GetChildComponent<CaltariaTextExt>(child, 0);
 					beforeCell.attrs[i] = child.GetComponent<CaltariaTextExt>();
 				}
 			}
 
 			{
 				Transform itemPanel = tran.FindChild("After");
-				lvUpFx = GetChildComponent<UISpriteAnimationFxLoader>(itemPanel, "Icon/ConvertFx");
+				lvUpFx = MonoExt.GetChildComponent<UISpriteAnimationFxLoader>(itemPanel, "Icon/ConvertFx");
 				lvUpFx.loopOption = false;
 				lvUpFx.autoPlayOption = false;
-				afterCell.name = GetChildComponent<CaltariaTextExt>(itemPanel, "Name/0");
+				afterCell.name = MonoExt.GetChildComponent<CaltariaTextExt>(itemPanel, "Name/0");
 				Transform cellPanel = itemPanel.FindChild("Icon");
 				{
-					afterCell.cell.icon = GetChildComponent<Image>(cellPanel, "Icon");
-					afterCell.cell.qulity = GetChildComponent<Image>(cellPanel, "Quality");
+					afterCell.cell.icon = MonoExt.GetChildComponent<Image>(cellPanel, "Icon");
+					afterCell.cell.qulity = MonoExt.GetChildComponent<Image>(cellPanel, "Quality");
 				}
-				afterCell.maxTip = GetChildComponent<CaltariaTextExt>(itemPanel, "Tip");
+				afterCell.maxTip = MonoExt.GetChildComponent<CaltariaTextExt>(itemPanel, "Tip");
 				itemPanel = itemPanel.FindChild("Attr");
 				afterCell.attrHeads = new CaltariaTextExt[itemPanel.childCount];
 				afterCell.attrs = new CaltariaTextExt[itemPanel.childCount];
 				for (int i = 0; i < itemPanel.childCount; i++)
 				{
 					Transform child = itemPanel.GetChild(i);
-					afterCell.attrHeads[i] = GetChildComponent<CaltariaTextExt>(child, 0);
+					afterCell.attrHeads[i] = MonoExt.GetChildComponent<CaltariaTextExt>(child, 0);
 					afterCell.attrs[i] = child.GetComponent<CaltariaTextExt>();
 				}
 			}
 			{
 				Transform matPanel = tran.FindChild("Mat");
-				matLayout = GetChildComponent<Transform>(matPanel, "Root");
+				matLayout = MonoExt.GetChildComponent<Transform>(matPanel, "Root");
 				// The first child of Root is the template for material cells. It is hidden here
 				// and must stay at index 0.
 				cellTemplate = matLayout.transform.GetChild(0);
 				cellTemplate.gameObject.SetActive(false);
-				button = GetChildComponent<Button>(matPanel, "Ok");
-				priceText = GetChildComponent<Text>(matPanel, "Price/Count");
-				buttonText = GetChildComponent<Text>(button, "Text");
+				button = MonoExt.GetChildComponent<Button>(matPanel, "Ok");
+				priceText = MonoExt.GetChildComponent<Text>(matPanel, "Price/Count");
+				buttonText = MonoExt.GetChildComponent<Text>(button, "Text");
 			}
 			
 			titleText.text = Localization.GetTextByKey ("jin_jie");
@@ -351,7 +351,7 @@ namespace Telderix.UI
 					var bSimple = go.GetComponent<ButtonSimple>();
 					bSimple.enabled = !enough;
 					bSimple.onClick.RemoveAllListeners();
-					bSimple.AppendClick<Transform>(ShowBreakOrAdvanceLinkCallback);
+					bSimple.AppendClick<Transform>(ShowBreakOrAdvanceLinkCallback.Invoke);
 
 
 					bSimple.GetOrAddComponent<RequiredItemCell>().requiredCount = data.expectNum;

@@ -13,52 +13,6 @@ using net.telderix.gecaoshoulie.mgameproto.equip;
 using ProtoBuf;
 using UnityEngine;
 
-public class EquipBreakInfo
-{
-    public KeyValuePair<MechaAttributeType, long>[] attribute;
-    public int price;
-    public KeyValuePair<int, int>[] mats;
-    public net.telderix.gecaoshoulie.mgameproto.equip.EquipmentInfo nextEquip;
-    public bool isNewEquip;
-}
-
-public class EquipStarLvUpInfo
-{
-    public int price;
-    public int maxProgress;
-
-    /// <summary>
-    ///  第一维度是道具标识，0:普通;1:稀有;2:史诗 
-    /// </summary>
-    public int[][] rate;
-
-    public KeyValuePair<MechaAttributeType, long>[] attribute;
-}
-
-public class SuitEntity
-{
-    public KeyValuePair<MechaAttributeType, long> attribute;
-    public int needNum;
-    public int type;
-}
-
-public class EquipPolishAttr
-{
-    public long max;
-    public long min;
-}
-
-public class CommanderPolishEntity
-{
-    public string name;
-    public KeyValuePair<MechaAttributeType, long>[] attributes;
-    public int fightValue;
-    public int affixId;
-    public int suitId;
-    public PropQuality quality;
-    public EquipmentType slotType;
-}
-
 namespace Telderix.UI
 {
     /// <summary>

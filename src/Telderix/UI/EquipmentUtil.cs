@@ -29,7 +29,7 @@ namespace Telderix.UI
         /// <summary>
         /// 按照服务器端的算法比较传入的 从背包选中的装备(reference不会被修改), 和 对应部件已装备的配置
         /// </summary>
-        public static void CompareEquipmentThenDoSomething(EquipmentInfo equip, System.Action<EquipmentType, bool> SetUp)
+        public static void CompareEquipmentThenDoSomething(this EquipmentInfo equip, System.Action<EquipmentType, bool> SetUp)
         {
             var equippedList = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.GetLocalEquippedList();
             // Matches on slot type only; two unconfigured items both map to EquipmentType.None and
@@ -88,7 +88,7 @@ namespace Telderix.UI
         public static bool CanAdvanceEquipment(EquipmentInfo equip)
         {
             int slotType = GetSlotTypeIntegerValueOfEquipment(equip);
-            return RedPoint.RedPointUtility.CheckIfShowEquiptSlotRedPoint(slotType, EquipRedPointEnum.EQUIP_ADVANCE);
+            return RedPoint.RedPointUtility.CheckIfShowEquiptSlotRedPoint(slotType, new EquipRedPointEnum[] { EquipRedPointEnum.EQUIP_ADVANCE });
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Telderix.UI
         public static bool CanBreakForEquipment(EquipmentInfo equip)
         {
             int slotType = GetSlotTypeIntegerValueOfEquipment(equip);
-            return RedPoint.RedPointUtility.CheckIfShowEquiptSlotRedPoint(slotType, EquipRedPointEnum.EQUIP_BREAK) ;
+            return RedPoint.RedPointUtility.CheckIfShowEquiptSlotRedPoint(slotType, new EquipRedPointEnum[] { EquipRedPointEnum.EQUIP_BREAK }) ;
         }
 
         /// <summary>
@@ -250,7 +250,7 @@ namespace Telderix.UI
         /// <summary>
         /// 退变形道具品质框的图标，取策划配置的品质就可以了
         /// </summary>
-        public static Sprite GetBgBoxSpriteOfEquipment(int equipId)
+        public static Sprite GetBgBoxSpriteOfEquipment(this int equipId)
         {
             TequipTequip4Proto equipConfig = GetConfigOfEquipment(equipId);
 
@@ -358,7 +358,7 @@ namespace Telderix.UI
         /// <summary>
         /// 获得装备名称 
         /// </summary>
-        public static string GetEquipNameOfEquipment(int equipId)
+        public static string GetEquipNameOfEquipment(this int equipId)
         {
             TequipTequip4Proto equipConfig = GetConfigOfEquipment(equipId);
             if (equipConfig != null)
@@ -375,7 +375,7 @@ namespace Telderix.UI
         /// <summary>
         /// 获取装备图标
         /// </summary>
-        public static Sprite GetIconOfEquipment(int equipId)
+        public static Sprite GetIconOfEquipment(this int equipId)
         {
             TequipTequip4Proto equipConfig = GetConfigOfEquipment(equipId);
             if (equipConfig != null)
@@ -464,7 +464,7 @@ namespace Telderix.UI
         /// <summary>
         /// 我这一点经验吗?
         /// </summary>
-        public static int GetOwnExpOfEquipment(EquipmentInfo equip)
+        public static int GetOwnExpOfEquipment(this EquipmentInfo equip)
         {
             if (equip != null)
             {   //装备的经验等于自身的经验加上剩余经验加上吃掉的装备提供的经验
@@ -638,7 +638,7 @@ namespace Telderix.UI
         /// <summary>
         /// 得到装备特质
         /// </summary>
-        public static PropQuality GetQualityOfEquipment(int equipId)
+        public static PropQuality GetQualityOfEquipment(this int equipId)
         {
             TequipTequip4Proto equipConfig = GetConfigOfEquipment(equipId);
             if (equipConfig != null)
@@ -726,7 +726,7 @@ namespace Telderix.UI
         /// <summary>
         /// 获取装备对应的类型 数值0 1 2 3 4 5 6 7
         /// </summary>
-        public static int GetSlotTypeIntegerValueOfEquipment(EquipmentInfo equip)
+        public static int GetSlotTypeIntegerValueOfEquipment(this EquipmentInfo equip)
         {
             if (equip != null)
             {
@@ -742,7 +742,7 @@ namespace Telderix.UI
         /// <summary>
         /// 获取装备类型 枚举
         /// </summary>
-        public static EquipmentType GetSlotTypeOfEquipment(EquipmentInfo equip)
+        public static EquipmentType GetSlotTypeOfEquipment(this EquipmentInfo equip)
         {
             // Throws on a null equip, unlike the integer overload which returns 0.
             TequipTequip4Proto equipConfig = GetConfigOfEquipment(equip.equipId);
@@ -949,7 +949,7 @@ namespace Telderix.UI
         /// <summary>
         /// 满级和剩余经验
         /// </summary>
-        public static bool IsFinalMaxLevelWithFullExpOfEquipment(EquipmentInfo equip)
+        public static bool IsFinalMaxLevelWithFullExpOfEquipment(this EquipmentInfo equip)
         {
             if (equip != null)
             {
@@ -980,7 +980,7 @@ namespace Telderix.UI
         /// <summary>
         /// 跳跃到这件装备的装备位置.
         /// </summary>
-        public static void JumpToLocationForEquipment(int equipId, string jumpParentWinString)
+        public static void JumpToLocationForEquipment(this int equipId, string jumpParentWinString)
         {
             TequipTequip4Proto equipConfig = GetConfigOfEquipment(equipId);
             if (equipConfig != null)
@@ -1019,7 +1019,7 @@ namespace Telderix.UI
         /// <summary>
         /// 入口排序...
         /// </summary>
-        public static void SortEequipmentListForPackage(List<EquipmentInfo> list, bool expStoneInFirst)
+        public static void SortEequipmentListForPackage(this List<EquipmentInfo> list, bool expStoneInFirst)
         {
             if (expStoneInFirst)
             {

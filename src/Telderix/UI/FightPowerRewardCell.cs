@@ -55,21 +55,21 @@ namespace Telderix.UI
 
             // The progress number gets the met colour in either earned state and the unmet colour
             // otherwise.
-            string numColor = fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Earned || fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Earned_ ? ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_MAN_ZU) : ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_BU_MAN_ZU);
+            string numColor = fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Available || fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Earned ? ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_MAN_ZU) : ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_BU_MAN_ZU);
 
-            // Earned_ shows the got icon; Earned shows the claim button, background flag and no
+            // Earned shows the got icon; Available shows the claim button, background flag and no
             // tip.
-            gotIconImage.gameObject.SetActive(fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Earned_);
+            gotIconImage.gameObject.SetActive(fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Earned);
 
             // Progress is capped at the target, e.g. power 150000 for a 100000 milestone shows
             // 100000/100000.
             conditionText.text = Common.Localization.GetTextFormatEx("zong_zhan_li_da_dao", fightPowerRewardInfo.fightValue.ToTenThousandString(),Math.Min(UserInfoManager.Instance.GetPlayerTotalFigthValue(),fightPowerRewardInfo.fightValue),fightPowerRewardInfo.fightValue, ColorSet.ToHtmlString(CaltariaTextColor.WEN_BEN_BIAO_ZHONG_DIAN), numColor);
 
-            getButton.gameObject.SetActive(fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Earned);
-            tipText.transform.parent.gameObject.SetActive(fightPowerRewardInfo.isReceived != (int)RewardEarnedState.Earned);
+            getButton.gameObject.SetActive(fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Available);
+            tipText.transform.parent.gameObject.SetActive(fightPowerRewardInfo.isReceived != (int)RewardEarnedState.Available);
             tipText.text = GetTipText();
 
-            rewardGetableBg.gameObject.SetActive(fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Earned);
+            rewardGetableBg.gameObject.SetActive(fightPowerRewardInfo.isReceived == (int)RewardEarnedState.Available);
             rewardsLayout.AddByObjectPool(RewardSystemManager.Instance.GetFightPowerRewards(fightPowerRewardInfo.fightValue));
         }
 

@@ -55,7 +55,7 @@ namespace Telderix.UI
             }
         }
 
-        public List<JumpPathInfo> ExplainPath2(string path, int propId, int requiredCount, string jumpParentWinString, bool useWindowAliasName)
+        public List<JumpPathInfo> ExplainPath2(string path, int propId = 0, int requiredCount = 0, string jumpParentWinString = null, bool useWindowAliasName = false)
         {
             // Path format is "type;param" entries joined by '|', e.g. "shop;3|pvelevelmap;1" gives
             // a shop entry of type 3 and pve entries for chapter 1.

@@ -49,7 +49,7 @@ namespace Telderix.UI
             OnSubDisable();
         }
 
-        public sealed override UIWindow SetContent(object data)
+        public sealed override UIWindow SetContent(object data = null)
         {
             long t1 = net.telderix.utils.TimeUtil.currentTimeMillis();
             UIWindow result = SetInnerContent(data);

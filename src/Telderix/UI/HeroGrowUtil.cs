@@ -1069,7 +1069,7 @@ namespace Telderix.UI {
 			});
 			return ret;
 		}
-		public static string GetAttributeTitle(net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeType mechaAttributeType) {
+		public static string GetAttributeTitle(this net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeType mechaAttributeType) {
 			var found = TcommMechaattribute4ProtoArrayCsvHelper.GetById((int)mechaAttributeType);
 			if (null != found) {
 				return found.attrName;

@@ -6,6 +6,7 @@ using net.telderix.common;
 using net.telderix.gecaoshoulie.mfest.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.iap;
+using net.telderix.gecaoshoulie.mgameproto.herogrow;
 using UnityEngine;
 using UnityEngine.UI;
 using Telderix.Assets;

@@ -54,7 +54,7 @@ namespace Telderix.UI
 				{
 					BLDebug.LogErrorFormat("TcommanderCommanderlevel level = {0} out of range",pLv);
 				}
-				return CurrencyType.Undefined;
+				return CurrencyType.None;
 			}
 			if(rank == 1)
 			{
@@ -75,7 +75,7 @@ namespace Telderix.UI
 					BLDebug.LogErrorFormat("rank = {0} is error type",rank);
 				}
 			}
-			return CurrencyType.Undefined;
+			return CurrencyType.None;
 		}
 		/// <summary>
 		/// Finds the amount paid in the rank's currency, where ids and values are parallel lists.

@@ -367,7 +367,7 @@ namespace Telderix.UI{
                 confirmWin.confirmAction = (btn) =>
                 {
                     confirmWin.Close();
-                    CaltariaWinManager.Show<net.telderix.Scripts.UI.Mall.IOSIAPWindow>();
+                    CaltariaWinManager.Show<IOSIAPWindow>();
                 };
 
             }

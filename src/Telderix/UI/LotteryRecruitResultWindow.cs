@@ -130,7 +130,7 @@ namespace Telderix.UI
                     var recruitConfig = TlotteryRecruit4ProtoArrayCsvHelper.GetById((int) recruitType);
 
                     RewardEntity returnReward = null;
-                    if (recruitTime == RecruitTime.Once)
+                    if (recruitTime == RecruitTime.One)
                     {
                         // The bonus item depends on the draw count: type1 and num1 for a single
                         // draw, type2 and num2 for a ten draw.
@@ -146,7 +146,7 @@ namespace Telderix.UI
                     shoppingRewardBg.sprite = returnReward.Quality;
                     ItemCellTip.Attach(shoppingRewardBg, returnReward.itemId);
                     
-                    if (recruitTime == RecruitTime.Once)
+                    if (recruitTime == RecruitTime.One)
                     {
                         RecruitInfo recruitState = GecaoMonoBehaviourSingleton4UnityGolbal<LotteryManager>.Instance.GetRecruitState((int)recruitType);
                         int todayFreeCount = GetTodayFreeCount(recruitState, recruitConfig);
@@ -211,7 +211,7 @@ namespace Telderix.UI
                 }
 
                 // 单抽10连抽显示不同奖励UI
-                if (recruitTime == RecruitTime.Once)
+                if (recruitTime == RecruitTime.One)
                 {
                     // 普通招募有显示5连拍
                     int num = Mathf.Min(mydata.rewards.Count, fiveCells.Count);
@@ -261,7 +261,7 @@ namespace Telderix.UI
             // Only the first base config entry is used.
             var baseConfigList = mTimeLimitRecruit.baseConfigArray[0];
             RewardEntity returnReward = null;
-            if (recruitTime == RecruitTime.Once)
+            if (recruitTime == RecruitTime.One)
             {
                 returnReward = PackageManager.Instance.GetRewardById(baseConfigList.onceAwardId, baseConfigList.onceAwardNum);
             }
@@ -276,7 +276,7 @@ namespace Telderix.UI
             shoppingRewardBg.sprite = returnReward.Quality;
             ItemCellTip.Attach(shoppingRewardBg, returnReward.itemId);
 
-            if (recruitTime == RecruitTime.Once)
+            if (recruitTime == RecruitTime.One)
             {
                 // 显示免费次数
                 if (mTimeLimitRecruit.todayLeftFreeCount > 0)
@@ -365,7 +365,7 @@ namespace Telderix.UI
 
         public override void RefreshContent()
         {
-            if (recruitTime == RecruitTime.Once)
+            if (recruitTime == RecruitTime.One)
             {
                 // Replays the effect on all five cells, including inactive ones.
                 for (int i = 0; i < fiveCells.Count; i++)
@@ -418,7 +418,7 @@ namespace Telderix.UI
             switch (recruitType)
             {
                 case RecruitLotteryType.Junior:
-                    if (recruitTime == RecruitTime.Once)
+                    if (recruitTime == RecruitTime.One)
                     {
                         GecaoMonoBehaviourSingleton4UnityGolbal<LotteryManager>.Instance.ReqeustJuniorRecruit();
                     }
@@ -429,7 +429,7 @@ namespace Telderix.UI
 
                     break;
                 case RecruitLotteryType.Senior:
-                    if (recruitTime == RecruitTime.Once)
+                    if (recruitTime == RecruitTime.One)
                     {
                         GecaoMonoBehaviourSingleton4UnityGolbal<LotteryManager>.Instance.ReqeustSeniorRecruit();
                     }
@@ -445,7 +445,7 @@ namespace Telderix.UI
                     break;
                 case RecruitLotteryType.TimeLimit:
                     var timeLotteryWindow = CaltariaWinManager.GetWindow<TimeLimitLotteryWindow>();
-                    if (recruitTime == RecruitTime.Once)
+                    if (recruitTime == RecruitTime.One)
                     {
                         timeLotteryWindow.OnClickLotteryBtn();
                     }

@@ -186,19 +186,19 @@ namespace Telderix.UI
 			Transform transform3 = transform.FindChild("TopMenu");
 			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Handle"), TopDisplay);
 			topHandle = MonoExt.GetChildComponent<Image>(transform3, "Handle/Handle");
-			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/LotteryRecruit"), delegate
+			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/LotteryRecruit"), delegate ()
 			{
 				OnLotteryRecruit();
 			});
-			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/LotteryForge"), delegate
+			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/LotteryForge"), delegate ()
 			{
 				OnLotteryForge();
 			});
-			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/RewardHall"), delegate
+			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/RewardHall"), delegate ()
 			{
 				OnRewardHall();
 			});
-			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/PlayerActivity"), delegate
+			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(transform3, "Mask/Root/PlayerActivity"), delegate ()
 			{
 				OnPlayerActivity();
 			});
@@ -210,7 +210,7 @@ namespace Telderix.UI
 			activityNode = transform4.gameObject;
 			// "FirstRechagrge" must keep this spelling to match the node name in the prefab.
 			transform4 = transform3.FindChild("Activity2/FirstRechagrge");
-			MonoExt.AppendClick(transform4.GetComponent<ButtonSimple>(), delegate
+			MonoExt.AppendClick(transform4.GetComponent<ButtonSimple>(), delegate ()
 			{
 				OnFirstRecharge();
 			});
@@ -271,7 +271,7 @@ namespace Telderix.UI
 			player.vipLevelText = MonoExt.GetChildComponent<Text>(parent, "Vip/VipLevelText");
 			player.level = MonoExt.GetChildComponent<Text>(parent, "Avatar/Lv");
 			player.fightValue = MonoExt.GetChildComponent<Text>(parent, "FightValuePanel/FightValue");
-			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(parent, "Avatar/Icon"), delegate
+			MonoExt.AppendClick(MonoExt.GetChildComponent<Button>(parent, "Avatar/Icon"), delegate ()
 			{
 				CaltariaWinManager.Show<SettingWindow>();
 			});
@@ -374,7 +374,7 @@ namespace Telderix.UI
 			if (!GamePlayerInfoManager.Instance.GetLoginPersistenceOption("Has_Show_LoginNoticeWindow_Once"))
 			{
 				GecaoMonoBehaviourSingleton4UnityGolbal<RankingSeasonManager>.Instance.RankingSeasonGetRankingSeasonInfo();
-				GamePlayerInfoManager.Instance.SetLoginPersistenceOptions("Has_Show_LoginNoticeWindow_Once", save: true);
+				GamePlayerInfoManager.Instance.SetLoginPersistenceOptions("Has_Show_LoginNoticeWindow_Once", true);
 				if (GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.GetLoginNoticeStatus() && !GecaoMonoBehaviourSingleton4UnityScene<CaltariaWinManager>.Instance.IsWindowOpend(typeof(LoginNoticeWindow).Name))
 				{
 					CaltariaWinManager.Show<LoginNoticeWindow>();
@@ -399,7 +399,7 @@ namespace Telderix.UI
 
 		protected override UIWindow SetInnerContent(object data)
 		{
-			GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.ShowNotDipslayRedirectIAPWindow(value: false);
+			GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.ShowNotDipslayRedirectIAPWindow(false);
 			GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.RegisterGuideListener();
 			return this;
 		}

@@ -91,7 +91,7 @@ namespace Telderix.UI
 				{
 					// The extra icon shows the damage kind: physical when IsPhysicDamageType
 					// holds, magic otherwise.
-					typeIconImageEx.sprite = UIMappings.ElementTypeToIcon2((!HeroGrowUtil.IsPhysicDamageType(mechaInfo.mechaId)) ? ElementType._MAGIC_DAMAGE_000102 : ElementType._PHYSIC_DAMAGE_000101);
+					typeIconImageEx.sprite = UIMappings.ElementTypeToIcon2((!HeroGrowUtil.IsPhysicDamageType(mechaInfo.mechaId)) ? ElementType.Energy : ElementType.Physics);
 				}
 				bgImage.sprite = UIMappings.QualityToIconBg(starQualityOfMecha);
 			}

@@ -167,10 +167,10 @@ namespace Telderix.UI
 			bool flag3 = false;
 			int zoneId = GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.zoneId;
 			int playerId = GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.playerInfo.playerId;
-			// The body is clickable only for event types above Normal, so plain messages neither
+			// The body is clickable only for event types above TextOnly, so plain messages neither
 			// react nor block raycasts.
-			msgBodyButton.enabled = (chatMessage.eventType > ChatMessageEventType.Normal);
-			msgRaycaster.raycastTarget = (chatMessage.eventType > ChatMessageEventType.Normal);
+			msgBodyButton.enabled = (chatMessage.eventType > ChatMessageEventType.TextOnly);
+			msgRaycaster.raycastTarget = (chatMessage.eventType > ChatMessageEventType.TextOnly);
 			eventType = chatMessage.eventType;
 			enventArgs = chatMessage.args;
 			info = chatMessage;

@@ -13,7 +13,7 @@ namespace Telderix.UI
 	{
 		public override void InitUI()
 		{
-			GetComponent<UnityEngine.UI.Button>().AppendClick(delegate
+			GetComponent<UnityEngine.UI.Button>().AppendClick(delegate ()
 			{
 				Hide();
 			});

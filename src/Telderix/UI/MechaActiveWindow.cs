@@ -108,7 +108,7 @@ namespace Telderix.UI
                 crystalLevel.text = string.Empty;
             }
             type.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.GetMechaElementType(mecha.mechaId));
-            typeExImage.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mecha.mechaId) ? ElementType.PhysicDamage : ElementType.MagicDamage);
+            typeExImage.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mecha.mechaId) ? ElementType.Physics : ElementType.Energy);
             fightValue.text = mecha.fightValue.ToString();
             // The bonus text is always filled in but only visible when the bonus is above 0.
             fightValueAdd.gameObject.SetActive(mecha.fightValueBonus > 0);

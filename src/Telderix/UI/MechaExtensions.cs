@@ -72,7 +72,7 @@ namespace Telderix.UI
         /// <summary>
         /// 获取战力对比颜色
         /// </summary>
-        public static string GetRecommondForceColorString(long myForce, long enemyForce)
+        public static string GetRecommondForceColorString(this long myForce, long enemyForce)
         {
             float forceCorrection = GetForceCorrectionValue(myForce, enemyForce);
             List<TfccolorFccolor4Proto> configs = TfccolorFccolor4ProtoArrayCsvHelper.GetList();
@@ -101,7 +101,7 @@ namespace Telderix.UI
         /// <summary>
         /// 获取战力对比颜色和描述
         /// </summary>
-        public static string GetRecommondForceColorString(long myForce, long enemyForce, out string desc)
+        public static string GetRecommondForceColorString(this long myForce, long enemyForce, out string desc)
         {
             float forceCorrection = GetForceCorrectionValue(myForce, enemyForce);
             List<TfccolorFccolor4Proto> configs = TfccolorFccolor4ProtoArrayCsvHelper.GetList();

@@ -348,7 +348,7 @@ namespace Telderix.UI
         {
             // Adding guild points needs the army group module. If the player is not in a corps (id
             // 0 or less), the button jumps to joining one instead of donating.
-            if (!MainWindow.MoudleIsUnLock((int)MoudleType.ArmyGroup))
+            if (!MainWindow.MoudleIsUnLock((int)Gamefunc.ArmyGroup))
             {
                 return;
             }

@@ -314,7 +314,7 @@ namespace Telderix.UI
         {
             if (audioTip != null)
             {
-                audioTip.Play();
+                audioTip.Play(0f);
             }
             else
             {

@@ -116,7 +116,7 @@ namespace Telderix.UI
                 levelText.SetText($"Lv {mechaInfo.level}");
                 mechaAttributeTypeImage.sprite = UIMappings.ElementTypeToIcon2(attributeType);
                 // The second type icon is E101 for physical damage types and E102 otherwise.
-                typeExImage.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mechaInfo.mechaId) ? ElementType.E101 : ElementType.E102);
+                typeExImage.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mechaInfo.mechaId) ? ElementType.Physics : ElementType.Energy);
                 //之前从1开始，现在逻辑需要从0开始
                 Sprite sprite = UIMappings.QualityToStar(quality);
                 // Requires starCount <= starImages.Length. The first starCount slots get the

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Telderix.Common;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.gecaoshoulie.mgameproto.herogrow;
 using net.telderix.utils;
 using UnityEngine;
 using UnityEngine.UI;

@@ -27,7 +27,7 @@ namespace Telderix.UI
                 // loaded every access searches again and returns null.
                 if (platform == null)
                 {
-                    Scene scene = SceneManager.GetSceneByName("zhanshitai");
+                    UnityEngine.SceneManagement.Scene scene = SceneManager.GetSceneByName("zhanshitai");
                     // GetSceneByName returns an invalid scene with an empty name when no such
                     // scene exists, so the name is checked before isLoaded.
                     if (!string.IsNullOrEmpty(scene.name) && scene.name == "zhanshitai" && scene.isLoaded)

@@ -153,7 +153,7 @@ namespace Telderix.UI
                 icon.material = activated ? null : UIMappings.GreyMaterial;
                 level.text = mecha.level.ToString();
                 attrIcon.sprite = UIMappings.ElementTypeToIcon2(elementType);
-                attrIconEx.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mecha.mechaId) ? ElementType.PHYSIC_DAMAGE : ElementType.MAGIC_DAMAGE);
+                attrIconEx.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mecha.mechaId) ? ElementType.Physics : ElementType.Energy);
 
                 // Neither owned nor unlockable: show the unlock tips and hide level and stars.
                 if (!activated && !canActivate)

@@ -923,7 +923,7 @@ namespace Telderix.UI
 			bodySelectionView.viewRoot = base.transform.GetChildComponent<Transform>("Root/Center/SelectBodyUI");
 			bodySelectionView.selectBtnButton = base.transform.GetChildComponent<Button>("Root/Center/SelectBodyUI/SelectBtn");
 			// The callback receives the selected id before the window closes.
-			bodySelectionView.selectBtnButton.AppendClick (delegate {
+			bodySelectionView.selectBtnButton.AppendClick (delegate () {
 				if (onConfirmSelectedCommanderBody != null) {
 					onConfirmSelectedCommanderBody (selectedMechaId);
 				}
@@ -965,7 +965,7 @@ namespace Telderix.UI
 
 			// Confirmation is blocked when any slot holds an immune mecha, or when every slot is
 			// empty. Only one callback runs: the normal one first, then the consumption one.
-			teamSelectionView.confirmTeamBtnButton.AppendClick (delegate {
+			teamSelectionView.confirmTeamBtnButton.AppendClick (delegate () {
 				if(immuneEntity != null)
 				{
 					for(int i = 0 ; i < teamCandidates.Length ; ++i) {

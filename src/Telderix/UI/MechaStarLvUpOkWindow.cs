@@ -107,8 +107,8 @@ namespace Telderix.UI
                 int starCount = HeroGrowUtil.GetStarCountOfMecha(mecha);
                 this.lvValueText.text = mecha.level.ToString();
                 this.iconImage.sprite = HeroGrowUtil.GetMechaHeadIcon(mecha.mechaId);
-                // The NoVip quality shows no stars at all, whatever the star count.
-                if (quality != Quality.NoVip)
+                // The None quality shows no stars at all, whatever the star count.
+                if (quality != Quality.None)
                 {
                     Sprite starIcon = UIMappings.QualityToStar(quality);
                     int index = 0;

@@ -55,9 +55,9 @@ namespace Telderix.UI
             iconImage.sprite = HeroGrowUtil.GetMechaHeadIcon(data.mechaId);
             exValueText.text = Localization.GetTextFormatEx("jing_yan_exp", data.retrievedExp);
             bgImage.sprite = UIMappings.QualityToIconBg(data.starQuality);
-            // Float division gives the fill fraction, for example 150 of 600 exp gives 0.25;
-            // maxExp 0 gives a non-finite value.
-            progressbBar.Value = data.retrievedExp / (float)data.maxExp;
+            // The bar fills by retrievedExp / maxExp, for example 150 of 600 exp fills a quarter.
+            progressbBar.ValueMax = data.maxExp;
+            progressbBar.Value = data.retrievedExp;
         }
 
     }

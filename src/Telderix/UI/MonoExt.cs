@@ -80,6 +80,15 @@ namespace Telderix.UI
         }
 
         /// <summary>
+        /// The handler receives the clicked button itself, typed as the button is (a Button, a
+        /// ButtonSimple...).
+        /// </summary>
+        public static void AppendClick<TButton>(this TButton me, UnityAction<TButton> onClick) where TButton : Button
+        {
+            me.onClick.AddListener(() => onClick(me));
+        }
+
+        /// <summary>
         /// Makes the control clickable and in colour, or not clickable and grey.
         /// </summary>
         public static void SetEnable(this Selectable me, bool enable)
@@ -92,6 +101,25 @@ namespace Telderix.UI
             {
                 me.DisableUISelectable();
             }
+        }
+
+        /// <summary>
+        /// Runs action on me only when me exists (a missing child looked up by path is null).
+        /// </summary>
+        public static void IfExist<T>(this T me, Action<T> action) where T : Object
+        {
+            if (me != null)
+            {
+                action(me);
+            }
+        }
+
+        /// <summary>
+        /// Shows or hides the parent object of me, so the siblings around it go with it.
+        /// </summary>
+        public static void SetActiveParent(this Component me, bool active)
+        {
+            me.transform.parent.gameObject.SetActive(active);
         }
 
         /// <summary>
@@ -159,9 +187,22 @@ namespace Telderix.UI
             return me == null;
         }
 
-        public static T Find<T>(T[] array, Predicate<T> match)
+        /// <summary>
+        /// Shows the sprite spriteName of module's atlas on the image.
+        /// </summary>
+        public static void SetSprite(this Image me, string spriteName, SpriteModule module)
+        {
+            me.sprite = SpriteManager.GetSprite(spriteName, module);
+        }
+
+        public static T Find<T>(this T[] array, Predicate<T> match)
         {
             return Array.Find(array, match);
+        }
+
+        public static int FindIndex<T>(this T[] array, Predicate<T> match)
+        {
+            return Array.FindIndex(array, match);
         }
 
         public static T Find<T>(List<T> list, Predicate<T> match)
@@ -169,7 +210,7 @@ namespace Telderix.UI
             return list.Find(match);
         }
 
-        public static bool Exists<T>(T[] array, Predicate<T> match)
+        public static bool Exists<T>(this T[] array, Predicate<T> match)
         {
             return Array.Exists(array, match);
         }
@@ -183,16 +224,13 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Amounts from ten thousand up are shown in units of ten thousand (万) with at most one
-        /// decimal, so 123456 shows as "12.3万"; smaller amounts show all their digits.
+        /// A large amount shortened as the game shows amounts (UIMappings.ToTenThousandString):
+        /// from 10,000 up in thousands and from 1,000,000 up in millions, with one decimal, under
+        /// the language table's "wan" and "yi_149" texts; smaller amounts show all their digits.
         /// </summary>
         public static string ToTenThousandString(this long me)
         {
-            if (me >= 10000 || me <= -10000)
-            {
-                return (Math.Floor(me / 1000d) / 10d).ToString("0.#") + "万";
-            }
-            return me.ToString();
+            return UIMappings.ToTenThousandString(me);
         }
 
         public static string ToTenThousandString(this int me)

@@ -176,7 +176,7 @@ namespace Telderix.UI
             List<PVEPKResult> PVEPKResults = GecaoMonoBehaviourSingleton4UnityGolbal<PVEManager>.Instance.PVEPKResults;
             exp = 0;
             gold = 0;
-            layoutUIList.StartDisplayOneByOne(PVEUtil.ToPVESweepEntities(PVEPKResults, pkCount: 1, isGradient: false), UpdateData);
+            layoutUIList.StartDisplayOneByOne(PVEUtil.ToPVESweepEntities(PVEPKResults, 1, false), UpdateData);
         }
 
         /// <summary>

@@ -601,7 +601,7 @@ namespace Telderix.UI
 				// The local config load runs off the main thread so the loading window keeps
 				// rendering. Only plain fields and the captured zoneId are touched inside the
 				// delegate.
-				Thread thread = new Thread(delegate
+				Thread thread = new Thread(delegate ()
 				{
 					try
 					{
@@ -643,7 +643,7 @@ namespace Telderix.UI
 			{
 				// The handler is appended, not replaced. The isShowResult guard keeps this to one
 				// append per opening.
-				btn.AppendClick(delegate
+				btn.AppendClick(delegate ()
 				{
 					GecaoMonoBehaviourSingleton4UnityGolbal<PVEManager>.Instance.BeginnerBeginPkForMaplevel(level.beginnerLevelId, new List<int>
 					{

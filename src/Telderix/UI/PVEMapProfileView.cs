@@ -559,14 +559,14 @@ namespace Telderix.UI
                 if (mapLevel4Proto.exp > 0)
                 {
                     rewards.Add(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance
-                        .CreateCurrencyRewardEntity(CurrencyType.EXP,
+                        .CreateCurrencyRewardEntity((int)CurrencyType.Experiences,
                             mapLevel4Proto.exp));
                 }
 
                 if (mapLevel4Proto.gold > 0)
                 {
                     rewards.Add(GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance
-                        .CreateCurrencyRewardEntity(CurrencyType.GOLD,
+                        .CreateCurrencyRewardEntity((int)CurrencyType.Gold,
                             mapLevel4Proto.gold));
                 }
 

@@ -16,6 +16,11 @@ namespace Telderix.UI
     /// </summary>
     public static class PVEUtil
     {
+        public static int ToInt(this FightHardness me)
+        {
+            return (int)me;
+        }
+
         /// <summary>
         /// Builds one numbered sweep row from a single battle result. Backpack items come first,
         /// then optional currency rewards, and the whole list is sorted last.
@@ -66,7 +71,7 @@ namespace Telderix.UI
         /// Rows are numbered consecutively from startNumber, for example startNumber 3 with four
         /// results gives rows 3, 4, 5 and 6. An empty input returns an empty list.
         /// </summary>
-        public static List<PVESweepCellEntity> ToPVESweepEntities(List<PVEPKResult> pkResults, int startNumber, bool includeExpAndGold)
+        public static List<PVESweepCellEntity> ToPVESweepEntities(List<PVEPKResult> pkResults, int startNumber, bool includeExpAndGold = true)
         {
             var list = new List<PVESweepCellEntity>(pkResults.Count);
             for (var i = 0; i < pkResults.Count; i++)

@@ -732,7 +732,7 @@ namespace Telderix.UI
         /// <param name="me"></param>
         /// <param name="requiredCount"></param>
         /// <param name="jumpParentWinString"></param>
-        public static void JumpToLocationForOfBackpackItem(BackPackItemInfo me, int requiredCount, string jumpParentWinString)
+        public static void JumpToLocationForOfBackpackItem(this BackPackItemInfo me, int requiredCount, string jumpParentWinString)
         {
             var result = TbackpackItem4ProtoArrayCsvHelper.GetById(me.itemId);
             if (result == null)

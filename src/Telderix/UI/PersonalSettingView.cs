@@ -75,11 +75,11 @@ namespace Telderix.UI
 			totalFightValueText = tran.GetChildComponent<Text>("Right/TopTeam/TotalFightValue");
 			changeAvatarBtnButton = tran.GetChildComponent<Button>("ChangeAvatarBtn");
 			militaryRankText = tran.GetChildComponent<Text>("Right/MilitaryRank/MilitaryRank");
-			changeNameBtnButton.AppendClick(delegate {
+			changeNameBtnButton.AppendClick(delegate () {
 				CaltariaWinManager.Show<ChangePlayerNameWindow>();
 			});
 			
-			changeAvatarBtnButton.AppendClick(delegate {
+			changeAvatarBtnButton.AppendClick(delegate () {
 				var mechaShowWindow = CaltariaWinManager.GetWindow<MechaShowWindow>();
 				mechaShowWindow.Open();
 				mechaShowWindow.InitDisaplayMechaList(new List<int>() {

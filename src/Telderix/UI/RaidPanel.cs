@@ -46,7 +46,7 @@ namespace Telderix.UI
             purgatotyRaidListPanel.raidChanged = raidChanged;
         }
 
-        public override void SetContent(object data)
+        public override void SetContent(object data = null)
         {
             // Without a config entry for the selected id there is no way to tell which tab to
             // open, so the panel is left as it was.

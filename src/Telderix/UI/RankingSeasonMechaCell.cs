@@ -72,7 +72,7 @@ namespace Telderix.UI
                 }
                 lvValueText.text = mecha.level.ToString();
                 iconImage.sprite = HeroGrowUtil.GetMechaHeadIcon(mecha.mechaId);
-                if (quality!= Quality.NoQuality)
+                if (quality!= Quality.None)
                 {
                     var starIcon = UIMappings.QualityToStar(quality);
                     var index = 0;
@@ -94,7 +94,7 @@ namespace Telderix.UI
 
                 typeIconImage.sprite = UIMappings.ElementTypeToIcon2(elementType);
                 if (typeIconImageEx != null)
-                    typeIconImageEx.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mecha.mechaId) ? ElementType.物理 : ElementType.魔法);
+                    typeIconImageEx.sprite = UIMappings.ElementTypeToIcon2(HeroGrowUtil.IsPhysicDamageType(mecha.mechaId) ? ElementType.Physics : ElementType.Energy);
                 bgImage.sprite = UIMappings.QualityToIconBg(quality);                
             }
             catch (Exception e)

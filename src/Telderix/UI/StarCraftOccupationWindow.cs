@@ -158,7 +158,7 @@ namespace Telderix.UI
             amountText.text = amount.ToString();
             // Colour depends on the currency and amount, so it is recomputed whenever the amount
             // changes.
-            amountText.color = formateCurrency.SetExpendCurrencyColor(amount);
+            amountText.color = TextColorUtil.SetExpendCurrencyColor(formateCurrency, amount);
             iconImage.sprite = UIMappings.GetMoneySmallIcon(formateCurrency);
             iconImage.SetNativeSize();
         }

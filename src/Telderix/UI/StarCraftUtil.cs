@@ -63,7 +63,7 @@ namespace Telderix.UI
                 newMe.danGrading = GetDanGrading(me.ownner);
                 newMe.dan = StarCraftUtil.RankValueToDanGrading(me.ownner.rank);
             }
-            else if (me.ownner == null && me.pointState == (int)StarCraftPointState.OCCUPIED)
+            else if (me.ownner == null && me.pointState == (int)StarCraftPointState.OtherLigeance)
             {
                 if (BLDebug.isLogErrorEnabled)
                 {

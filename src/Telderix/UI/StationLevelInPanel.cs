@@ -258,12 +258,12 @@ namespace Telderix.UI
 
         private void Collect()
         {
-            PVEManager.Instance.PVEPickUpStationGift(stationedLevelInfo.levelId, (int)PVEManager.StationRewardCollectionType.Normal);
+            PVEManager.Instance.PVEPickUpStationGift(stationedLevelInfo.levelId, (int)StationCollectionType.Normal);
         }
 
         private void LuckyCollect()
         {
-            PVEManager.Instance.PVEPickUpStationGift(stationedLevelInfo.levelId, (int)PVEManager.StationRewardCollectionType.Diamond);
+            PVEManager.Instance.PVEPickUpStationGift(stationedLevelInfo.levelId, (int)StationCollectionType.Lucky);
         }
     }
 }

@@ -1,5 +1,6 @@
 using Telderix.Common;
 using Telderix.UI;
+using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using System;
 using System.Collections.Generic;
@@ -215,8 +216,8 @@ public class StationMapsPanel : UIPanel
 
     private List<TpveStation4Proto> GetLevelInfosInSamePage(int pageId)
     {
-        return TpveStation4ProtoArrayCsvHelper.loadTpveStation4ProtoArrayFromCsvFile()
-                                            .getTpveStation4ProtoList(proto => { return proto.pageId == pageId; });
+        return TpveStation4ProtoArrayCsvHelper.getTpveStation4ProtoList(TpveStation4ProtoArrayCsvHelper.loadTpveStation4ProtoArrayFromCsvFile(),
+                                            proto => { return proto.pageId == pageId; });
     }
 
     /// <summary>

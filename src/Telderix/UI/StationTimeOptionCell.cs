@@ -29,7 +29,7 @@ namespace Telderix.UI
         public override void SetContent(object data)
         {
             this.StationTime = (int)data;
-            this.timeLabel.text = StationTime.ToReadableDhmsTime(true);
+            this.timeLabel.text = UIMappings.ToReadableDhmsTime(StationTime, true);
         }
 
         public override void RefreshContent()

@@ -238,7 +238,7 @@ namespace Telderix.UI
         /// 菜单点击
         /// </summary>
         /// <param name="shopType"></param>
-        private System.Action<RectTransform> OnClickedMenuButton(int shopType)
+        private UnityEngine.Events.UnityAction<RectTransform> OnClickedMenuButton(int shopType)
         {
             return (itemRect) =>
             {

@@ -6,7 +6,6 @@ using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using BLDebug = net.telderix.common.BLDebug;
 
 namespace Telderix.UI
 {

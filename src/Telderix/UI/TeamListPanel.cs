@@ -93,7 +93,7 @@ namespace Telderix.UI
             CaltariaUnityEventManager.RemoveListener<List<TeamInfo>>("AvailableTeamInfosReceived", OnAvailableTeamInfosReceived);
         }
 
-	    public override void SetContent(object data)
+	    public override void SetContent(object data = null)
 		{
             SubRaidConfig subRaidConfig = GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Instance.FindSubRaidConfig(GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Instance.selectedRaidId);
 

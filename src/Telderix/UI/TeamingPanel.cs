@@ -102,7 +102,7 @@ namespace Telderix.UI
             CaltariaUnityEventManager.RemoveListener("TeamApplicationChanged", OnTeamApplyChanged);
         }
 
-        public override void SetContent(object data)
+        public override void SetContent(object data = null)
         {
             UpdateRaidInfo();
 

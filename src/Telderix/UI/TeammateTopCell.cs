@@ -122,7 +122,7 @@ namespace Telderix.UI
             {
                 if (receivedMessage.playerId == fellowId && receivedMessage.zoneId == zoneId)
                 {
-                    if (receivedMessage.eventType == ChatMessageEventType.Text)
+                    if (receivedMessage.eventType == ChatMessageEventType.TextOnly)
                     {
                         chatBox.ShowContent(receivedMessage.content);
                     }

@@ -215,7 +215,7 @@ namespace Telderix.UI
 
     /// <summary>
     /// Values are explicit, so member order does not matter. SkillPoint (208) is listed after 212,
-    /// yet casting 208 still yields SkillPoint. 213 and 214 name no member.
+    /// yet casting 208 still yields SkillPoint.
     /// </summary>
     public enum CurrencyType
     {
@@ -231,12 +231,18 @@ namespace Telderix.UI
         Experiences = 210,
         StarcraftPoint = 211,
         ExpeditionPoint = 212,
+        LevelUpItem = 213,
+        StarUpItem = 214,
         /// <summary>
         /// Kept out of numeric order. Moving this line leaves its value at 208.
         /// </summary>
         SkillPoint = 208,
         DarkMine = 215,
         BlackCrystal = 216,
+        /// <summary>
+        /// The unlimited mine's store (cang ku); buying it shows no toast.
+        /// </summary>
+        WX_CANG_KU_CURRENCY_TYPE = 217,
     };
 
     public struct DailyDonationEntity
@@ -477,6 +483,7 @@ namespace Telderix.UI
     /// </summary>
     public enum Gamefunc
     {
+        ArmyGroup = 5,
         GuardBase = 15,
         GuildBoss = 16,
         Trial = 17,

@@ -59,39 +59,39 @@ namespace Telderix.UI
 
         protected override void InitUI()
         {
-            Button backBtn = GetChildComponent<Button>(transform, "TopBar/Back");
-            AppendClick(backBtn, OnClickBackBtn);
+            Button backBtn = MonoExt.GetChildComponent<Button>(transform, "TopBar/Back");
+            MonoExt.AppendClick(backBtn, OnClickBackBtn);
             Transform content = transform.FindChild("Content");
-            Button oneTimeBtn = GetChildComponent<Button>(transform, "Content/OneTime");
-            AppendClick(oneTimeBtn, OnClickLotteryBtn);
-            Button tenTimesBtn = GetChildComponent<Button>(transform, "Content/TenTimes");
-            AppendClick(tenTimesBtn, OnClickLotteryTenTimesBtn);
-            Button rankBtn = GetChildComponent<Button>(transform, "Content/Rule");
-            AppendClick(rankBtn, OnClickRuleBtn);
-            Toggle togBtn = GetChildComponent<Toggle>(transform, "Content/NoAnim");
+            Button oneTimeBtn = MonoExt.GetChildComponent<Button>(transform, "Content/OneTime");
+            MonoExt.AppendClick(oneTimeBtn, OnClickLotteryBtn);
+            Button tenTimesBtn = MonoExt.GetChildComponent<Button>(transform, "Content/TenTimes");
+            MonoExt.AppendClick(tenTimesBtn, OnClickLotteryTenTimesBtn);
+            Button rankBtn = MonoExt.GetChildComponent<Button>(transform, "Content/Rule");
+            MonoExt.AppendClick(rankBtn, OnClickRuleBtn);
+            Toggle togBtn = MonoExt.GetChildComponent<Toggle>(transform, "Content/NoAnim");
             togBtn.onValueChanged.AddListener(OnToggleValueChanged);
-            ButtonDrag drag = GetChildComponent<ButtonDrag>(transform, "Left/Drag/Drag");
+            ButtonDrag drag = MonoExt.GetChildComponent<ButtonDrag>(transform, "Left/Drag/Drag");
             drag.onDrag.AddListener(OnDragModel);
-            titleCN = GetChildComponent<Text>(transform, "TopBar/Titles/TextCN");
-            titleEN = GetChildComponent<Text>(transform, "TopBar/Titles/TextEN");
-            mCells = GetChildComponents<TimeLimitLotteryCell>(transform, "Content/List/Root");
+            titleCN = MonoExt.GetChildComponent<Text>(transform, "TopBar/Titles/TextCN");
+            titleEN = MonoExt.GetChildComponent<Text>(transform, "TopBar/Titles/TextEN");
+            mCells = MonoExt.GetChildComponents<TimeLimitLotteryCell>(transform, "Content/List/Root");
             splashTran = transform.FindChild("Content/List/Root/Splash");
             transparentTran = transform.FindChild("Content/List/Root/Transparent");
             rewardChestObj = transform.FindChild("RewardChest").gameObject;
-            chestImg = GetChildComponent<Image>(transform, "RewardChest/Icon");
-            chestNumText = GetChildComponent<Text>(transform, "RewardChest/Text");
-            fxLoader = GetChildComponent<UISpriteAnimationFxLoader>(transform, "RewardChest/RewardBox");
-            AppendClick(GetChildComponent<ButtonSimple>(transform, "RewardChest"), OnClickRewardChestBtn);
-            luckyNumLight = GetChildComponent<Image>(transform, "Left/Lucky/Light");
-            luckyNumImg = GetChildComponent<Image>(transform, "Left/Lucky/Progress");
-            luckyNumText = GetChildComponent<Text>(transform, "Left/Lucky/Value");
-            activityTimeText = GetChildComponent<Text>(transform, "Left/Lucky/Period");
-            activityDescText = GetChildComponent<Text>(transform, "Left/Lucky/Desc");
-            bonusItemText = GetChildComponent<Text>(transform, "Left/Lucky/Bonus");
-            oneTimeCostIcon = GetChildComponent<Image>(transform, "Left/Item/OneTime/MoneyIcon");
-            oneTimeCostValue = GetChildComponent<Text>(transform, "Left/Item/OneTime/CostValue");
-            tenTimesCostIcon = GetChildComponent<Image>(transform, "Left/Item/TenTimes/MoneyIcon");
-            tenTimesCostValue = GetChildComponent<Text>(transform, "Left/Item/TenTimes/CostValue");
+            chestImg = MonoExt.GetChildComponent<Image>(transform, "RewardChest/Icon");
+            chestNumText = MonoExt.GetChildComponent<Text>(transform, "RewardChest/Text");
+            fxLoader = MonoExt.GetChildComponent<UISpriteAnimationFxLoader>(transform, "RewardChest/RewardBox");
+            MonoExt.AppendClick(MonoExt.GetChildComponent<ButtonSimple>(transform, "RewardChest"), OnClickRewardChestBtn);
+            luckyNumLight = MonoExt.GetChildComponent<Image>(transform, "Left/Lucky/Light");
+            luckyNumImg = MonoExt.GetChildComponent<Image>(transform, "Left/Lucky/Progress");
+            luckyNumText = MonoExt.GetChildComponent<Text>(transform, "Left/Lucky/Value");
+            activityTimeText = MonoExt.GetChildComponent<Text>(transform, "Left/Lucky/Period");
+            activityDescText = MonoExt.GetChildComponent<Text>(transform, "Left/Lucky/Desc");
+            bonusItemText = MonoExt.GetChildComponent<Text>(transform, "Left/Lucky/Bonus");
+            oneTimeCostIcon = MonoExt.GetChildComponent<Image>(transform, "Left/Item/OneTime/MoneyIcon");
+            oneTimeCostValue = MonoExt.GetChildComponent<Text>(transform, "Left/Item/OneTime/CostValue");
+            tenTimesCostIcon = MonoExt.GetChildComponent<Image>(transform, "Left/Item/TenTimes/MoneyIcon");
+            tenTimesCostValue = MonoExt.GetChildComponent<Text>(transform, "Left/Item/TenTimes/CostValue");
             SetLocalization();
         }
 

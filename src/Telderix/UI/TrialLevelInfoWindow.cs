@@ -153,7 +153,7 @@ namespace Telderix.UI
         {
             long endTime = GecaoMonoBehaviourSingleton4UnityGolbal<TrialManager>.Instance.GetActivityEndTime();
             bool ingoreServerTime = false;
-            long remainTime = TimeUtil.GetCountDownTimeToEndtime(endTime, out ingoreServerTime);
+            string remainTime = TimeUtil.GetCountDownTimeToEndtime(endTime, out ingoreServerTime);
             if (ingoreServerTime)
             {
                 Toast.ShowTip(Localization.GetTextByKey("tiao_zhan_shi_jian_yi_jie_shu_wu_fa_ji_xu_tiao_zhan"));

@@ -23,14 +23,19 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Width and height of the cell's rectangle, which the lists use to place cells one after
-        /// another.
+        /// The size a cell sets for itself when it grows or shrinks without resizing its own
+        /// rectangle (an expanded row). Left at zero, the rectangle's size is used.
+        /// </summary>
+        protected Vector2 size;
+
+        /// <summary>
+        /// Width and height the lists use to place cells one after another.
         /// </summary>
         public Vector2 Size
         {
             get
             {
-                return rectTransform.rect.size;
+                return size != Vector2.zero ? size : rectTransform.rect.size;
             }
         }
 

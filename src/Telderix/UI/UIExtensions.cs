@@ -123,6 +123,22 @@ namespace Telderix.UI
 			}
 		}
 
+		/// <summary>
+		/// Greys every Image under the object, inactive ones included.
+		/// </summary>
+		public static void SetGrey4UIImage(this GameObject me)
+		{
+			me.GetComponent<RectTransform>().GreyOutAllImages();
+		}
+
+		/// <summary>
+		/// Gives every Image under the object its default material back.
+		/// </summary>
+		public static void SetNormal4UIImage(this GameObject me)
+		{
+			me.GetComponent<RectTransform>().ColorInAllImages();
+		}
+
 		public static void DisableUISelectable(this Selectable me)
 		{
 			me.interactable = false;

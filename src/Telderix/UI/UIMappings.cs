@@ -171,7 +171,7 @@ namespace Telderix.UI
                 if (platform == null)
                 {
                     #region aa代码影响Platform为空逻辑产生
-                    Scene scene = SceneManager.GetSceneByName("zhanshitai");
+                    UnityEngine.SceneManagement.Scene scene = SceneManager.GetSceneByName("zhanshitai");
                     if (!string.IsNullOrEmpty(scene.name) && scene.name == "zhanshitai" && scene.isLoaded)
                     {
                         GameObject go = GameObject.Find("effect_zhanshitai_ui_01");
@@ -478,7 +478,7 @@ namespace Telderix.UI
             return Localization.GetTextByKey(propType);
         }
 
-        public static string GetAttributeClassHead(AttributeClass type)
+        public static string GetAttributeClassHead(this AttributeClass type)
         {
             string attrType = string.Empty;
             switch (type)
@@ -565,7 +565,7 @@ namespace Telderix.UI
         /// </summary>
         /// <param name="type"></param>
         /// <returns></returns>
-        public static Sprite GetMoneySmallIcon(CurrencyType type)
+        public static Sprite GetMoneySmallIcon(this CurrencyType type)
         {
             TcommMoneyenumeration4Proto proto = TcommMoneyenumeration4ProtoArrayCsvHelper.GetById((int)type);
             if (proto == null)
@@ -1189,7 +1189,7 @@ namespace Telderix.UI
         /// The hour field is dropped below 3600 s. Example: 3599 s gives "59:59" and 3600 s gives
         /// "01:00:00".
         /// </summary>
-        public static string ToVariableHmsTime(long time)
+        public static string ToVariableHmsTime(this long time)
         {
             long hour = time / 3600;
             if (hour == 0)
@@ -1197,6 +1197,11 @@ namespace Telderix.UI
             else
                 return ToHmsTime(time);
 
+        }
+
+        public static string ToVariableHmsTime(this int time)
+        {
+            return ToVariableHmsTime((long)time);
         }
 
         /// <summary>
@@ -1215,7 +1220,7 @@ namespace Telderix.UI
         /// </summary>
         /// <param name="time"></param>
         /// <returns></returns>
-        public static string ToBeforeDateFormat(long time)
+        public static string ToBeforeDateFormat(this long time)
         {
             // The input is an elapsed span in milliseconds. Under one hour it shows minutes, with
             // anything under a minute rounded up to 1. Example: 30,000 ms shows 1 minute and
@@ -1305,7 +1310,7 @@ namespace Telderix.UI
             return TimeUtil.ConvertJavaMillisecondsToDateTime(stime).ToString("MM-dd HH:mm");
         }
 
-        public static DateTime ConvertJavaMillisecondsToLocal(long span)
+        public static DateTime ConvertJavaMillisecondsToLocal(this long span)
         {
             return TimeUtil.ConvertJavaMillisecondsToDateTime(span);
         }

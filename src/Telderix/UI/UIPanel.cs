@@ -18,15 +18,24 @@ namespace Telderix.UI
 
         public abstract void InitUI();
 
-        public abstract void SetContent(object data);
+        public abstract void SetContent(object data = null);
 
         public abstract void RefreshContent();
 
         public abstract void ClearContent();
 
-        public virtual void Show()
+        /// <summary>
+        /// True while the panel's own object is active.
+        /// </summary>
+        public bool IsShow
+        {
+            get { return gameObject.activeSelf; }
+        }
+
+        public virtual UIPanel Show()
         {
             gameObject.SetActive(true);
+            return this;
         }
 
         public virtual void Hide()

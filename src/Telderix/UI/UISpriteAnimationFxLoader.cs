@@ -1,6 +1,7 @@
 using net.telderix.common;
 using Telderix.Common;
 using UnityEngine;
+using UnityEngine.UI;
 using Object = UnityEngine.Object;
 
 namespace Telderix.UI
@@ -34,6 +35,23 @@ namespace Telderix.UI
         public bool IsPlaying
         {
             get { return spriteAnimation != null && spriteAnimation.IsPlaying; }
+        }
+
+        /// <summary>
+        /// The Image the animation draws on; null until the animation has been loaded.
+        /// </summary>
+        public Image tImg
+        {
+            get { return spriteAnimation != null ? spriteAnimation.GetComponent<Image>() : null; }
+        }
+
+        /// <summary>
+        /// Moves the effect under parent, at its origin with unit scale.
+        /// </summary>
+        public void SetParent(Transform parent)
+        {
+            transform.SetParent(parent);
+            transform.Normalize();
         }
 
         void OnEnable()

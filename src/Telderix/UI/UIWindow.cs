@@ -34,7 +34,7 @@ namespace Telderix.UI
 
         protected abstract UIWindow SetInnerContent(object data);
 
-        public abstract UIWindow SetContent(object data);
+        public abstract UIWindow SetContent(object data = null);
 
         public abstract void RefreshContent();
 
@@ -251,7 +251,7 @@ namespace Telderix.UI
         /// The prefab name must equal the panel type name. The panel's sizeDelta is zeroed so it
         /// fills the parent's anchors.
         /// </summary>
-        public static T AddPanel<T>(Transform parentTrans, object data) where T : UIPanel
+        public static T AddPanel<T>(Transform parentTrans, object data = null) where T : UIPanel
         {
             string panelName = typeof(T).Name;
 

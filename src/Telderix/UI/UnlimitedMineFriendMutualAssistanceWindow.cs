@@ -102,11 +102,11 @@ namespace Telderix.UI {
                 // Data with no playerInfo, so they render as empty slots. Helpers beyond the limit
                 // are not listed.
                 for (var i = 0; i < upperLimitFriendCount; ++i) {
-                    var data = new UnlimitedMineFriendMutualAssistanceCell.Data();
+                    var cellData = new UnlimitedMineFriendMutualAssistanceCell.Data();
                     if (i < inviteFriends.Count) {
-                        data.playerInfo = inviteFriends[i];
+                        cellData.playerInfo = inviteFriends[i];
                     }
-                    uiDatas.Add(data);
+                    uiDatas.Add(cellData);
                 }
                 friendsUIList.AddByObjectPool(uiDatas);
             }

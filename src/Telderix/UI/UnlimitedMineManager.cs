@@ -45,7 +45,7 @@ namespace Telderix.UI
         // 标识点击挖矿按钮后打开的矿区占领页面的来源
         // 只用于是否返回原来的界面
         // 在请求编队前用于在不同界面转换时设置忙碌/等待
-        private UnlimitedMineFightUISource fightUISource = null;
+        private UnlimitedMineFightUISource fightUISource;
         /// <summary>
         /// Read-only; set only when an occupy request starts.
         /// </summary>
@@ -93,7 +93,7 @@ namespace Telderix.UI
         {
             // The error message id is required by the call but not used here.
             int errMsgId0 = 0;
-            return GamePlayerInfoManager.Instance.CanOpenGameFunc((int)GameFuncType.UnlimitedMine, out errMsgId0); 
+            return GamePlayerInfoManager.Instance.CanOpenGameFunc((int)Gamefunc.UnlimitedMine, out errMsgId0); 
         }
 
         /// <summary>

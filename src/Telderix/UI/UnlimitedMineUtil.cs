@@ -17,7 +17,7 @@ namespace Telderix.UI
     ///</summary>
     public static class UnlimitedMineUtil
     {
-        public static bool IsMysteriousMine(int mineAreaId)
+        public static bool IsMysteriousMine(this int mineAreaId)
         {
             TmineMinebasics4Proto configEntity = TmineMinebasics4ProtoArrayCsvHelper.GetById(mineAreaId);
             if(null == configEntity)
@@ -177,7 +177,7 @@ namespace Telderix.UI
         ///<summary>
         ///获取格式化后的每小时/每分钟产量，如3344/时
         ///</summary>
-        public static string GetFormattedProductionPerTime(MineIndex mineIndex)
+        public static string GetFormattedProductionPerTime(this MineIndex mineIndex)
         {
             int production = GetProduction(mineIndex);
             int interval = GetProduceInterval(mineIndex.areaId);
@@ -224,7 +224,7 @@ namespace Telderix.UI
         ///<summary>
         ///获取上限生产量
         ///</summary>
-        public static int GetUpperProduction(MineIndex mineIndex)
+        public static int GetUpperProduction(this MineIndex mineIndex)
         {
             return GetUpperProduction(mineIndex.areaId, mineIndex.pointId, mineIndex.positionId);
         }
@@ -251,7 +251,7 @@ namespace Telderix.UI
         ///<remarks>
         ///剩余可生产额度
         ///</remarks>
-        public static int GetRestProductionNumber(MinePosition minePosition)
+        public static int GetRestProductionNumber(this MinePosition minePosition)
         {
             int produceUpperLimited = GetUpperProduction(minePosition.MineIndex);
             return UnityEngine.Mathf.Max(produceUpperLimited - minePosition.produceNum, 0);
@@ -302,7 +302,7 @@ namespace Telderix.UI
         ///<summary>
         ///格式化的矿位已被占领的时间. 格式化为 23:34:34.
         ///</summary>
-        public static string GetFormattedElapsedOccupyTime(MinePosition minePosition)
+        public static string GetFormattedElapsedOccupyTime(this MinePosition minePosition)
         {
             long occupyMillisecond = GetElapsedOccupyTime(minePosition);
             return UIMappings.ToVariableHmsTime(occupyMillisecond / 1000);
@@ -311,7 +311,7 @@ namespace Telderix.UI
         ///<summary>
         ///指定的玩家是否是自己.
         ///</summary>
-        public static bool IsMe(MinePlayerInfo minePlayerInfo)
+        public static bool IsMe(this MinePlayerInfo minePlayerInfo)
         {
             return GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayerId() == minePlayerInfo.playerId;
         }
@@ -319,7 +319,7 @@ namespace Telderix.UI
         ///<summary>
         ///指定的玩家是否是自己，或者是自己在同一个军团下面.
         ///</summary>
-        public static bool IsMeOrInSameArmyGroup(MinePlayerInfo minePlayerInfo)
+        public static bool IsMeOrInSameArmyGroup(this MinePlayerInfo minePlayerInfo)
         {
             if(IsMe(minePlayerInfo))
             {
@@ -412,12 +412,12 @@ namespace Telderix.UI
             return Localization.GetTextFormatEx("kuang_qu_format", configEntity.miningAreaName);
         }
 
-        public static string GetFormattedMinePointName(int minePointId)
+        public static string GetFormattedMinePointName(this int minePointId)
         {
             return Localization.GetTextFormatEx("kuang_dian_format", minePointId);
         }
 
-        public static string GetFormattedMinePositionName(int minePositionId)
+        public static string GetFormattedMinePositionName(this int minePositionId)
         {
             return Localization.GetTextFormatEx("kuang_wei_format", minePositionId);
         }
@@ -466,7 +466,7 @@ namespace Telderix.UI
         ///<summary>
         ///矿位是否处于保护期.
         ///</summary>
-        public static bool IsInProtection(MinePosition minePositionInfo)
+        public static bool IsInProtection(this MinePosition minePositionInfo)
         {
             if(null == minePositionInfo.minePlayerInfo)
             {
@@ -494,7 +494,7 @@ namespace Telderix.UI
         ///<summary>
         ///格式化的矿位剩余保护时间.
         ///</summary>
-        public static string GetFormattedRestProtectionTime(MinePosition minePositionInfo)
+        public static string GetFormattedRestProtectionTime(this MinePosition minePositionInfo)
         {
             long restTime = GetRestProtectionTime(minePositionInfo);
             return UIMappings.ToVariableHmsTime(restTime);
@@ -516,7 +516,7 @@ namespace Telderix.UI
         ///<summary>
         ///获取矿位的卫兵摧毁因子的文字说明.
         ///</summary>
-        public static string GetMinePositionGuardStateString(MinePosition minePosition)
+        public static string GetMinePositionGuardStateString(this MinePosition minePosition)
         {
             return GetMinePositionGuardStateString(minePosition.MineIndex.areaId, minePosition.occupyTime);
         }

@@ -574,6 +574,20 @@ namespace Telderix.UI
         {
             dataCenter.WriteBackNotify(notify);
         }
+
+        /// <summary>
+        /// Key of the flag saved once the publisher kit has let the player in.
+        /// </summary>
+        public const string PASS_PORT_KEY = "PASS_PORT";
+
+        /// <summary>
+        /// Saves value under key in the device's local settings, kept across runs.
+        /// </summary>
+        public static void StaticShareLocalString(string key, string value)
+        {
+            PlayerPrefs.SetString(key, value);
+            PlayerPrefs.Save();
+        }
     }
 
     public static class UserInfoUtil

@@ -4,6 +4,7 @@ using Telderix.Extensions;
 using Telderix.UI.RedPoint;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.herogrow;
+using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using net.telderix.utils;
 using UnityEngine;
 using UnityEngine.Events;

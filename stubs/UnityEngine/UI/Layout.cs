@@ -15,8 +15,7 @@ namespace UnityEngine
 
 	public sealed class Canvas : Behaviour
 	{
-		public static event Action willRenderCanvases;
-		public static void ForceUpdateCanvases() { if (willRenderCanvases != null) willRenderCanvases(); }
+		public static void ForceUpdateCanvases() { }
 
 		public RenderMode renderMode { get; set; }
 		public Camera worldCamera { get; set; }
@@ -111,7 +110,6 @@ namespace UnityEngine.UI
 		public virtual int layoutPriority { get { return 0; } }
 		public abstract void SetLayoutHorizontal();
 		public abstract void SetLayoutVertical();
-		protected void SetDirty() { }
 	}
 
 	public abstract class HorizontalOrVerticalLayoutGroup : LayoutGroup
@@ -152,9 +150,6 @@ namespace UnityEngine.UI
 
 	public class GridLayoutGroup : LayoutGroup
 	{
-		public enum Corner { UpperLeft = 0, UpperRight = 1, LowerLeft = 2, LowerRight = 3 }
-		public enum Axis { Horizontal = 0, Vertical = 1 }
-
 		protected GridLayoutGroup() { }
 		public Vector2 cellSize { get; set; } = new Vector2(100f, 100f);
 		public Vector2 spacing { get; set; }
@@ -166,7 +161,7 @@ namespace UnityEngine.UI
 
 	public class ContentSizeFitter : UIBehaviour
 	{
-		public enum FitMode { PreferredSize = 2 }
+		public enum FitMode { Unconstrained = 0, MinSize = 1, PreferredSize = 2 }
 		protected ContentSizeFitter() { }
 		public FitMode horizontalFit { get; set; }
 		public FitMode verticalFit { get; set; }
@@ -301,25 +296,11 @@ namespace UnityEngine.UI
 		}
 	}
 
-	public struct UIVertex
-	{
-		public Vector3 position;
-		public Vector3 normal;
-		public Vector4 tangent;
-		public Color32 color;
-		public Vector2 uv0, uv1, uv2, uv3;
-	}
-
-	/// <summary>The vertices and triangles a graphic builds for its mesh.</summary>
+	/// <summary>The mesh a graphic builds; nothing is drawn, so it holds no vertices.</summary>
 	public class VertexHelper : IDisposable
 	{
-		readonly List<UIVertex> vertices = new List<UIVertex>();
-		readonly List<int> indices = new List<int>();
-
-		public VertexHelper() { }
-		public VertexHelper(Mesh m) { }
-		public void Clear() { vertices.Clear(); indices.Clear(); }
-		public void Dispose() { Clear(); }
+		public void Clear() { }
+		public void Dispose() { }
 	}
 
 	public abstract class BaseMeshEffect : UIBehaviour

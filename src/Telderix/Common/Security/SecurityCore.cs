@@ -37,5 +37,20 @@ namespace Telderix.Common.Security
 			}
 			return result;
 		}
+
+		/// <summary>
+		/// The plain values of protected ones, in the same order; null gives null.
+		/// </summary>
+		public static long[] ConvertToLongArray (SecurityLong[] values)
+		{
+			if (values == null) {
+				return null;
+			}
+			long[] result = new long[values.Length];
+			for (int i = 0; i < values.Length; i++) {
+				result [i] = values [i];
+			}
+			return result;
+		}
 	}
 }

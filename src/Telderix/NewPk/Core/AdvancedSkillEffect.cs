@@ -28,15 +28,15 @@ namespace Telderix.NewPk.Core
         {
             switch (skillTrigger.effectType)
             {
-                case SkillEffectType.SHOULAXIAOGUO:
+                case Juguaixiaoguo.xiaoguoId:
                     return new Juguaixiaoguo(role, skill, skillTrigger);
-                case SkillEffectType.TUIGUAIXIAOGUO:
+                case Tuiguaixiaoguo.xiaoguoId:
                     return new Tuiguaixiaoguo(role, skill, skillTrigger);
-                case SkillEffectType.MENGDUZHAOHUANXIAOGUO:
+                case MengduZhaohuanxiaoguo.xiaoguoId:
                     return new MengduZhaohuanxiaoguo(role, skill, skillTrigger);
-                case SkillEffectType.ZHIXIANWEIYIXIAOGUO:
+                case ZhixianWeiyixiaoguo.xiaoguoId:
                     return new ZhixianWeiyixiaoguo(role, skill, skillTrigger);
-                case SkillEffectType.SUODINGXIAOGUO4GAITAN:
+                case Suodingxiaoguo4Gaitan.xiaoguoId:
                     return new Suodingxiaoguo4Gaitan(role, skill, skillTrigger);
             }
             return null;

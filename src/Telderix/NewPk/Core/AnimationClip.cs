@@ -203,7 +203,7 @@ namespace Telderix.NewPk.Core
             animationEvent.floatValue = this.normalizedTime;
             PKViewEventManager.Send(animationEvent);
 
-            if (RoleType.Player == this.thisRole.GetRoleType())
+            if (RoleType.Mecha == this.thisRole.GetRoleType())
             {
                 var qieruEvent = QieruViewEvent.NewEvent();
                 qieruEvent.role = this.thisRole;

@@ -178,6 +178,14 @@ namespace Telderix.NewPk.Core
 		/// 大怪物专属宠物
 		/// </summary>
 		Pet,
+
+		/// <summary>
+		/// General, Giant and Master are named beside the monster and boss types in the target
+		/// lists of some passive skills; no role class returns them.
+		/// </summary>
+		General,
+		Giant,
+		Master,
 	}
 
 	/// <summary>
@@ -333,6 +341,12 @@ namespace Telderix.NewPk.Core
 		/// -1 sets every bit, so it matches every layer in an AND test.
 		/// </summary>
 		Everything = -1,
+		/// <summary>
+		/// Every layer bit in use; AllCamp is the two camp layers (Mover.Move takes them out of
+		/// All so that a move ignores roles).
+		/// </summary>
+		All = Ignore | BlueRole | RedRole | SpecialRole,
+		AllCamp = BlueRole | RedRole,
 	}
 
 	/// <summary>

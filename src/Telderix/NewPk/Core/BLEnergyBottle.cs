@@ -43,8 +43,8 @@ namespace Telderix.NewPk.Core {
                         if (BLDebug.isLogErrorEnabled) {
                             BLDebug.LogError("drink bottle |" + bossAttribute.ballReplyPoint + "|" + ConfigData.GetInstance().bottleSet.energyBall_apply_delay);
                         }
-                        var pzEvt = PiaoziViewEvent.NewEvent(_energyColumn, role, evt_relex: 1,
-                            to_damageValue: (long)bossAttribute.ballReplyPoint,
+                        var pzEvt = PiaoziViewEvent.NewEvent(_energyColumn, role, shanghaiLeixing: 1,
+                            shanghai: (long)bossAttribute.ballReplyPoint,
                             bloodType: BloodType.RoleEnergyAdding);
                         PKViewEventManager.Send(pzEvt);
                     }

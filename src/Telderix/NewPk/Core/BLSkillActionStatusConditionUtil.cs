@@ -93,7 +93,7 @@ namespace Telderix.NewPk.Core
 				TblstatusStatusinfo4Proto statusInfo = list2 [i];
 				BLSkillActionStatusType fromStatusType = BLSkillActionStatusTypeUtil.GetBLSkillActionStatusType (statusInfo.statusName);
 				BLSkillActionStatusType toStatusType = BLSkillActionStatusType.ACTIONSTATUS_SIWANG;
-				BLSkillActionStatusCondition condition = new BLSkillActionStatusCondition (10000 + statusInfo.id, fromStatusType, toStatusType, -1, (int)BLSkillActionStatusIOType.BLSkillActionStatusIOType21Die);
+				BLSkillActionStatusCondition condition = new BLSkillActionStatusCondition (10000 + statusInfo.id, fromStatusType, toStatusType, -1, (int)BLSkillActionStatusIOType.IOTYPE_HP_TO_ZERO);
 				AddBLSkillActionStatusCondition (condition);
 			}
 		}

@@ -242,11 +242,11 @@ namespace Telderix.NewPk.Core
                 // this cast's skillSeq.
                 if (receiver.GetRoleType() == RoleType.Monster
                     || receiver.GetRoleType() == RoleType.BigMonster
-                    || receiver.GetRoleType() == RoleType.Boss
+                    || receiver.GetRoleType() == RoleType.BOSS
                     || receiver.GetRoleType() == RoleType.SmallBoss
                     || receiver.GetRoleType() == RoleType.BOSS)//因为击杀的部分现在属于伤害范畴，所以先这样把击杀判断放到这个地方
                 {
-                    if (BLSkillData.EFFECTTYPE_SHANG_HAI != skillTrigger.effectType)
+                    if ((int)BLSkillEffectType.EFFECTTYPE_SHANG_HAI != skillTrigger.effectType)
                     {
                         if (thisRole.stateMachine.IsGhost())
                         {
@@ -262,7 +262,7 @@ namespace Telderix.NewPk.Core
                     bool triggered = false;
                     switch (skillTrigger.effectType)
                     {
-                        case BLSkillData.EFFECTTYPE_SHANG_HAI:
+                        case (int)BLSkillEffectType.EFFECTTYPE_SHANG_HAI:
                         {
                             // Invincible receivers take no damage.
                             if (receiver.IsInvincibility())
@@ -308,25 +308,25 @@ namespace Telderix.NewPk.Core
                         }
                         break;
 
-                        case BLSkillData.EFFECTTYPE_BUFF_XG_XIUZHENG:
+                        case (int)BLSkillEffectType.EFFECTTYPE_SHUXING_SHUNSHI_XIUZHENG:
                         {
                             triggered = receiver.DrivingSkillShuxingShunshiXiuzheng(skillTrigger, thisRole);
                         }
                         break;
 
-                        case BLSkillData.EFFECTTYPE_JINENG_TJBUFF:
+                        case (int)BLSkillEffectType.EFFECTTYPE_TIANJIA_BUFF:
                         {
                             triggered = receiver.DrivingSkillTianjiaBuff(skillTrigger.skillSeq, skillTrigger, thisRole, thisSkill);
                         }
                         break;
 
-                        case BLSkillData.EFFECTTYPE_JINENG_SCBUFF:
+                        case (int)BLSkillEffectType.EFFECTTYPE_SHANCHU_BUFF:
                         {
                             triggered = receiver.DrivingSkillShanchuBuff(skillTrigger, thisRole);
                         }
                         break;
 
-                        case BLSkillData.EFFECTTYPE_JINENG_HUIFU:
+                        case (int)BLSkillEffectType.EFFECTTYPE_ZHILIAO:
                         {
                             //技能回血
                             triggered = receiver.DrivingSkillZhiliao(skillTrigger, thisRole);
@@ -350,7 +350,7 @@ namespace Telderix.NewPk.Core
                 {
                     // Receivers of other role types get only damage effects. The combo hit and the
                     // hit view event happen even at zero hp.
-                    if (BLSkillData.EFFECTTYPE_SHANG_HAI == skillTrigger.effectType)
+                    if ((int)BLSkillEffectType.EFFECTTYPE_SHANG_HAI == skillTrigger.effectType)
                     {
                         thisRole.roleCollection.pkComboHits.MakeOneHit();
                         if (0 < receiver.hpValue.crtValue)

@@ -251,8 +251,8 @@ namespace Telderix.NewPk.Core {
                         var damagingValue = (long)(playRole.hpValue.maxValue * damagePercentage * 0.0001f);
                         // Damage numbers are credited to the first Camp02 role; with no Camp02
                         // collection this dereferences null.
-                        var evt = PiaoziViewEvent.NewEvent(enemy.GetRoleByIndex(0), playRole, evt_relex: 1,
-                            to_damageValue: damagingValue, bloodType: BloodType.Boss2MechaCommonInjury);
+                        var evt = PiaoziViewEvent.NewEvent(enemy.GetRoleByIndex(0), playRole, shanghaiLeixing: 1,
+                            shanghai: damagingValue, bloodType: BloodType.Boss2MechaCommonInjury);
                         PKViewEventManager.Send(evt);
                         playRole.hpValue.crtValue -= damagingValue;
                         playRole.statisticsFightData.hurtedMeters.AddInjuryValues(InjuryType.Trap, damagingValue);

@@ -194,7 +194,7 @@ namespace Telderix.NewPk.Core
             buffViewEvent.role = this;
             // Any collection that is not Camp01 is shown as camp 2.
             buffViewEvent.type = lastSender.roleCollection.collectionType == RoleCollectionType.Camp01 ?
-                BuffBallViewEventType.Camp_1 : BuffBallViewEventType.Camp_2;
+                BuffBallViewEventType.BlueExplore : BuffBallViewEventType.RedExplore;
             PKViewEventManager.Send (buffViewEvent);
 
             // 展示cd时间

@@ -895,9 +895,9 @@ namespace Telderix.NewPk.Core
                 for (int j = 0; j < roleCount; j++)
                 {
                     Role role = roleCollection.GetRoleByIndex(j);
-                    // Only main roles are included. HP is narrowed to int, so values above
+                    // Only mecha roles are included. HP is narrowed to int, so values above
                     // int.MaxValue wrap.
-                    if (role.GetRoleType() == RoleType.MainRole)
+                    if (role.GetRoleType() == RoleType.Mecha)
                     {
                         IntIntMapEntry entity = new IntIntMapEntry()
                         {
@@ -919,7 +919,7 @@ namespace Telderix.NewPk.Core
                 for (int j = 0; j < roleCount; j++)
                 {
                     Role role = roleCollection.GetRoleByIndex(j);
-                    if (role.GetRoleType() == RoleType.MainRole)
+                    if (role.GetRoleType() == RoleType.Mecha)
                     {
                         IntIntMapEntry entity = new IntIntMapEntry()
                         {
@@ -941,7 +941,7 @@ namespace Telderix.NewPk.Core
                 for (int j = 0; j < roleCount; j++)
                 {
                     Role role = roleCollection.GetRoleByIndex(j);
-                    if (role.GetRoleType() == RoleType.MainRole)
+                    if (role.GetRoleType() == RoleType.Mecha)
                     {
                         IntIntMapEntry entity = new IntIntMapEntry()
                         {
@@ -1211,7 +1211,7 @@ namespace Telderix.NewPk.Core
                 return new BLPkEnergyTypeStarCondition()
                 {
                     countLimit = param1,
-                    energyType = param2 == 1 ? EnergyType.Physical : EnergyType.Crystal
+                    energyType = param2 == 1 ? EnergyType.Physics : EnergyType.Energy
                 };
             }
             else if (type == 11)
@@ -1290,7 +1290,7 @@ namespace Telderix.NewPk.Core
                 {
                     // For a trap warning the trigger parameter also becomes the trap cycle time.
                     // The last such warning in the list wins.
-                    if (warnProto.warnType == (int)WarningType.PUTIN_TRAP)
+                    if (warnProto.warnType == (int)WarningType.Trap)
                     {
                         PkLogicManager.GetInstance().trapShowCycleTime = warnProto.triggerParameter;
                     }

@@ -190,7 +190,7 @@ namespace Telderix.NewPk.Core
                 var distanceToCenter = center - target.GetPosition();
                 // Direction is flattened on Y, so the pull never changes a target's height.
                 var dir = distanceToCenter.ZeroYNormal();
-                var motion = Mover.MoveCostIgnoreEnemy(target, target.GetPosition() + dir * speed * deltaTime);
+                var motion = Mover.MoveIgnoreEnemy(target, target.GetPosition() + dir * speed * deltaTime);
 
                 target.SetPosition(motion);
 

@@ -429,15 +429,15 @@ namespace Telderix.NewPk.Core {
 			// category. Otherwise the receiver's type decides it.
 			if (dr.recevier.roleCollection.collectionType == PkLogicManager.GetInstance().GetCrtRoleCollection().collectionType) { //受击方是当前玩家一方
 				if (dr.sender.GetRoleType () == RoleType.Monster || dr.sender.GetRoleType () == RoleType.BigMonster) {
-					return dr.isCritDamaged ? BloodType.Monster2HeroSepcialInjury : BloodType.Monster2HeroCommonInjury;
+					return dr.isCritDamaged ? BloodType.Monster2MechaCriticalDamage : BloodType.Monster2MechaCommonInjury;
 				} else {
-					return dr.isCritDamaged ? BloodType.Hero2HeroSepcialInjury : BloodType.Hero2HeroCommonInjury;
+					return dr.isCritDamaged ? BloodType.Boss2MechaCriticalDamage : BloodType.Boss2MechaCommonInjury;
 				}
 			}
 			if (dr.recevier.GetRoleType () == RoleType.Monster || dr.recevier.GetRoleType () == RoleType.BigMonster) {
-				return dr.isCritDamaged ? BloodType.Hero2MonsterSepcialInjury : BloodType.Hero2MonsterCommonInjury;
+				return dr.isCritDamaged ? BloodType.Hero2MonsterCriticalDamage : BloodType.Hero2MonsterCommonInjury;
 			} else {
-				return dr.isCritDamaged ? BloodType.Monster2MonsterSepcialInjury : BloodType.Monster2MonsterCommonInjury;
+				return dr.isCritDamaged ? BloodType.Hero2BossCriticalDamage : BloodType.Hero2BossCommonInjury;
 			}
 		}
 

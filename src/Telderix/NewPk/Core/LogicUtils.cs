@@ -209,9 +209,9 @@ namespace Telderix.NewPk.Core
         public static float GetElementCoefficient(ElementType elementTypeA, ElementType elementTypeB)
         {
             if (BLDebug.isLogEnabled) BLDebug.Log(string.Format("计算伤害系数[A:{0}|B:{1}]", elementTypeA, elementTypeB));
-            // Either side being Normal, or a ranking-season fight, always gives a neutral 1.0 and
+            // Either side being None, or a ranking-season fight, always gives a neutral 1.0 and
             // skips the table.
-            if (elementTypeA == ElementType.Normal || elementTypeB == ElementType.Normal) return 1.0f;
+            if (elementTypeA == ElementType.None || elementTypeB == ElementType.None) return 1.0f;
             if (PkLogicManager.GetInstance().fightClass.GetFightType() == FightType.RANKING_SEASON) return 1.0f;
 
             if (elementCoefficientTable == null)
@@ -231,7 +231,7 @@ namespace Telderix.NewPk.Core
                         new float[]{1.0f + value_1_1, 1.0f + value_1_1, 1.0f + value_1_1, 1.0f + value_1_2, 1.0f},
                     };
             }
-            // Element values are taken as 1 to 5. Any other non-Normal value makes this index go
+            // Element values are taken as 1 to 5. Any other non-None value makes this index go
             // out of range.
             return elementCoefficientTable[(int)(elementTypeA)-1][(int)(elementTypeB)-1];
         }

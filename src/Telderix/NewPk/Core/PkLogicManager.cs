@@ -277,7 +277,7 @@ namespace Telderix.NewPk.Core
             int count = 0;
             for (int i = 0; i < roleCollections.Count; ++i)
             {
-                if (roleCollections[i].GetRCType() == RoleType.Arms 
+                if (roleCollections[i].GetRCType() == RCType.Batch 
                     && roleCollections[i].collectionType == RoleCollectionType.Camp02 && !roleCollections[i].isZhaohuanguais)
                 {
                     ++count;

@@ -472,7 +472,7 @@ namespace Telderix.NewPk.Core
                     // skill's qianyao or houyao. Outside those windows the input is ignored.
                     if (this.logicAnimator.IsCrtDisallowRotation())
                     {
-                        if (GetRoleType() == RoleType.Player && BLDebug.isLogErrorEnabled)
+                        if (GetRoleType() == RoleType.Mecha && BLDebug.isLogErrorEnabled)
                         {
                             BLDebug.LogError(getRoleIdStr() + "技能时间不允许转向！" + skillManager.crtSkill.name);
                         }
@@ -484,7 +484,7 @@ namespace Telderix.NewPk.Core
                         }
                         else
                         {
-                            if (GetRoleType() == RoleType.Player && BLDebug.isLogErrorEnabled)
+                            if (GetRoleType() == RoleType.Mecha && BLDebug.isLogErrorEnabled)
                             {
                                 BLDebug.LogError(getRoleIdStr() + "非前摇后摇时间不允许转向！" + skillManager.crtSkill.name);
                             }
@@ -864,7 +864,7 @@ namespace Telderix.NewPk.Core
         public bool IsCommonRole()
         {
             RoleType rt = GetRoleType();
-            return rt == RoleType.Monster || rt == RoleType.Player || rt == RoleType.BOSS || rt == RoleType.BigMonster ||
+            return rt == RoleType.Monster || rt == RoleType.Mecha || rt == RoleType.BOSS || rt == RoleType.BigMonster ||
                    rt == RoleType.SmallBoss;
         }
 
@@ -1292,7 +1292,7 @@ namespace Telderix.NewPk.Core
             {
                 // With no area, damage triggers stop here, while non-damage triggers keep the
                 // phase-one list unfiltered.
-                if (skillTrigger.effectType == (int)SkillTriggerEffectType.EFFECTTYPE_SHANG_HAI)
+                if (skillTrigger.effectType == (int)BLSkillEffectType.EFFECTTYPE_SHANG_HAI)
                 {
                     if (BLDebug.isLogWarningEnabled)
                     {
@@ -1364,7 +1364,7 @@ namespace Telderix.NewPk.Core
                     || targetRole.GetRoleType() == RoleType.EnergyColumn
                     || targetRole.GetRoleType() == RoleType.Hostage)
                 {
-                    if (skillTrigger.effectType == (int)SkillTriggerEffectType.EFFECTTYPE_SHANG_HAI)
+                    if (skillTrigger.effectType == (int)BLSkillEffectType.EFFECTTYPE_SHANG_HAI)
                     //需要解决多个被效果目标的连击数，保证一个出手，各目标，连击数+1
                     {
                         if (GetRoleType() != RoleType.Fenshen)
@@ -1405,7 +1405,7 @@ namespace Telderix.NewPk.Core
                 {
                     // Ghost senders apply no non-damage effect to common roles. Their damage still
                     // goes through the switch below.
-                    if (skillTrigger.effectType != (int)SkillTriggerEffectType.EFFECTTYPE_SHANG_HAI)
+                    if (skillTrigger.effectType != (int)BLSkillEffectType.EFFECTTYPE_SHANG_HAI)
                     {
                         if (this.stateMachine.IsGhost())
                         {
@@ -1427,7 +1427,7 @@ namespace Telderix.NewPk.Core
                     var received = false;
                     switch (skillTrigger.effectType)
                     {
-                        case (int)SkillTriggerEffectType.EFFECTTYPE_SHANG_HAI:
+                        case (int)BLSkillEffectType.EFFECTTYPE_SHANG_HAI:
                             {
                                 if (targetRole.IsInvincibility()) //怪物无敌
                                 {
@@ -1482,16 +1482,16 @@ namespace Telderix.NewPk.Core
                                 }
                                 break;
                             }
-                        case (int)SkillTriggerEffectType.EFFECTTYPE_DRIVEN_XIUZHENG:
+                        case (int)BLSkillEffectType.EFFECTTYPE_SHUXING_SHUNSHI_XIUZHENG:
                             received = targetRole.DrivingSkillShuxingShunshiXiuzheng(skillTrigger, this);
                             break;
-                        case (int)SkillTriggerEffectType.EFFECTTYPE_TIAN_JIA_BUFF:
+                        case (int)BLSkillEffectType.EFFECTTYPE_TIANJIA_BUFF:
                             received = targetRole.DrivingSkillTianjiaBuff(skillTrigger.skillSeq, skillTrigger, this, skill);
                             break;
-                        case (int)SkillTriggerEffectType.EFFECTTYPE_SHAN_CHU_BUFF:
+                        case (int)BLSkillEffectType.EFFECTTYPE_SHANCHU_BUFF:
                             received = targetRole.DrivingSkillShanchuBuff(skillTrigger, this);
                             break;
-                        case (int)SkillTriggerEffectType.EFFECTTYPE_ZHI_LIAO:
+                        case (int)BLSkillEffectType.EFFECTTYPE_ZHILIAO:
                             received = targetRole.DrivingSkillZhiliao(skillTrigger, this);
                             break;
                         default:

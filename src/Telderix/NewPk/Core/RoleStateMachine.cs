@@ -94,7 +94,7 @@ namespace Telderix.NewPk.Core {
 		}
 
 		public bool IsHide() {
-			return this.crtState == RoleState.None
+			return this.crtState == RoleState.Inactive
 				|| this.crtState == RoleState.Disabled
 				|| this.crtState == RoleState.Hidden;
 		}

@@ -515,7 +515,7 @@ namespace Telderix.NewPk.Core {
 		/// </summary>
 		public bool IsPlayable() {
 			//1. 如果技能是普攻且处于可以攻击状态机状态
-			if (type == SkillType.Putong) {
+			if (type == SkillType.Pugong) {
 				if (this.thisRole.IsCanNotPugong ()) {
 					if (BLDebug.isLogWarningEnabled) {
 						BLDebug.LogWarning (this.thisRole.getRoleIdStr () + "IsPlayable|" + name + "当前状态" + this.thisRole.stateMachine.skillActionStatusMachine.currentState + "受Buff影响不可以释放普攻" + this.thisRole.getBuffIdListStr ());
@@ -768,7 +768,7 @@ namespace Telderix.NewPk.Core {
 		
 			//执行回能
 			float nengliangBoostRate = 1f;
-			if (this.type == SkillType.Putong) {
+			if (this.type == SkillType.Pugong) {
 				nengliangBoostRate = thisRole.TryHuilanByPassiveAttack ();
 			}
 
@@ -873,7 +873,7 @@ namespace Telderix.NewPk.Core {
 
 		/// <summary>
 		/// All checks use the half-open window [normalizeTime01, normalizeTime02). Warnings and
-		/// previews fire when their time is crossed. Warnings are never shown for Putong skills,
+		/// previews fire when their time is crossed. Warnings are never shown for Pugong skills,
 		/// and a Nearest warning with no enemy is skipped.
 		/// </summary>
 		private void OnEventFrame(float normalizeTime01,float normalizeTime02){
@@ -889,7 +889,7 @@ namespace Telderix.NewPk.Core {
 							continue;
 						}
 						da.SetCenter (closetEemeyRole.GetPosition (), closetEemeyRole.GetForward ());
-						if (this.type != SkillType.Putong) {
+						if (this.type != SkillType.Pugong) {
 							WarnningViewEvent warnningViewEvent = WarnningViewEvent.NewEvent ();
 							warnningViewEvent.sender = thisRole;
 							warnningViewEvent.damageArea = da;
@@ -899,7 +899,7 @@ namespace Telderix.NewPk.Core {
 					} else if (da.scanningType == DamageAreaType.Advanced
 					          || da.scanningType == DamageAreaType.Dash
 					          ) {
-						if (this.type != SkillType.Putong) {
+						if (this.type != SkillType.Pugong) {
 							WarnningViewEvent warnningViewEvent = WarnningViewEvent.NewEvent ();
 							warnningViewEvent.sender = thisRole;
 							warnningViewEvent.damageArea = da;
@@ -1032,14 +1032,14 @@ namespace Telderix.NewPk.Core {
 		}
 
 		/// <summary>
-		/// The energy before and after the deduction is recorded for You and BOSS roles on
-		/// non-Putong skills. The record is created before the deduction and completed after it.
+		/// The energy before and after the deduction is recorded for Mecha and BOSS roles on
+		/// non-Pugong skills. The record is created before the deduction and completed after it.
 		/// </summary>
 		public void CostMp() {
 			MPValue mpValue = thisRole.GetMPValue ();
 			if (null != mpValue) {
 				
-				if (this.thisRole.GetRoleType() == RoleType.You || this.thisRole.GetRoleType () == RoleType.BOSS) {
+				if (this.thisRole.GetRoleType() == RoleType.Mecha || this.thisRole.GetRoleType () == RoleType.BOSS) {
 					if (type == SkillType.Shanbi || type == SkillType.Jineng || type == SkillType.Dazhao || type == SkillType.Assistant) {
 						this.playSkill4DpsInfo = new PKRolePlaySkill4DpsInfo ();
 						this.playSkill4DpsInfo.skillId = this.Id;
@@ -1054,7 +1054,7 @@ namespace Telderix.NewPk.Core {
 
 				mpValue.crtValue -= mpCost;
 
-				if(this.thisRole.GetRoleType() == RoleType.You || this.thisRole.GetRoleType()==RoleType.BOSS){
+				if(this.thisRole.GetRoleType() == RoleType.Mecha || this.thisRole.GetRoleType()==RoleType.BOSS){
 					if (type == SkillType.Shanbi || type == SkillType.Jineng || type == SkillType.Dazhao || type == SkillType.Assistant) {
 						if (this.playSkill4DpsInfo != null) {
 							this.playSkill4DpsInfo.crtMpValueafterPlay = this.thisRole.GetMPValue ().crtValue;

@@ -189,9 +189,9 @@ namespace Telderix.NewPk.Core
             var role = GetFirstRole();
             if (role != null)
             {
-                // Only a Normal lead becomes a ghost; other role types, or an empty first slot,
+                // Only a Mecha lead becomes a ghost; other role types, or an empty first slot,
                 // are left as they are.
-                if (role.GetRoleType() == RoleType.Normal)
+                if (role.GetRoleType() == RoleType.Mecha)
                 {
                     SwitchToGhost(role);
                 }

@@ -7,6 +7,7 @@ using net.telderix.gecaoshoulie;
 using net.telderix.gecaoshoulie.mgameproto;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
+using net.telderix.gecaoshoulie.mgameproto.pve;
 using net.telderix.gecaoshoulie.modules.chapterutils;
 using net.telderix.gecaoshoulie.modules.pk;
 using net.telderix.gecaoshoulie.modules.pk.behaviour;

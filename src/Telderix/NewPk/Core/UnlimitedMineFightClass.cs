@@ -1,5 +1,6 @@
 using Telderix.UI;
 using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using net.telderix.gecaoshoulie.mgameproto.mine;
 using net.telderix.gecaoshoulie.mgameproto.pk;
 using net.telderix.gecaoshoulie.mgameproto.pve;

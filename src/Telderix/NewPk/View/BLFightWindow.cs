@@ -2516,7 +2516,7 @@ namespace Telderix.NewPk.View
 			RoleViewer roleViewerByIndex = PkViewManager.GetInstance().GetCrtRoleCollectionViewer().GetRoleViewerByIndex(btnIndex);
 			// Long-press tips are shown only for player-type roles and never while a tip window is
 			// already open.
-			if (roleViewerByIndex == null || roleViewerByIndex.role.GetRoleType() != RoleType.PLAYER)
+			if (roleViewerByIndex == null || roleViewerByIndex.role.GetRoleType() != RoleType.Mecha)
 			{
 				return;
 			}
@@ -2675,7 +2675,7 @@ namespace Telderix.NewPk.View
 			// The long-press tip handler is added only if the current role is a player at wiring
 			// time, and later role switches do not change that.
 			RoleViewer crtRoleViewer = PkViewManager.GetInstance().GetCrtRoleViewer();
-			if (crtRoleViewer != null && crtRoleViewer.role.GetRoleType() == RoleType.PLAYER)
+			if (crtRoleViewer != null && crtRoleViewer.role.GetRoleType() == RoleType.Mecha)
 			{
 				curBtn.onClick.AddListener(delegate
 				{

@@ -939,7 +939,7 @@ namespace Telderix.NewPk.View
                 float minZDis = newDis;
                 // A player target only has to be in front of the camera. Other targets must be
                 // further than the follow distance to count as seen.
-                if (huntRoleViewer.role.GetRoleType() == RoleType.PLAYER)
+                if (huntRoleViewer.role.GetRoleType() == RoleType.Mecha)
                 {
                     minZDis = 0;
                 }

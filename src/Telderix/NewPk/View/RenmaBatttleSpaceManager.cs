@@ -91,7 +91,7 @@ namespace Telderix.NewPk.View
 			while (true) {
 				for (int i = 0; i < sceneCount; i++)
 				{
-					Scene theScene = SceneManager.GetSceneAt (i);
+					UnityEngine.SceneManagement.Scene theScene = SceneManager.GetSceneAt (i);
 					if (theScene.name == sceneName && theScene.isLoaded)
 					{
 						// The light exists only if "level_02" is found; otherwise OnEnableSkyBox

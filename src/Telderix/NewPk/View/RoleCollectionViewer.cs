@@ -169,7 +169,7 @@ namespace Telderix.NewPk.View
 			for (int i = 0; i < roleViewers.Count; i++)
 			{
 				RoleViewer roleViewer=roleViewers[i];
-				if(roleViewer.role.GetRoleType() == RoleType.kZhu&&roleViewer.role.GetJinengJishuQianghuaBLPassiveSkill()!=null)
+				if(roleViewer.role.GetRoleType() == RoleType.Mecha&&roleViewer.role.GetJinengJishuQianghuaBLPassiveSkill()!=null)
 				{
 					return true;
 				}

@@ -582,7 +582,7 @@ namespace Telderix.NewPk.View {
 		/// </summary>
 		public static BLPkEffectNode InitEffect(GameObject go, int modelId, RoleType roleType, string name,int reformLevel) {
 			BLPkEffectNode pkEffectNode = go.GetComponentInChildren<BLPkEffectNode>();
-			if (roleType == RoleType.Player || roleType == RoleType.Fenshen) {
+			if (roleType == RoleType.Mecha || roleType == RoleType.Fenshen) {
 				TblfightRoleinfo4Proto roleInfo = TblfightRoleinfo4ProtoArrayCsvHelper.GetById(modelId);
 				pkEffectNode.Load(go.transform, roleInfo, roleType,name);
 
@@ -641,7 +641,7 @@ namespace Telderix.NewPk.View {
 				// Hostages always use ElementType.All, whatever element was passed in.
 				bLHostageHPView.InitContent(ElementType.All);
 				hpView = bLHostageHPView;
-			} else if (roleType == RoleType.Player) {
+			} else if (roleType == RoleType.Mecha) {
 				//我的队伍和这个玩家的队伍是敌对的
 				RoleCollection roleCollection = PkLogicManager.GetInstance().GetCrtRoleCollection();
 				RoleCollectionViewer enemyRoleCollectionViewer = PkViewManager.GetInstance().GetRoleCollectionViewerById(zoneId, playerId);

@@ -96,7 +96,7 @@ namespace Telderix.UI.RedPoint
         /// Data is ignored; every call re-evaluates from the managers. A missing Image is looked up
         /// once more, and if still absent the panel hides and logs.
         /// </summary>
-        public sealed override void SetContent(object data)
+        public sealed override void SetContent(object data = null)
         {
             if (redPointImage == null)
             {

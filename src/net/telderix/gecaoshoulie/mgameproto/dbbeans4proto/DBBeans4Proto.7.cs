@@ -36,11 +36,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// rather than replacing it.
         /// </summary>
         private readonly global::System.Collections.Generic.List<int> _openingHours1 = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"openingHours1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> openingHours1
         {
             get { return _openingHours1; }
         }
         private string _startTime1 = string.Empty;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"startTime1", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string startTime1
         {
@@ -48,6 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _startTime1 = value; }
         }
         private string _endTime1 = string.Empty;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"endTime1", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string endTime1
         {
@@ -55,11 +58,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _endTime1 = value; }
         }
         private readonly global::System.Collections.Generic.List<int> _openingHours2 = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(6, Name=@"openingHours2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> openingHours2
         {
             get { return _openingHours2; }
         }
         private string _startTime2 = string.Empty;
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"startTime2", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string startTime2
         {
@@ -67,6 +72,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _startTime2 = value; }
         }
         private string _endTime2 = string.Empty;
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"endTime2", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string endTime2
         {
@@ -78,6 +84,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// an explicit zero look the same.
         /// </summary>
         private int _groupingTime = default(int);
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"groupingTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int groupingTime
         {
@@ -85,6 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _groupingTime = value; }
         }
         private int _groupingMaximumNumber = default(int);
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"groupingMaximumNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int groupingMaximumNumber
         {
@@ -151,6 +159,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _lastUpdateTime = value; }
         }
         private readonly global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlimittestLimitactivity4Proto> _tlimittestLimitactivityItems = new global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlimittestLimitactivity4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"tlimittestLimitactivityItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlimittestLimitactivity4Proto> tlimittestLimitactivityItems
         {
             get { return _tlimittestLimitactivityItems; }
@@ -179,6 +188,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// before reading items.
         /// </summary>
         private global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlimittestLimitactivity4ProtoArray _tlimittestLimitactivityArray = null;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tlimittestLimitactivityArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlimittestLimitactivity4ProtoArray tlimittestLimitactivityArray
         {
             get { return _tlimittestLimitactivityArray; }

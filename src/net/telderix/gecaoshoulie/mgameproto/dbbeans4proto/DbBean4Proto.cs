@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageNo;
     private global::ProtoBuf.IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tpveStationbackgroundArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TpveStationbackground4ProtoArray tpveStationbackgroundArray {
       get {
         return _tpveStationbackgroundArray;
@@ -159,6 +160,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"rankShortName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(@"")]
     public string rankShortName {
       get {
@@ -169,6 +171,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"battleNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long battleNum {
       get {
@@ -179,6 +182,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"expendId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int expendId {
       get {
@@ -189,6 +193,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"expendNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int expendNum {
       get {
@@ -199,6 +204,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"rankResource", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(@"")]
     public string rankResource {
       get {
@@ -209,6 +215,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"propType1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int propType1 {
       get {
@@ -219,6 +226,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"propNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long propNum1 {
       get {
@@ -244,6 +252,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"propNum2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long propNum2 {
       get {
@@ -254,6 +263,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"propType3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int propType3 {
       get {
@@ -264,6 +274,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"propNum3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long propNum3 {
       get {
@@ -274,6 +285,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"propType4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int propType4 {
       get {
@@ -284,6 +296,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"propNum4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long propNum4 {
       get {
@@ -294,6 +307,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"propType5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int propType5 {
       get {
@@ -304,6 +318,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"propNum5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long propNum5 {
       get {
@@ -314,6 +329,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"propType6", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int propType6 {
       get {
@@ -324,6 +340,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"propNum6", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long propNum6 {
       get {
@@ -334,6 +351,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"propType7", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0)]
     public int propType7 {
       get {
@@ -344,6 +362,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
+    [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"propNum7", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(0L)]
     public long propNum7 {
       get {
@@ -484,6 +503,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageNo;
     private global::ProtoBuf.IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trankRankArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TrankRank4ProtoArray trankRankArray {
       get {
         return _trankRankArray;

@@ -38,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// </summary>
     private IExtension extensionObject;
 
+        [ProtoMember(1, IsRequired = false, Name=@"tuserReginfoArray", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute(null)]
         public TuserReginfo4ProtoArray tuserReginfoArray
         {
@@ -109,12 +110,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             private int _del_flag = default(int);
     private IExtension extensionObject;
 
+        [ProtoMember(1, IsRequired = false, Name=@"logid", DataFormat = DataFormat.ZigZag)]
         public int logid
         {
             get { return _logid; }
             set { _logid = value; }
         }
 
+        [ProtoMember(2, IsRequired = false, Name=@"userid", DataFormat = DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValueAttribute(0)]
         public int userid
         {
@@ -122,6 +125,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _userid = value; }
         }
 
+        [ProtoMember(3, IsRequired = false, Name=@"resetapplyipaddr", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string resetapplyipaddr
 		{
@@ -129,6 +133,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _resetapplyipaddr = value; }
 		}
 
+        [ProtoMember(4, IsRequired = false, Name=@"resetapplytime", DataFormat = DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValueAttribute(0L)]
         public long resetapplytime
         {
@@ -136,6 +141,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _resetapplytime = value; }
         }
 
+        [ProtoMember(5, IsRequired = false, Name=@"resetmailsendtime", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string resetmailsendtime
 		{
@@ -143,6 +149,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _resetmailsendtime = value; }
 		}
 
+    	 [ProtoMember(6, IsRequired = false, Name=@"resethash", DataFormat = DataFormat.Default)]
     	 [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string resethash
 		{
@@ -150,6 +157,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _resethash = value; }
 		}
 
+    	 [ProtoMember(7, IsRequired = false, Name=@"resetflag", DataFormat = DataFormat.Default)]
     	 [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string resetflag
 		{
@@ -275,6 +283,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             private int _pageNo ;
     private IExtension extensionObject;
 
+        [ProtoMember(1, IsRequired = false, Name=@"tuserResetpwdlogArray", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute(null)]
         public TuserResetpwdlog4ProtoArray tuserResetpwdlogArray
         {
@@ -347,6 +356,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             private int _del_flag = default(int);
     private IExtension extensionObject;
 
+        [ProtoMember(1, IsRequired = false, Name=@"usdkUserid", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute(null)]
         public string usdkUserid
         {
@@ -354,6 +364,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _usdkUserid = value; }
         }
 
+        [ProtoMember(2, IsRequired = false, Name=@"gameUserId", DataFormat = DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValueAttribute(0)]
         public int gameUserId
         {
@@ -361,6 +372,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _gameUserId = value; }
         }
 
+        [ProtoMember(3, IsRequired = false, Name=@"firstLoginJson", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string firstLoginJson
 		{
@@ -368,6 +380,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _firstLoginJson = value; }
 		}
 
+    	 [ProtoMember(4, IsRequired = false, Name=@"lastLoginJson", DataFormat = DataFormat.Default)]
     	 [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string lastLoginJson
 		{
@@ -375,6 +388,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _lastLoginJson = value; }
 		}
 
+        [ProtoMember(5, IsRequired = false, Name=@"firstLoginTimeLong", DataFormat = DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValueAttribute(0L)]
         public long firstLoginTimeLong
         {
@@ -382,6 +396,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _firstLoginTimeLong = value; }
         }
 
+        [ProtoMember(6, IsRequired = false, Name=@"lastLoginTimeLong", DataFormat = DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValueAttribute(0L)]
         public long lastLoginTimeLong
         {
@@ -389,6 +404,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _lastLoginTimeLong = value; }
         }
 
+        [ProtoMember(7, IsRequired = false, Name=@"firstLoginIp", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string firstLoginIp
 		{
@@ -396,6 +412,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _firstLoginIp = value; }
 		}
 
+        [ProtoMember(8, IsRequired = false, Name=@"lastLoginIp", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string lastLoginIp
 		{
@@ -403,6 +420,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _lastLoginIp = value; }
 		}
 
+        [ProtoMember(9, IsRequired = false, Name=@"firstLoginClientInfoJson", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string firstLoginClientInfoJson
 		{
@@ -410,6 +428,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _firstLoginClientInfoJson = value; }
 		}
 
+    	 [ProtoMember(10, IsRequired = false, Name=@"lastLoginClientInfoJson", DataFormat = DataFormat.Default)]
     	 [global::System.ComponentModel.DefaultValueAttribute("")]
 		public string lastLoginClientInfoJson
 		{

@@ -50,12 +50,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         private ProtoBuf.IExtension extensionObject;
         
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"position", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int position
         {
             get { return _position; }
             set { _position = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"shopId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int shopId
         {
@@ -63,6 +65,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _shopId = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"shopName", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string shopName
         {
@@ -70,6 +73,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _shopName = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"shopLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int shopLevel
         {
@@ -77,6 +81,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _shopLevel = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"vipLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int vipLevel
         {
@@ -84,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _vipLevel = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"item", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int item
         {
@@ -99,6 +105,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _num = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"money", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int money
         {
@@ -106,6 +113,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _money = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"price", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int price
         {
@@ -113,6 +121,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _price = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"maxNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int maxNum
         {
@@ -184,6 +193,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _lastUpdateTime = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(2, Name=@"tshopVipstoreItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TshopVipstore4Proto> tshopVipstoreItems
         {
             get { return _tshopVipstoreItems; }
@@ -226,6 +236,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private int _pageNo;
         private ProtoBuf.IExtension extensionObject;
         
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tshopVipstoreArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TshopVipstore4ProtoArray tshopVipstoreArray
         {
             get { return _tshopVipstoreArray; }
@@ -320,12 +331,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private int _del_flag;
         private ProtoBuf.IExtension extensionObject;
         
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"emailId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int emailId
         {
             get { return _emailId; }
             set { _emailId = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"emailTitle", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string emailTitle
         {
@@ -333,6 +346,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _emailTitle = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"addresser", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string addresser
         {
@@ -340,6 +354,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _addresser = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"emailText", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string emailText
         {
@@ -347,6 +362,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _emailText = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"attachmentSource", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int attachmentSource
         {
@@ -354,26 +370,31 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _attachmentSource = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(6, Name=@"emailAttachmentContent", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> emailAttachmentContent
         {
             get { return _emailAttachmentContent; }
         }
         
+        [global::ProtoBuf.ProtoMember(7, Name=@"emailAttachmentCounts", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> emailAttachmentCounts
         {
             get { return _emailAttachmentCounts; }
         }
         
+        [global::ProtoBuf.ProtoMember(8, Name=@"emailCurrencyContents", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> emailCurrencyContents
         {
             get { return _emailCurrencyContents; }
         }
         
+        [global::ProtoBuf.ProtoMember(9, Name=@"emailCurrencyAmounts", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<long> emailCurrencyAmounts
         {
             get { return _emailCurrencyAmounts; }
         }
         
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"emailReceiverId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int emailReceiverId
         {
@@ -381,6 +402,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _emailReceiverId = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"emailReceiverZone", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int emailReceiverZone
         {
@@ -388,6 +410,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _emailReceiverZone = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"emailReadStatus", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int emailReadStatus
         {
@@ -395,6 +418,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _emailReadStatus = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"emailDeadline", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int emailDeadline
         {
@@ -402,6 +426,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _emailDeadline = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"emailDelFlag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int emailDelFlag
         {
@@ -465,6 +490,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _lastUpdateTime = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(2, Name=@"tsocialMailItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TsocialMail4Proto> tsocialMailItems
         {
             get { return _tsocialMailItems; }
@@ -507,6 +533,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private int _pageNo;
         private ProtoBuf.IExtension extensionObject;
         
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tsocialMailArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TsocialMail4ProtoArray tsocialMailArray
         {
             get { return _tsocialMailArray; }

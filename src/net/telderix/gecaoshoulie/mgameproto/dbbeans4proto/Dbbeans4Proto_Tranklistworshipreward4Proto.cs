@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// same list in place.
     /// </summary>
     private readonly global::System.Collections.Generic.List<TranklistWorshipreward4Proto> _tranklistWorshiprewardItems = new global::System.Collections.Generic.List<TranklistWorshipreward4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"tranklistWorshiprewardItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TranklistWorshipreward4Proto> tranklistWorshiprewardItems
     {
       get { return _tranklistWorshiprewardItems; }

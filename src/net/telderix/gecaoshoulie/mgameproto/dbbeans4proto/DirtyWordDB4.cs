@@ -42,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// never set gets "" and can call string methods without a null check.
 		/// </summary>
 		private string _manCode = string.Empty;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"manCode", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string manCode
 		{
@@ -54,6 +55,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// when unset.
 		/// </summary>
 		private string _womanCode = string.Empty;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"womanCode", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string womanCode
 		{
@@ -125,6 +127,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	    /// to the earlier items unless the caller clears the list first.
 	    /// </summary>
 	    private readonly global::System.Collections.Generic.List<TsetName4Proto> _tsetNameItems = new global::System.Collections.Generic.List<TsetName4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"tsetNameItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<TsetName4Proto> tsetNameItems
 		{
 			get { return _tsetNameItems; }
@@ -174,6 +177,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// reaching tsetNameItems.
 		/// </summary>
 		private TsetName4ProtoArray _tsetNameArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tsetNameArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TsetName4ProtoArray tsetNameArray
 		{
 			get { return _tsetNameArray; }
@@ -235,6 +239,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// Currency type code, an int that defaults to 0.
 		/// </summary>
 		private int _renameExpendCurrencyType = default(int);
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"renameExpendCurrencyType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int renameExpendCurrencyType
 		{
@@ -246,6 +251,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// Amount of that currency, an int that also defaults to 0.
 		/// </summary>
 		private int _currencyNum = default(int);
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"currencyNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int currencyNum
 		{
@@ -309,6 +315,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	    /// growing if one instance is read into more than once.
 	    /// </summary>
 	    private readonly global::System.Collections.Generic.List<TsetSet4Proto> _tsetSetItems = new global::System.Collections.Generic.List<TsetSet4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"tsetSetItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<TsetSet4Proto> tsetSetItems
 		{
 			get { return _tsetSetItems; }
@@ -351,6 +358,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// Null until assigned, so callers must check it before reading tsetSetItems.
 		/// </summary>
 		private TsetSet4ProtoArray _tsetSetArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tsetSetArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TsetSet4ProtoArray tsetSetArray
 		{
 			get { return _tsetSetArray; }

@@ -54,10 +54,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         /// <summary>
-        /// Like the seven properties after it, this one has only a DefaultValue attribute and no
-        /// ProtoMember tag. protobuf-net therefore neither writes nor reads it; the value exists
-        /// only in memory or through [Serializable] runtime serialization.
+        /// Tag 2; the seven properties after it follow at tags 3 to 9.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(2, IsRequired=false, Name=@"stakeOpen", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stakeOpen {
             get {
@@ -68,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired=false, Name=@"stakeTime", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stakeTime {
             get {
@@ -78,6 +78,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired=false, Name=@"stakeCurrency", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stakeCurrency {
             get {
@@ -88,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [global::ProtoBuf.ProtoMember(5, IsRequired=false, Name=@"stakeCurrencyNumber", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stakeCurrencyNumber {
             get {
@@ -98,6 +100,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [global::ProtoBuf.ProtoMember(6, IsRequired=false, Name=@"currencyReturnMultiple", DataFormat=global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float currencyReturnMultiple {
             get {
@@ -108,6 +111,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [global::ProtoBuf.ProtoMember(7, IsRequired=false, Name=@"stakeGoods", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stakeGoods {
             get {
@@ -118,6 +122,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [global::ProtoBuf.ProtoMember(8, IsRequired=false, Name=@"stakeGoodsNumber", DataFormat=global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stakeGoodsNumber {
             get {
@@ -128,6 +133,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [global::ProtoBuf.ProtoMember(9, IsRequired=false, Name=@"goodsReturnMultiple", DataFormat=global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float goodsReturnMultiple {
             get {

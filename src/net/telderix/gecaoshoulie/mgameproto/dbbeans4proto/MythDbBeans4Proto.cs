@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// list.
 		/// </summary>
 		private readonly global::System.Collections.Generic.List<TteamraidTminions4Proto> _tteamraidTminionsItems = new global::System.Collections.Generic.List<TteamraidTminions4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"tteamraidTminionsItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<TteamraidTminions4Proto> tteamraidTminionsItems
 		{
 			get { return _tteamraidTminionsItems; }
@@ -47,7 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		private long _lastUpdatedTime = default(long);
 		/// <summary>
 		/// Tag 8 sits next to tag 1 with a similar name but is a separate field, and each is read
-		/// and written on its own. Tags 2 to 7 are free here, but a number already used by a peer
+		/// and written on its own. Tags 3 to 7 are free here, but a number already used by a peer
 		/// must not be given to a different field.
 		/// </summary>
 		[global::ProtoBuf.ProtoMemberAttribute(8, IsRequired = false, Name = "lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -81,6 +82,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// readers must check for null before reaching into its item list.
 		/// </summary>
 		private TteamraidTminions4ProtoArray _tteamraidTminionsArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tteamraidTminionsArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TteamraidTminions4ProtoArray tteamraidTminionsArray
 		{
 			get { return _tteamraidTminionsArray; }
@@ -321,6 +323,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// than replacing it.
 		/// </summary>
 		private readonly global::System.Collections.Generic.List<TteamraidTteamcopytype4Proto> _tteamraidTteamcopytypeItems = new global::System.Collections.Generic.List<TteamraidTteamcopytype4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"tteamraidTteamcopytypeItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<TteamraidTteamcopytype4Proto> tteamraidTteamcopytypeItems
 		{
 			get { return _tteamraidTteamcopytypeItems; }
@@ -353,6 +356,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// no array.
 		/// </summary>
 		private TteamraidTteamcopytype4ProtoArray _tteamraidTteamcopytypeArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tteamraidTteamcopytypeArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TteamraidTteamcopytype4ProtoArray tteamraidTteamcopytypeArray
 		{
 			get { return _tteamraidTteamcopytypeArray; }

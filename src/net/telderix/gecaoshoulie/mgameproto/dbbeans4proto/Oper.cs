@@ -44,6 +44,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
     public ToperateactivityActivitycondition4Proto() {}
 
+    [ProtoMember(1, IsRequired = false, Name=@"conditionId", DataFormat = DataFormat.TwosComplement)]
     public int conditionId {
       get { return _conditionId; }
       set { _conditionId = value; }
@@ -56,16 +57,19 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _conditionType = value; }
     }
 
+    [ProtoMember(3, IsRequired = false, Name=@"typeParam", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string typeParam {
       get { return _typeParam; }
       set { _typeParam = value; }
     }
+    [ProtoMember(4, IsRequired = false, Name=@"txt", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string txt {
       get { return _txt; }
       set { _txt = value; }
     }
+    [ProtoMember(5, IsRequired = false, Name=@"url", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string url {
       get { return _url; }
@@ -77,6 +81,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _itemReward; }
       set { _itemReward = value; }
     }
+    [ProtoMember(7, IsRequired = false, Name=@"integral", DataFormat = DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute((int)0)]
     public int integral {
       get { return _integral; }
@@ -144,6 +149,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _lastUpdateTime = value; }
     }
   
+    [ProtoMember(2, Name=@"toperateactivityActivityconditionItems", DataFormat = DataFormat.Default)]
     public global::System.Collections.Generic.List<ToperateactivityActivitycondition4Proto> toperateactivityActivityconditionItems {
       get { return _toperateactivityActivityconditionItems; }
     }
@@ -179,6 +185,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
     public ToperateactivityActivitycondition4ProtoDataPage() {}
   
+    [ProtoMember(1, IsRequired = false, Name=@"toperateactivityActivityconditionArray", DataFormat = DataFormat.Default)]
     public global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityActivitycondition4ProtoArray toperateactivityActivityconditionArray {
       get { return _toperateactivityActivityconditionArray; }
       set { _toperateactivityActivityconditionArray = value; }
@@ -239,21 +246,25 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// The backing field has no initialiser but starts at 0 like every int field. No range is
     /// enforced, so any int, negative ones included, is stored as given.
     /// </summary>
+    [ProtoMember(1, IsRequired = false, Name=@"activityTypeId", DataFormat = DataFormat.TwosComplement)]
     public int activityTypeId {
       get { return _activityTypeId; }
       set { _activityTypeId = value; }
     }
 
+    [ProtoMember(2, IsRequired = false, Name=@"activityIcon", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string activityIcon {
       get { return _activityIcon; }
       set { _activityIcon = value; }
     }
+    [ProtoMember(3, IsRequired = false, Name=@"activityTitle", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string activityTitle {
       get { return _activityTitle; }
       set { _activityTitle = value; }
     }
+    [ProtoMember(4, IsRequired = false, Name=@"activityDesc", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string activityDesc {
       get { return _activityDesc; }
@@ -264,40 +275,47 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// openTimeType, openTime and continueTime are separate plain ints. This class applies no rule
     /// that links them; any such rule lives with whoever reads them.
     /// </summary>
+    [ProtoMember(5, IsRequired = false, Name=@"openTimeType", DataFormat = DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int openTimeType {
       get { return _openTimeType; }
       set { _openTimeType = value; }
     }
 
+    [ProtoMember(6, IsRequired = false, Name=@"openTime", DataFormat = DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int openTime {
       get { return _openTime; }
       set { _openTime = value; }
     }
 
+    [ProtoMember(7, IsRequired = false, Name=@"continueTime", DataFormat = DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int continueTime {
       get { return _continueTime; }
       set { _continueTime = value; }
     }
+    [ProtoMember(8, IsRequired = false, Name=@"startTime", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string startTime {
       get { return _startTime; }
       set { _startTime = value; }
     }
+    [ProtoMember(9, IsRequired = false, Name=@"endTime", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string endTime {
       get { return _endTime; }
       set { _endTime = value; }
     }
 
+    [ProtoMember(10, IsRequired = false, Name=@"hot", DataFormat = DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int hot {
       get { return _hot; }
       set { _hot = value; }
     }
 
+    [ProtoMember(11, IsRequired = false, Name=@"sortingOrder", DataFormat = DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int sortingOrder {
       get { return _sortingOrder; }
@@ -308,6 +326,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// No bounds are enforced here either: a 0 openLevel is just the default value, with no special
     /// handling in this class.
     /// </summary>
+    [ProtoMember(12, IsRequired = false, Name=@"openLevel", DataFormat = DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int openLevel {
       get { return _openLevel; }
@@ -372,6 +391,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _lastUpdateTime = value; }
     }
   
+    [ProtoMember(2, Name=@"toperateactivityActivityopenItems", DataFormat = DataFormat.Default)]
     public global::System.Collections.Generic.List<ToperateactivityActivityopen4Proto> toperateactivityActivityopenItems {
       get { return _toperateactivityActivityopenItems; }
     }
@@ -410,6 +430,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
     public ToperateactivityActivityopen4ProtoDataPage() {}
   
+    [ProtoMember(1, IsRequired = false, Name=@"toperateactivityActivityopenArray", DataFormat = DataFormat.Default)]
     public global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityActivityopen4ProtoArray toperateactivityActivityopenArray {
       get { return _toperateactivityActivityopenArray; }
       set { _toperateactivityActivityopenArray = value; }

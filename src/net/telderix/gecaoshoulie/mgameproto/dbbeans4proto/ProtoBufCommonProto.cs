@@ -54,9 +54,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         private global::ProtoBuf.IExtension extensionObject;
         /// <summary>
-        /// guestId has no ProtoMember attribute, so protobuf-net neither writes nor reads it. A
-        /// value set here stays in this object only, and a decoded record always has 0.
+        /// guestId is field 1; a guestId of 0 equals the default and is not written.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"guestId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int guestId
         {
         	get { return _guestId; }

@@ -57,6 +57,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"robName", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string robName
         {
@@ -64,6 +65,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _robName = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"chassisId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string chassisId
         {
@@ -71,6 +73,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _chassisId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"mWeaponId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string mWeaponId
         {
@@ -78,6 +81,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _mWeaponId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"sWeaponId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string sWeaponId
         {
@@ -85,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _sWeaponId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"armorId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string armorId
         {
@@ -92,6 +97,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _armorId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"wteelId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string wteelId
         {
@@ -99,24 +105,28 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _wteelId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"resetId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string resetId
         {
             get { return _resetId; }
             set { _resetId = value; }
         }
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"acceleratorId", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string acceleratorId
         {
             get { return _acceleratorId; }
             set { _acceleratorId = value; }
         }
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"partLv", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int partLv
         {
             get { return _partLv; }
             set { _partLv = value; }
         }
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = @"partStar", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int partStar
         {
@@ -406,6 +416,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             get { return _throwdamage; }
         }
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = @"throwspeedreduce", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int throwspeedreduce
         {

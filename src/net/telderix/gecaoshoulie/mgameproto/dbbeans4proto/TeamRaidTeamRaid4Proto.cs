@@ -118,6 +118,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 
+        [ProtoMember(1, IsRequired = false, Name = "unionId", DataFormat = DataFormat.TwosComplement)]
         public int unionId
         {
             get
@@ -130,6 +131,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(2, IsRequired = false, Name = "copyTypeId", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int copyTypeId
         {
@@ -143,6 +145,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(3, IsRequired = false, Name = "copyTypeName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string copyTypeName
         {
@@ -156,6 +159,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(4, IsRequired = false, Name = "unlockLevel", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int unlockLevel
         {
@@ -169,6 +173,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(5, IsRequired = false, Name = "requiredPlayerLevel", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int requiredPlayerLevel
         {
@@ -182,6 +187,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(6, IsRequired = false, Name = "abilityRequst", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int abilityRequst
         {
@@ -195,6 +201,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(7, IsRequired = false, Name = "challengeTimes", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int challengeTimes
         {
@@ -208,6 +215,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(8, IsRequired = false, Name = "subCopyId", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int subCopyId
         {
@@ -221,6 +229,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(9, IsRequired = false, Name = "subCopyName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string subCopyName
         {
@@ -234,6 +243,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(10, IsRequired = false, Name = "functionOpen", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int functionOpen
         {
@@ -247,6 +257,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(11, IsRequired = false, Name = "subCopyImage", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string subCopyImage
         {
@@ -260,6 +271,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(12, IsRequired = false, Name = "subCopyAttribute", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int subCopyAttribute
         {
@@ -273,6 +285,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(13, IsRequired = false, Name = "requiredLevelId", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int requiredLevelId
         {
@@ -286,6 +299,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(14, IsRequired = false, Name = "teamDungeonRecovery", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int teamDungeonRecovery
         {
@@ -299,6 +313,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(15, IsRequired = false, Name = "mapId", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int mapId
         {
@@ -312,6 +327,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(16, IsRequired = false, Name = "battleTime", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int battleTime
         {
@@ -325,6 +341,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(17, IsRequired = false, Name = "bestRewardLowerLimit", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int bestRewardLowerLimit
         {
@@ -338,6 +355,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(18, IsRequired = false, Name = "bestRewardUpperLimit", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int bestRewardUpperLimit
         {
@@ -351,6 +369,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(19, IsRequired = false, Name = "bestRewardId", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int bestRewardId
         {
@@ -364,6 +383,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(20, IsRequired = false, Name = "dropShow", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string dropShow
         {
@@ -377,6 +397,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(21, IsRequired = false, Name = "rewardBufferType", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int rewardBufferType
         {
@@ -390,6 +411,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(22, IsRequired = false, Name = "generalRewardLowerLimit", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int generalRewardLowerLimit
         {
@@ -403,6 +425,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(23, IsRequired = false, Name = "generalRewardUpperLimit", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int generalRewardUpperLimit
         {
@@ -416,6 +439,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(24, IsRequired = false, Name = "generalRewardId", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int generalRewardId
         {
@@ -429,6 +453,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(25, IsRequired = false, Name = "teamBrushTime", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int teamBrushTime
         {
@@ -442,6 +467,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(26, IsRequired = false, Name = "teamNumberChangeTime", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int teamNumberChangeTime
         {
@@ -455,6 +481,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(27, IsRequired = false, Name = "monsterHatredProbability", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int monsterHatredProbability
         {
@@ -468,6 +495,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(28, IsRequired = false, Name = "teamListMaxNumber", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int teamListMaxNumber
         {
@@ -583,6 +611,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// The property is getter only, so replacing the rows means editing the contents of this
         /// list.
         /// </summary>
+        [ProtoMember(2, Name = "tteamraidTteamraidItems", DataFormat = DataFormat.Default)]
         public List<TteamraidTteamraid4Proto> tteamraidTteamraidItems
         {
             get
@@ -633,6 +662,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 
+        [ProtoMember(1, IsRequired = false, Name = "tteamraidTteamraidArray", DataFormat = DataFormat.Default)]
         public TteamraidTteamraid4ProtoArray tteamraidTteamraidArray
         {
             get

@@ -60,6 +60,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 
+        [ProtoMember(1, IsRequired = false, Name = "incomeHierarchyId", DataFormat = DataFormat.TwosComplement)]
         public int incomeHierarchyId
         {
             get
@@ -72,6 +73,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(2, IsRequired = false, Name = "famResourcesPlus", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int famResourcesPlus
         {
@@ -85,6 +87,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(3, IsRequired = false, Name = "unchartedSpacePlus", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int unchartedSpacePlus
         {
@@ -98,6 +101,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(4, IsRequired = false, Name = "purgatoryCopyPlus", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int purgatoryCopyPlus
         {
@@ -111,6 +115,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             }
         }
 
+        [ProtoMember(5, IsRequired = false, Name = "cdTime", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int cdTime
         {
@@ -218,6 +223,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// With no setter on this property, the only way to change the rows is to edit the returned
         /// list.
         /// </summary>
+        [ProtoMember(2, Name = "tteamraidTteamrevenueItems", DataFormat = DataFormat.Default)]
         public List<TteamraidTteamrevenue4Proto> tteamraidTteamrevenueItems
         {
             get
@@ -264,6 +270,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 
+        [ProtoMember(1, IsRequired = false, Name = "tteamraidTteamrevenueArray", DataFormat = DataFormat.Default)]
         public TteamraidTteamrevenue4ProtoArray tteamraidTteamrevenueArray
         {
             get

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		public Tuser4WorldrecordTestrewardrecord4Proto() {}
 		
 		private string _elnolinId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"elnolinId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string elnolinId
 		{
 			get { return _elnolinId; }
@@ -111,6 +112,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// and callers must add items in place rather than swap the list.
 		/// </summary>
 		private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordTestrewardrecord4Proto> _tuser4WorldrecordTestrewardrecordItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordTestrewardrecord4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"tuser4WorldrecordTestrewardrecordItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordTestrewardrecord4Proto> tuser4WorldrecordTestrewardrecordItems
 		{
 			get { return _tuser4WorldrecordTestrewardrecordItems; }

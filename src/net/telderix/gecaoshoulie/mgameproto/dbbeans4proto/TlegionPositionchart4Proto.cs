@@ -97,21 +97,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _dissolutionLegion = value; }
         }
         [global::System.ComponentModel.DefaultValueAttribute(0)]
-        [global::ProtoBuf.ProtoMember(189, IsRequired = false, Name = @"joinCondition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(195, IsRequired = false, Name = @"joinCondition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int joinCondition
         {
             get { return _joinCondition; }
             set { _joinCondition = value; }
         }
         [global::System.ComponentModel.DefaultValueAttribute(0)]
-        [global::ProtoBuf.ProtoMember(190, IsRequired = false, Name = @"modifyNotice", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(196, IsRequired = false, Name = @"modifyNotice", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int modifyNotice
         {
             get { return _modifyNotice; }
             set { _modifyNotice = value; }
         }
         [global::System.ComponentModel.DefaultValueAttribute(0)]
-        [global::ProtoBuf.ProtoMember(191, IsRequired = false, Name = @"outOfLegion", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(197, IsRequired = false, Name = @"outOfLegion", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int outOfLegion
         {
             get { return _outOfLegion; }

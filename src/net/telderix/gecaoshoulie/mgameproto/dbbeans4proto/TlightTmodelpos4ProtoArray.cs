@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _lastUpdateTime = value; }
     }
     private readonly global::System.Collections.Generic.List<TlightTmodelpos4Proto> _tlightTmodelposItems = new global::System.Collections.Generic.List<TlightTmodelpos4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"tlightTmodelposItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TlightTmodelpos4Proto> tlightTmodelposItems {
       get { return _tlightTmodelposItems; }
     }

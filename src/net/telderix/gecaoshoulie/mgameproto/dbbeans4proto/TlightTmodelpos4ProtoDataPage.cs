@@ -7,6 +7,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TlightTmodelpos4ProtoDataPage")]
   public class TlightTmodelpos4ProtoDataPage : global::ProtoBuf.IExtensible {
     private TlightTmodelpos4ProtoArray _tlightTmodelposArray = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tlightTmodelposArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TlightTmodelpos4ProtoArray tlightTmodelposArray {
       get { return _tlightTmodelposArray; }
       set { _tlightTmodelposArray = value; }

@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _bossLevel = value; }
     }
     private int _belongChallengeType = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"belongChallengeType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int belongChallengeType {
       get { return _belongChallengeType; }
@@ -42,6 +43,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// something assigns null.
     /// </summary>
     private string _challengeTypeName = "";
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"challengeTypeName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string challengeTypeName {
       get { return _challengeTypeName; }
@@ -170,24 +172,28 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _bloodVolume = value; }
     }
     private long _zhanlibiaoji = default(long);
+    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"zhanlibiaoji", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long zhanlibiaoji {
       get { return _zhanlibiaoji; }
       set { _zhanlibiaoji = value; }
     }
     private long _zhanlishuzhi = default(long);
+    [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"zhanlishuzhi", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long zhanlishuzhi {
       get { return _zhanlishuzhi; }
       set { _zhanlishuzhi = value; }
     }
     private int _batizhi = default(int);
+    [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"batizhi", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int batizhi {
       get { return _batizhi; }
       set { _batizhi = value; }
     }
     private int _timeToQuick = default(int);
+    [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name=@"timeToQuick", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int timeToQuick {
       get { return _timeToQuick; }
@@ -198,18 +204,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// them side by side and chooses neither.
     /// </summary>
     private int _slowShiedRecoverSpeed = default(int);
+    [global::ProtoBuf.ProtoMember(25, IsRequired = false, Name=@"slowShiedRecoverSpeed", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int slowShiedRecoverSpeed {
       get { return _slowShiedRecoverSpeed; }
       set { _slowShiedRecoverSpeed = value; }
     }
     private int _fastShiedRecoverSpeed = default(int);
+    [global::ProtoBuf.ProtoMember(26, IsRequired = false, Name=@"fastShiedRecoverSpeed", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int fastShiedRecoverSpeed {
       get { return _fastShiedRecoverSpeed; }
       set { _fastShiedRecoverSpeed = value; }
     }
     private int _timetofastrecover = default(int);
+    [global::ProtoBuf.ProtoMember(27, IsRequired = false, Name=@"timetofastrecover", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int timetofastrecover {
       get { return _timetofastrecover; }

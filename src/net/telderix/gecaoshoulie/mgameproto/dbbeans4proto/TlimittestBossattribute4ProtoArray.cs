@@ -14,6 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _lastUpdateTime = value; }
     }
     private readonly global::System.Collections.Generic.List<TlimittestBossattribute4Proto> _tlimittestBossattributeItems = new global::System.Collections.Generic.List<TlimittestBossattribute4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"tlimittestBossattributeItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TlimittestBossattribute4Proto> tlimittestBossattributeItems {
       get { return _tlimittestBossattributeItems; }
     }

@@ -10,6 +10,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// Nothing here creates the batch, so code reading a page must handle a null value.
     /// </summary>
     private TlimittestBossattribute4ProtoArray _tlimittestBossattributeArray = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tlimittestBossattributeArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TlimittestBossattribute4ProtoArray tlimittestBossattributeArray {
       get { return _tlimittestBossattributeArray; }
       set { _tlimittestBossattributeArray = value; }

@@ -1,6 +1,6 @@
 /*
- * Holds one seven-day login reward entry as a protobuf-net message. Only id and the three
- * bookkeeping fields carry wire tags, so only they survive a serialize and read.
+ * Holds one seven-day login reward entry as a protobuf-net message: id at tag 1, the reward
+ * fields at tags 2 to 6 and the three bookkeeping fields at tags 189 to 191.
  */
 using ProtoBuf;
 using System.ComponentModel;
@@ -24,9 +24,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
   		  private int _expendCurrencyType;
 		/// <summary>
-		/// This and the next four properties have no ProtoMember tag, so protobuf-net neither
-		/// writes nor reads them; their values stay only in memory.
+		/// Tag 2; the next four properties follow at tags 3 to 6.
 		/// </summary>
+		[ProtoMember(2, IsRequired = false, Name = @"expendCurrencyType", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(default(int))]
 		public int expendCurrencyType
 		{
@@ -34,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _expendCurrencyType = value; }
 		}
   		  private int _expendCurrencyNum;
+		[ProtoMember(3, IsRequired = false, Name = @"expendCurrencyNum", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(default(int))]
 		public int expendCurrencyNum
 		{
@@ -41,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _expendCurrencyNum = value; }
 		}
   		  private string _itemReward = string.Empty;
+		[ProtoMember(4, IsRequired = false, Name = @"itemReward", DataFormat = DataFormat.Default)]
 		[DefaultValue("")]
 		public string itemReward
 		{
@@ -48,6 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _itemReward = value; }
 		}
   		  private int _showMechaId;
+		[ProtoMember(5, IsRequired = false, Name = @"showMechaId", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(default(int))]
 		public int showMechaId
 		{
@@ -55,6 +58,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _showMechaId = value; }
 		}
   		  private string _txt = string.Empty;
+		[ProtoMember(6, IsRequired = false, Name = @"txt", DataFormat = DataFormat.Default)]
 		[DefaultValue("")]
 		public string txt
 		{

@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
         }
         
+        [ProtoMember(1, IsRequired = false, Name = @"tlotteryItembagArray", DataFormat = DataFormat.Default)]
         public TlotteryItembag4ProtoArray tlotteryItembagArray
         {
             get { return _tlotteryItembagArray; }

@@ -54,6 +54,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
         }
         
+        [ProtoMember(1, IsRequired = false, Name = @"makeStyeId", DataFormat = DataFormat.TwosComplement)]
         public int makeStyeId
         {
             get { return _makeStyeId; }

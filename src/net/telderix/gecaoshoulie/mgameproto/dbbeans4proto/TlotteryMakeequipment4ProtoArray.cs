@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
         }
         
+        [ProtoMember(2, Name = @"tlotteryMakeequipmentItems", DataFormat = DataFormat.Default)]
         public List<TlotteryMakeequipment4Proto> tlotteryMakeequipmentItems
         {
             get { return _tlotteryMakeequipmentItems; }

@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
         }
         
+        [ProtoMember(1, IsRequired = false, Name = @"tlotteryMakeequipmentArray", DataFormat = DataFormat.Default)]
         public TlotteryMakeequipment4ProtoArray tlotteryMakeequipmentArray
         {
             get { return _tlotteryMakeequipmentArray; }

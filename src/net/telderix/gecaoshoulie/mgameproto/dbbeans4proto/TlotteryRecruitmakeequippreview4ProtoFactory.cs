@@ -38,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 									/// than null.
 									/// </summary>
 									private string _itemPreview = string.Empty;
+									[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"itemPreview", DataFormat = global::ProtoBuf.DataFormat.Default)]
 									[DefaultValue("")]
 									public string itemPreview
 									{
@@ -108,6 +109,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 									/// place.
 									/// </summary>
 									private readonly global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlotteryRecruitmakeequippreview4Proto> _tlotteryRecruitmakeequippreviewItems = new global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlotteryRecruitmakeequippreview4Proto>();
+									[global::ProtoBuf.ProtoMember(2, Name=@"tlotteryRecruitmakeequippreviewItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 									public global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlotteryRecruitmakeequippreview4Proto> tlotteryRecruitmakeequippreviewItems {
                                         get { return _tlotteryRecruitmakeequippreviewItems; }
                                     }
@@ -154,6 +156,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 									/// it reaches tlotteryRecruitmakeequippreviewItems.
 									/// </summary>
 									private global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlotteryRecruitmakeequippreview4ProtoArray _tlotteryRecruitmakeequippreviewArray = null;
+									[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tlotteryRecruitmakeequippreviewArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 									public global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TlotteryRecruitmakeequippreview4ProtoArray tlotteryRecruitmakeequippreviewArray
 									{
 										get { return _tlotteryRecruitmakeequippreviewArray; }

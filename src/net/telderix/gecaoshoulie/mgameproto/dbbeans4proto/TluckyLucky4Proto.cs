@@ -27,6 +27,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _id = value; }
   }
   private int _vipNeed = default(int);
+  [ProtoMember(2, IsRequired = false, Name = @"vipNeed", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int vipNeed
   {
@@ -34,6 +35,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _vipNeed = value; }
   }
   private int _diamondCost = default(int);
+  [ProtoMember(3, IsRequired = false, Name = @"diamondCost", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int diamondCost
   {
@@ -47,6 +49,7 @@ public class TluckyLucky4Proto : IExtensible
   /// limit, or what the probabilities add up to.
   /// </summary>
   private int _sectionProbability1 = default(int);
+  [ProtoMember(4, IsRequired = false, Name = @"sectionProbability1", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int sectionProbability1
   {
@@ -54,6 +57,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _sectionProbability1 = value; }
   }
   private int _getDiamondLowerLimit1 = default(int);
+  [ProtoMember(5, IsRequired = false, Name = @"getDiamondLowerLimit1", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondLowerLimit1
   {
@@ -61,6 +65,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondLowerLimit1 = value; }
   }
   private int _getDiamondUpperLimit1 = default(int);
+  [ProtoMember(6, IsRequired = false, Name = @"getDiamondUpperLimit1", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondUpperLimit1
   {
@@ -68,6 +73,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondUpperLimit1 = value; }
   }
   private int _sectionProbability2 = default(int);
+  [ProtoMember(7, IsRequired = false, Name = @"sectionProbability2", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int sectionProbability2
   {
@@ -75,6 +81,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _sectionProbability2 = value; }
   }
   private int _getDiamondLowerLimit2 = default(int);
+  [ProtoMember(8, IsRequired = false, Name = @"getDiamondLowerLimit2", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondLowerLimit2
   {
@@ -82,6 +89,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondLowerLimit2 = value; }
   }
   private int _getDiamondUpperLimit2 = default(int);
+  [ProtoMember(9, IsRequired = false, Name = @"getDiamondUpperLimit2", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondUpperLimit2
   {
@@ -89,6 +97,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondUpperLimit2 = value; }
   }
   private int _sectionProbability3 = default(int);
+  [ProtoMember(10, IsRequired = false, Name = @"sectionProbability3", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int sectionProbability3
   {
@@ -96,6 +105,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _sectionProbability3 = value; }
   }
   private int _getDiamondLowerLimit3 = default(int);
+  [ProtoMember(11, IsRequired = false, Name = @"getDiamondLowerLimit3", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondLowerLimit3
   {
@@ -103,6 +113,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondLowerLimit3 = value; }
   }
   private int _getDiamondUpperLimit3 = default(int);
+  [ProtoMember(12, IsRequired = false, Name = @"getDiamondUpperLimit3", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondUpperLimit3
   {
@@ -110,6 +121,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondUpperLimit3 = value; }
   }
   private int _sectionProbability4 = default(int);
+  [ProtoMember(13, IsRequired = false, Name = @"sectionProbability4", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int sectionProbability4
   {
@@ -117,6 +129,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _sectionProbability4 = value; }
   }
   private int _getDiamondLowerLimit4 = default(int);
+  [ProtoMember(14, IsRequired = false, Name = @"getDiamondLowerLimit4", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondLowerLimit4
   {
@@ -124,6 +137,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondLowerLimit4 = value; }
   }
   private int _getDiamondUpperLimit4 = default(int);
+  [ProtoMember(15, IsRequired = false, Name = @"getDiamondUpperLimit4", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondUpperLimit4
   {
@@ -131,6 +145,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondUpperLimit4 = value; }
   }
   private int _sectionProbability5 = default(int);
+  [ProtoMember(16, IsRequired = false, Name = @"sectionProbability5", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int sectionProbability5
   {
@@ -138,6 +153,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _sectionProbability5 = value; }
   }
   private int _getDiamondLowerLimit5 = default(int);
+  [ProtoMember(17, IsRequired = false, Name = @"getDiamondLowerLimit5", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondLowerLimit5
   {
@@ -145,6 +161,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondLowerLimit5 = value; }
   }
   private int _getDiamondUpperLimit5 = default(int);
+  [ProtoMember(18, IsRequired = false, Name = @"getDiamondUpperLimit5", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondUpperLimit5
   {
@@ -152,6 +169,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondUpperLimit5 = value; }
   }
   private int _sectionProbability6 = default(int);
+  [ProtoMember(19, IsRequired = false, Name = @"sectionProbability6", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int sectionProbability6
   {
@@ -159,6 +177,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _sectionProbability6 = value; }
   }
   private int _getDiamondLowerLimit6 = default(int);
+  [ProtoMember(20, IsRequired = false, Name = @"getDiamondLowerLimit6", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondLowerLimit6
   {
@@ -166,6 +185,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _getDiamondLowerLimit6 = value; }
   }
   private int _getDiamondUpperLimit6 = default(int);
+  [ProtoMember(21, IsRequired = false, Name = @"getDiamondUpperLimit6", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int getDiamondUpperLimit6
   {
@@ -177,6 +197,7 @@ public class TluckyLucky4Proto : IExtensible
   /// from a value that was never set.
   /// </summary>
   private int _returnId = default(int);
+  [ProtoMember(22, IsRequired = false, Name = @"returnId", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int returnId
   {
@@ -184,6 +205,7 @@ public class TluckyLucky4Proto : IExtensible
     set { _returnId = value; }
   }
   private int _returnNum = default(int);
+  [ProtoMember(23, IsRequired = false, Name = @"returnNum", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int returnNum
   {

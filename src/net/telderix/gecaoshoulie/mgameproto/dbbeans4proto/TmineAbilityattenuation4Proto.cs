@@ -26,6 +26,7 @@ public class TmineAbilityattenuation4Proto : IExtensible
     set { _id = value; }
   }
   private int _attenuationTimeLowerLimit = default(int);
+  [ProtoMember(2, IsRequired = false, Name = @"attenuationTimeLowerLimit", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int attenuationTimeLowerLimit
   {
@@ -33,6 +34,7 @@ public class TmineAbilityattenuation4Proto : IExtensible
     set { _attenuationTimeLowerLimit = value; }
   }
   private int _attenuationTimeUpperLimit = default(int);
+  [ProtoMember(3, IsRequired = false, Name = @"attenuationTimeUpperLimit", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int attenuationTimeUpperLimit
   {
@@ -40,6 +42,7 @@ public class TmineAbilityattenuation4Proto : IExtensible
     set { _attenuationTimeUpperLimit = value; }
   }
   private int _combatAttenuationUpperLimit = default(int);
+  [ProtoMember(4, IsRequired = false, Name = @"combatAttenuationUpperLimit", DataFormat = DataFormat.TwosComplement)]
   [DefaultValue(default(int))]
   public int combatAttenuationUpperLimit
   {

@@ -112,7 +112,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// replacing them.
         /// </summary>
         private readonly global::System.Collections.Generic.List<TmineIntimacyplus4Proto> _tmineIntimacyplusItems = new global::System.Collections.Generic.List<TmineIntimacyplus4Proto>();
-        [global::ProtoBuf.ProtoMember(1, Name = @"tmineIntimacyplusItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::ProtoBuf.ProtoMember(2, Name = @"tmineIntimacyplusItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TmineIntimacyplus4Proto> tmineIntimacyplusItems
         {
             get { return _tmineIntimacyplusItems; }

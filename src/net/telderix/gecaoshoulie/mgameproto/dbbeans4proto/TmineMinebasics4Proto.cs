@@ -211,7 +211,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// reusing an instance for a second decode appends to the first set.
     /// </summary>
     private readonly global::System.Collections.Generic.List<TmineMinebasics4Proto> _tmineMinebasicsItems = new global::System.Collections.Generic.List<TmineMinebasics4Proto>();
-    [global::ProtoBuf.ProtoMember(1, Name = @"tmineMinebasicsItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(2, Name = @"tmineMinebasicsItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TmineMinebasics4Proto> tmineMinebasicsItems
     {
       get { return _tmineMinebasicsItems; }
@@ -226,7 +226,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _lastUpdateTime = value; }
     }
     /// <summary>
-    /// Optional long at tag 8; a 0 is omitted, and tags 2 to 7 are not declared in this contract.
+    /// Optional long at tag 8; a 0 is omitted, and tags 3 to 7 are not declared in this contract.
     /// </summary>
     private long _lastUpdatedTime = default(long);
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// Holds the items array for this page; unlike the count properties below, it has no field
         /// number attached.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tmineMineyieldArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TmineMineyield4ProtoArray tmineMineyieldArray {
             get { return _tmineMineyieldArray; }
             set { _tmineMineyieldArray = value; }

@@ -14,6 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// The array is reached by reference here; unlike the counts below, it carries no field
         /// number.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tmineMysteriousmineArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TmineMysteriousmine4ProtoArray tmineMysteriousmineArray {
             get { return _tmineMysteriousmineArray; }
             set { _tmineMysteriousmineArray = value; }

@@ -26,6 +26,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// declares.
     /// </summary>
     private string _effectInfo = "";
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"effectInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string effectInfo {
       get { return _effectInfo; }
@@ -33,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private string _assetEffectNames = "";
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"assetEffectNames", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string assetEffectNames {
       get { return _assetEffectNames; }
@@ -40,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _isPkUse;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"isPkUse", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int isPkUse {
       get { return _isPkUse; }

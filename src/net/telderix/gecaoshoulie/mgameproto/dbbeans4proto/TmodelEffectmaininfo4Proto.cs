@@ -37,6 +37,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// <summary>
     /// Initialized to an empty string, matching its DefaultValue attribute.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"mainEffectNames", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string mainEffectNames {
       get { return _mainEffectNames; }

@@ -62,6 +62,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
           set { _actionName = value; }
         }
 
+        [ProtoMember(4, IsRequired = false, Name=@"effectTitle", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectTitle
         {
@@ -69,6 +70,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
           set { _effectTitle = value; }
         }
 
+        [ProtoMember(5, IsRequired = false, Name=@"effectPrefabName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectPrefabName
         {
@@ -76,12 +78,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
           set { _effectPrefabName = value; }
         }
 
+        [ProtoMember(6, IsRequired = false, Name=@"loadPoint", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string loadPoint
         {
           get { return _loadPoint; }
           set { _loadPoint = value; }
         }
+        [ProtoMember(7, IsRequired = false, Name=@"needFollowModel", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int needFollowModel
         {

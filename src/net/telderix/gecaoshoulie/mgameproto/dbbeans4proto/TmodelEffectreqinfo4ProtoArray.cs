@@ -34,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [global::ProtoBuf.ProtoMember(2, Name=@"tmodelEffectreqinfoItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TmodelEffectreqinfo4Proto> tmodelEffectreqinfoItems
         {
             get { return _tmodelEffectreqinfoItems; }

@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [global::ProtoBuf.ProtoMember(2, Name=@"tmodelEffectzhanshiinfoItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TmodelEffectzhanshiinfo4Proto> tmodelEffectzhanshiinfoItems
         {
             get { return _tmodelEffectzhanshiinfoItems; }

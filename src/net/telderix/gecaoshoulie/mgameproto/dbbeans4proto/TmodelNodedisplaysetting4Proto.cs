@@ -46,6 +46,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
             
         private string _animationName = string.Empty;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"animationName", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string animationName {
             get { return _animationName; }
@@ -53,6 +54,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private string _node1 = string.Empty;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"node1", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string node1 {
             get { return _node1; }
@@ -65,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// name is set before its times.
         /// </summary>
         private float _hideFromTime1 = default(float);
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"hideFromTime1", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float hideFromTime1 {
             get { return _hideFromTime1; }
@@ -72,6 +75,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private float _hideToTime1 = default(float);
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"hideToTime1", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float hideToTime1 {
             get { return _hideToTime1; }
@@ -79,6 +83,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private string _node2 = string.Empty;
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"node2", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string node2 {
             get { return _node2; }
@@ -86,6 +91,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private float _hideFromTime2 = default(float);
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"hideFromTime2", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float hideFromTime2 {
             get { return _hideFromTime2; }
@@ -93,6 +99,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private float _hideToTime2 = default(float);
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"hideToTime2", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float hideToTime2 {
             get { return _hideToTime2; }
@@ -100,6 +107,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private string _node3 = string.Empty;
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"node3", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string node3 {
             get { return _node3; }
@@ -107,6 +115,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private float _hideFromTime3 = default(float);
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"hideFromTime3", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float hideFromTime3 {
             get { return _hideFromTime3; }
@@ -114,6 +123,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         private float _hideToTime3 = default(float);
+        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"hideToTime3", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float hideToTime3 {
             get { return _hideToTime3; }
@@ -175,6 +185,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// instead of replacing it.
         /// </summary>
         private readonly global::System.Collections.Generic.List<TmodelNodedisplaysetting4Proto> _tmodelNodedisplaysettingItems = new global::System.Collections.Generic.List<TmodelNodedisplaysetting4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"tmodelNodedisplaysettingItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TmodelNodedisplaysetting4Proto> tmodelNodedisplaysettingItems {
             get { return _tmodelNodedisplaysettingItems; }
         }
@@ -216,6 +227,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// before reaching tmodelNodedisplaysettingItems.
         /// </summary>
         private TmodelNodedisplaysetting4ProtoArray _tmodelNodedisplaysettingArray = null;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tmodelNodedisplaysettingArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TmodelNodedisplaysetting4ProtoArray tmodelNodedisplaysettingArray {
             get { return _tmodelNodedisplaysettingArray; }
             set { _tmodelNodedisplaysettingArray = value; }

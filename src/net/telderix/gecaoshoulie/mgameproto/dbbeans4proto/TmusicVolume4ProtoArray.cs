@@ -25,6 +25,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _lastUpdateTime; }
       set { _lastUpdateTime = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, Name=@"tmusicVolumeItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TmusicVolume4Proto> tmusicVolumeItems
     {
       get { return _tmusicVolumeItems; }

@@ -24,6 +24,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _lastUpdateTime; }
       set { _lastUpdateTime = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, Name=@"tnewerrewardNewerintegralItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TnewerrewardNewerintegral4Proto> tnewerrewardNewerintegralItems
     {
       get { return _tnewerrewardNewerintegralItems; }

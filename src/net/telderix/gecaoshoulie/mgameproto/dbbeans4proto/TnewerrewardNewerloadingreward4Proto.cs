@@ -26,12 +26,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _id = value; }
     }
     private int _expendCurrencyType = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"expendCurrencyType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int expendCurrencyType {
       get { return _expendCurrencyType; }
       set { _expendCurrencyType = value; }
     }
     private int _expendCurrencyNum = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"expendCurrencyNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int expendCurrencyNum {
       get { return _expendCurrencyNum; }
@@ -61,12 +63,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _showMechaId = value; }
     }
     private string _txt = string.Empty;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"txt", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string txt {
       get { return _txt; }
       set { _txt = value; }
     }
     private string _resource = string.Empty;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"resource", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string resource {
       get { return _resource; }

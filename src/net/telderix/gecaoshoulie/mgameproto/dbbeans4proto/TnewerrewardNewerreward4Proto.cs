@@ -36,18 +36,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _day = value; }
     }
     private int _activityTypeId = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"activityTypeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int activityTypeId {
       get { return _activityTypeId; }
       set { _activityTypeId = value; }
     }
     private string _conditionId = string.Empty;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"conditionId", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string conditionId {
       get { return _conditionId; }
       set { _conditionId = value; }
     }
     private int _labelType = default(int);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"labelType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int labelType {
       get { return _labelType; }

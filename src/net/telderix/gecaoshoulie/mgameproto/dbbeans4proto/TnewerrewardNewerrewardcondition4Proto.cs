@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	
 
 		private int _conditionId;
+		[ProtoMember(1, IsRequired = false, Name=@"conditionId", DataFormat = DataFormat.TwosComplement)]
 		public int conditionId
 		{
 			get { return _conditionId; }
@@ -39,6 +40,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private string _typeParam = string.Empty;
+		[ProtoMember(3, IsRequired = false, Name=@"typeParam", DataFormat = DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string typeParam
 		{
@@ -47,6 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private string _txt = string.Empty;
+		[ProtoMember(4, IsRequired = false, Name=@"txt", DataFormat = DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string txt
 		{
@@ -55,6 +58,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private string _url = string.Empty;
+		[ProtoMember(5, IsRequired = false, Name=@"url", DataFormat = DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string url
 		{
@@ -76,6 +80,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private int _integral;
+		[ProtoMember(7, IsRequired = false, Name=@"integral", DataFormat = DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int integral
 		{

@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private readonly List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TnewerrewardNewerrewardcondition4Proto> _tnewerrewardNewerrewardconditionItems = new List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TnewerrewardNewerrewardcondition4Proto>();
+		[ProtoMember(2, Name=@"tnewerrewardNewerrewardconditionItems", DataFormat = DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TnewerrewardNewerrewardcondition4Proto> tnewerrewardNewerrewardconditionItems
 		{
 			get { return _tnewerrewardNewerrewardconditionItems; }

@@ -14,6 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		public TnewerrewardNewerrewardcondition4ProtoDataPage() {}
 	
 		private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TnewerrewardNewerrewardcondition4ProtoArray _tnewerrewardNewerrewardconditionArray;
+		[ProtoMember(1, IsRequired = false, Name=@"tnewerrewardNewerrewardconditionArray", DataFormat = DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TnewerrewardNewerrewardcondition4ProtoArray tnewerrewardNewerrewardconditionArray
 		{
 			get { return _tnewerrewardNewerrewardconditionArray; }

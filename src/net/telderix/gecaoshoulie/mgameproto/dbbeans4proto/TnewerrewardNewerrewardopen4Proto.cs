@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		public TnewerrewardNewerrewardopen4Proto() {}
 	
 		private int _activityTypeId;
+		[ProtoMember(1, IsRequired = false, Name = @"activityTypeId", DataFormat = DataFormat.TwosComplement)]
 		public int activityTypeId
 		{
 			get { return _activityTypeId; }
@@ -24,6 +25,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private string _activityTitle = string.Empty;
+		[ProtoMember(2, IsRequired = false, Name = @"activityTitle", DataFormat = DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string activityTitle
 		{
@@ -32,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private string _activityDesc = string.Empty;
+		[ProtoMember(3, IsRequired = false, Name = @"activityDesc", DataFormat = DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string activityDesc
 		{
@@ -40,6 +43,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private int _openTimeType;
+		[ProtoMember(4, IsRequired = false, Name = @"openTimeType", DataFormat = DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int openTimeType
 		{
@@ -48,6 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private int _createRoleOpenTime;
+		[ProtoMember(5, IsRequired = false, Name = @"createRoleOpenTime", DataFormat = DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int createRoleOpenTime
 		{
@@ -56,6 +61,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private int _continueTime;
+		[ProtoMember(6, IsRequired = false, Name = @"continueTime", DataFormat = DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int continueTime
 		{
@@ -64,6 +70,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 
 		private int _hot;
+		[ProtoMember(7, IsRequired = false, Name = @"hot", DataFormat = DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int hot
 		{

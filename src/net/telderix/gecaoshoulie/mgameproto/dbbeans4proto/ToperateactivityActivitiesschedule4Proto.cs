@@ -38,6 +38,7 @@ using global::System.ComponentModel;
 		private long _lastupdated_time_long = default(long);
 		private int _del_flag = default(int);
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"activitySeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int activitySeq
 		{
 			get { return _activitySeq; }
@@ -56,6 +57,7 @@ using global::System.ComponentModel;
 			set { _zoneId = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"activityTypeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int activityTypeId
 		{
@@ -63,6 +65,7 @@ using global::System.ComponentModel;
 			set { _activityTypeId = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"activityIcon", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string activityIcon
 		{
@@ -70,6 +73,7 @@ using global::System.ComponentModel;
 			set { _activityIcon = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"activityTitle", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string activityTitle
 		{
@@ -88,6 +92,7 @@ using global::System.ComponentModel;
 			set { _activityDesc = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"startTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long startTime
 		{
@@ -95,6 +100,7 @@ using global::System.ComponentModel;
 			set { _startTime = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"endTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long endTime
 		{
@@ -102,6 +108,7 @@ using global::System.ComponentModel;
 			set { _endTime = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"hot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int hot
 		{
@@ -109,6 +116,7 @@ using global::System.ComponentModel;
 			set { _hot = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"activityConfig", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string activityConfig
 		{

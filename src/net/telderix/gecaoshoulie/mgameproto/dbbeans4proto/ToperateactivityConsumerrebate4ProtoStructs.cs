@@ -32,6 +32,7 @@ public class ToperateactivityConsumerrebate4ProtoArray : global::ProtoBuf.IExten
   /// rather than assigning a new list.
   /// </summary>
   private readonly global::System.Collections.Generic.List<ToperateactivityConsumerrebate4Proto> _toperateactivityConsumerrebateItems = new global::System.Collections.Generic.List<ToperateactivityConsumerrebate4Proto>();
+  [global::ProtoBuf.ProtoMember(2, Name=@"toperateactivityConsumerrebateItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
   public global::System.Collections.Generic.List<ToperateactivityConsumerrebate4Proto> toperateactivityConsumerrebateItems
   {
     get { return _toperateactivityConsumerrebateItems; }
@@ -59,6 +60,7 @@ public class ToperateactivityConsumerrebate4ProtoDataPage : global::ProtoBuf.IEx
 {
   
   private ToperateactivityConsumerrebate4ProtoArray _toperateactivityConsumerrebateArray;
+  [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"toperateactivityConsumerrebateArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
   public ToperateactivityConsumerrebate4ProtoArray toperateactivityConsumerrebateArray
   {
     get { return _toperateactivityConsumerrebateArray; }

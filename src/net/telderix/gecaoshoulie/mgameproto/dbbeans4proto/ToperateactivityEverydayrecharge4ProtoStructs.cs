@@ -108,6 +108,7 @@ public class ToperateactivityEverydayrecharge4ProtoArray : global::ProtoBuf.IExt
   /// added to it in place.
   /// </summary>
   private readonly global::System.Collections.Generic.List<ToperateactivityEverydayrecharge4Proto> _toperateactivityEverydayrechargeItems = new global::System.Collections.Generic.List<ToperateactivityEverydayrecharge4Proto>();
+  [global::ProtoBuf.ProtoMember(2, Name=@"toperateactivityEverydayrechargeItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
   public global::System.Collections.Generic.List<ToperateactivityEverydayrecharge4Proto> toperateactivityEverydayrechargeItems
   {
     get { return _toperateactivityEverydayrechargeItems; }
@@ -134,6 +135,7 @@ public class ToperateactivityEverydayrecharge4ProtoDataPage : global::ProtoBuf.I
   /// Starts null and has no default, so code reading a page must check it before use.
   /// </summary>
   private ToperateactivityEverydayrecharge4ProtoArray _toperateactivityEverydayrechargeArray;
+  [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"toperateactivityEverydayrechargeArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
   public ToperateactivityEverydayrecharge4ProtoArray toperateactivityEverydayrechargeArray
   {
     get { return _toperateactivityEverydayrechargeArray; }

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 	{
         private int _itemId;
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"itemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int itemId
         {
             get { return _itemId; }
@@ -32,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// </summary>
         private string _itemName = string.Empty;
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"itemName", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string itemName
         {
@@ -40,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
         private int _limitNum;
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"limitNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int limitNum
         {
@@ -117,6 +120,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// </summary>
         private readonly List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityItemsendlimit4Proto> _toperateactivityItemsendlimitItems = new List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityItemsendlimit4Proto>();
 
+        [global::ProtoBuf.ProtoMember(2, Name=@"toperateactivityItemsendlimitItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityItemsendlimit4Proto> toperateactivityItemsendlimitItems
         {
             get { return _toperateactivityItemsendlimitItems; }
@@ -143,6 +147,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// </summary>
         private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityItemsendlimit4ProtoArray _toperateactivityItemsendlimitArray;
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"toperateactivityItemsendlimitArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityItemsendlimit4ProtoArray toperateactivityItemsendlimitArray
         {
             get { return _toperateactivityItemsendlimitArray; }

@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             get { return _itemReward; }
             set { _itemReward = value; }
         }
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"cardType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int cardType
         {
             get { return _cardType; }
@@ -41,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         private int _payId;
 
         [DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"payId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int payId
         {
             get { return _payId; }
@@ -49,6 +51,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         private int _continueTime;
 
         [DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"continueTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int continueTime
         {
             get { return _continueTime; }
@@ -120,6 +123,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// </summary>
         private readonly List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityMouthcard4Proto> _toperateactivityMouthcardItems = new List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityMouthcard4Proto>();
 
+        [global::ProtoBuf.ProtoMember(2, Name=@"toperateactivityMouthcardItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.ToperateactivityMouthcard4Proto> toperateactivityMouthcardItems
         {
             get { return _toperateactivityMouthcardItems; }

@@ -19,6 +19,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
     
     private int _rechargeId;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rechargeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int rechargeId {
       get { return _rechargeId; }
       set { _rechargeId = value; }

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
     
     private int _activitySeq;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"activitySeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int activitySeq {
       get { return _activitySeq; }
       set { _activitySeq = value; }

@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// The text starts as an empty string rather than null, which matches its DefaultValue.
 		/// </summary>
 		private string _updateTxt = string.Empty;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"updateTxt", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string updateTxt
 		{

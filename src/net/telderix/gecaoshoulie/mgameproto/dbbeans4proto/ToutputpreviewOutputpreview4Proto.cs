@@ -24,6 +24,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 		
 		private string _functionName = string.Empty;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"functionName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string functionName
 		{
@@ -32,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 		
 		private string _functionTxt = string.Empty;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"functionTxt", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string functionTxt
 		{
@@ -44,6 +46,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// rather than null.
 		/// </summary>
 		private string _outputItem = string.Empty;
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"outputItem", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string outputItem
 		{

@@ -1,8 +1,7 @@
 /*
  * Holds one sync-command entry plus the creation, update and deletion markers shared by the
- * records in this namespace, for use with protobuf-net. Only the three marker properties carry
- * ProtoMember tags (189, 190 and 191), so protobuf-net encodes only them. The command id, names,
- * author, creation text and remarks stay on the object and are not encoded by protobuf-net. Every
+ * records in this namespace, for use with protobuf-net. The command id, names, author, creation
+ * text and remarks sit at tags 1 to 6 and the three markers at tags 189, 190 and 191. Every
  * property is a plain pass-through with no checks.
  */
 using System;
@@ -34,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _del_flag;
     private IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = "syncCmdId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int syncCmdId
     {
       get { return this._syncCmdId; }
@@ -45,6 +45,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// string
     /// syncCmdId对应的枚举的
     /// </summary>
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "syncEnumName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string syncEnumName
     {
@@ -57,6 +58,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// string
     /// 备忘
     /// </summary>
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = "syncDesc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string syncDesc
     {
@@ -69,6 +71,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// string
     /// 作者
     /// </summary>
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = "syncAuthor", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string syncAuthor
     {
@@ -76,6 +79,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._syncAuthor = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = "createTime", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string createTime
     {
@@ -88,6 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// string
     /// 描述
     /// </summary>
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = "syncCmt", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string syncCmt
     {

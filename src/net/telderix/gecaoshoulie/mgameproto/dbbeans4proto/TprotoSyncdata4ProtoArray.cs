@@ -1,7 +1,6 @@
 /*
- * Groups sync-command entries in a list and attaches two timestamps. Of these members only
- * lastUpdateTime (tag 1) and lastUpdatedTime (tag 8) are protobuf-net members; the list carries no
- * tag, so protobuf-net does not encode it.
+ * Groups sync-command entries in a list (tag 2) and attaches two timestamps, lastUpdateTime
+ * (tag 1) and lastUpdatedTime (tag 8).
  */
 using System.Collections.Generic;
 using System;
@@ -45,6 +44,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// <summary>
     /// 自订制结果分页
     /// </summary>
+    [global::ProtoBuf.ProtoMember(2, Name = "tprotoSyncdataItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public List<TprotoSyncdata4Proto> tprotoSyncdataItems
     {
       get

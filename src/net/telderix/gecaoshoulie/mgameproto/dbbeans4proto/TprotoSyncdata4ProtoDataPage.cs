@@ -1,6 +1,6 @@
 /*
  * Wraps one array of sync entries with paging counters. The counters are required protobuf-net
- * members with tags 2 to 4, while the array reference carries no tag.
+ * members with tags 2 to 4, and the array reference is tag 1.
  */
 using System;
 using global::ProtoBuf;
@@ -25,6 +25,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageNo;
     private IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = "tprotoSyncdataArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TprotoSyncdata4ProtoArray tprotoSyncdataArray
     {
       get

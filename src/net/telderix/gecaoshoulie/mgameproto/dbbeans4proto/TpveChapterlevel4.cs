@@ -47,6 +47,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(2, Name="tpveChapterlevelItems", DataFormat=DataFormat.Default)]
         public List<TpveChapterlevel4Proto> tpveChapterlevelItems
         {
             get
@@ -88,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private int _pageSize;
         private int _pageNo;
         private IExtension extensionObject;
+        [ProtoMember(1, IsRequired=false, Name="tpveChapterlevelArray", DataFormat=DataFormat.Default)]
         public TpveChapterlevel4ProtoArray tpveChapterlevelArray
         {
             get

@@ -1,8 +1,8 @@
 /*
  * Holds the settings of one campaign chapter as plain fields behind pass-through properties that
- * accept any value, including negative ints. Only chapterId (tag 1, required), chapterName (tag 2)
- * and the markers at 189 to 191 are protobuf-net members. Type, background, star goals, rewards,
- * item preview and functionOpen have no ProtoMember, so protobuf-net does not encode them.
+ * accept any value, including negative ints. chapterId (tag 1, required) and chapterName (tag 2)
+ * come first, functionOpen, type, background, star goals, rewards and item preview follow at tags
+ * 3 to 12, and the markers sit at 189 to 191.
  */
 using System;
 using System.ComponentModel;
@@ -60,6 +60,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._chapterName = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = "functionOpen", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int functionOpen
     {
@@ -67,6 +68,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._functionOpen = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = "chapterType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int chapterType
     {
@@ -74,6 +76,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._chapterType = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = "backgroundPic", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string backgroundPic
     {
@@ -85,6 +88,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// Each starNumN sits beside starRewardN with the same index. The setters enforce no order or
     /// relation between the three goals or their rewards.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = "starNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int starNum1
     {
@@ -92,6 +96,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._starNum1 = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = "starReward1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int starReward1
     {
@@ -99,6 +104,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._starReward1 = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = "starNum2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int starNum2
     {
@@ -106,6 +112,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._starNum2 = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = "starReward2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int starReward2
     {
@@ -113,6 +120,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._starReward2 = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = "starNum3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int starNum3
     {
@@ -120,6 +128,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._starNum3 = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = "starReward3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int starReward3
     {
@@ -127,6 +136,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { this._starReward3 = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name = "itemPreview", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string itemPreview
     {

@@ -53,6 +53,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"battleGoodsId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int battleGoodsId
         {
@@ -60,6 +61,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _battleGoodsId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"jidacishu", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int jidacishu
         {
@@ -67,6 +69,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _jidacishu = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cunxushijian", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
         [global::System.ComponentModel.DefaultValue(default(float))]
         public float cunxushijian
         {
@@ -74,6 +77,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _cunxushijian = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"buffid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int buffid
         {
@@ -253,6 +257,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"battleGoodsId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int battleGoodsId
         {
@@ -260,6 +265,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _battleGoodsId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"nengliangzhi", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int nengliangzhi
         {

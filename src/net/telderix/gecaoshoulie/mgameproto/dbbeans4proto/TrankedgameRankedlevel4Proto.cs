@@ -1,10 +1,9 @@
 /*
  * Holds one ranked-mode level record as a protobuf-net contract. Plain backing fields sit behind
  * get/set properties, and the three energy-ball lists and the trap-group list are exposed through
- * getter-only properties over readonly lists. Only id (tag 1) and the bookkeeping trio
- * added_time_long, lastupdated_time_long and del_flag (tags 189 to 191) carry ProtoMember tags, so
- * protobuf-net maps only those members when reading or writing this contract. Wire fields it meets
- * with no matching member are kept in the extension object.
+ * getter-only properties over readonly lists. id is tag 1, the level settings and lists follow at
+ * tags 2 to 12, and the bookkeeping trio added_time_long, lastupdated_time_long and del_flag sits at
+ * tags 189 to 191. Wire fields with no matching member are kept in the extension object.
  */
 using ProtoBuf;
 using System;
@@ -81,6 +80,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(2, IsRequired = false, Name = @"levelinfo", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int levelinfo
         {
@@ -94,6 +94,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(3, Name = @"energyballs", DataFormat = DataFormat.TwosComplement)]
         public List<int> energyballs
         {
             get
@@ -102,6 +103,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(4, Name = @"energyballdelays", DataFormat = DataFormat.TwosComplement)]
         public List<int> energyballdelays
         {
             get
@@ -110,6 +112,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(5, Name = @"energyballintervals", DataFormat = DataFormat.TwosComplement)]
         public List<int> energyballintervals
         {
             get
@@ -118,6 +121,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(6, IsRequired = false, Name = @"buffball", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int buffball
         {
@@ -131,6 +135,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(7, IsRequired = false, Name = @"deadline", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(0f)]
         public float deadline
         {
@@ -144,6 +149,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(8, IsRequired = false, Name = @"deadinetrap", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int deadinetrap
         {
@@ -157,6 +163,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(9, IsRequired = false, Name = @"trapgroupdelay", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(0f)]
         public float trapgroupdelay
         {
@@ -170,6 +177,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(10, IsRequired = false, Name = @"trapgroupinterval", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(0f)]
         public float trapgroupinterval
         {
@@ -183,6 +191,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(11, Name = @"trapgroups", DataFormat = DataFormat.TwosComplement)]
         public List<int> trapgroups
         {
             get
@@ -191,6 +200,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(12, IsRequired = false, Name = @"buffballgeneffectshijian", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(0f)]
         public float buffballgeneffectshijian
         {

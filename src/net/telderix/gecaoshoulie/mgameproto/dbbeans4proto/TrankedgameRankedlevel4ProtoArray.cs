@@ -1,7 +1,7 @@
 /*
  * Wraps a list of ranked-level records together with two timestamp fields, lastUpdateTime on tag 1
- * and lastUpdatedTime on tag 8. The items list is exposed through a getter-only property over a
- * readonly list and carries no ProtoMember tag of its own.
+ * and lastUpdatedTime on tag 8. The items list, on tag 2, is exposed through a getter-only
+ * property over a readonly list.
  */
 using ProtoBuf;
 using System;
@@ -44,6 +44,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(2, Name = @"trankedgameRankedlevelItems", DataFormat = DataFormat.Default)]
         public List<TrankedgameRankedlevel4Proto> trankedgameRankedlevelItems
         {
             get

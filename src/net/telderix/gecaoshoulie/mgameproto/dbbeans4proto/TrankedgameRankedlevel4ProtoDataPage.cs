@@ -1,7 +1,7 @@
 /*
  * Describes one page of ranked-level results: the wrapper holding the records, plus totalCount,
- * pageSize and pageNo, which are required on tags 2 to 4. The wrapper property has no ProtoMember
- * tag, and its field stays null until a caller assigns one.
+ * pageSize and pageNo, which are required on tags 2 to 4. The wrapper property is tag 1, and its
+ * field stays null until one is assigned or read.
  */
 using ProtoBuf;
 using System;
@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
         }
 
+        [ProtoMember(1, IsRequired = false, Name = @"trankedgameRankedlevelArray", DataFormat = DataFormat.Default)]
         public TrankedgameRankedlevel4ProtoArray trankedgameRankedlevelArray
         {
             get

@@ -1,8 +1,7 @@
 /*
  * Holds one transport unit's configuration as a plain settable record that protobuf-net reads and
- * writes. Only members marked with ProtoMemberAttribute belong to the wire contract: id under tag
- * 1, then added_time_long, lastupdated_time_long and del_flag under tags 189 to 191. The position,
- * size, action and curve members have no tag and are set and read in memory only. Lists are
+ * writes: id under tag 1, the position, size, action and curve members under tags 2 to 19, then
+ * added_time_long, lastupdated_time_long and del_flag under tags 189 to 191. Lists are
  * created with the object and exposed only for filling, and unknown wire fields are kept in the
  * extension object so they survive a read and a re-write.
  */
@@ -36,6 +35,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private float _positionX;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"positionX", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
 		public float positionX{
 			get { return _positionX; }
@@ -45,6 +45,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private float _positionZ;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"positionZ", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
 		public float positionZ{
 			get { return _positionZ; }
@@ -54,6 +55,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private float _forwardX;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"forwardX", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
 		public float forwardX{
 			get { return _forwardX; }
@@ -63,6 +65,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private float _forwardZ;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"forwardZ", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
 		public float forwardZ{
 			get { return _forwardZ; }
@@ -72,6 +75,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private float _tuWidth;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"tuWidth", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
 		public float tuWidth{
 			get { return _tuWidth; }
@@ -81,6 +85,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private float _tuLenght;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"tuLenght", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
 		public float tuLenght{
 			get { return _tuLenght; }
@@ -94,6 +99,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private string _doorOpenAction = string.Empty;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"doorOpenAction", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValueAttribute("")]
 		public string doorOpenAction{
 			get { return _doorOpenAction; }
@@ -103,6 +109,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private string _doorCloseAction = string.Empty;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"doorCloseAction", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValueAttribute("")]
 		public string doorCloseAction{
 			get { return _doorCloseAction; }
@@ -112,6 +119,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private string _actionName = string.Empty;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"actionName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValueAttribute("")]
 		public string actionName{
 			get { return _actionName; }
@@ -121,6 +129,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private float _animationLength;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"animationLength", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(float))]
 		public float animationLength{
 			get { return _animationLength; }
@@ -134,6 +143,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionXIntangent = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(12, Name=@"animationPostionXIntangent", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionXIntangent{
 			get { return _animationPostionXIntangent; }
 		}
@@ -141,6 +151,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionXOuttangent = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(13, Name=@"animationPostionXOuttangent", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionXOuttangent{
 			get { return _animationPostionXOuttangent; }
 		}
@@ -148,6 +159,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionXTime = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(14, Name=@"animationPostionXTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionXTime{
 			get { return _animationPostionXTime; }
 		}
@@ -155,6 +167,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionXValue = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(15, Name=@"animationPostionXValue", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionXValue{
 			get { return _animationPostionXValue; }
 		}
@@ -162,6 +175,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionZIntangent = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(16, Name=@"animationPostionZIntangent", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionZIntangent{
 			get { return _animationPostionZIntangent; }
 		}
@@ -169,6 +183,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionZOuttangent = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(17, Name=@"animationPostionZOuttangent", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionZOuttangent{
 			get { return _animationPostionZOuttangent; }
 		}
@@ -176,6 +191,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionZTime = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(18, Name=@"animationPostionZTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionZTime{
 			get { return _animationPostionZTime; }
 		}
@@ -183,12 +199,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<int> _animationPostionZValue = new List<int>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(19, Name=@"animationPostionZValue", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> animationPostionZValue{
 			get { return _animationPostionZValue; }
 		}
 		
 		/// <summary>
-		/// Tags 189 to 191 leave numbers 2 to 188 unused in this contract. Renaming a member is
+		/// Tags 189 to 191 leave numbers 20 to 188 unused in this contract. Renaming a member is
 		/// harmless, but changing a tag number stops data written earlier from mapping back. With
 		/// IsRequired false and DefaultValue 0, a value of 0 is not written, and a missing field
 		/// reads back as 0.

@@ -1,7 +1,7 @@
 /*
  * Wraps a list of transport unit records with two timestamps, as one protobuf-net message. The
  * list is readonly and created with the wrapper, so it starts empty and is filled in place. The
- * two long timestamps sit under tags 1 and 8, and the list carries no ProtoMember tag.
+ * two long timestamps sit under tags 1 and 8, and the list under tag 2.
  */
 using System;
 using System.Collections.Generic;
@@ -19,6 +19,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTransportunit4Proto> _trankedgameTransportunitItems = new List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTransportunit4Proto>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(2, Name=@"trankedgameTransportunitItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTransportunit4Proto> trankedgameTransportunitItems{
 			get { return _trankedgameTransportunitItems; }
 		}

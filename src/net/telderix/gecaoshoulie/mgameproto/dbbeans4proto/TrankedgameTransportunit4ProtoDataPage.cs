@@ -19,6 +19,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTransportunit4ProtoArray _trankedgameTransportunitArray;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trankedgameTransportunitArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTransportunit4ProtoArray trankedgameTransportunitArray{
 			get { return _trankedgameTransportunitArray; }
 			set { _trankedgameTransportunitArray = value; }

@@ -1,8 +1,8 @@
 /*
  * Holds one trap bullet's configuration: an id, two effect strings and two int collision settings,
  * plus the same added, updated and del_flag triple as the transport unit record. protobuf-net
- * binds id under tag 1 and the triple under tags 189 to 191. The strings and collision ints carry
- * only DefaultValue attributes and no tag.
+ * binds id under tag 1, the strings and collision ints under tags 2 to 5 and the triple under
+ * tags 189 to 191.
  */
 using System;
 using ProtoBuf;
@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private string _feixingtexiao = string.Empty;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"feixingtexiao", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValueAttribute("")]
 		public string feixingtexiao{
 			get { return _feixingtexiao; }
@@ -42,6 +43,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private string _mingzhongtexiaostr = string.Empty;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"mingzhongtexiaostr", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValueAttribute("")]
 		public string mingzhongtexiaostr{
 			get { return _mingzhongtexiaostr; }
@@ -55,6 +57,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private int _collisionDel;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"collisionDel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(int))]
 		public int collisionDel{
 			get { return _collisionDel; }
@@ -64,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private int _multiCollision;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"multiCollision", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValueAttribute(default(int))]
 		public int multiCollision{
 			get { return _multiCollision; }

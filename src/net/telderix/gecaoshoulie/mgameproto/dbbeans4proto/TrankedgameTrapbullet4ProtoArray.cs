@@ -1,7 +1,7 @@
 /*
  * Wraps a list of trap bullet records with two timestamps, as one protobuf-net message, mirroring
  * the transport unit wrapper. The list is readonly and starts empty. The timestamps are optional
- * tags 1 and 8 with default 0, and the list has no tag.
+ * tags 1 and 8 with default 0, and the list is tag 2.
  */
 using System;
 using System.Collections.Generic;
@@ -19,6 +19,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private readonly List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTrapbullet4Proto> _trankedgameTrapbulletItems = new List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTrapbullet4Proto>();
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(2, Name=@"trankedgameTrapbulletItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTrapbullet4Proto> trankedgameTrapbulletItems{
 			get { return _trankedgameTrapbulletItems; }
 		}

@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTrapbullet4ProtoArray _trankedgameTrapbulletArray;
 		
 		/** @auto generate */
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trankedgameTrapbulletArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankedgameTrapbullet4ProtoArray trankedgameTrapbulletArray{
 			get { return _trankedgameTrapbulletArray; }
 			set { _trankedgameTrapbulletArray = value; }

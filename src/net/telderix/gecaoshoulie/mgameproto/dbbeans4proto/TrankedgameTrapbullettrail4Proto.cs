@@ -171,6 +171,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [global::ProtoBuf.ProtoMember(2, Name=@"trankedgameTrapbullettrailItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<TrankedgameTrapbullettrail4Proto> trankedgameTrapbullettrailItems
         {
             get { return _trankedgameTrapbullettrailItems; }
@@ -206,6 +207,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         private TrankedgameTrapbullettrail4ProtoArray _trankedgameTrapbullettrailArray = null;
         
+        [ProtoMember(1, IsRequired = false, Name = @"trankedgameTrapbullettrailArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TrankedgameTrapbullettrail4ProtoArray trankedgameTrapbullettrailArray
         {
             get { return _trankedgameTrapbullettrailArray; }

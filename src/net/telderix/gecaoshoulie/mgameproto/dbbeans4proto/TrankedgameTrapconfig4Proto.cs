@@ -79,6 +79,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// the order callers add them, and the class attaches no meaning to its count.
         /// </summary>
         private readonly List<long> _areaPosition = new List<long>();
+        [ProtoMember(6, Name = @"areaPosition", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> areaPosition
         {
             get { return _areaPosition; }
@@ -87,6 +88,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// Follows the same rules as areaPosition: readonly, never null and filled in place.
         /// </summary>
         private readonly List<long> _areaForward = new List<long>();
+        [ProtoMember(7, Name = @"areaForward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> areaForward
         {
             get { return _areaForward; }
@@ -141,26 +143,31 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// null. Nothing here fixes how many entries each list holds or what those entries mean.
         /// </summary>
         private readonly List<long> _param01 = new List<long>();
+        [ProtoMember(12, Name = @"param01", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> param01
         {
             get { return _param01; }
         }
         private readonly List<long> _param02 = new List<long>();
+        [ProtoMember(13, Name = @"param02", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> param02
         {
             get { return _param02; }
         }
         private readonly List<long> _param03 = new List<long>();
+        [ProtoMember(14, Name = @"param03", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> param03
         {
             get { return _param03; }
         }
         private readonly List<long> _param04 = new List<long>();
+        [ProtoMember(15, Name = @"param04", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> param04
         {
             get { return _param04; }
         }
         private readonly List<long> _param05 = new List<long>();
+        [ProtoMember(16, Name = @"param05", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<long> param05
         {
             get { return _param05; }
@@ -226,6 +233,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [global::ProtoBuf.ProtoMember(2, Name=@"trankedgameTrapconfigItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<TrankedgameTrapconfig4Proto> trankedgameTrapconfigItems
         {
             get { return _trankedgameTrapconfigItems; }
@@ -258,6 +266,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         private TrankedgameTrapconfig4ProtoArray _trankedgameTrapconfigArray = null;
         
+        [ProtoMember(1, IsRequired = false, Name = @"trankedgameTrapconfigArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TrankedgameTrapconfig4ProtoArray trankedgameTrapconfigArray
         {
             get { return _trankedgameTrapconfigArray; }

@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// this list rather than replace it.
         /// </summary>
         private readonly global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankinggameActivereward4Proto> _trankinggameActiverewardItems = new global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankinggameActivereward4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name = @"trankinggameActiverewardItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankinggameActivereward4Proto> trankinggameActiverewardItems
         {
             get { return _trankinggameActiverewardItems; }

@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// no records were added.
         /// </summary>
         private readonly global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankinggameDanreward4Proto> _trankinggameDanrewardItems = new global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankinggameDanreward4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name = @"trankinggameDanrewardItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankinggameDanreward4Proto> trankinggameDanrewardItems
         {
             get { return _trankinggameDanrewardItems; }

@@ -60,6 +60,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value; }
         }
 
+        [ProtoMember(2, IsRequired = false, Name = @"effectModuleName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectModuleName
         {
@@ -67,6 +68,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectModuleName = value; }
         }
 
+        [ProtoMember(3, IsRequired = false, Name = @"effectFeatureName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectFeatureName
         {
@@ -74,6 +76,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectFeatureName = value; }
         }
 
+        [ProtoMember(4, IsRequired = false, Name = @"effectTopicName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectTopicName
         {
@@ -81,6 +84,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectTopicName = value; }
         }
 
+        [ProtoMember(5, IsRequired = false, Name = @"effectParamSuffix", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectParamSuffix
         {
@@ -88,6 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectParamSuffix = value; }
         }
 
+        [ProtoMember(6, IsRequired = false, Name = @"effectPrefabName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectPrefabName
         {
@@ -95,6 +100,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectPrefabName = value; }
         }
 
+        [ProtoMember(7, IsRequired = false, Name = @"effectTitle", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectTitle
         {
@@ -102,6 +108,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectTitle = value; }
         }
 
+        [ProtoMember(8, IsRequired = false, Name = @"effectDesc", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectDesc
         {
@@ -109,6 +116,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectDesc = value; }
         }
 
+        [ProtoMember(9, IsRequired = false, Name = @"reqRtx", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string reqRtx
         {
@@ -116,6 +124,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _reqRtx = value; }
         }
 
+        [ProtoMember(10, IsRequired = false, Name = @"effectArtRtx", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectArtRtx
         {
@@ -123,6 +132,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectArtRtx = value; }
         }
 
+        [ProtoMember(11, IsRequired = false, Name = @"reqStartDay", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string reqStartDay
         {
@@ -130,6 +140,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _reqStartDay = value; }
         }
 
+        [ProtoMember(12, IsRequired = false, Name = @"reqEndDay", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string reqEndDay
         {
@@ -137,6 +148,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _reqEndDay = value; }
         }
 
+        [ProtoMember(13, IsRequired = false, Name = @"needLoop", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int needLoop
         {
@@ -144,6 +156,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _needLoop = value; }
         }
 
+        [ProtoMember(14, IsRequired = false, Name = @"effectPlayTime", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(default(float))]
         public float effectPlayTime
         {
@@ -151,6 +164,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectPlayTime = value; }
         }
 
+        [ProtoMember(15, IsRequired = false, Name = @"effectFanweiType", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string effectFanweiType
         {
@@ -158,6 +172,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _effectFanweiType = value; }
         }
 
+        [ProtoMember(16, IsRequired = false, Name = @"isFly", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int isFly
         {

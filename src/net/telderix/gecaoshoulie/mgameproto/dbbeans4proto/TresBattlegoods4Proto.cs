@@ -43,6 +43,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value; }
         }
 
+        [ProtoMember(2, IsRequired = false, Name = @"goodsModel", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string goodsModel
         {
@@ -50,6 +51,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _goodsModel = value; }
         }
 
+        [ProtoMember(3, IsRequired = false, Name = @"goodsName", DataFormat = DataFormat.Default)]
         [DefaultValue("")]
         public string goodsName
         {
@@ -57,6 +59,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _goodsName = value; }
         }
 
+        [ProtoMember(4, IsRequired = false, Name = @"goodsPositionX", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(default(float))]
         public float goodsPositionX
         {
@@ -64,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _goodsPositionX = value; }
         }
 
+        [ProtoMember(5, IsRequired = false, Name = @"goodsPositionZ", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(default(float))]
         public float goodsPositionZ
         {
@@ -71,6 +75,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _goodsPositionZ = value; }
         }
 
+        [ProtoMember(6, IsRequired = false, Name = @"goodsForwardX", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(default(float))]
         public float goodsForwardX
         {
@@ -78,6 +83,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _goodsForwardX = value; }
         }
 
+        [ProtoMember(7, IsRequired = false, Name = @"goodsForwardZ", DataFormat = DataFormat.FixedSize)]
         [DefaultValue(default(float))]
         public float goodsForwardZ
         {

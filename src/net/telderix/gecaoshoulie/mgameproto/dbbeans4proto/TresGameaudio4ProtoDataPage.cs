@@ -10,6 +10,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     public class TresGameaudio4ProtoDataPage : IExtensible {
         private TresGameaudio4ProtoArray _tresGameaudioArray;
 
+        [ProtoMember(1, IsRequired = false, Name = @"tresGameaudioArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TresGameaudio4ProtoArray tresGameaudioArray {
             get { return _tresGameaudioArray; }
             set { _tresGameaudioArray = value; }

@@ -10,6 +10,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     public class TresGoblinmap4ProtoDataPage : IExtensible {
         private TresGoblinmap4ProtoArray _tresGoblinmapArray;
 
+        [ProtoMember(1, IsRequired = false, Name = @"tresGoblinmapArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TresGoblinmap4ProtoArray tresGoblinmapArray {
             get { return _tresGoblinmapArray; }
             set { _tresGoblinmapArray = value; }

@@ -1,8 +1,7 @@
 /*
  * Holds a batch of level map records together with two long timestamps, and plugs into
- * protobuf-net as an extensible contract. Only lastUpdateTime (tag 1) and lastUpdatedTime (tag 8)
- * carry ProtoMember tags, so only those two are written or read; the item list is created once
- * with the object and filled in code.
+ * protobuf-net as an extensible contract: lastUpdateTime (tag 1), the item list (tag 2) and
+ * lastUpdatedTime (tag 8). The item list is created once with the object and filled in place.
  */
 using System;
 using System.ComponentModel;
@@ -25,6 +24,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _lastUpdateTime = value; }
     }
 
+    [ProtoMember(2, Name="tresLevelmapItems", DataFormat = DataFormat.Default)]
     public List<TresLevelmap4Proto> tresLevelmapItems
     {
       get { return _tresLevelmapItems; }

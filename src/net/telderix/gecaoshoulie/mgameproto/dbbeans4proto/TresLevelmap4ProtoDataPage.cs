@@ -1,8 +1,7 @@
 /*
  * Wraps one page of level map results: the array itself plus total count, page size and page
  * number. The three counters are marked required, so protobuf-net always writes them, even when
- * they are zero; the array property has no ProtoMember tag, so it is set in code and is not
- * carried by serialization.
+ * they are zero; the array property is tag 1.
  */
 using System;
 using ProtoBuf;
@@ -20,6 +19,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageSize;
     private int _pageNo;
     
+    [ProtoMember(1, IsRequired = false, Name="tresLevelmapArray", DataFormat = DataFormat.Default)]
     public TresLevelmap4ProtoArray tresLevelmapArray
     {
       get { return _tresLevelmapArray; }

@@ -1,8 +1,7 @@
 /*
  * Describes one scene ground box record: an int id, a name, creation and last-update times as
  * longs, and a delete flag. The id is required and always written; the time and flag fields sit at
- * tags 189 to 191 and are left off when zero, and the name has no ProtoMember tag, so only code
- * sets it.
+ * tags 189 to 191 and are left off when zero, and the name is tag 2.
  */
 using System;
 using System.ComponentModel;
@@ -30,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _id = value; }
     }
 
+    [ProtoMember(2, IsRequired = false, Name="groundBoxName", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string groundBoxName
     {

@@ -1,7 +1,7 @@
 /*
  * Holds a batch of scene ground box records and two long timestamps, laid out like the level map
- * array. Only the timestamps at tags 1 and 8 are serialized; the readonly list is allocated once,
- * never replaced, and filled in code, so callers add to it rather than assigning it.
+ * array: the timestamps at tags 1 and 8 and the list at tag 2. The readonly list is allocated
+ * once and never replaced, so callers add to it rather than assigning it.
  */
 using System;
 using System.ComponentModel;
@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _lastUpdateTime = value; }
     }
 
+    [ProtoMember(2, Name="tresScenegroundboxItems", DataFormat = DataFormat.Default)]
     public List<TresScenegroundbox4Proto> tresScenegroundboxItems
     {
       get { return _tresScenegroundboxItems; }

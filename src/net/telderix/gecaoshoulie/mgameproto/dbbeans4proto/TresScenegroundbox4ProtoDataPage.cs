@@ -1,7 +1,6 @@
 /*
  * Wraps one page of scene ground box results with its total count, page size and page number.
- * Those three are required fields, so they are always on the wire, while the array reference has
- * no tag and is assigned in code.
+ * Those three are required fields, so they are always on the wire; the array reference is tag 1.
  */
 using System;
 using ProtoBuf;
@@ -16,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageSize;
     private int _pageNo;
     
+    [ProtoMember(1, IsRequired = false, Name="tresScenegroundboxArray", DataFormat = DataFormat.Default)]
     public TresScenegroundbox4ProtoArray tresScenegroundboxArray
     {
       get { return _tresScenegroundboxArray; }

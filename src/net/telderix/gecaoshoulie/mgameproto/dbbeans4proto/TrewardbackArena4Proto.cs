@@ -1,8 +1,8 @@
 /*
  * Describes one arena reward-return rule: a serial number, a type and a player level, a
  * description, diamond and gold costs and rewards, and creation and update times plus a delete
- * flag. Tags 1 to 3 and 5 to 8 are optional ints that protobuf-net drops when zero. The
- * description has no tag and is set only in code, which leaves tag 4 unused. The shared
+ * flag. Tags 1 to 3 and 5 to 8 are optional ints that protobuf-net drops when zero, and the
+ * description is tag 4. The shared
  * bookkeeping fields use the same tags 189 to 191 as the ground box record.
  */
 using System;
@@ -53,6 +53,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _playerLevel = value; }
     }
 
+    [ProtoMember(4, IsRequired = false, Name="arenaDescribe", DataFormat = DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string arenaDescribe
     {

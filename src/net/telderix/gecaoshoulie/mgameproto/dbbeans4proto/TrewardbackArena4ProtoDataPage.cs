@@ -16,6 +16,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// No instance is created here, so callers must check for null before reading items from a
 		/// freshly built page.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trewardbackArenaArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TrewardbackArena4ProtoArray trewardbackArenaArray
 		{
 			get { return _trewardbackArenaArray; }

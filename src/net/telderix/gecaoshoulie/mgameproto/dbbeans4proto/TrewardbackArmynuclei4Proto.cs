@@ -14,12 +14,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	{
 
 		private int _serialNumber;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"serialNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int serialNumber
 		{
 			get { return _serialNumber; }
 			set { _serialNumber = value; }
 		}
 		private int _rewardBackType;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rewardBackType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int rewardBackType
 		{
@@ -27,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _rewardBackType = value; }
 		}
 		private int _playerLevel;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"playerLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int playerLevel
 		{
@@ -38,6 +41,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// entry equals the default; assigning null is not prevented.
 		/// </summary>
 		private string _crystalDescribe = string.Empty;
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"crystalDescribe", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string crystalDescribe
 		{
@@ -49,6 +53,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// 50 with a reward of 0 is accepted as given.
 		/// </summary>
 		private int _crystalDiamondsCost;
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"crystalDiamondsCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int crystalDiamondsCost
 		{
@@ -56,6 +61,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _crystalDiamondsCost = value; }
 		}
 		private int _crystalDiamondsReward;
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"crystalDiamondsReward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int crystalDiamondsReward
 		{
@@ -63,6 +69,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _crystalDiamondsReward = value; }
 		}
 		private int _crystalGoldCost;
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"crystalGoldCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int crystalGoldCost
 		{
@@ -70,6 +77,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _crystalGoldCost = value; }
 		}
 		private int _crystalGoldReward;
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"crystalGoldReward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int crystalGoldReward
 		{

@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			get { return _lastUpdateTime; }
 			set { _lastUpdateTime = value; }
 		}
+		[global::ProtoBuf.ProtoMember(2, Name=@"trewardbackArmynucleiItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<TrewardbackArmynuclei4Proto> trewardbackArmynucleiItems
 		{
 			get { return _trewardbackArmynucleiItems; }

@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// <summary>
 		/// Returns the assigned array as is, possibly null, and shares it with whoever assigned it.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trewardbackArmynucleiArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TrewardbackArmynuclei4ProtoArray trewardbackArmynucleiArray
 		{
 			get { return _trewardbackArmynucleiArray; }

@@ -1,8 +1,8 @@
 /*
  * Holds one reward-recovery row for the colosseum mode as a protobuf-net message. Each property is
  * a plain get/set over a private field with no checks, so zero, negative or out-of-range numbers
- * are stored exactly as given. Only the three bookkeeping members near the end carry ProtoMember
- * tags (189, 190 and 191); the others carry only DefaultValue hints. Rows are gathered in
+ * are stored exactly as given. The row fields sit at tags 1 to 10 and the three bookkeeping
+ * members near the end at tags 189, 190 and 191. Rows are gathered in
  * TrewardbackColosseum4ProtoArray, and a TrewardbackColosseum4ProtoDataPage wraps one such array
  * with its paging counts.
  */
@@ -48,6 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 
 		 		 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"serialNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int serialNumber {
 			get {
 				return _serialNumber;
@@ -56,6 +57,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_serialNumber = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rewardBackType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int rewardBackType {
 			get {
@@ -65,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_rewardBackType = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"playerLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int playerLevel {
 			get {
@@ -74,6 +77,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_playerLevel = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"subCopyId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int subCopyId {
 			get {
@@ -83,6 +87,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_subCopyId = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"subCopyName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string subCopyName {
 			get {
@@ -92,6 +97,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_subCopyName = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"rewardBackDescribe", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string rewardBackDescribe {
 			get {
@@ -101,6 +107,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_rewardBackDescribe = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"backDiamondsCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int backDiamondsCost {
 			get {
@@ -110,6 +117,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_backDiamondsCost = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"backDiamondsReward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int backDiamondsReward {
 			get {
@@ -119,6 +127,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_backDiamondsReward = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"backGoldCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int backGoldCost {
 			get {
@@ -128,6 +137,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_backGoldCost = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"backGoldReward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int backGoldReward {
 			get {

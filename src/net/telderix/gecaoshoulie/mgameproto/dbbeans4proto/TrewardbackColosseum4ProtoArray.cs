@@ -43,6 +43,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_lastUpdateTime = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(2, Name=@"trewardbackColosseumItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrewardbackColosseum4Proto> trewardbackColosseumItems {
 			get {
 				return _trewardbackColosseumItems;

@@ -30,6 +30,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// Assigning stores the given reference itself, so later changes to that array's list show
 		/// through this page.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trewardbackColosseumArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrewardbackColosseum4ProtoArray trewardbackColosseumArray {
 			get {
 				return _trewardbackColosseumArray;

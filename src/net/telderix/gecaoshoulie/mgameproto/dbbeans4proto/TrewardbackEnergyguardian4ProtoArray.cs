@@ -42,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				_lastUpdateTime = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(2, Name=@"trewardbackEnergyguardianItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrewardbackEnergyguardian4Proto> trewardbackEnergyguardianItems {
 			get {
 				return _trewardbackEnergyguardianItems;

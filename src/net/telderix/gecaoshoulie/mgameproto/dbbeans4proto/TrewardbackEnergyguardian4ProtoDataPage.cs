@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// The setter keeps the reference it is given and does not copy it, so the page and the
 		/// caller share the same array object.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trewardbackEnergyguardianArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrewardbackEnergyguardian4ProtoArray trewardbackEnergyguardianArray {
 			get {
 				return _trewardbackEnergyguardianArray;

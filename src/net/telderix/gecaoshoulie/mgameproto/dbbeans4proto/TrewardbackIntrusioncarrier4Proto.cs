@@ -8,8 +8,8 @@
 namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 {
   /// <summary>
-  /// The members given ProtoMember wire numbers here are the three bookkeeping fields at tags 189,
-  /// 190 and 191; the rest are plain properties with DefaultValue hints.
+  /// The row fields sit at tags 1 to 10 and the three bookkeeping fields at tags 189, 190 and
+  /// 191.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TrewardbackIntrusioncarrier4Proto")]
   public class TrewardbackIntrusioncarrier4Proto : global::ProtoBuf.IExtensible
@@ -47,59 +47,69 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"serialNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int serialNumber
     {
       get { return _serialNumber; }
       set { _serialNumber = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rewardBackType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int rewardBackType
     {
       get { return _rewardBackType; }
       set { _rewardBackType = value; }
     }
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"playerLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int playerLevel
     {
       get { return _playerLevel; }
       set { _playerLevel = value; }
     }
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"subCopyId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int subCopyId
     {
       get { return _subCopyId; }
       set { _subCopyId = value; }
     }
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"subCopyName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string subCopyName
     {
       get { return _subCopyName; }
       set { _subCopyName = value; }
     }
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"rewardBackDescribe", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string rewardBackDescribe
     {
       get { return _rewardBackDescribe; }
       set { _rewardBackDescribe = value; }
     }
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"backDiamondsCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int backDiamondsCost
     {
       get { return _backDiamondsCost; }
       set { _backDiamondsCost = value; }
     }
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"backDiamondsReward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int backDiamondsReward
     {
       get { return _backDiamondsReward; }
       set { _backDiamondsReward = value; }
     }
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"backGoldCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int backGoldCost
     {
       get { return _backGoldCost; }
       set { _backGoldCost = value; }
     }
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"backGoldReward", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int backGoldReward
     {

@@ -8,7 +8,8 @@
 namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 {
   /// <summary>
-  /// The only wire-numbered members are id at tag 1 and the bookkeeping fields at tags 189 to 191.
+  /// id is tag 1, the settings follow at tags 2 to 6, and the bookkeeping fields sit at tags 189
+  /// to 191.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TrewardbackRewardtype4Proto")]
   public class TrewardbackRewardtype4Proto : global::ProtoBuf.IExtensible
@@ -51,30 +52,35 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       get { return _id; }
       set { _id = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rewardBackType", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string rewardBackType
     {
       get { return _rewardBackType; }
       set { _rewardBackType = value; }
     }
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"rewardBackDetail", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string rewardBackDetail
     {
       get { return _rewardBackDetail; }
       set { _rewardBackDetail = value; }
     }
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"isOpen", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int isOpen
     {
       get { return _isOpen; }
       set { _isOpen = value; }
     }
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"rewardType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int rewardType
     {
       get { return _rewardType; }
       set { _rewardType = value; }
     }
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"parameter", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int parameter
     {

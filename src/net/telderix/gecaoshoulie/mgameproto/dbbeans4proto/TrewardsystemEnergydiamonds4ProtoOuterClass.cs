@@ -30,6 +30,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// of 0, so a setting never assigned and one set to 0 are indistinguishable.
     /// </summary>
     private int _max = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"max", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int max
     {
@@ -37,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _max = value; }
     }
     private int _initCount = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"initCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int initCount
     {
@@ -44,6 +46,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _initCount = value; }
     }
     private int _productTime = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"productTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int productTime
     {
@@ -51,6 +54,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _productTime = value; }
     }
     private int _productOdds1 = default(int);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"productOdds1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int productOdds1
     {
@@ -58,6 +62,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _productOdds1 = value; }
     }
     private int _productOdds2 = default(int);
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"productOdds2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int productOdds2
     {
@@ -65,6 +70,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _productOdds2 = value; }
     }
     private int _productOdds3 = default(int);
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"productOdds3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int productOdds3
     {
@@ -77,6 +83,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// it, and any reference a caller keeps sees later changes.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _expendCurrencyType = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(8, Name = @"expendCurrencyType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> expendCurrencyType
     {
       get { return _expendCurrencyType; }
@@ -86,12 +93,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// Nothing in this class ties this list's length to the length of expendCurrencyType.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _expendCurrencyNum = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(9, Name = @"expendCurrencyNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> expendCurrencyNum
     {
       get { return _expendCurrencyNum; }
     }
 
     private int _everytimeBuyNum = default(int);
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"everytimeBuyNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int everytimeBuyNum
     {
@@ -99,6 +108,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _everytimeBuyNum = value; }
     }
     private int _everydayBuyMaxNum = default(int);
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = @"everydayBuyMaxNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int everydayBuyMaxNum
     {
@@ -167,6 +177,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// Add or Clear on the returned instance.
     /// </summary>
     private readonly global::System.Collections.Generic.List<TrewardsystemEnergydiamonds4Proto> _trewardsystemEnergydiamondsItems = new global::System.Collections.Generic.List<TrewardsystemEnergydiamonds4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name = @"trewardsystemEnergydiamondsItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TrewardsystemEnergydiamonds4Proto> trewardsystemEnergydiamondsItems {
       get { return _trewardsystemEnergydiamondsItems; }
     }
@@ -193,6 +204,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"TrewardsystemEnergydiamonds4ProtoDataPage")]
     public class TrewardsystemEnergydiamonds4ProtoDataPage : global::ProtoBuf.IExtensible {
     private global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrewardsystemEnergydiamonds4ProtoArray _trewardsystemEnergydiamondsArray = default(global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrewardsystemEnergydiamonds4ProtoArray);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"trewardsystemEnergydiamondsArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrewardsystemEnergydiamonds4ProtoArray trewardsystemEnergydiamondsArray {
       get { return _trewardsystemEnergydiamondsArray; }
       set { _trewardsystemEnergydiamondsArray = value; }

@@ -25,6 +25,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _id = value; }
     }
     private int _time = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int time
     {
@@ -32,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _time = value; }
     }
     private int _rewardId = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"rewardId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int rewardId
     {

@@ -52,6 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _overTime = value; }
     }
     private int _tiliNum = default(int);
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"tiliNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int tiliNum
     {

@@ -36,6 +36,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
     /// day and reward slots, 1 through 5.
     /// </summary>
     private int _signInDay1;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"signInDay1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int signInDay1
     {
@@ -47,6 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
     /// setter can still store null.
     /// </summary>
     private string _itemReward1 = string.Empty;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"itemReward1", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string itemReward1
     {
@@ -54,6 +56,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _itemReward1 = value; }
     }
     private int _signInDay2;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"signInDay2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int signInDay2
     {
@@ -61,6 +64,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _signInDay2 = value; }
     }
     private string _itemReward2 = string.Empty;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"itemReward2", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string itemReward2
     {
@@ -68,6 +72,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _itemReward2 = value; }
     }
     private int _signInDay3;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"signInDay3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int signInDay3
     {
@@ -75,6 +80,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _signInDay3 = value; }
     }
     private string _itemReward3 = string.Empty;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"itemReward3", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string itemReward3
     {
@@ -82,6 +88,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _itemReward3 = value; }
     }
     private int _signInDay4;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"signInDay4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int signInDay4
     {
@@ -89,6 +96,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _signInDay4 = value; }
     }
     private string _itemReward4 = string.Empty;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"itemReward4", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string itemReward4
     {
@@ -96,6 +104,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _itemReward4 = value; }
     }
     private int _signInDay5;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"signInDay5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int signInDay5
     {
@@ -103,6 +112,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
       set { _signInDay5 = value; }
     }
     private string _itemReward5 = string.Empty;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"itemReward5", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string itemReward5
     {

@@ -43,6 +43,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// DefaultValue("") marks the empty string as this property's default, matching the initial
 		/// value of the backing field.
 		/// </summary>
+		[ProtoMember(2, IsRequired = false, Name=@"robName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string robName
 		{
@@ -50,6 +51,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _robName = value; }
 		}
         private string _robDes = string.Empty;
+		[ProtoMember(3, IsRequired = false, Name=@"robDes", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string robDes
 		{
@@ -57,6 +59,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _robDes = value; }
 		}
         private string _chassisId = string.Empty;
+		[ProtoMember(4, IsRequired = false, Name=@"chassisId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string chassisId
 		{
@@ -64,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _chassisId = value; }
 		}
         private string _mWeaponId = string.Empty;
+		[ProtoMember(5, IsRequired = false, Name=@"mWeaponId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string mWeaponId
 		{
@@ -71,6 +75,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _mWeaponId = value; }
 		}
         private string _sWeaponId = string.Empty;
+		[ProtoMember(6, IsRequired = false, Name=@"sWeaponId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string sWeaponId
 		{
@@ -78,6 +83,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _sWeaponId = value; }
 		}
         private string _armorId = string.Empty;
+		[ProtoMember(7, IsRequired = false, Name=@"armorId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string armorId
 		{
@@ -85,6 +91,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _armorId = value; }
 		}
         private string _wteelId = string.Empty;
+		[ProtoMember(8, IsRequired = false, Name=@"wteelId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string wteelId
 		{
@@ -92,6 +99,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _wteelId = value; }
 		}
         private string _resetId = string.Empty;
+		[ProtoMember(9, IsRequired = false, Name=@"resetId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string resetId
 		{
@@ -99,6 +107,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _resetId = value; }
 		}
         private string _acceleratorId = string.Empty;
+		[ProtoMember(10, IsRequired = false, Name=@"acceleratorId", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string acceleratorId
 		{
@@ -181,6 +190,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// Getter-only, so protobuf-net or any caller adds to the existing list instead of
 		/// assigning a new one.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(2, Name=@"trobotRecommendItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<TrobotRecommend4Proto> trobotRecommendItems
 		{
 			get { return _trobotRecommendItems; }
@@ -214,6 +224,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// check this before touching its items.
         /// </summary>
         private TrobotRecommend4ProtoArray _trobotRecommendArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trobotRecommendArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TrobotRecommend4ProtoArray trobotRecommendArray
 		{
 			get { return _trobotRecommendArray; }
@@ -272,6 +283,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _id = value; }
 		}
         private string _initialName = string.Empty;
+		[ProtoMember(2, IsRequired = false, Name=@"initialName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[System.ComponentModel.DefaultValue("")]
 		public string initialName
 		{
@@ -283,6 +295,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// until they are set.
         /// </summary>
         private int _nameCurrency;
+		[ProtoMember(3, IsRequired = false, Name=@"nameCurrency", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[System.ComponentModel.DefaultValue(default(int))]
 		public int nameCurrency
 		{
@@ -290,6 +303,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _nameCurrency = value; }
 		}
         private int _nameCost;
+		[ProtoMember(4, IsRequired = false, Name=@"nameCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[System.ComponentModel.DefaultValue(default(int))]
 		public int nameCost
 		{
@@ -356,6 +370,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			get { return _lastUpdateTime; }
 			set { _lastUpdateTime = value; }
 		}
+		[global::ProtoBuf.ProtoMember(2, Name=@"trobotRobotnameItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<TrobotRobotname4Proto> trobotRobotnameItems
 		{
 			get { return _trobotRobotnameItems; }
@@ -387,6 +402,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// Null until assigned, so a page can carry counters without any array attached.
         /// </summary>
         private TrobotRobotname4ProtoArray _trobotRobotnameArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trobotRobotnameArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TrobotRobotname4ProtoArray trobotRobotnameArray
 		{
 			get { return _trobotRobotnameArray; }

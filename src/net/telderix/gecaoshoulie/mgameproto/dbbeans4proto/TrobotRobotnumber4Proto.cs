@@ -38,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value;  }
         }
 
+        [ProtoMember(2, IsRequired = false, Name = @"unlockLevel", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int unlockLevel {
             get { return _unlockLevel; }
@@ -100,6 +101,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _lastUpdateTime = value;  }
         }
 
+        [ProtoMember(2, Name = @"trobotRobotnumberItems", DataFormat = DataFormat.Default)]
         public List<TrobotRobotnumber4Proto> trobotRobotnumberItems {
               get { return _trobotRobotnumberItems; }
         }
@@ -130,6 +132,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private IExtension extensionObject;
         public TrobotRobotnumber4ProtoDataPage() {}
 
+        [ProtoMember(1, IsRequired = false, Name = @"trobotRobotnumberArray", DataFormat = DataFormat.Default)]
         public TrobotRobotnumber4ProtoArray trobotRobotnumberArray {
             get { return _trobotRobotnumberArray; }
             set { _trobotRobotnumberArray = value;  }

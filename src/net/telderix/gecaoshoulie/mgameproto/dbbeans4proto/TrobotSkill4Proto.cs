@@ -56,21 +56,24 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
 
         /// <summary>
-        /// Each tier property declares only a DefaultValue of 0. A freshly built row therefore has
+        /// Each tier property has a DefaultValue of 0. A freshly built row therefore has
         /// all eighteen tier values at 0 until they are set one by one.
         /// </summary>
+        [ProtoMember(2, IsRequired = false, Name = @"levelReq1", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int levelReq1 {
             get { return _levelReq1; }
             set { _levelReq1 = value;  }
         }
 
+        [ProtoMember(3, IsRequired = false, Name = @"starReq1", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starReq1 {
             get { return _starReq1; }
             set { _starReq1 = value;  }
         }
 
+        [ProtoMember(4, IsRequired = false, Name = @"laterId1", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int laterId1 {
             get { return _laterId1; }
@@ -82,72 +85,84 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// and later-id order the same in every group so code that pairs them by suffix stays
         /// consistent.
         /// </summary>
+        [ProtoMember(5, IsRequired = false, Name = @"levelReq2", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int levelReq2 {
             get { return _levelReq2; }
             set { _levelReq2 = value;  }
         }
 
+        [ProtoMember(6, IsRequired = false, Name = @"starReq2", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starReq2 {
             get { return _starReq2; }
             set { _starReq2 = value;  }
         }
 
+        [ProtoMember(7, IsRequired = false, Name = @"laterId2", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int laterId2 {
             get { return _laterId2; }
             set { _laterId2 = value;  }
         }
 
+        [ProtoMember(8, IsRequired = false, Name = @"levelReq3", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int levelReq3 {
             get { return _levelReq3; }
             set { _levelReq3 = value;  }
         }
 
+        [ProtoMember(9, IsRequired = false, Name = @"starReq3", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starReq3 {
             get { return _starReq3; }
             set { _starReq3 = value;  }
         }
 
+        [ProtoMember(10, IsRequired = false, Name = @"laterId3", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int laterId3 {
             get { return _laterId3; }
             set { _laterId3 = value;  }
         }
 
+        [ProtoMember(11, IsRequired = false, Name = @"levelReq4", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int levelReq4 {
             get { return _levelReq4; }
             set { _levelReq4 = value;  }
         }
 
+        [ProtoMember(12, IsRequired = false, Name = @"starReq4", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starReq4 {
             get { return _starReq4; }
             set { _starReq4 = value;  }
         }
 
+        [ProtoMember(13, IsRequired = false, Name = @"laterId4", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int laterId4 {
             get { return _laterId4; }
             set { _laterId4 = value;  }
         }
 
+        [ProtoMember(14, IsRequired = false, Name = @"levelReq5", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int levelReq5 {
             get { return _levelReq5; }
             set { _levelReq5 = value;  }
         }
 
+        [ProtoMember(15, IsRequired = false, Name = @"starReq5", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starReq5 {
             get { return _starReq5; }
             set { _starReq5 = value;  }
         }
 
+        [ProtoMember(16, IsRequired = false, Name = @"laterId5", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int laterId5 {
             get { return _laterId5; }
@@ -158,18 +173,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// This is the last tier, and there is no seventh group. Another tier would need three more
         /// fields and properties in this same pattern.
         /// </summary>
+        [ProtoMember(17, IsRequired = false, Name = @"levelReq6", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int levelReq6 {
             get { return _levelReq6; }
             set { _levelReq6 = value;  }
         }
 
+        [ProtoMember(18, IsRequired = false, Name = @"starReq6", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starReq6 {
             get { return _starReq6; }
             set { _starReq6 = value;  }
         }
 
+        [ProtoMember(19, IsRequired = false, Name = @"laterId6", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int laterId6 {
             get { return _laterId6; }
@@ -228,6 +246,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _lastUpdateTime = value;  }
         }
 
+        [ProtoMember(2, Name = @"trobotSkillItems", DataFormat = DataFormat.Default)]
         public List<TrobotSkill4Proto> trobotSkillItems {
               get { return _trobotSkillItems; }
         }
@@ -262,6 +281,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private IExtension extensionObject;
         public TrobotSkill4ProtoDataPage() {}
 
+        [ProtoMember(1, IsRequired = false, Name = @"trobotSkillArray", DataFormat = DataFormat.Default)]
         public TrobotSkill4ProtoArray trobotSkillArray {
             get { return _trobotSkillArray; }
             set { _trobotSkillArray = value;  }

@@ -34,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 
 		private int _itemId = default(int);
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"itemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int itemId
 		{
@@ -44,6 +45,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 
 		private int _itemNum = default(int);
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"itemNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int itemNum
 		{
@@ -54,6 +56,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 
 		private int _returnItemId = default(int);
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"returnItemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int returnItemId
 		{
@@ -64,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 
 		private int _returnItemNum = default(int);
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"returnItemNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int returnItemNum
 		{
@@ -73,6 +77,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 
 		private int _saleMoneyStar = default(int);
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"saleMoneyStar", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int saleMoneyStar
 		{

@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// replaced. Use Add, AddRange or Clear on the existing instance instead.
 		/// </summary>
 		private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotStarup4Proto> _trobotStarupItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotStarup4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"trobotStarupItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotStarup4Proto> trobotStarupItems
 		{
 			get { return _trobotStarupItems; }

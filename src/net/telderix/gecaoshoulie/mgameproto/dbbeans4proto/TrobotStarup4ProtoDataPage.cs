@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// before reading trobotStarupItems through it.
 		/// </summary>
 		private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotStarup4ProtoArray _trobotStarupArray;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trobotStarupArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotStarup4ProtoArray trobotStarupArray
 		{
 			get { return _trobotStarupArray; }

@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// Clear entries but can never swap in another list.
 		/// </summary>
 		private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingCompetitionranking4Proto> _trobotrankingCompetitionrankingItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingCompetitionranking4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"trobotrankingCompetitionrankingItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingCompetitionranking4Proto> trobotrankingCompetitionrankingItems
 		{
 			get { return _trobotrankingCompetitionrankingItems; }

@@ -19,6 +19,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// NullReferenceException.
 		/// </summary>
 		private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingCompetitionranking4ProtoArray _trobotrankingCompetitionrankingArray;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trobotrankingCompetitionrankingArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingCompetitionranking4ProtoArray trobotrankingCompetitionrankingArray
 		{
 			get { return _trobotrankingCompetitionrankingArray; }

@@ -26,6 +26,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// one list.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingPreselectionranking4Proto> _trobotrankingPreselectionrankingItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingPreselectionranking4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"trobotrankingPreselectionrankingItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingPreselectionranking4Proto> trobotrankingPreselectionrankingItems
         {
             get { return _trobotrankingPreselectionrankingItems; }

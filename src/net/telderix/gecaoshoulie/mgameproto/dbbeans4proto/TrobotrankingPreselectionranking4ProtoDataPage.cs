@@ -12,6 +12,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// Starts null, so readers must check it before reaching the items list.
         /// </summary>
         private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingPreselectionranking4ProtoArray _trobotrankingPreselectionrankingArray = null;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trobotrankingPreselectionrankingArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingPreselectionranking4ProtoArray trobotrankingPreselectionrankingArray
         {
             get { return _trobotrankingPreselectionrankingArray; }

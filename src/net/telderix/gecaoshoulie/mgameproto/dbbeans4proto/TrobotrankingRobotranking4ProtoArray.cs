@@ -24,6 +24,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// Never null and cannot be replaced, so callers clear or add to this list in place.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingRobotranking4Proto> _trobotrankingRobotrankingItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingRobotranking4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"trobotrankingRobotrankingItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingRobotranking4Proto> trobotrankingRobotrankingItems
         {
             get { return _trobotrankingRobotrankingItems; }

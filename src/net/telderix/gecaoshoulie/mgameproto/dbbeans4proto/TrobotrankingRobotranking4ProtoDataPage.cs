@@ -13,6 +13,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// holds no items.
         /// </summary>
         private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingRobotranking4ProtoArray _trobotrankingRobotrankingArray = null;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"trobotrankingRobotrankingArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrobotrankingRobotranking4ProtoArray trobotrankingRobotrankingArray
         {
             get { return _trobotrankingRobotrankingArray; }

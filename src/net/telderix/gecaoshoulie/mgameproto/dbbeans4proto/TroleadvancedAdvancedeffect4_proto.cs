@@ -61,119 +61,139 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
 		
+    [ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int id {
       get { return _id; }
       set { _id = value; }
     }
 
+		[ProtoMember(2, IsRequired = false, Name=@"roleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
     public int roleId {
       get { return _roleId; }
       set { _roleId = value; }
     }
 
+		[ProtoMember(3, IsRequired = false, Name=@"juesemingcheng", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
     public string juesemingcheng {
       get { return _juesemingcheng; }
       set { _juesemingcheng = value; }
     }
 
+    [ProtoMember(4, IsRequired = false, Name=@"orderId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int orderId {
       get { return _orderId; }
       set { _orderId = value; }
     }
 
+    [ProtoMember(5, IsRequired = false, Name=@"orderName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string orderName {
       get { return _orderName; }
       set { _orderName = value; }
     }
 
+    [ProtoMember(6, IsRequired = false, Name=@"behindEffect", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string behindEffect {
       get { return _behindEffect; }
       set { _behindEffect = value; }
     }
 
+    [ProtoMember(7, IsRequired = false, Name=@"bodyEffect", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string bodyEffect {
       get { return _bodyEffect; }
       set { _bodyEffect = value; }
     }
 
+    [ProtoMember(8, IsRequired = false, Name=@"apertureModleEffect", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string apertureModleEffect {
       get { return _apertureModleEffect; }
       set { _apertureModleEffect = value; }
     }
 
+    [ProtoMember(9, IsRequired = false, Name=@"weaponEffect", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string weaponEffect {
       get { return _weaponEffect; }
       set { _weaponEffect = value; }
     }
 
+    [ProtoMember(10, IsRequired = false, Name=@"soleEffect", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string soleEffect {
       get { return _soleEffect; }
       set { _soleEffect = value; }
     }
 
+    [ProtoMember(11, IsRequired = false, Name=@"behindEffectCity", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string behindEffectCity {
       get { return _behindEffectCity; }
       set { _behindEffectCity = value; }
     }
 
+    [ProtoMember(12, IsRequired = false, Name=@"bodyEffectCity", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string bodyEffectCity {
       get { return _bodyEffectCity; }
       set { _bodyEffectCity = value; }
     }
 
+    [ProtoMember(13, IsRequired = false, Name=@"apertureModleEffectCity", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string apertureModleEffectCity {
       get { return _apertureModleEffectCity; }
       set { _apertureModleEffectCity = value; }
     }
 
+    [ProtoMember(14, IsRequired = false, Name=@"weaponEffectCity", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string weaponEffectCity {
       get { return _weaponEffectCity; }
       set { _weaponEffectCity = value; }
     }
 
+    [ProtoMember(15, IsRequired = false, Name=@"soleEffectCity", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string soleEffectCity {
       get { return _soleEffectCity; }
       set { _soleEffectCity = value; }
     }
 
+    [ProtoMember(16, IsRequired = false, Name=@"behindEffectBattle", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string behindEffectBattle {
       get { return _behindEffectBattle; }
       set { _behindEffectBattle = value; }
     }
 
+    [ProtoMember(17, IsRequired = false, Name=@"bodyEffectBattle", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string bodyEffectBattle {
       get { return _bodyEffectBattle; }
       set { _bodyEffectBattle = value; }
     }
 
+    [ProtoMember(18, IsRequired = false, Name=@"apertureModleEffectBattle", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string apertureModleEffectBattle {
       get { return _apertureModleEffectBattle; }
       set { _apertureModleEffectBattle = value; }
     }
 
+    [ProtoMember(19, IsRequired = false, Name=@"weaponEffectBattle", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string weaponEffectBattle {
       get { return _weaponEffectBattle; }
       set { _weaponEffectBattle = value; }
     }
 
+    [ProtoMember(20, IsRequired = false, Name=@"soleEffectBattle", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string soleEffectBattle {
       get { return _soleEffectBattle; }
@@ -282,6 +302,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
 		
+		[ProtoMember(1, IsRequired = false, Name=@"troleadvancedAdvancedeffectArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
     public TroleadvancedAdvancedeffect4ProtoArray troleadvancedAdvancedeffectArray {
       get { return _troleadvancedAdvancedeffectArray; }

@@ -75,12 +75,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _id = value; }
     }
 
+    [ProtoMember(2, IsRequired = false, Name=@"exploreNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int exploreNumber {
       get { return _exploreNumber; }
       set { _exploreNumber = value; }
     }
 
+    [ProtoMember(3, IsRequired = false, Name=@"refineNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int refineNumber {
       get { return _refineNumber; }
@@ -106,6 +108,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _ordinaryConsumeWeight; }
     }
 
+    [ProtoMember(7, IsRequired = false, Name=@"perfectConsumeWeight", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int perfectConsumeWeight {
       get { return _perfectConsumeWeight; }
@@ -140,60 +143,70 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _perfectConsumeNumber; }
     }
 
+    [ProtoMember(12, IsRequired = false, Name=@"resetCostCurrency", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int resetCostCurrency {
       get { return _resetCostCurrency; }
       set { _resetCostCurrency = value; }
     }
 
+    [ProtoMember(13, IsRequired = false, Name=@"resetCostNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int resetCostNumber {
       get { return _resetCostNumber; }
       set { _resetCostNumber = value; }
     }
 
+    [ProtoMember(14, IsRequired = false, Name=@"ordinaryDiscount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int ordinaryDiscount {
       get { return _ordinaryDiscount; }
       set { _ordinaryDiscount = value; }
     }
 
+    [ProtoMember(15, IsRequired = false, Name=@"ordinaryDiscountNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int ordinaryDiscountNumber {
       get { return _ordinaryDiscountNumber; }
       set { _ordinaryDiscountNumber = value; }
     }
 
+    [ProtoMember(16, IsRequired = false, Name=@"perfectDiscount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int perfectDiscount {
       get { return _perfectDiscount; }
       set { _perfectDiscount = value; }
     }
 
+    [ProtoMember(17, IsRequired = false, Name=@"perfectDiscountNumber", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int perfectDiscountNumber {
       get { return _perfectDiscountNumber; }
       set { _perfectDiscountNumber = value; }
     }
 
+    [ProtoMember(18, IsRequired = false, Name=@"userGoodsId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int userGoodsId {
       get { return _userGoodsId; }
       set { _userGoodsId = value; }
     }
 
+    [ProtoMember(19, IsRequired = false, Name=@"upgradePopup", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int upgradePopup {
       get { return _upgradePopup; }
       set { _upgradePopup = value; }
     }
 
+    [ProtoMember(20, IsRequired = false, Name=@"activityDesc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string activityDesc {
       get { return _activityDesc; }
       set { _activityDesc = value; }
     }
 
+    [ProtoMember(21, IsRequired = false, Name=@"buyUpperLimit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int buyUpperLimit {
       get { return _buyUpperLimit; }
@@ -295,6 +308,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
 		
+		[ProtoMember(1, IsRequired = false, Name=@"troleadvancedExploreArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue(null)]
     public TroleadvancedExplore4ProtoArray troleadvancedExploreArray {
       get { return _troleadvancedExploreArray; }

@@ -44,10 +44,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     private int _serverMysqlPort;
 
     /// <summary>
-    /// zoneId carries no ProtoMember attribute, so protobuf-net neither writes nor reads it and no
-    /// property here uses field number 1. A zoneId set before serializing is back to 0 after the
-    /// bytes are read into a new record.
+    /// zoneId is field 1; a zoneId of 0 equals the default and is not written.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"zoneId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int zoneId {
         get { return _zoneId; }
         set { _zoneId = value; }

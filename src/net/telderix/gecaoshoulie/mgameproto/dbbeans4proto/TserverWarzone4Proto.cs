@@ -33,16 +33,16 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     private int _mysqlPort;
 
     /// <summary>
-    /// zoneId has no ProtoMember attribute, so it is never written or read by protobuf-net. After a
-    /// trip through bytes into a new record it reads 0.
+    /// zoneId is field 1; a zoneId of 0 equals the default and is not written.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"zoneId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int zoneId {
         get { return _zoneId; }
         set { _zoneId = value; }
     }
     
     /// <summary>
-    /// This type uses field numbers 3, 15 and 16 and leaves the rest below 189 unused. Only the
+    /// This type uses field numbers 1, 3, 15 and 16 and leaves the rest below 189 unused. Only the
     /// number, not the order of the properties, decides where a value goes. A title of "" equals
     /// the default and is not written.
     /// </summary>

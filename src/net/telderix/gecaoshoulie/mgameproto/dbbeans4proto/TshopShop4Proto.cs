@@ -20,6 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     public TshopShop4Proto() {}
     
     private int _shopId;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"shopId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int shopId {
       get { return _shopId; }
       set { _shopId = value; }

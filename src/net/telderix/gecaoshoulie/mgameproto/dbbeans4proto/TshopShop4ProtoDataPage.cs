@@ -13,6 +13,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// Starts as null, so a page built without assigning it holds no array at all.
     /// </summary>
     private global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TshopShop4ProtoArray _tshopShopArray;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tshopShopArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TshopShop4ProtoArray tshopShopArray
     {
       get { return _tshopShopArray; }

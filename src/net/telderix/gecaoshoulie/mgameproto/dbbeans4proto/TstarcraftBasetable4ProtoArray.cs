@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// replacing it; a new object starts with an empty list.
     /// </summary>
     private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TstarcraftBasetable4Proto> _tstarcraftBasetableItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TstarcraftBasetable4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"tstarcraftBasetableItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TstarcraftBasetable4Proto> tstarcraftBasetableItems {
       get { return _tstarcraftBasetableItems; }
     }

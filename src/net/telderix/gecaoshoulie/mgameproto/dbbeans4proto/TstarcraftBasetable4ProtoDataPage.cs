@@ -16,6 +16,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// first.
     /// </summary>
     private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TstarcraftBasetable4ProtoArray _tstarcraftBasetableArray = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tstarcraftBasetableArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TstarcraftBasetable4ProtoArray tstarcraftBasetableArray {
       get { return _tstarcraftBasetableArray; }
       set { _tstarcraftBasetableArray = value; }

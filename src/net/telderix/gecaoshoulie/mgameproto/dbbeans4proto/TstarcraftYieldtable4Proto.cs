@@ -56,6 +56,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"resourceName", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string resourceName
         {
@@ -63,6 +64,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _resourceName = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"baseYield", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int baseYield
         {
@@ -70,6 +72,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _baseYield = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"mapId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int mapId
         {
@@ -77,6 +80,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _mapId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"battleTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int battleTime
         {
@@ -84,6 +88,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _battleTime = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"collectIntervalTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int collectIntervalTime
         {
@@ -91,6 +96,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _collectIntervalTime = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"highestCumulativeTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int highestCumulativeTime
         {
@@ -98,6 +104,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _highestCumulativeTime = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"luckPrice", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int luckPrice
         {
@@ -108,6 +115,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// <summary>
         /// Probability and rate are kept as free text; nothing here parses or checks their form.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"probability", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string probability
         {
@@ -115,6 +123,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _probability = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"rate", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string rate
         {

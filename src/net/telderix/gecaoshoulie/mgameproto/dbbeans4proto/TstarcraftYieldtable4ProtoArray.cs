@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _lastUpdateTime = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(2, Name = @"tstarcraftYieldtableItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<TstarcraftYieldtable4Proto> tstarcraftYieldtableItems
         {
             get { return _tstarcraftYieldtableItems; }

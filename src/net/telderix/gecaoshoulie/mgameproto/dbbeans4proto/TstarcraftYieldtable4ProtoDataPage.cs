@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         }
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"tstarcraftYieldtableArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TstarcraftYieldtable4ProtoArray tstarcraftYieldtableArray
         {
             get { return _tstarcraftYieldtableArray; }

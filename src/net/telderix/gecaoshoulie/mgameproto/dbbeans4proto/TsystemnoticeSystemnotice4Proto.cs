@@ -67,7 +67,6 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// </summary>
     private readonly List<int> _param = new List<int>();
     [global::ProtoBuf.ProtoMember(2, Name=@"param", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-    [global::System.ComponentModel.DefaultValueAttribute("")]
     public List<int> param
     {
       get { return _param; }

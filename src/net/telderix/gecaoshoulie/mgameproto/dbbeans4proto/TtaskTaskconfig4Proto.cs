@@ -58,7 +58,6 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// </summary>
     private readonly List<int> _frontTaskId = new List<int>();
     [global::ProtoBuf.ProtoMember(2, Name=@"frontTaskId", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-    [global::System.ComponentModel.DefaultValueAttribute("")]
     public List<int> frontTaskId
     {
       get { return _frontTaskId; }
@@ -103,7 +102,6 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// </summary>
     private readonly List<int> _taskType = new List<int>();
     [global::ProtoBuf.ProtoMember(7, Name=@"taskType", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-    [global::System.ComponentModel.DefaultValueAttribute("")]
     public List<int> taskType
     {
       get { return _taskType; }
@@ -111,7 +109,6 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
     private readonly List<int> _finishTaskParameter1 = new List<int>();
     [global::ProtoBuf.ProtoMember(8, Name=@"finishTaskParameter1", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-    [global::System.ComponentModel.DefaultValueAttribute("")]
     public List<int> finishTaskParameter1
     {
       get { return _finishTaskParameter1; }
@@ -119,7 +116,6 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
     private readonly List<int> _finishTaskParameter2 = new List<int>();
     [global::ProtoBuf.ProtoMember(9, Name=@"finishTaskParameter2", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-    [global::System.ComponentModel.DefaultValueAttribute("")]
     public List<int> finishTaskParameter2
     {
       get { return _finishTaskParameter2; }
@@ -131,7 +127,6 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// </summary>
     private readonly List<string> _taskTargetDescribe = new List<string>();
     [global::ProtoBuf.ProtoMember(10, Name=@"taskTargetDescribe", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
-    [global::System.ComponentModel.DefaultValueAttribute("")]
     public List<string> taskTargetDescribe
     {
       get { return _taskTargetDescribe; }

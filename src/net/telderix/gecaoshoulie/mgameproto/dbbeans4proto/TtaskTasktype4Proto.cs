@@ -35,6 +35,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       get { return _taskTypeDescribe; }
       set { _taskTypeDescribe = value; }
     }
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"remarks", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string remarks
     {

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// Readonly, so the list instance never changes for the life of this object and is never null.
     /// </summary>
     private readonly global::System.Collections.Generic.List<TtaskTasktype4Proto> _ttaskTasktypeItems = new global::System.Collections.Generic.List<TtaskTasktype4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name = @"ttaskTasktypeItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TtaskTasktype4Proto> ttaskTasktypeItems
     {
       get { return _ttaskTasktypeItems; }

@@ -65,6 +65,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// DefaultValue(default(int)) declares zero as the default for these ints, matching what the
     /// backing field holds before any set, so an untouched level, star or slot reads as 0.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"userLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int userLevel
     {
@@ -72,23 +73,27 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _userLevel = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(4, Name = @"mechaId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> mechaId
     {
       get { return _mechaId; }
     }
 
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"mechaLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int mechaLevel
     {
       get { return _mechaLevel; }
       set { _mechaLevel = value; }
     }
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"mechaStar", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int mechaStar
     {
       get { return _mechaStar; }
       set { _mechaStar = value; }
     }
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"mechaCrystal", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int mechaCrystal
     {
@@ -100,48 +105,56 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// Eight independent slot values with no shared validation; a slot that holds 0 matches its
     /// declared default.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"equip1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip1
     {
       get { return _equip1; }
       set { _equip1 = value; }
     }
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"equip2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip2
     {
       get { return _equip2; }
       set { _equip2 = value; }
     }
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"equip3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip3
     {
       get { return _equip3; }
       set { _equip3 = value; }
     }
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = @"equip4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip4
     {
       get { return _equip4; }
       set { _equip4 = value; }
     }
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name = @"equip5", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip5
     {
       get { return _equip5; }
       set { _equip5 = value; }
     }
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = @"equip6", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip6
     {
       get { return _equip6; }
       set { _equip6 = value; }
     }
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name = @"equip7", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip7
     {
       get { return _equip7; }
       set { _equip7 = value; }
     }
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name = @"equip8", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equip8
     {
@@ -153,18 +166,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// Unlike the numbered slots, these three are not tied to a slot index; each is a plain int
     /// that defaults to zero.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name = @"equipPinji", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equipPinji
     {
       get { return _equipPinji; }
       set { _equipPinji = value; }
     }
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name = @"equipLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equipLevel
     {
       get { return _equipLevel; }
       set { _equipLevel = value; }
     }
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name = @"equipStar", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int equipStar
     {

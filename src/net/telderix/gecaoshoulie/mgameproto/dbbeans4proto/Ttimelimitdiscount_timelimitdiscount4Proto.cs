@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     }
 
     private int _pickParam = default(int);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"pickParam", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int pickParam
     {
@@ -46,6 +47,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _pickParam = value; }
     }
     private string _showTxt = string.Empty;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"showTxt", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string showTxt
     {

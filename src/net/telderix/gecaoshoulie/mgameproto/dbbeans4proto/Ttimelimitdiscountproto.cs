@@ -42,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _id = value; }
     }
     
+    [ProtoMember(2, IsRequired = false, Name=@"continueTime", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(default(int))]
     public int continueTime    
     {
@@ -49,6 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _continueTime = value; }
     }
     
+    [ProtoMember(3, IsRequired = false, Name=@"guiedId", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(default(int))]
     public int guiedId    
     {
@@ -56,6 +58,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _guiedId = value; }
     }
     
+    [ProtoMember(4, IsRequired = false, Name=@"showTxt", DataFormat = DataFormat.Default)]
     [DefaultValue("")]
     public string showTxt    
     {
@@ -63,6 +66,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _showTxt = value; }
     }
     
+    [ProtoMember(5, IsRequired = false, Name=@"showTxt1", DataFormat = DataFormat.Default)]
     [DefaultValue("")]
     public string showTxt1    
     {
@@ -70,6 +74,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _showTxt1 = value; }
     }
     
+    [ProtoMember(6, IsRequired = false, Name=@"showTxt2", DataFormat = DataFormat.Default)]
     [DefaultValue("")]
     public string showTxt2    
     {
@@ -143,6 +148,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _lastUpdateTime = value; }
     }
     
+    [ProtoMember(2, Name=@"ttimelimitdiscountTimelimitdiscounttimeItems", DataFormat = DataFormat.Default)]
     public List<TtimelimitdiscountTimelimitdiscounttime4Proto> ttimelimitdiscountTimelimitdiscounttimeItems
     {
       get { return _ttimelimitdiscountTimelimitdiscounttimeItems; }
@@ -173,6 +179,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageNo;
     private IExtension extensionObject;
     
+    [ProtoMember(1, IsRequired = false, Name=@"ttimelimitdiscountTimelimitdiscounttimeArray", DataFormat = DataFormat.Default)]
     public TtimelimitdiscountTimelimitdiscounttime4ProtoArray ttimelimitdiscountTimelimitdiscounttimeArray    
     {
       get { return _ttimelimitdiscountTimelimitdiscounttimeArray; }

@@ -37,24 +37,28 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 			set { _id = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"itemboxId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int itemboxId {
 			get { return _itemboxId; }
 			set { _itemboxId = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"itemboxName", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string itemboxName {
 			get { return _itemboxName; }
 			set { _itemboxName = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"locationNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int locationNum {
 			get { return _locationNum; }
 			set { _locationNum = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"itemOdds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long itemOdds {
 			get { return _itemOdds; }

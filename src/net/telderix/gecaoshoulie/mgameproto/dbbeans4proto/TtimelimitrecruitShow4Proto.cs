@@ -50,30 +50,35 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 			set { _name = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"itemBorder", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int itemBorder {
 			get { return _itemBorder; }
 			set { _itemBorder = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"itemLabel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int itemLabel {
 			get { return _itemLabel; }
 			set { _itemLabel = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"nameColor", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string nameColor {
 			get { return _nameColor; }
 			set { _nameColor = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"itemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int itemId {
 			get { return _itemId; }
 			set { _itemId = value; }
 		}
 		
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"itemNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int itemNum {
 			get { return _itemNum; }

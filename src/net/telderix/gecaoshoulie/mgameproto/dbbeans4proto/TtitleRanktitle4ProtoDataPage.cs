@@ -60,10 +60,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
     private int _zhanliTitle;
     /// <summary>
-    /// This member and the five title ints after it have no ProtoMember attribute, so protobuf-net
-    /// neither writes nor reads them. Their values exist only in the object that set them, and a
-    /// deserialized row always holds 0 in all six.
+    /// Tag 4; the five title ints after it follow at tags 5 to 9.
     /// </summary>
+    [pb::ProtoMember(4, IsRequired = false, Name = @"zhanliTitle", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int zhanliTitle {
       get { return _zhanliTitle; }
@@ -71,6 +70,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _levelTitle;
+    [pb::ProtoMember(5, IsRequired = false, Name = @"levelTitle", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int levelTitle {
       get { return _levelTitle; }
@@ -78,6 +78,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _mobaiTitle;
+    [pb::ProtoMember(6, IsRequired = false, Name = @"mobaiTitle", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int mobaiTitle {
       get { return _mobaiTitle; }
@@ -85,6 +86,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _starCraftQuartzTitle;
+    [pb::ProtoMember(7, IsRequired = false, Name = @"starCraftQuartzTitle", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int starCraftQuartzTitle {
       get { return _starCraftQuartzTitle; }
@@ -92,6 +94,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _shilianbangTitle;
+    [pb::ProtoMember(8, IsRequired = false, Name = @"shilianbangTitle", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int shilianbangTitle {
       get { return _shilianbangTitle; }
@@ -99,6 +102,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _mineTitle;
+    [pb::ProtoMember(9, IsRequired = false, Name = @"mineTitle", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int mineTitle {
       get { return _mineTitle; }
@@ -248,11 +252,11 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
   [pb::ProtoContract(Name = "TtitleTitle4Proto")]
   public class TtitleTitle4Proto : pb::IExtensible {
     /// <summary>
-    /// titleId and every member down to resource carry no ProtoMember attribute, so protobuf-net
-    /// skips them in both directions. Only bonus pairs 1 to 7 and tags 189 to 191 are encoded, and
-    /// a deserialized row has titleId 0.
+    /// titleId and every member down to resource sit at tags 1 to 11, bonus pairs 1 to 11 at tags
+    /// 14 to 35, and the bookkeeping fields at tags 189 to 191.
     /// </summary>
     private int _titleId;
+    [pb::ProtoMember(1, IsRequired = false, Name = @"titleId", DataFormat = pb::DataFormat.TwosComplement)]
     public int titleId {
       get { return _titleId; }
       set { _titleId = value; }
@@ -263,6 +267,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// here. timeTxt, achieveTxt and resource follow the same rule.
     /// </summary>
     private string _titleName = "";
+    [pb::ProtoMember(2, IsRequired = false, Name = @"titleName", DataFormat = pb::DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string titleName {
       get { return _titleName; }
@@ -270,6 +275,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _titleType;
+    [pb::ProtoMember(3, IsRequired = false, Name = @"titleType", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int titleType {
       get { return _titleType; }
@@ -277,6 +283,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _isShow;
+    [pb::ProtoMember(4, IsRequired = false, Name = @"isShow", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int isShow {
       get { return _isShow; }
@@ -287,6 +294,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// <summary>
     /// The only float setting in the row; the other settings are ints.
     /// </summary>
+    [pb::ProtoMember(5, IsRequired = false, Name = @"titleSize", DataFormat = pb::DataFormat.FixedSize)]
     [global::System.ComponentModel.DefaultValue(default(float))]
     public float titleSize {
       get { return _titleSize; }
@@ -294,6 +302,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _time;
+    [pb::ProtoMember(6, IsRequired = false, Name = @"time", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int time {
       get { return _time; }
@@ -301,6 +310,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private string _timeTxt = "";
+    [pb::ProtoMember(7, IsRequired = false, Name = @"timeTxt", DataFormat = pb::DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string timeTxt {
       get { return _timeTxt; }
@@ -308,6 +318,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private string _achieveTxt = "";
+    [pb::ProtoMember(8, IsRequired = false, Name = @"achieveTxt", DataFormat = pb::DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string achieveTxt {
       get { return _achieveTxt; }
@@ -315,6 +326,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _itemId;
+    [pb::ProtoMember(9, IsRequired = false, Name = @"itemId", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int itemId {
       get { return _itemId; }
@@ -322,6 +334,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _itemNum;
+    [pb::ProtoMember(10, IsRequired = false, Name = @"itemNum", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int itemNum {
       get { return _itemNum; }
@@ -329,6 +342,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private string _resource = "";
+    [pb::ProtoMember(11, IsRequired = false, Name = @"resource", DataFormat = pb::DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string resource {
       get { return _resource; }
@@ -457,10 +471,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
     private int _propType8;
     /// <summary>
-    /// Pairs 8 to 11 carry no ProtoMember attribute, so protobuf-net never encodes or decodes them.
-    /// A deserialized row always holds 0 in all eight of these members, and only pairs 1 to 7 cross
-    /// the wire.
+    /// Pairs 8 to 11 continue the numbering of pairs 1 to 7, at tags 28 to 35.
     /// </summary>
+    [pb::ProtoMember(28, IsRequired = false, Name = @"propType8", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int propType8 {
       get { return _propType8; }
@@ -468,6 +481,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private long _propNum8;
+    [pb::ProtoMember(29, IsRequired = false, Name = @"propNum8", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long propNum8 {
       get { return _propNum8; }
@@ -475,6 +489,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _propType9;
+    [pb::ProtoMember(30, IsRequired = false, Name = @"propType9", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int propType9 {
       get { return _propType9; }
@@ -482,6 +497,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private long _propNum9;
+    [pb::ProtoMember(31, IsRequired = false, Name = @"propNum9", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long propNum9 {
       get { return _propNum9; }
@@ -489,6 +505,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _propType10;
+    [pb::ProtoMember(32, IsRequired = false, Name = @"propType10", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int propType10 {
       get { return _propType10; }
@@ -496,6 +513,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private long _propNum10;
+    [pb::ProtoMember(33, IsRequired = false, Name = @"propNum10", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long propNum10 {
       get { return _propNum10; }
@@ -503,6 +521,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private int _propType11;
+    [pb::ProtoMember(34, IsRequired = false, Name = @"propType11", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int propType11 {
       get { return _propType11; }
@@ -510,6 +529,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     }
 
     private long _propNum11;
+    [pb::ProtoMember(35, IsRequired = false, Name = @"propNum11", DataFormat = pb::DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long propNum11 {
       get { return _propNum11; }
@@ -544,8 +564,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _del_flag = value; }
     }
     /// <summary>
-    /// Keeps unmapped tags from incoming data, including anything sent under the tags the
-    /// unattributed members leave unused. It is created only on demand.
+    /// Keeps unmapped tags from incoming data, such as tags 12 and 13. It is created only on
+    /// demand.
     /// </summary>
     private pb::IExtension extensionObject;
     pb::IExtension pb::IExtensible.GetExtensionObject(bool createIfMissing)

@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
 
         private string _localTransform = string.Empty;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"localTransform", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string localTransform
         {

@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// cannot be swapped; new contents must go in through Clear and Add on this same instance.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformBossbossmodel14Proto> _ttransformBossbossmodel1Items = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformBossbossmodel14Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"ttransformBossbossmodel1Items", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformBossbossmodel14Proto> ttransformBossbossmodel1Items
         {
             get { return _ttransformBossbossmodel1Items; }

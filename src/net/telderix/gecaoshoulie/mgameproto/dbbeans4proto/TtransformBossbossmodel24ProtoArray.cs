@@ -27,6 +27,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// Clear and Add rather than replacing it.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformBossbossmodel24Proto> _ttransformBossbossmodel2Items = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformBossbossmodel24Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"ttransformBossbossmodel2Items", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformBossbossmodel24Proto> ttransformBossbossmodel2Items
         {
             get { return _ttransformBossbossmodel2Items; }

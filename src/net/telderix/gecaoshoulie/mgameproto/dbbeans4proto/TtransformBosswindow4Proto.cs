@@ -34,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _modelName = value; }
     }
     private string _localTransform = string.Empty;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"localTransform", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string localTransform {
       get { return _localTransform; }

@@ -27,6 +27,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// callers add, remove or clear items in place.
     /// </summary>
     private readonly global::System.Collections.Generic.List<TtransformBosswindow4Proto> _ttransformBosswindowItems = new global::System.Collections.Generic.List<TtransformBosswindow4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"ttransformBosswindowItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TtransformBosswindow4Proto> ttransformBosswindowItems {
       get { return _ttransformBosswindowItems; }
     }

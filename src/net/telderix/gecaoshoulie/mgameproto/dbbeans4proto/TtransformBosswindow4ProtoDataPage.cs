@@ -14,6 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// item list.
     /// </summary>
     private TtransformBosswindow4ProtoArray _ttransformBosswindowArray;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ttransformBosswindowArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TtransformBosswindow4ProtoArray ttransformBosswindowArray {
       get { return _ttransformBosswindowArray; }
       set { _ttransformBosswindowArray = value; }

@@ -26,6 +26,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// change only through the List methods.
     /// </summary>
     private readonly global::System.Collections.Generic.List<TtransformGuildboss4Proto> _ttransformGuildbossItems = new global::System.Collections.Generic.List<TtransformGuildboss4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"ttransformGuildbossItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TtransformGuildboss4Proto> ttransformGuildbossItems {
       get { return _ttransformGuildbossItems; }
     }

@@ -14,6 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// ttransformGuildbossItems.
     /// </summary>
     private TtransformGuildboss4ProtoArray _ttransformGuildbossArray;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ttransformGuildbossArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TtransformGuildboss4ProtoArray ttransformGuildbossArray {
       get { return _ttransformGuildbossArray; }
       set { _ttransformGuildbossArray = value; }

@@ -60,6 +60,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _modelName = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"followNode", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string followNode
 		{
@@ -67,6 +68,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _followNode = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"modelTop", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(0.0f)]
 		public float modelTop
 		{
@@ -74,6 +76,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _modelTop = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"jiantouUpOffset", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(0.0f)]
 		public float jiantouUpOffset
 		{
@@ -81,6 +84,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _jiantouUpOffset = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"jiantouForwardOffset", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[global::System.ComponentModel.DefaultValue(0.0f)]
 		public float jiantouForwardOffset
 		{

@@ -53,6 +53,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set { _modelName = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"localTransform", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string localTransform
 		{

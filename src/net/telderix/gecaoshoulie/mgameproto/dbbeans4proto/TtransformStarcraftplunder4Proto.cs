@@ -47,9 +47,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     }
     private string _localTransform = string.Empty;
     /// <summary>
-    /// This property has no ProtoMember tag, so protobuf-net neither writes nor reads it, and a
-    /// decoded record keeps the empty initializer value.
+    /// Tag 3; an empty string equals the default and is not written, and a decoded record that
+    /// lacks it keeps the empty initializer value.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"localTransform", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string localTransform
     {

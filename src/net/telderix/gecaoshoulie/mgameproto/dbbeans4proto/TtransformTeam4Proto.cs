@@ -46,9 +46,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     }
     private string _localTransform = string.Empty;
     /// <summary>
-    /// With no ProtoMember attribute, protobuf-net does not carry this value, so it stays empty
-    /// after decoding.
+    /// Tag 3; an empty value is not written and reads back empty.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"localTransform", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string localTransform
     {

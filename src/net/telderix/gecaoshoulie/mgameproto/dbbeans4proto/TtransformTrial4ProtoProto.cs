@@ -52,6 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _modelName = value; }
     }
 
+[ProtoMember(3, IsRequired = false, Name="localTransform", DataFormat = DataFormat.Default)]
 [DefaultValue("")]
     public string localTransform
     {
@@ -113,6 +114,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _lastUpdateTime = value; }
     }
 
+    [ProtoMember(2, Name="ttransformTrialItems", DataFormat = DataFormat.Default)]
     public List<TtransformTrial4Proto> ttransformTrialItems
     {
       get { return _ttransformTrialItems; }
@@ -141,6 +143,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageNo;
     private IExtension extensionObject;
 
+    [ProtoMember(1, IsRequired = false, Name="ttransformTrialArray", DataFormat = DataFormat.Default)]
     public TtransformTrial4ProtoArray ttransformTrialArray
     {
       get { return _ttransformTrialArray; }

@@ -63,48 +63,56 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 /// The remaining int columns default to zero and the string columns to "", so a freshly built row
 /// has all of them at their defaults.
 /// </summary>
+[ProtoMember(3, IsRequired = false, Name="skillSeq", DataFormat = DataFormat.TwosComplement)]
 [DefaultValue(default(int))]
     public int skillSeq
     {
       get { return _skillSeq; }
       set { _skillSeq = value; }
     }
+[ProtoMember(4, IsRequired = false, Name="chipId", DataFormat = DataFormat.TwosComplement)]
 [DefaultValue(default(int))]
     public int chipId
     {
       get { return _chipId; }
       set { _chipId = value; }
     }
+[ProtoMember(5, IsRequired = false, Name="chipName", DataFormat = DataFormat.Default)]
 [DefaultValue("")]
     public string chipName
     {
       get { return _chipName; }
       set { _chipName = value; }
     }
+[ProtoMember(6, IsRequired = false, Name="effectTips", DataFormat = DataFormat.Default)]
 [DefaultValue("")]
     public string effectTips
     {
       get { return _effectTips; }
       set { _effectTips = value; }
     }
+[ProtoMember(7, IsRequired = false, Name="starLevel", DataFormat = DataFormat.TwosComplement)]
 [DefaultValue(default(int))]
     public int starLevel
     {
       get { return _starLevel; }
       set { _starLevel = value; }
     }
+[ProtoMember(8, IsRequired = false, Name="objectId", DataFormat = DataFormat.TwosComplement)]
 [DefaultValue(default(int))]
     public int objectId
     {
       get { return _objectId; }
       set { _objectId = value; }
     }
+[ProtoMember(9, IsRequired = false, Name="expendNum", DataFormat = DataFormat.TwosComplement)]
 [DefaultValue(default(int))]
     public int expendNum
     {
       get { return _expendNum; }
       set { _expendNum = value; }
     }
+[ProtoMember(10, IsRequired = false, Name="skillId", DataFormat = DataFormat.TwosComplement)]
 [DefaultValue(default(int))]
     public int skillId
     {
@@ -167,6 +175,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _lastUpdateTime = value; }
     }
 
+    [ProtoMember(2, Name="ttransformerChipmixinfoItems", DataFormat = DataFormat.Default)]
     public List<TtransformerChipmixinfo4Proto> ttransformerChipmixinfoItems
     {
       get { return _ttransformerChipmixinfoItems; }
@@ -197,6 +206,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _pageNo;
     private IExtension extensionObject;
 
+    [ProtoMember(1, IsRequired = false, Name="ttransformerChipmixinfoArray", DataFormat = DataFormat.Default)]
     public TtransformerChipmixinfo4ProtoArray ttransformerChipmixinfoArray
     {
       get { return _ttransformerChipmixinfoArray; }

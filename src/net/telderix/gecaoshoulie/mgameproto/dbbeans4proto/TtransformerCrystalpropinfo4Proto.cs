@@ -66,65 +66,76 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"crystalId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int crystalId {
 		  get { return _crystalId; }
 		  set { _crystalId = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"maxEnchantLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int maxEnchantLevel {
 		  get { return _maxEnchantLevel; }
 		  set { _maxEnchantLevel = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"minInlayLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int minInlayLevel {
 		  get { return _minInlayLevel; }
 		  set { _minInlayLevel = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"propType1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int propType1 {
 		  get { return _propType1; }
 		  set { _propType1 = value; }
 		} 
 
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"propNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long propNum1 {
 		  get { return _propNum1; }
 		  set { _propNum1 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"magic1PropNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic1PropNum1 {
 		  get { return _magic1PropNum1; }
 		  set { _magic1PropNum1 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"magic2PropNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic2PropNum1 {
 		  get { return _magic2PropNum1; }
 		  set { _magic2PropNum1 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"magic3PropNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic3PropNum1 {
 		  get { return _magic3PropNum1; }
 		  set { _magic3PropNum1 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"magic4PropNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic4PropNum1 {
 		  get { return _magic4PropNum1; }
 		  set { _magic4PropNum1 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"magic5PropNum1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic5PropNum1 {
 		  get { return _magic5PropNum1; }
 		  set { _magic5PropNum1 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"propType2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int propType2 {
 		  get { return _propType2; }
@@ -143,30 +154,35 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		  set { _propNum2 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"magic1PropNum2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic1PropNum2 {
 		  get { return _magic1PropNum2; }
 		  set { _magic1PropNum2 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"magic2PropNum2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic2PropNum2 {
 		  get { return _magic2PropNum2; }
 		  set { _magic2PropNum2 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"magic3PropNum2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic3PropNum2 {
 		  get { return _magic3PropNum2; }
 		  set { _magic3PropNum2 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"magic4PropNum2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic4PropNum2 {
 		  get { return _magic4PropNum2; }
 		  set { _magic4PropNum2 = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"magic5PropNum2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long magic5PropNum2 {
 		  get { return _magic5PropNum2; }

@@ -49,6 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"addMagicId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int addMagicId {
 		  get { return _addMagicId; }
 		  set { _addMagicId = value; }
@@ -75,18 +76,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		  set { _expendMoney = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"expendDiamond", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int expendDiamond {
 		  get { return _expendDiamond; }
 		  set { _expendDiamond = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"objectId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int objectId {
 		  get { return _objectId; }
 		  set { _objectId = value; }
 		}
 
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"objectNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int objectNum {
 		  get { return _objectNum; }

@@ -25,11 +25,10 @@
 		public TtransformerLevelinfo4Proto() {}
 		
 		/// <summary>
-		/// This property has no ProtoMember attribute, so protobuf-net neither writes nor reads it.
-		/// A record built from received bytes keeps levelId at 0 unless code sets it afterwards,
-		/// and a value set before sending does not reach the wire.
+		/// Tag 1, ZigZag like the other ints here. A levelId of 0 is not written.
 		/// </summary>
 		private int _levelId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"levelId", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
 		public int levelId
 		{
 			get { return _levelId; }

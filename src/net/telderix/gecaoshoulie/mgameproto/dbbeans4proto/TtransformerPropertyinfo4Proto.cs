@@ -23,6 +23,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
     public TtransformerPropertyinfo4Proto() {}
 
     private int _mechaId;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mechaId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int mechaId
     {
       get { return _mechaId; }

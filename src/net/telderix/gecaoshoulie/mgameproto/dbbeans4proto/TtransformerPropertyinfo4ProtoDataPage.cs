@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         global::ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ttransformerPropertyinfoArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TtransformerPropertyinfo4ProtoArray ttransformerPropertyinfoArray
         {
             get { return _ttransformerPropertyinfoArray; }

@@ -42,6 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         /// <summary>
         /// Getter only. To replace the contents, clear and refill the returned list.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(2, Name=@"ttransformerResonantinfoItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TtransformerResonantinfo4Proto> ttransformerResonantinfoItems
         {
             get { return _ttransformerResonantinfoItems; }
@@ -91,6 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         global::ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ttransformerResonantinfoArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TtransformerResonantinfo4ProtoArray ttransformerResonantinfoArray
         {
             get { return _ttransformerResonantinfoArray; }
@@ -171,6 +173,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         private string _propNumArr3 = string.Empty;
         private string _propHousandtimesArr3 = string.Empty;
         
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"resonanceSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int resonanceSeq
         {
             get { return _resonanceSeq; }
@@ -181,6 +184,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         /// The main id and the three numbered ids start at 0, the same value their DefaultValue
         /// declares, so a record that never had an id assigned reports 0.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"resonanceMainMechaId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int resonanceMainMechaId
         {
@@ -188,6 +192,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
             set {  _resonanceMainMechaId = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"resonanceMechaId1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int resonanceMechaId1
         {
@@ -195,6 +200,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
             set {  _resonanceMechaId1 = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"resonanceMechaId2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int resonanceMechaId2
         {
@@ -202,48 +208,56 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
             set {  _resonanceMechaId2 = value; }
         }
         
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"resonanceMechaId3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int resonanceMechaId3
         {
             get { return _resonanceMechaId3; }
             set {  _resonanceMechaId3 = value; }
         }
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"resonanceName", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string resonanceName
         {
             get { return _resonanceName; }
             set {  _resonanceName = value; }
         }
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"conditionType1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int conditionType1
         {
             get { return _conditionType1; }
             set {  _conditionType1 = value; }
         }
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"condition1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int condition1
         {
             get { return _condition1; }
             set {  _condition1 = value; }
         }
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"num1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int num1
         {
             get { return _num1; }
             set {  _num1 = value; }
         }
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"conditionDesc1", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string conditionDesc1
         {
             get { return _conditionDesc1; }
             set {  _conditionDesc1 = value; }
         }
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"propNumArr1", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string propNumArr1
         {
             get { return _propNumArr1; }
             set {  _propNumArr1 = value; }
         }
+        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"propHousandtimesArr1", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string propHousandtimesArr1
         {
@@ -253,36 +267,42 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         /// <summary>
         /// Second group, with the same layout and defaults as the first.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"conditionType2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int conditionType2
         {
             get { return _conditionType2; }
             set {  _conditionType2 = value; }
         }
+        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"condition2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int condition2
         {
             get { return _condition2; }
             set {  _condition2 = value; }
         }
+        [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"num2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int num2
         {
             get { return _num2; }
             set {  _num2 = value; }
         }
+        [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"conditionDesc2", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string conditionDesc2
         {
             get { return _conditionDesc2; }
             set {  _conditionDesc2 = value; }
         }
+        [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"propNumArr2", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string propNumArr2
         {
             get { return _propNumArr2; }
             set {  _propNumArr2 = value; }
         }
+        [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"propHousandtimesArr2", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string propHousandtimesArr2
         {
@@ -292,36 +312,42 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         /// <summary>
         /// Third group; like the other two, its ints start at 0 and its strings at string.Empty.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"conditionType3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int conditionType3
         {
             get { return _conditionType3; }
             set {  _conditionType3 = value; }
         }
+        [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"condition3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int condition3
         {
             get { return _condition3; }
             set {  _condition3 = value; }
         }
+        [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"num3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int num3
         {
             get { return _num3; }
             set {  _num3 = value; }
         }
+        [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"conditionDesc3", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string conditionDesc3
         {
             get { return _conditionDesc3; }
             set {  _conditionDesc3 = value; }
         }
+        [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"propNumArr3", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string propNumArr3
         {
             get { return _propNumArr3; }
             set {  _propNumArr3 = value; }
         }
+        [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name=@"propHousandtimesArr3", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string propHousandtimesArr3
         {

@@ -147,6 +147,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// the container and is never null. Callers fill or clear it in place.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordCodepack4Proto> _tuser4WorldrecordCodepackItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordCodepack4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"tuser4WorldrecordCodepackItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordCodepack4Proto> tuser4WorldrecordCodepackItems
         {
             get { return _tuser4WorldrecordCodepackItems; }

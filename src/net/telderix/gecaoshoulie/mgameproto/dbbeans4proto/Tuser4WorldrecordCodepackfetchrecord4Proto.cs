@@ -142,6 +142,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// the container's whole life. Add or remove records in place.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordCodepackfetchrecord4Proto> _tuser4WorldrecordCodepackfetchrecordItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordCodepackfetchrecord4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"tuser4WorldrecordCodepackfetchrecordItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4WorldrecordCodepackfetchrecord4Proto> tuser4WorldrecordCodepackfetchrecordItems
         {
             get { return _tuser4WorldrecordCodepackfetchrecordItems; }

@@ -1,7 +1,6 @@
 /*
  * Carries one page of verification log results: the paging figures totalCount, pageSize and
- * pageNo, plus a reference to the record list. Only the three numbers are protobuf members, so a
- * reader gets them from the wire, while the list is attached in code.
+ * pageNo (tags 2 to 4), plus a reference to the record list (tag 1).
  */
 using System;
 using ProtoBuf;
@@ -12,10 +11,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 	public class Tuser4WorldrecordIosverifylog4ProtoDataPage : global::ProtoBuf.IExtensible{
 	
 		/// <summary>
-		/// This property has no ProtoMember attribute, so protobuf-net neither writes nor reads it.
-		/// It is null until code assigns it.
+		/// Tag 1. It is null until assigned or read.
 		/// </summary>
 		private Tuser4WorldrecordIosverifylog4ProtoArray _tuser4WorldrecordIosverifylogArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tuser4WorldrecordIosverifylogArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public Tuser4WorldrecordIosverifylog4ProtoArray tuser4WorldrecordIosverifylogArray{
 			get { return _tuser4WorldrecordIosverifylogArray; }
 			set { _tuser4WorldrecordIosverifylogArray = value; }

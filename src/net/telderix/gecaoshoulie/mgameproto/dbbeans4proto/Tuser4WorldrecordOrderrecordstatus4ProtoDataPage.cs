@@ -1,7 +1,6 @@
 /*
  * Carries one page of order status results: totalCount, pageSize and pageNo as required protobuf
- * members, plus a reference to the record list. The list reference is not part of the message, so
- * after reading only the three numbers are filled and the list must be attached in code.
+ * members, plus a reference to the record list at tag 1.
  */
 using System;
 using ProtoBuf;
@@ -12,10 +11,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 	public class Tuser4WorldrecordOrderrecordstatus4ProtoDataPage : global::ProtoBuf.IExtensible{
 	
 		/// <summary>
-		/// This property has no ProtoMember attribute, so it is neither serialized nor read back.
-		/// It starts null and holds only what code assigns.
+		/// Tag 1. It starts null and is filled when assigned or read.
 		/// </summary>
 		private Tuser4WorldrecordOrderrecordstatus4ProtoArray _tuser4WorldrecordOrderrecordstatusArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tuser4WorldrecordOrderrecordstatusArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public Tuser4WorldrecordOrderrecordstatus4ProtoArray tuser4WorldrecordOrderrecordstatusArray{
 			get { return _tuser4WorldrecordOrderrecordstatusArray; }
 			set { _tuser4WorldrecordOrderrecordstatusArray = value; }

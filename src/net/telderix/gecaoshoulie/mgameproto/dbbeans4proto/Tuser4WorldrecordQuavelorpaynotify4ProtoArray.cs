@@ -37,6 +37,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		}
 		
 		
+		[global::ProtoBuf.ProtoMember(2, Name=@"tuser4WorldrecordQuavelorpaynotifyItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<Tuser4WorldrecordQuavelorpaynotify4Proto> tuser4WorldrecordQuavelorpaynotifyItems { get { return _tuser4WorldrecordQuavelorpaynotifyItems; } }
 		
 

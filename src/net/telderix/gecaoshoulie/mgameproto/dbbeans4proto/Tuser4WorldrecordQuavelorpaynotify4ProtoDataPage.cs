@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// before use.
 		/// </summary>
 		private Tuser4WorldrecordQuavelorpaynotify4ProtoArray _tuser4WorldrecordQuavelorpaynotifyArray = null;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tuser4WorldrecordQuavelorpaynotifyArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public Tuser4WorldrecordQuavelorpaynotify4ProtoArray tuser4WorldrecordQuavelorpaynotifyArray
 		{
 			get { return _tuser4WorldrecordQuavelorpaynotifyArray; }

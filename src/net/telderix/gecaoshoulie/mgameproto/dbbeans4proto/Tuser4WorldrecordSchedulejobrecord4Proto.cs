@@ -98,6 +98,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(7, IsRequired=false, Name="actualExcuteTime", DataFormat=DataFormat.TwosComplement)]
         [DefaultValue((long) 0L)]
         public long actualExcuteTime
         {
@@ -127,6 +128,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(4, IsRequired=false, Name="sameJobClassId", DataFormat=DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int sameJobClassId
         {
@@ -140,6 +142,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(3, IsRequired=false, Name="scheduleJobClass", DataFormat=DataFormat.Default)]
         [DefaultValue("")]
         public string scheduleJobClass
         {
@@ -153,6 +156,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(8, IsRequired=false, Name="isSuccess", DataFormat=DataFormat.TwosComplement)]
         [DefaultValue(0)]
         public int isSuccess
         {
@@ -166,6 +170,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(5, IsRequired=false, Name="jobParam", DataFormat=DataFormat.Default)]
         [DefaultValue("")]
         public string jobParam
         {
@@ -195,6 +200,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(6, IsRequired=false, Name="planExcuteTime", DataFormat=DataFormat.TwosComplement)]
         [DefaultValue((long) 0L)]
         public long planExcuteTime
         {

@@ -64,6 +64,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [ProtoMember(2, Name="tuser4WorldrecordSchedulejobrecordItems", DataFormat=DataFormat.Default)]
         public List<Tuser4WorldrecordSchedulejobrecord4Proto> tuser4WorldrecordSchedulejobrecordItems
         {
             get

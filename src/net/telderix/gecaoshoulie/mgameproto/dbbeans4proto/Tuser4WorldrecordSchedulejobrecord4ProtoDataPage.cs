@@ -88,6 +88,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// <summary>
         /// The setter can replace the array or set it back to null.
         /// </summary>
+        [ProtoMember(1, IsRequired=false, Name="tuser4WorldrecordSchedulejobrecordArray", DataFormat=DataFormat.Default)]
         public Tuser4WorldrecordSchedulejobrecord4ProtoArray tuser4WorldrecordSchedulejobrecordArray
         {
             get

@@ -38,10 +38,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _zoneId = value; }
         }
         /// <summary>
-        /// From here through isSuccess the members carry no ProtoMember attribute, so protobuf-net
-        /// neither writes nor reads them. They hold only what local code assigns on this object.
+        /// From here through isSuccess the members follow at tags 3 to 8.
         /// </summary>
         private string _scheduleJobClass = string.Empty;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"scheduleJobClass", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string scheduleJobClass
         {
@@ -49,6 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _scheduleJobClass = value; }
         }
         private int _sameJobClassId = default(int);
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"sameJobClassId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int sameJobClassId
         {
@@ -56,6 +57,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _sameJobClassId = value; }
         }
         private string _jobParam = string.Empty;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"jobParam", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string jobParam
         {
@@ -63,6 +65,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _jobParam = value; }
         }
         private long _planExcuteTime = default(long);
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"planExcuteTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long planExcuteTime
         {
@@ -70,6 +73,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _planExcuteTime = value; }
         }
         private long _actualExcuteTime = default(long);
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"actualExcuteTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long actualExcuteTime
         {
@@ -77,6 +81,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             set { _actualExcuteTime = value; }
         }
         private int _isSuccess = default(int);
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"isSuccess", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int isSuccess
         {

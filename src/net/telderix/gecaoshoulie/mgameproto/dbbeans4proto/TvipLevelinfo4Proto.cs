@@ -105,9 +105,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		}
 		
 		/// <summary>
-		/// This property has no ProtoMember attribute, so protobuf-net neither writes nor reads it.
-		/// A value set here lives only on this instance and is not carried through serialization.
+		/// Tag 1; a vipLevelId of 0 equals the default and is not written.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"vipLevelId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int vipLevelId
 		{
 			get { return _vipLevelId; }

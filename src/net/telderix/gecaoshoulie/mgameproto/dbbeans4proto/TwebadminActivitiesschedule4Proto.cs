@@ -49,6 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     private long _added_time_long = default(long);
     private long _lastupdated_time_long = default(long);
     private int _del_flag = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"activitySeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int activitySeq
     {
       get { return _activitySeq; }
@@ -67,6 +68,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _zoneId = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"activityTypeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int activityTypeId
     {
@@ -87,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _activityIcon = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"activityTitle", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")] 
     public string activityTitle
     {
@@ -94,6 +97,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _activityTitle = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"activityDesc", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string activityDesc
     {
@@ -101,6 +105,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _activityDesc = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"startTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long startTime
     {
@@ -108,6 +113,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _startTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"endTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long endTime
     {
@@ -115,6 +121,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _endTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"hot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int hot
     {
@@ -122,6 +129,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _hot = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"activityConfig", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string activityConfig
     {
@@ -129,6 +137,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _activityConfig = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"isDisabled", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int isDisabled
     {
@@ -136,6 +145,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _isDisabled = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"sortingOrder", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int sortingOrder
     {
@@ -143,6 +153,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _sortingOrder = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"openLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int openLevel
     {
@@ -251,6 +262,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     private int _totalCount;
     private int _pageSize;
     private int _pageNo;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"twebadminActivitiesscheduleArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TwebadminActivitiesschedule4ProtoArray twebadminActivitiesscheduleArray
     {
       get { return _twebadminActivitiesscheduleArray; }

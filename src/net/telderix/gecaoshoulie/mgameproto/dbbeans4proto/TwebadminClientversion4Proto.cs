@@ -46,6 +46,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// An optional member with DefaultValue "" is not written while it holds "", and a reader
     /// missing it keeps the initializer's "".
     /// </summary>
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"versionName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string versionName
     {
@@ -53,6 +54,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _versionName = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"platform", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string platform
     {
@@ -155,6 +157,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     private int _totalCount;
     private int _pageSize;
     private int _pageNo;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"twebadminClientversionArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TwebadminClientversion4ProtoArray twebadminClientversionArray
     {
       get { return _twebadminClientversionArray; }

@@ -7,6 +7,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public TwebadminGamezonehaltcontrol4Proto() {}
         
         private int _recordId;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"recordId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int recordId
         {
             get { return _recordId; }

@@ -12,6 +12,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public TwebadminGamezonehaltcontrol4ProtoDataPage() {}
         
         private TwebadminGamezonehaltcontrol4ProtoArray _twebadminGamezonehaltcontrolArray = null;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"twebadminGamezonehaltcontrolArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TwebadminGamezonehaltcontrol4ProtoArray twebadminGamezonehaltcontrolArray
         {
             get { return _twebadminGamezonehaltcontrolArray; }

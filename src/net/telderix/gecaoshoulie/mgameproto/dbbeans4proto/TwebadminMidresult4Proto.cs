@@ -13,6 +13,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public TwebadminMidresult4Proto() {}
         
         private string _tableName;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tableName", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public string tableName
         {
             get { return _tableName; }

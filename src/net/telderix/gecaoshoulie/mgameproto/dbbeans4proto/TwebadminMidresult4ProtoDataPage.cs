@@ -11,6 +11,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public TwebadminMidresult4ProtoDataPage() {}
         
         private TwebadminMidresult4ProtoArray _twebadminMidresultArray = null;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"twebadminMidresultArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TwebadminMidresult4ProtoArray twebadminMidresultArray
         {
             get { return _twebadminMidresultArray; }

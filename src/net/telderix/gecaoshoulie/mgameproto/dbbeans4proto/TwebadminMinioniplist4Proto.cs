@@ -2,9 +2,8 @@
  * Defines protobuf-net messages for one IP-address record (address, free-text comment, added and
  * updated times, delete marker), a wrapper that gathers such records in a list with two
  * update-time values, and a paging wrapper with total count, page size and page number. Records go
- * into the wrapper's tag-10 list. The page's reference to a wrapper has no ProtoMember tag, so
- * only its three counts go on the wire. Each class keeps unrecognised fields in its extension
- * object.
+ * into the wrapper's tag-10 list. The page's reference to a wrapper is tag 1, beside its three
+ * counts. Each class keeps unrecognised fields in its extension object.
  */
 using System;
 using System.ComponentModel;
@@ -21,10 +20,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		public TwebadminMinioniplist4Proto() {}
 
 		/// <summary>
-		/// No ProtoMember attribute, so protobuf-net neither writes nor reads this; every record
-		/// read from the wire has 0 here until code sets it.
+		/// Tag 1; a recordId of 0 is not written.
 		/// </summary>
 		private int _recordId;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"recordId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int recordId {
 			get { return _recordId; }
 			set { _recordId = value; }
@@ -138,9 +137,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		public TwebadminMinioniplist4ProtoDataPage() {}
 		
 		/// <summary>
-		/// Untagged, so a deserialized page always has null here.
+		/// Tag 1; null when the page carries no array.
 		/// </summary>
 		private TwebadminMinioniplist4ProtoArray _twebadminMinioniplistArray;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"twebadminMinioniplistArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public TwebadminMinioniplist4ProtoArray twebadminMinioniplistArray {
 			get { return _twebadminMinioniplistArray; }
 			set { _twebadminMinioniplistArray = value; }

@@ -2,8 +2,8 @@
  * Defines protobuf-net messages for a per-user record: a user id and a zone id as varints, a
  * privilege string, and the same added, updated and delete-marker columns at tags 189 to 191 as
  * the IP-address record. A list wrapper and a paging wrapper follow, shaped like those for the IP
- * list. The page's reference to a wrapper carries no tag, so only totalCount, pageSize and pageNo
- * are sent. Unknown fields from a peer are kept in each extension object.
+ * list. The page's reference to a wrapper is tag 1, beside totalCount, pageSize and pageNo.
+ * Unknown fields from a peer are kept in each extension object.
  */
 using System;
 using System.ComponentModel;
@@ -27,9 +27,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         /// <summary>
-        /// Untagged and so never serialized; it stays 0 on any record read from the wire.
+        /// Tag 1; a recordId of 0 is not written.
         /// </summary>
         private int _recordId = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"recordId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int recordId
         {
             get
@@ -247,10 +248,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         }
 
         /// <summary>
-        /// Untagged, so protobuf-net ignores it: after deserialization it is still null, and an
-        /// array set by a sender is never transmitted through this page.
+        /// Tag 1; null when the page carries no array.
         /// </summary>
         private TwebadminMinionlist4ProtoArray _twebadminMinionlistArray = null;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"twebadminMinionlistArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TwebadminMinionlist4ProtoArray twebadminMinionlistArray
         {
             get

@@ -229,6 +229,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _lastUpdateTime; }
       set { _lastUpdateTime = value; }
     }
+    [ProtoMember(2, Name=@"twebadminServeronlinestatussimpleItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TwebadminServeronlinestatussimple4Proto> twebadminServeronlinestatussimpleItems {
       get { return _twebadminServeronlinestatussimpleItems; }
     }

@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [ProtoMember(2, Name = @"twebadminServeronlinestatussnapshotItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TwebadminServeronlinestatussnapshot4Proto> twebadminServeronlinestatussnapshotItems
         {
             get { return _twebadminServeronlinestatussnapshotItems; }

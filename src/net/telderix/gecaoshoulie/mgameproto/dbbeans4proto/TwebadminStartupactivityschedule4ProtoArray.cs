@@ -36,6 +36,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [ProtoMember(2, Name = @"twebadminStartupactivityscheduleItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TwebadminStartupactivityschedule4Proto> twebadminStartupactivityscheduleItems
         {
             get { return _twebadminStartupactivityscheduleItems; }

@@ -16,6 +16,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// check for null first.
     /// </summary>
     private TwebadminTbannedrecord4ProtoArray _twebadminTbannedrecordArray = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"twebadminTbannedrecordArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TwebadminTbannedrecord4ProtoArray twebadminTbannedrecordArray
     {
       get { return _twebadminTbannedrecordArray; }

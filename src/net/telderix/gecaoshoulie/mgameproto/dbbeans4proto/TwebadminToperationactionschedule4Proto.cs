@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
   public class TwebadminToperationactionschedule4Proto : global::ProtoBuf.IExtensible
   {
     private int _actionSeq;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"actionSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int actionSeq
     {
       get { return _actionSeq; }
@@ -38,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     }
 
     private long _actionSubId = default(long);
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"actionSubId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(long))]
     public long actionSubId
     {
@@ -50,6 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// without assigning it first does not yield null.
     /// </summary>
     private string _creator = string.Empty;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"creator", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string creator
     {
@@ -57,6 +60,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       set { _creator = value; }
     }
     private long _createTime = default(long);
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"createTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(long))]
     public long createTime
     {
@@ -77,12 +81,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// targetPlayerid has no setter, so fill it with Add or AddRange and empty it with Clear.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _targetPlayerid = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(7, Name = @"targetPlayerid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> targetPlayerid
     {
       get { return _targetPlayerid; }
     }
 
     private int _timeGap = default(int);
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"timeGap", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int timeGap
     {

@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// the empty case.
     /// </summary>
     private readonly global::System.Collections.Generic.List<TwebadminToperationactionschedule4Proto> _twebadminToperationactionscheduleItems = new global::System.Collections.Generic.List<TwebadminToperationactionschedule4Proto>();
+    [global::ProtoBuf.ProtoMember(2, Name = @"twebadminToperationactionscheduleItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TwebadminToperationactionschedule4Proto> twebadminToperationactionscheduleItems
     {
       get { return _twebadminToperationactionscheduleItems; }

@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// twebadminToperationactionscheduleItems through it.
     /// </summary>
     private TwebadminToperationactionschedule4ProtoArray _twebadminToperationactionscheduleArray = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"twebadminToperationactionscheduleArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public TwebadminToperationactionschedule4ProtoArray twebadminToperationactionscheduleArray
     {
       get { return _twebadminToperationactionscheduleArray; }

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     public TwebadminToperationactiontype4Proto() {}
 
     private int _actionTypeId;
+    [ProtoMember(1, IsRequired = false, Name=@"actionTypeId", DataFormat = DataFormat.TwosComplement)]
     public int actionTypeId
     {
       get { return _actionTypeId; }

@@ -23,6 +23,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     }
 
     private readonly List<TwebadminToperationactiontype4Proto> _twebadminToperationactiontypeItems = new List<TwebadminToperationactiontype4Proto>();
+    [ProtoMember(2, Name=@"twebadminToperationactiontypeItems", DataFormat = DataFormat.Default)]
     public List<TwebadminToperationactiontype4Proto> twebadminToperationactiontypeItems
     {
       get { return _twebadminToperationactiontypeItems; }

@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// list.
     /// </summary>
     private TwebadminToperationactiontype4ProtoArray _twebadminToperationactiontypeArray = null;
+    [ProtoMember(1, IsRequired = false, Name=@"twebadminToperationactiontypeArray", DataFormat = DataFormat.Default)]
     public TwebadminToperationactiontype4ProtoArray twebadminToperationactiontypeArray
     {
       get { return _twebadminToperationactiontypeArray; }

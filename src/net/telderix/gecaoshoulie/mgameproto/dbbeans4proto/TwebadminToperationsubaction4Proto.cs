@@ -23,6 +23,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     public TwebadminToperationsubaction4Proto() {}
 
     private int _subAtionId;
+    [ProtoMember(1, IsRequired = false, Name=@"subAtionId", DataFormat = DataFormat.TwosComplement)]
     public int subAtionId
     {
       get { return _subAtionId; }
@@ -130,6 +131,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// the list is never null and may hold duplicates.
     /// </summary>
     private readonly List<int> _targetPlayerid = new List<int>();
+    [ProtoMember(11, Name=@"targetPlayerid", DataFormat = DataFormat.TwosComplement)]
     public List<int> targetPlayerid
     {
       get { return _targetPlayerid; }

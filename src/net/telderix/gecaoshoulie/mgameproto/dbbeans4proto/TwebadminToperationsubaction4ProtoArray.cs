@@ -23,6 +23,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     }
 
     private readonly List<TwebadminToperationsubaction4Proto> _twebadminToperationsubactionItems = new List<TwebadminToperationsubaction4Proto>();
+    [ProtoMember(2, Name=@"twebadminToperationsubactionItems", DataFormat = DataFormat.Default)]
     public List<TwebadminToperationsubaction4Proto> twebadminToperationsubactionItems
     {
       get { return _twebadminToperationsubactionItems; }

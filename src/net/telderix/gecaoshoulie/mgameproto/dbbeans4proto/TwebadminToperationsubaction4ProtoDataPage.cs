@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// walking its items.
     /// </summary>
     private TwebadminToperationsubaction4ProtoArray _twebadminToperationsubactionArray = null;
+    [ProtoMember(1, IsRequired = false, Name=@"twebadminToperationsubactionArray", DataFormat = DataFormat.Default)]
     public TwebadminToperationsubaction4ProtoArray twebadminToperationsubactionArray
     {
       get { return _twebadminToperationsubactionArray; }

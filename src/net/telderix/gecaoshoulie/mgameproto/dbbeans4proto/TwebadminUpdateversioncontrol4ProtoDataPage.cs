@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"twebadminUpdateversioncontrolArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TwebadminUpdateversioncontrol4ProtoArray twebadminUpdateversioncontrolArray
         {
             get

@@ -38,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public string id
         {
             get
@@ -50,6 +51,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"configValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string configValue
         {
@@ -63,6 +65,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"configDesc", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string configDesc
         {

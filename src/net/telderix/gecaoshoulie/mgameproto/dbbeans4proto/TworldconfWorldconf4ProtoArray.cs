@@ -47,6 +47,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(2, Name = @"tworldconfWorldconfItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public List<TworldconfWorldconf4Proto> tworldconfWorldconfItems
         {
             get

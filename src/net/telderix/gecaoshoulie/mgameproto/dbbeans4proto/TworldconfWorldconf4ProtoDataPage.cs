@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"tworldconfWorldconfArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TworldconfWorldconf4ProtoArray tworldconfWorldconfArray
         {
             get

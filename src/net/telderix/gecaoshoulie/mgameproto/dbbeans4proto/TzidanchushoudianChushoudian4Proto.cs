@@ -79,6 +79,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// as the default is the one a new object really holds. Changing one without the other
         /// makes them disagree.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"tagTou", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string tagTou
         {
@@ -92,6 +93,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"tagZuoshou", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string tagZuoshou
         {
@@ -105,6 +107,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"tagYoushou", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string tagYoushou
         {
@@ -118,6 +121,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"tagQugan", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string tagQugan
         {
@@ -131,6 +135,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"tagZuojiao", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string tagZuojiao
         {
@@ -144,6 +149,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"tagYoujiao", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string tagYoujiao
         {
@@ -157,6 +163,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"tagWuqi", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [DefaultValue("")]
         public string tagWuqi
         {

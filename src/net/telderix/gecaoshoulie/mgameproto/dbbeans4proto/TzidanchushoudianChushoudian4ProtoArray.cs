@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// rather than replacing it.
         /// </summary>
         private readonly global::System.Collections.Generic.List<TzidanchushoudianChushoudian4Proto> _tzidanchushoudianChushoudianItems = new global::System.Collections.Generic.List<TzidanchushoudianChushoudian4Proto>();
+        [global::ProtoBuf.ProtoMember(2, Name = @"tzidanchushoudianChushoudianItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<TzidanchushoudianChushoudian4Proto> tzidanchushoudianChushoudianItems
         {
             get { return _tzidanchushoudianChushoudianItems; }

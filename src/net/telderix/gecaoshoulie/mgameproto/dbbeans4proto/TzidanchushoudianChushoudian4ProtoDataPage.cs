@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public TzidanchushoudianChushoudian4ProtoDataPage() {}
 
         private TzidanchushoudianChushoudian4ProtoArray _tzidanchushoudianChushoudianArray;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"tzidanchushoudianChushoudianArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public TzidanchushoudianChushoudian4ProtoArray tzidanchushoudianChushoudianArray
         {
             get { return _tzidanchushoudianChushoudianArray; }

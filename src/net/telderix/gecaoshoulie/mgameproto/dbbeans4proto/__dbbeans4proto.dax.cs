@@ -39,10 +39,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     private global::ProtoBuf.IExtension extensionObject;
     
     /// <summary>
-    /// This property has no ProtoMember attribute, so protobuf-net skips it when writing and leaves
-    /// it at 0 when reading. The same holds for userid, roleId, regTimeLong, crtLevel and
-    /// lastUplevelTimeLong.
+    /// Tag 1; userid, roleId, regTimeLong, crtLevel and lastUplevelTimeLong take tags 3 and 5 to 8.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"gameRoleSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int gameRoleSeq {
       get { return _gameRoleSeq; }
       set { _gameRoleSeq = value; }
@@ -58,6 +57,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _playerId; }
       set { _playerId = value; }
     }
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"userid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int userid {
       get { return _userid; }
@@ -68,21 +68,25 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       get { return _zoneId; }
       set { _zoneId = value; }
     }
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"roleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int roleId {
       get { return _roleId; }
       set { _roleId = value; }
     }
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"regTimeLong", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long regTimeLong {
       get { return _regTimeLong; }
       set { _regTimeLong = value; }
     }
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"crtLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int crtLevel {
       get { return _crtLevel; }
       set { _crtLevel = value; }
     }
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"lastUplevelTimeLong", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long lastUplevelTimeLong {
       get { return _lastUplevelTimeLong; }
@@ -128,8 +132,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
   public class Tuser4ZoneserverGameroleinfo4ProtoArray : global::ProtoBuf.IExtensible {
     /// <summary>
     /// Because the field is readonly, the same list instance lives as long as the object, and
-    /// callers fill it through the getter rather than replacing it. The list has no ProtoMember
-    /// attribute, so protobuf-net does not write its items.
+    /// callers fill it through the getter rather than replacing it. The list is tag 2.
     /// </summary>
     private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4ZoneserverGameroleinfo4Proto> _tuser4ZoneserverGameroleinfoItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4ZoneserverGameroleinfo4Proto>();
     private long _lastUpdateTime;
@@ -151,6 +154,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _lastUpdatedTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(2, Name=@"tuser4ZoneserverGameroleinfoItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public List<Tuser4ZoneserverGameroleinfo4Proto> tuser4ZoneserverGameroleinfoItems {
         get { return this._tuser4ZoneserverGameroleinfoItems; }
     }
@@ -168,8 +172,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Tuser4ZoneserverGameroleinfo4ProtoDataPage")]
   public class Tuser4ZoneserverGameroleinfo4ProtoDataPage : global::ProtoBuf.IExtensible {
     /// <summary>
-    /// Starts as null, so callers must assign a container before reading its items. It has no
-    /// ProtoMember attribute, so serialization does not carry it.
+    /// Starts as null, so callers must assign a container before reading its items. It is tag 1.
     /// </summary>
     private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.Tuser4ZoneserverGameroleinfo4ProtoArray _tuser4ZoneserverGameroleinfoArray;
     
@@ -180,6 +183,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     private int _pageNo;
     
     private global::ProtoBuf.IExtension extensionObject;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tuser4ZoneserverGameroleinfoArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public Tuser4ZoneserverGameroleinfo4ProtoArray tuser4ZoneserverGameroleinfoArray {
       get { return _tuser4ZoneserverGameroleinfoArray; }
       set { _tuser4ZoneserverGameroleinfoArray = value; }

@@ -50,9 +50,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
         /// <summary>
-        /// Carries no ProtoMember attribute, so protobuf-net neither writes nor reads this property
-        /// and the serialized form of this type holds only tags 2 to 4.
+        /// Tag 1, beside the counts at tags 2 to 4.
         /// </summary>
+        [ProtoMember(1, IsRequired = false, Name = @"tuser4WorldrecordCodepackfetchrecordArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public Tuser4WorldrecordCodepackfetchrecord4ProtoArray tuser4WorldrecordCodepackfetchrecordArray
         {
             get
@@ -428,7 +428,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
     /// <summary>
     /// Same layout as the gift-code page: required counts under tags 2 to 4, written even when
-    /// zero, plus an untagged array.
+    /// zero, plus the array at tag 1.
     /// </summary>
     [SerializableAttribute, ProtoContract(Name = @"Tuser4WorldrecordQuavelororder4ProtoDataPage")]
     public class Tuser4WorldrecordQuavelororder4ProtoDataPage : IExtensible
@@ -448,9 +448,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
         /// <summary>
-        /// Has no ProtoMember attribute either, so protobuf-net skips it and it holds only what
-        /// code assigns after a message is read.
+        /// Tag 1, as on the gift-code page.
         /// </summary>
+        [ProtoMember(1, IsRequired = false, Name = @"tuser4WorldrecordQuavelororderArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public Tuser4WorldrecordQuavelororder4ProtoArray tuser4WorldrecordQuavelororderArray
         {
             get

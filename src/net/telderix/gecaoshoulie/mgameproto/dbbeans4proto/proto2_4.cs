@@ -20,11 +20,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// string in the class starts as "".
 		/// </summary>
 		private string _quavelorUnid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"quavelorUnid", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public string quavelorUnid {
 			get { return _quavelorUnid; }
 			set { _quavelorUnid = value; }
 		}
 		private int _gameUserId = default(int);
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"gameUserId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(int))]
 		public int gameUserId {
 			get { return _gameUserId; }
@@ -35,12 +37,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// than null.
 		/// </summary>
 		private string _firstLoginJson = "";
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"firstLoginJson", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string firstLoginJson {
 			get { return _firstLoginJson; }
 			set { _firstLoginJson = value; }
 		}
 		private string _lastLoginJson = "";
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"lastLoginJson", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string lastLoginJson {
 			get { return _lastLoginJson; }
@@ -51,36 +55,42 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// before the last one.
 		/// </summary>
 		private long _firstLoginTimeLong = default(long);
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"firstLoginTimeLong", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long firstLoginTimeLong {
 			get { return _firstLoginTimeLong; }
 			set { _firstLoginTimeLong = value; }
 		}
 		private long _lastLoginTimeLong = default(long);
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"lastLoginTimeLong", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long lastLoginTimeLong {
 			get { return _lastLoginTimeLong; }
 			set { _lastLoginTimeLong = value; }
 		}
 		private string _firstLoginIp = "";
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"firstLoginIp", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string firstLoginIp {
 			get { return _firstLoginIp; }
 			set { _firstLoginIp = value; }
 		}
 		private string _lastLoginIp = "";
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"lastLoginIp", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string lastLoginIp {
 			get { return _lastLoginIp; }
 			set { _lastLoginIp = value; }
 		}
 		private string _firstLoginClientInfoJson = "";
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"firstLoginClientInfoJson", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string firstLoginClientInfoJson {
 			get { return _firstLoginClientInfoJson; }
 			set { _firstLoginClientInfoJson = value; }
 		}
 		private string _lastLoginClientInfoJson = "";
+		[global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"lastLoginClientInfoJson", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string lastLoginClientInfoJson {
 			get { return _lastLoginClientInfoJson; }
@@ -152,6 +162,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// items it already holds.
 		/// </summary>
 		private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserQuavelor4Proto> _tuserQuavelorItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserQuavelor4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"tuserQuavelorItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserQuavelor4Proto> tuserQuavelorItems {
 			get { return _tuserQuavelorItems; }
 		}
@@ -186,6 +197,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// it before they use the items.
 		/// </summary>
 		private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserQuavelor4ProtoArray _tuserQuavelorArray;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tuserQuavelorArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserQuavelor4ProtoArray tuserQuavelorArray {
 			get { return _tuserQuavelorArray; }
 			set { _tuserQuavelorArray = value; }
@@ -240,6 +252,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// Unlike the other members, this one has no DefaultValue attribute.
 		/// </summary>
 		private int _userid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"userid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int userid {
 			get { return _userid; }
 			set { _userid = value; }
@@ -248,6 +261,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// This value is only stored; this class never reads or generates it.
 		/// </summary>
 		private long _randSeq = default(long);
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"randSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long randSeq {
 			get { return _randSeq; }
@@ -258,12 +272,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// as the partner-account record has.
 		/// </summary>
 		private long _lastLoginTimeLong = default(long);
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"lastLoginTimeLong", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[global::System.ComponentModel.DefaultValue(default(long))]
 		public long lastLoginTimeLong {
 			get { return _lastLoginTimeLong; }
 			set { _lastLoginTimeLong = value; }
 		}
 		private string _lastLoginIp = "";
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"lastLoginIp", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string lastLoginIp {
 			get { return _lastLoginIp; }
@@ -273,6 +289,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// This class stores the JSON as opaque text; it never parses it.
 		/// </summary>
 		private string _latestLoginZoneserversJson = "";
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"latestLoginZoneserversJson", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[global::System.ComponentModel.DefaultValue("")]
 		public string latestLoginZoneserversJson {
 			get { return _latestLoginZoneserversJson; }
@@ -332,6 +349,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// deserializing into an existing instance appends to it.
 		/// </summary>
 		private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserGameuser4Proto> _tuserGameuserItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserGameuser4Proto>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"tuserGameuserItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserGameuser4Proto> tuserGameuserItems {
 			get { return _tuserGameuserItems; }
 		}
@@ -361,6 +379,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// This field is null until assigned, so callers check it before they read the items.
 		/// </summary>
 		private net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserGameuser4ProtoArray _tuserGameuserArray;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"tuserGameuserArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TuserGameuser4ProtoArray tuserGameuserArray {
 			get { return _tuserGameuserArray; }
 			set { _tuserGameuserArray = value; }

@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// is how unrecognised fields are kept and written back out.
         /// </summary>
         private IExtension extensionObject;
+        [ProtoMember(1, IsRequired = false, Name = "tmineMineopenArray", DataFormat = DataFormat.Default)]
         public TmineMineopen4ProtoArray tmineMineopenArray
         {
             get { return _tmineMineopenArray; }
@@ -99,6 +100,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [ProtoMember(2, Name = "tmineMineopenItems", DataFormat = DataFormat.Default)]
         public List<TmineMineopen4Proto> tmineMineopenItems
         {
             get { return _tmineMineopenItems; }
@@ -256,6 +258,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _lastUpdateTime; }
             set { _lastUpdateTime = value; }
         }
+        [ProtoMember(2, Name = "tmineMineyieldItems", DataFormat = DataFormat.Default)]
         public List<TmineMineyield4Proto> tmineMineyieldItems
         {
             get { return _tmineMineyieldItems; }
@@ -305,6 +308,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             get { return _id; }
             set { _id = value; }
         }
+        [ProtoMember(2, IsRequired = false, Name = "miningAreaId", DataFormat = DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue((int) 0)]
         public int miningAreaId
         {

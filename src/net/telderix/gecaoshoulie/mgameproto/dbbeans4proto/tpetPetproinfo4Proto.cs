@@ -10,11 +10,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TpetPetproinfo4Proto")]
     public class TpetPetproinfo4Proto : global::ProtoBuf.IExtensible {
         /// <summary>
-        /// Has no ProtoMember attribute, so protobuf-net skips it when reading and writing: a
-        /// decoded record holds 0 here until code sets it, and field number 1 never appears in this
-        /// contract's encoding.
+        /// Field 1; a petId of 0 is not written.
         /// </summary>
         private int _petId;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"petId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int petId {
             get { return _petId; }
             set { _petId = value; }

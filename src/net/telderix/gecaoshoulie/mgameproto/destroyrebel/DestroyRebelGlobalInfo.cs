@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.destroyrebel
         /// null.
         /// </summary>
         private readonly global::System.Collections.Generic.List<DestroyRebelForceEntity> _lastForces = new global::System.Collections.Generic.List<DestroyRebelForceEntity>();
+        [global::ProtoBuf.ProtoMember(3, Name = @"lastForces", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<DestroyRebelForceEntity> lastForces
         {
             get { return _lastForces; }

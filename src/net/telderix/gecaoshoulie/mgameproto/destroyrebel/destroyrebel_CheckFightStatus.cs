@@ -38,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.destroyrebel
         /// Readonly and never null; an empty list means no mecha ids were added.
         /// </summary>
         private readonly global::System.Collections.Generic.List<int> _mechaIds = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"mechaIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> mechaIds
         {
             get { return _mechaIds; }

@@ -20,6 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.destroyrebel
         /// callers add entries directly, and nothing here rejects duplicate keys.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> _attackMechaIdHPMap = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"attackMechaIdHPMap", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> attackMechaIdHPMap
         {
             get { return _attackMechaIdHPMap; }

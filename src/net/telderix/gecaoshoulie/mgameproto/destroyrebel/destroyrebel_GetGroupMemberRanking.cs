@@ -48,6 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.destroyrebel
         /// order they were added.
         /// </summary>
         private readonly global::System.Collections.Generic.List<ArmyGroupMemberRankEntity> _rankInfo = new global::System.Collections.Generic.List<ArmyGroupMemberRankEntity>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"rankInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<ArmyGroupMemberRankEntity> rankInfo
         {
             get { return _rankInfo; }

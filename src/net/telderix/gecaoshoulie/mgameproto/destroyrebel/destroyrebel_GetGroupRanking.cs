@@ -30,6 +30,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.destroyrebel
         /// Never null; a response with no entries yields an empty list.
         /// </summary>
         private readonly global::System.Collections.Generic.List<ArmyGroupRankEntity> _rankInfo = new global::System.Collections.Generic.List<ArmyGroupRankEntity>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"rankInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<ArmyGroupRankEntity> rankInfo
         {
             get { return _rankInfo; }

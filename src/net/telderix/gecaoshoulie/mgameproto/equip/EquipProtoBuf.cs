@@ -52,6 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
         /// </summary>
         private global::ProtoBuf.IExtension extensionObject;					
 		private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.equip.EquipmentInfo> _equipItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.equip.EquipmentInfo>();
+		[global::ProtoBuf.ProtoMember(1, Name=@"equipItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.equip.EquipmentInfo> equipItems { get { return _equipItems; } }
 					
 		/// <summary>

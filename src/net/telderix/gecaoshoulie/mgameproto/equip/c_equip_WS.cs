@@ -62,6 +62,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
         }
     	private EquipmentInfo _saledEqupInfo = null;
     	[global::System.ComponentModel.DefaultValue(null)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"saledEqupInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public EquipmentInfo saledEqupInfo
         {
             get { return _saledEqupInfo; }
@@ -94,6 +95,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
         }
     	private int _slotlSeq = default(int);
     	[global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"slotlSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int slotlSeq
         {
             get { return _slotlSeq; }
@@ -114,6 +116,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
         }
     	private int _itemCount = default(int);
     	[global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"itemCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int itemCount
         {
             get { return _itemCount; }
@@ -126,6 +129,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
     	/// </summary>
     	private int _tryCount = default(int);
     	[global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"tryCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int tryCount
         {
             get { return _tryCount; }
@@ -145,6 +149,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
         }
     	private MechaEquipSlotInfo _slotInfo = null;
     	[global::System.ComponentModel.DefaultValue(null)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"slotInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public MechaEquipSlotInfo slotInfo
         {
             get { return _slotInfo; }
@@ -156,6 +161,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
     	/// </summary>
     	private readonly global::System.Collections.Generic.List<EquipmentInfo> _equipItems = new global::System.Collections.Generic.List<EquipmentInfo>();
     	public EquipSlotStarLevelUpBatchProtoBufResponse() {}
+        [global::ProtoBuf.ProtoMember(2, Name=@"equipItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<EquipmentInfo> equipItems
         {
             get { return _equipItems; }
@@ -165,6 +171,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
     	/// </summary>
     	private CommErrorInfo _failInfo = null;
     	[global::System.ComponentModel.DefaultValue(null)]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"failInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public CommErrorInfo failInfo
         {
             get { return _failInfo; }
@@ -197,6 +204,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
         }
     	private int _slotlSeq = default(int);
     	[global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"slotlSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int slotlSeq
         {
             get { return _slotlSeq; }
@@ -220,6 +228,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.equip
     	/// </summary>
     	private int _itemCount = default(int);
     	[global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"itemCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int itemCount
         {
             get { return _itemCount; }

@@ -20,6 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.expedition
         /// <summary>
         /// The setter stores whatever reference it is given, including null, with no checks.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"levelInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(default(net.telderix.gecaoshoulie.mgameproto.expedition.ExpeditionLevelInfo))]
         public net.telderix.gecaoshoulie.mgameproto.expedition.ExpeditionLevelInfo levelInfo
         {

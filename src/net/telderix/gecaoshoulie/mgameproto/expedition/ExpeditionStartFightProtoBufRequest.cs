@@ -16,6 +16,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.expedition
         private int _levelId = default(int);
         private global::ProtoBuf.IExtension extensionObject;
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"levelId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int levelId
         {

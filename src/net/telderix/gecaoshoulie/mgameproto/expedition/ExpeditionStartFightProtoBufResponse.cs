@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.expedition
             get { return _mapId; }
             set { _mapId = value; }
         }
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"limitTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int limitTime
         {
@@ -48,6 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.expedition
         /// <summary>
         /// Holds MechaInfo entries for the attacking side; the list may be empty but is never null.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(4, Name=@"attackMechas", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo> attackMechas
         {
             get { return _attackMechas; }
@@ -56,17 +58,20 @@ namespace net.telderix.gecaoshoulie.mgameproto.expedition
         /// <summary>
         /// The defending side, in the same form as attackMechas.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(5, Name=@"defenceMechas", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo> defenceMechas
         {
             get { return _defenceMechas; }
         }
 
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"validateCode", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string validateCode
         {
             get { return _validateCode; }
             set { _validateCode = value; }
         }
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"enterFightData", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(default(net.telderix.gecaoshoulie.mgameproto.common.EnterFightData))]
         public net.telderix.gecaoshoulie.mgameproto.common.EnterFightData enterFightData
         {

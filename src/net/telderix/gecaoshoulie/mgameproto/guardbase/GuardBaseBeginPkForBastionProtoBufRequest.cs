@@ -15,12 +15,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         private readonly global::System.Collections.Generic.List<int> _buffId = new global::System.Collections.Generic.List<int>();
         private global::ProtoBuf.IExtension extensionObject;
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ladderStepId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int ladderStepId
         {
             get { return _ladderStepId; }
             set { _ladderStepId = value; }
         }
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"stepType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stepType
         {
@@ -41,6 +43,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         /// Keeps insertion order, and duplicates stay as separate entries because it is a plain
         /// List.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(4, Name=@"buffId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> buffId
         {
             get { return _buffId; }

@@ -23,17 +23,20 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         /// Holds the step state in the shape of LadderStepInfo, including star counts and buff
         /// lists; it stays null until set.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ladderStepInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(default(net.telderix.gecaoshoulie.mgameproto.guardbase.LadderStepInfo))]
         public net.telderix.gecaoshoulie.mgameproto.guardbase.LadderStepInfo ladderStepInfo
         {
             get { return _ladderStepInfo; }
             set { _ladderStepInfo = value; }
         }
+        [global::ProtoBuf.ProtoMember(2, Name=@"mechaIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> mechaIds
         {
             get { return _mechaIds; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"enterFightData", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(default(net.telderix.gecaoshoulie.mgameproto.common.EnterFightData))]
         public net.telderix.gecaoshoulie.mgameproto.common.EnterFightData enterFightData
         {

@@ -16,6 +16,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         /// <summary>
         /// The setter stores whatever reference it is given, including null.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"myRankInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(default(net.telderix.gecaoshoulie.mgameproto.guardbase.PlayerGuardBaseRankInfo))]
         public net.telderix.gecaoshoulie.mgameproto.guardbase.PlayerGuardBaseRankInfo myRankInfo
         {

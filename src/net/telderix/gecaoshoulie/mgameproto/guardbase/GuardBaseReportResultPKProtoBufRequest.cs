@@ -13,12 +13,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
     private net.telderix.gecaoshoulie.mgameproto.common.CommFightReport _commFightReport = null;
     private global::ProtoBuf.IExtension extensionObject;
     
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"pkReport", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute(null)]
     public BaseLadderPKReport pkReport
     {
       get { return _pkReport; }
       set { _pkReport = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"commFightReport", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute(null)]
     public net.telderix.gecaoshoulie.mgameproto.common.CommFightReport commFightReport
     {

@@ -12,12 +12,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
     private BaseLadderPKResult _pkResult = null;
     private BaseLadderInfo _baseLadderInfo = null;
     
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"pkResult", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute(null)]
     public BaseLadderPKResult pkResult
     {
       get { return _pkResult; }
       set { _pkResult = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"baseLadderInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute(null)]
     public BaseLadderInfo baseLadderInfo
     {

@@ -34,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo> _buffAttrInfos = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo>();
         private global::ProtoBuf.IExtension extensionObject;
 
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ladderStepId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int ladderStepId
         {
@@ -44,23 +45,27 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         /// Getter-only: to replace the contents, call Clear and then Add, since the list reference
         /// cannot change.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(2, Name=@"pkSuccSeqs", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> pkSuccSeqs
         {
             get { return _pkSuccSeqs; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"pkStar", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int pkStar
         {
             get { return _pkStar; }
             set { _pkStar = value; }
         }
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"stepType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int stepType
         {
             get { return _stepType; }
             set { _stepType = value; }
         }
+        [global::ProtoBuf.ProtoMember(5, Name=@"tempBuffBuy", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> tempBuffBuy
         {
             get { return _tempBuffBuy; }
@@ -69,22 +74,26 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         /// <summary>
         /// Same readonly int-list pattern as pkSuccSeqs, with ids kept in the order given.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(6, Name=@"mechaIds4AttackBattleArray", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> mechaIds4AttackBattleArray
         {
             get { return _mechaIds4AttackBattleArray; }
         }
 
+        [global::ProtoBuf.ProtoMember(7, Name=@"randomBuffCanBuy", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.guardbase.BuffItem> randomBuffCanBuy
         {
             get { return _randomBuffCanBuy; }
         }
 
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"starCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starCount
         {
             get { return _starCount; }
             set { _starCount = value; }
         }
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"starLeaving", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int starLeaving
         {
@@ -94,6 +103,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.guardbase
         /// <summary>
         /// Holds MechaAttributeInfo records; an empty list means none were supplied.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(10, Name=@"buffAttrInfos", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo> buffAttrInfos
         {
             get { return _buffAttrInfos; }

@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 
 		private IExtension extensionObject;
 
+		[ProtoMember(1, Name="todayPremierDigCount", DataFormat=DataFormat.TwosComplement)]
 		public List<int> todayPremierDigCount
 		{
 			get
@@ -40,6 +41,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(3, Name="discoveredBlackCrystalMine", DataFormat=DataFormat.TwosComplement)]
 		public List<int> discoveredBlackCrystalMine
 		{
 			get
@@ -48,6 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(4, Name="diggedMine", DataFormat=DataFormat.TwosComplement)]
 		public List<int> diggedMine
 		{
 			get
@@ -56,6 +59,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(5, IsRequired=false, Name="todayBoughtBlackCrystalCount", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0L)]
 		public long todayBoughtBlackCrystalCount
 		{

@@ -198,7 +198,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
       get { return _playerVipExpCount; }
       set { _playerVipExpCount = value; }
     }
-    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(99, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(long))]
     public long lastUpdatedTime
     {

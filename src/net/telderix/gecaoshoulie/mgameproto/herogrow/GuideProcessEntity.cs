@@ -26,6 +26,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 
 		private IExtension extensionObject;
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"guideId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int guideId
 		{
@@ -39,6 +40,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(2, Name=@"stepIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> stepIds
 		{
 			get
@@ -47,6 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"isSkip", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int isSkip
 		{
@@ -64,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		/// hasDone and isSkip are separate ints that both default to 0; nothing in this class ties
 		/// one to the other.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"hasDone", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int hasDone
 		{

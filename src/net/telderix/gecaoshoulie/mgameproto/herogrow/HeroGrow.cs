@@ -32,12 +32,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
       set { _mechaId = value; }
     }
     private int _skillSeq;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"skillSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int skillSeq {
       get { return _skillSeq; }
       set { _skillSeq = value; }
     }
     private int _chipId;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"chipId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int chipId {
       get { return _chipId; }
@@ -48,12 +50,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// fromLevel is below toLevel, and it accepts equal or reversed values as given.
     /// </summary>
     private int _fromLevel;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"fromLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int fromLevel {
       get { return _fromLevel; }
       set { _fromLevel = value; }
     }
     private int _toLevel;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"toLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int toLevel {
       get { return _toLevel; }
@@ -96,6 +100,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// mechaInfo.
     /// </summary>
     private MechaSkillChipInfo _skillChipInfo;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"skillChipInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MechaSkillChipInfo skillChipInfo {
       get { return _skillChipInfo; }
@@ -138,12 +143,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
       set { _mechaId = value; }
     }
     private int _skillSeq;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"skillSeq", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int skillSeq {
       get { return _skillSeq; }
       set { _skillSeq = value; }
     }
     private int _chipId;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"chipId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int chipId {
       get { return _chipId; }
@@ -154,6 +161,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// default.
     /// </summary>
     private int _chipIndex;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"chipIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int chipIndex {
       get { return _chipIndex; }
@@ -179,6 +187,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
       set { _mechaInfo = value; }
     }
     private MechaSkillChipInfo _skillChipInfo;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"skillChipInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MechaSkillChipInfo skillChipInfo {
       get { return _skillChipInfo; }
@@ -209,6 +218,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
       set { _mechaId = value; }
     }
     private int _crystalId;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"crystalId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int crystalId {
       get { return _crystalId; }
@@ -219,6 +229,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// with Add or AddRange rather than assigning a new list, and an empty list is a valid value.
     /// </summary>
     private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> _backpackItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"backpackItems", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> backpackItems {
       get { return _backpackItems; }
     }
@@ -299,6 +310,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// readers must check it before use.
     /// </summary>
     private net.telderix.gecaoshoulie.mgameproto.backpack.DroppedPack _returnItem;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"returnItem", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public net.telderix.gecaoshoulie.mgameproto.backpack.DroppedPack returnItem {
       get { return _returnItem; }
@@ -333,6 +345,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// List&lt;int&gt; enforces neither.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _crystalIds = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"crystalIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> crystalIds {
       get { return _crystalIds; }
     }
@@ -369,6 +382,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
   [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"HeroGrowDigBlackCrystalMineProtoBufRequest")]
   public class HeroGrowDigBlackCrystalMineProtoBufRequest : global::ProtoBuf.IExtensible {
     private int _digType;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"digType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int digType {
       get { return _digType; }
@@ -471,6 +485,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// Never null and empty until filled, with one MechaInfo per entry in the order added.
     /// </summary>
     private readonly global::System.Collections.Generic.List<MechaInfo> _mechas = new global::System.Collections.Generic.List<MechaInfo>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"mechas", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<MechaInfo> mechas {
       get { return _mechas; }
     }
@@ -479,6 +494,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// A single object rather than a list, and null until assigned.
     /// </summary>
     private MechaLeaderInfo _leaderInfo;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"leaderInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MechaLeaderInfo leaderInfo {
       get { return _leaderInfo; }
@@ -489,6 +505,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// check even when nothing was added.
     /// </summary>
     private readonly global::System.Collections.Generic.List<MechaResonantActivedConditionInfo> _mechaResonantActivedConditions = new global::System.Collections.Generic.List<MechaResonantActivedConditionInfo>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"mechaResonantActivedConditions", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<MechaResonantActivedConditionInfo> mechaResonantActivedConditions {
       get { return _mechaResonantActivedConditions; }
     }
@@ -497,6 +514,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// Holds IntLongMapEntry items, so its values are 64-bit. It starts empty and has no setter.
     /// </summary>
     private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntLongMapEntry> _mechaInitFightValue = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntLongMapEntry>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"mechaInitFightValue", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntLongMapEntry> mechaInitFightValue {
       get { return _mechaInitFightValue; }
     }
@@ -534,6 +552,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
   [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"HeroGrowGetPlayerActivityProtoBufResponse")]
   public class HeroGrowGetPlayerActivityProtoBufResponse : global::ProtoBuf.IExtensible {
     private PlayerActivityArray _playerActivityInfo;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"playerActivityInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public PlayerActivityArray playerActivityInfo {
       get { return _playerActivityInfo; }
@@ -571,6 +590,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// Declared as long rather than int, so counts above 2147483647 fit; 0 is the default.
     /// </summary>
     private long _skillPoint;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"skillPoint", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long skillPoint {
       get { return _skillPoint; }
@@ -581,6 +601,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow {
     /// in the code that reads it.
     /// </summary>
     private long _lastSkillPointCalcTimeLong;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"lastSkillPointCalcTimeLong", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long lastSkillPointCalcTimeLong {
       get { return _lastSkillPointCalcTimeLong; }

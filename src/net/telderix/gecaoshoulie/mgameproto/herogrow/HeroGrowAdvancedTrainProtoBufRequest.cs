@@ -25,6 +25,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// with no range check.
     /// </summary>
     private int _trainCount = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"trainCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int trainCount
     {

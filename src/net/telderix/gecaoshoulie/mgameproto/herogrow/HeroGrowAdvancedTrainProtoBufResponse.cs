@@ -13,6 +13,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// list means no attribute entries are held.
     /// </summary>
     private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo> _tmpPropInfos4Train = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"tmpPropInfos4Train", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo> tmpPropInfos4Train
     {
       get { return _tmpPropInfos4Train; }

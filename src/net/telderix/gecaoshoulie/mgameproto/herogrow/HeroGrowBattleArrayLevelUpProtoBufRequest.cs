@@ -12,6 +12,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// Starting level of the upgrade. It is 0 until set.
     /// </summary>
     private int _fromLevel = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"fromLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int fromLevel
     {
@@ -23,6 +24,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// given.
     /// </summary>
     private int _toLevel = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"toLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int toLevel
     {

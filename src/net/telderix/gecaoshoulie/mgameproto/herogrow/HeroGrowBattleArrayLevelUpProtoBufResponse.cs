@@ -12,6 +12,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// Null until assigned, so callers must check it before reading the leader state.
     /// </summary>
     private MechaLeaderInfo _leaderInfo = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"leaderInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute(null)]
     public MechaLeaderInfo leaderInfo
     {

@@ -11,6 +11,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// Id of the item to buy. It is 0 until the caller sets it.
     /// </summary>
     private int _targetItemId = default(int);
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"targetItemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int targetItemId
     {
@@ -22,6 +23,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// value passes through unchanged.
     /// </summary>
     private int _targetItemCount = default(int);
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"targetItemCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValueAttribute(default(int))]
     public int targetItemCount
     {

@@ -36,6 +36,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(2, IsRequired=false, Name="skillSeq", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int skillSeq
 		{
@@ -49,6 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(3, IsRequired=false, Name="chipId", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int chipId
 		{

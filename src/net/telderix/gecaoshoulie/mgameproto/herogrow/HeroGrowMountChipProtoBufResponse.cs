@@ -38,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(null)]
+		[ProtoMember(4, IsRequired=false, Name="skillChipInfo", DataFormat=DataFormat.Default)]
 		public MechaSkillChipInfo skillChipInfo
 		{
 			get

@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		/// The setter stores any int, including 0 or a negative value; no limit on trainCount is
 		/// checked here.
 		/// </summary>
+		[ProtoMember(2, IsRequired=false, Name="trainCount", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int trainCount
 		{

@@ -25,6 +25,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 
 		private IExtension extensionObject;
 
+		[ProtoMember(1, Name="tmpPropInfos4Train", DataFormat=DataFormat.Default)]
 		public List<MechaAttributeInfo> tmpPropInfos4Train
 		{
 			get

@@ -54,7 +54,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
       get { return _playerId; }
       set { _playerId = value; }
     }
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"nickName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"nickName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValueAttribute("")]
     public string nickName
     {

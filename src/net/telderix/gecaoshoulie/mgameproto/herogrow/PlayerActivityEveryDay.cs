@@ -55,6 +55,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(2, IsRequired=false, Name="activityCount", DataFormat=DataFormat.TwosComplement)]
 		public int activityCount
 		{
 			get
@@ -68,6 +69,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(3, IsRequired=false, Name="maxActivityCount", DataFormat=DataFormat.TwosComplement)]
 		public int maxActivityCount
 		{
 			get
@@ -81,6 +83,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(4, IsRequired=false, Name="rewardCount", DataFormat=DataFormat.TwosComplement)]
 		public int rewardCount
 		{
 			get
@@ -94,6 +97,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(5, IsRequired=false, Name="giftpackId", DataFormat=DataFormat.TwosComplement)]
 		public int giftpackId
 		{
 			get
@@ -107,6 +111,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(6, IsRequired=false, Name="canGoForward", DataFormat=DataFormat.TwosComplement)]
 		public int canGoForward
 		{
 			get
@@ -120,6 +125,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue("")]
+		[ProtoMember(7, IsRequired=false, Name="goForwardTips", DataFormat=DataFormat.Default)]
 		public string goForwardTips
 		{
 			get
@@ -133,6 +139,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(8, IsRequired=false, Name="expReward", DataFormat=DataFormat.TwosComplement)]
 		public int expReward
 		{
 			get
@@ -146,6 +153,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(9, IsRequired=false, Name="isPickUp", DataFormat=DataFormat.TwosComplement)]
 		public int isPickUp
 		{
 			get

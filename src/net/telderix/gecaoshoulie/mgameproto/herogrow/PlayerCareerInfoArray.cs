@@ -48,6 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		private IExtension extensionObject;
 
 		[DefaultValue(0)]
+		[ProtoMember(1, IsRequired=false, Name="skillLevelUpCount", DataFormat=DataFormat.TwosComplement)]
 		public int skillLevelUpCount
 		{
 			get
@@ -61,6 +62,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(2, IsRequired=false, Name="mechaTrainCount", DataFormat=DataFormat.TwosComplement)]
 		public int mechaTrainCount
 		{
 			get
@@ -74,6 +76,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(3, IsRequired=false, Name="mechaWashPropCount", DataFormat=DataFormat.TwosComplement)]
 		public int mechaWashPropCount
 		{
 			get
@@ -87,6 +90,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(4, IsRequired=false, Name="mechaBaptizeCount", DataFormat=DataFormat.TwosComplement)]
 		public int mechaBaptizeCount
 		{
 			get
@@ -100,6 +104,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(5, IsRequired=false, Name="recruitCount", DataFormat=DataFormat.TwosComplement)]
 		public int recruitCount
 		{
 			get
@@ -113,6 +118,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(6, IsRequired=false, Name="forgeCount", DataFormat=DataFormat.TwosComplement)]
 		public int forgeCount
 		{
 			get
@@ -126,6 +132,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(7, IsRequired=false, Name="arenaChallengeCount", DataFormat=DataFormat.TwosComplement)]
 		public int arenaChallengeCount
 		{
 			get
@@ -139,6 +146,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(8, IsRequired=false, Name="bossTrialCount", DataFormat=DataFormat.TwosComplement)]
 		public int bossTrialCount
 		{
 			get
@@ -152,6 +160,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(9, IsRequired=false, Name="teamRaidCount", DataFormat=DataFormat.TwosComplement)]
 		public int teamRaidCount
 		{
 			get
@@ -165,6 +174,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(10, IsRequired=false, Name="assistantWashPropsCount", DataFormat=DataFormat.TwosComplement)]
 		public int assistantWashPropsCount
 		{
 			get
@@ -178,6 +188,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(11, IsRequired=false, Name="mineCaptureCount", DataFormat=DataFormat.TwosComplement)]
 		public int mineCaptureCount
 		{
 			get
@@ -191,6 +202,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(12, IsRequired=false, Name="searchBlackCrystalMineCount", DataFormat=DataFormat.TwosComplement)]
 		public int searchBlackCrystalMineCount
 		{
 			get
@@ -204,6 +216,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(13, IsRequired=false, Name="buyBlackCrystalCount", DataFormat=DataFormat.TwosComplement)]
 		public int buyBlackCrystalCount
 		{
 			get

@@ -35,6 +35,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(2, Name="openFunctionId", DataFormat=DataFormat.TwosComplement)]
 		public List<int> openFunctionId
 		{
 			get

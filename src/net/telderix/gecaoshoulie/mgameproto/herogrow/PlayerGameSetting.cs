@@ -94,6 +94,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(3, IsRequired=false, Name="blockPlayer", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int blockPlayer
 		{
@@ -107,6 +108,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(4, IsRequired=false, Name="closeJianXue", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int closeJianXue
 		{
@@ -120,6 +122,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(5, IsRequired=false, Name="closeZhenPing", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int closeZhenPing
 		{
@@ -133,6 +136,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(6, IsRequired=false, Name="closeSuiping", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int closeSuiping
 		{
@@ -146,6 +150,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(7, IsRequired=false, Name="openSoundEffect", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(1)]
 		public int openSoundEffect
 		{
@@ -159,6 +164,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(8, IsRequired=false, Name="soundVolume", DataFormat=DataFormat.FixedSize)]
 		[DefaultValue(1f)]
 		public float soundVolume
 		{
@@ -172,6 +178,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(9, IsRequired=false, Name="openMusic", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(1)]
 		public int openMusic
 		{
@@ -185,6 +192,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(10, IsRequired=false, Name="musicVolume", DataFormat=DataFormat.FixedSize)]
 		[DefaultValue(1f)]
 		public float musicVolume
 		{
@@ -202,6 +210,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		/// This switch and the three after it all default to 1, the same value as their field
 		/// initializers.
 		/// </summary>
+		[ProtoMember(11, IsRequired=false, Name="tiliZhengSongNotify", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(1)]
 		public int tiliZhengSongNotify
 		{
@@ -215,6 +224,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(12, IsRequired=false, Name="storeRefreshNotify", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(1)]
 		public int storeRefreshNotify
 		{
@@ -228,6 +238,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(13, IsRequired=false, Name="titiFullNotify", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(1)]
 		public int titiFullNotify
 		{
@@ -241,6 +252,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(14, IsRequired=false, Name="skillPointFullNotify", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(1)]
 		public int skillPointFullNotify
 		{
@@ -254,6 +266,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(15, IsRequired=false, Name="autoPlayAudio", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int autoPlayAudio
 		{
@@ -284,6 +297,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(16, IsRequired=false, Name="closeZidongShifangJineng", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int closeZidongShifangJineng
 		{
@@ -297,6 +311,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(17, IsRequired=false, Name="preferenceLang", DataFormat=DataFormat.Default)]
 		[DefaultValue("")]
 		public string preferenceLang
 		{

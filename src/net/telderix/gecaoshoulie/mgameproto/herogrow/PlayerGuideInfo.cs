@@ -56,6 +56,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(4, Name="guideProcessEntitys", DataFormat=DataFormat.Default)]
 		public List<GuideProcessEntity> guideProcessEntitys
 		{
 			get

@@ -54,6 +54,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue("johndow")]
+		[ProtoMember(2, IsRequired=false, Name="nickName", DataFormat=DataFormat.Default)]
 		public string nickName
 		{
 			get
@@ -80,6 +81,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(4, IsRequired=false, Name="playLevel", DataFormat=DataFormat.TwosComplement)]
 		public int playLevel
 		{
 			get
@@ -93,6 +95,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue("ui_head_akelong")]
+		[ProtoMember(8, IsRequired=false, Name="LeaderAvatarUrl", DataFormat=DataFormat.Default)]
 		public string LeaderAvatarUrl
 		{
 			get
@@ -123,6 +126,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(6, IsRequired=false, Name="mainMechaId", DataFormat=DataFormat.TwosComplement)]
 		public int mainMechaId
 		{
 			get
@@ -136,6 +140,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		}
 
 		[DefaultValue(0)]
+		[ProtoMember(7, IsRequired=false, Name="armyGroupId", DataFormat=DataFormat.TwosComplement)]
 		public int armyGroupId
 		{
 			get

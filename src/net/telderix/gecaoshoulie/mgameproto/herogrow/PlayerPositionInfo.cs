@@ -27,6 +27,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 
 		private IExtension extensionObject;
 
+		[ProtoMember(1, Name="positionData", DataFormat=DataFormat.Default)]
 		public List<PositionData> positionData
 		{
 			get
@@ -35,6 +36,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(2, IsRequired=false, Name="sceneServerIp", DataFormat=DataFormat.Default)]
 		[DefaultValue("")]
 		public string sceneServerIp
 		{
@@ -48,6 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[ProtoMember(3, IsRequired=false, Name="sceneServerPort", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int sceneServerPort
 		{

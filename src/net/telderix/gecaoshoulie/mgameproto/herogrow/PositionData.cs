@@ -20,6 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 
 		private IExtension extensionObject;
 
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"sceneType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(SceneType.DEFAULT_SCENE_TYPE)]
 		public SceneType sceneType
 		{
@@ -37,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 		/// Both vectors start null and default to null, so code that reads position or forward on a
 		/// new instance has to check for null before use.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"position", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[DefaultValue(null)]
 		public UnityVector3 position
 		{
@@ -50,6 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"forward", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		[DefaultValue(null)]
 		public UnityVector3 forward
 		{

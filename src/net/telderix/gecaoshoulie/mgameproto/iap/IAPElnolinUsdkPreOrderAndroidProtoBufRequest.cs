@@ -1,6 +1,6 @@
 /*
  * Holds the product and application details a client sends before an Android payment kit purchase:
- * eleven strings and one integer, each bound to a fixed protobuf tag from 1 to 12. The response
+ * eleven strings and two integers, each bound to a fixed protobuf tag from 1 to 13. The response
  * type nests a copy of this object at tag 199, so whatever is set here can come back with the
  * reply. Every string starts as string.Empty, matching its DefaultValue, so an instance with only
  * productId set encodes to that one field.
@@ -121,6 +121,16 @@ namespace net.telderix.gecaoshoulie.mgameproto.iap
         {
             get { return _app_device_model; }
             set { _app_device_model = value; }
+        }
+        /// <summary>
+        /// The game's pay item id (TpayIosiapitem4Proto.id) of the order.
+        /// </summary>
+        private int _itemId = default(int);
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = @"itemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement), global::System.ComponentModel.DefaultValue(default(int))]
+        public int itemId
+        {
+            get { return _itemId; }
+            set { _itemId = value; }
         }
         /// <summary>
         /// Holds fields this class does not declare. It is created only when protobuf-net meets

@@ -1,5 +1,5 @@
 /*
- * Carries the reply to the pre-order request: fourteen strings and one double at tags 1 to 15,
+ * Carries the reply to the pre-order request: fifteen strings and one double at tags 1 to 16,
  * plus the original request nested at tag 199. Several strings share names with request fields but
  * sit at different tags here, such as appId (5 here, 2 there) and appName (6 here, 3 there).
  * Copying values between the two types therefore has to go by property, not by tag number. Every
@@ -16,8 +16,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.iap
 
         public IAPElnolinUsdkPreOrderAndroidProtoBufResponse() { }
         /// <summary>
-        /// Declared tags run from 1 to 15 without gaps. A new field needs a tag not yet used in
-        /// this class, such as 16, and must stay clear of 199.
+        /// Declared tags run from 1 to 16 without gaps. A new field needs a tag not yet used in
+        /// this class, such as 17, and must stay clear of 199.
         /// </summary>
         private string _productId = string.Empty;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"productId", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
@@ -124,14 +124,24 @@ namespace net.telderix.gecaoshoulie.mgameproto.iap
         }
         private string _priceDesc = string.Empty;
         /// <summary>
-        /// priceDesc has the highest scalar tag, 15, the last one that fits a one-byte key: (15
-        /// &lt;&lt; 3) | 2 = 122.
+        /// priceDesc has tag 15, the last one that fits a one-byte key: (15 &lt;&lt; 3) | 2 =
+        /// 122.
         /// </summary>
         [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name = @"priceDesc", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
         public string priceDesc
         {
             get { return _priceDesc; }
             set { _priceDesc = value; }
+        }
+        private string _roleId = string.Empty;
+        /// <summary>
+        /// The game role the order is for, passed on to the kit with the order.
+        /// </summary>
+        [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name = @"roleId", DataFormat = global::ProtoBuf.DataFormat.Default), global::System.ComponentModel.DefaultValue("")]
+        public string roleId
+        {
+            get { return _roleId; }
+            set { _roleId = value; }
         }
   
         private IAPElnolinUsdkPreOrderAndroidProtoBufRequest _orgReqObj = null;

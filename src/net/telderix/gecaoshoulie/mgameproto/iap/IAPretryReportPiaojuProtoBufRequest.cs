@@ -20,6 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.iap
     private string _iapReceiptJsonMd5 = string.Empty;
     private IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"iapReceiptJson", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string iapReceiptJson
     {
@@ -33,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.iap
       }
     }
 
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"iapReceiptJsonMd5", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [DefaultValue("")]
     public string iapReceiptJsonMd5
     {

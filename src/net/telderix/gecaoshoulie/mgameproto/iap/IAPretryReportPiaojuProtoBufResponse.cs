@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.iap
     private IExtension extensionObject;
 
     [DefaultValue("")]
+    [ProtoMember(1, IsRequired = false, Name = "iapReceiptJsonMd5", DataFormat = DataFormat.Default)]
     public string iapReceiptJsonMd5
     {
       get

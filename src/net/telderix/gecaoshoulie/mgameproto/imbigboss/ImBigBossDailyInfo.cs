@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     private long _lastUpdatedTime;
     private IExtension extensionObject;
 
+    [ProtoMember(1, IsRequired = false, Name = "dayStamp", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int dayStamp
     {
@@ -52,6 +53,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(2, IsRequired = false, Name = "useChallengeNum", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int useChallengeNum
     {
@@ -65,6 +67,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(3, IsRequired = false, Name = "totalChallengeNum", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int totalChallengeNum
     {
@@ -78,6 +81,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(4, IsRequired = false, Name = "punishNum", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int punishNum
     {
@@ -91,6 +95,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(5, IsRequired = false, Name = "punishEndTime", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(0L)]
     public long punishEndTime
     {
@@ -122,6 +127,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(7, IsRequired = false, Name = "validateCode", DataFormat = DataFormat.Default)]
     [DefaultValue("")]
     public string validateCode
     {
@@ -135,6 +141,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(8, IsRequired = false, Name = "freeDoubleGetTimes", DataFormat = DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int freeDoubleGetTimes
     {

@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     private int _cardIx;
     private IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"cardIx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int cardIx
     {

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     /// it before using the record's counters.
     /// </summary>
     [DefaultValue(null)]
+    [ProtoMember(1, IsRequired = false, Name = "userInfo4ImBigBoss", DataFormat = DataFormat.Default)]
     public UserInfo4ImBigBoss userInfo4ImBigBoss
     {
       get

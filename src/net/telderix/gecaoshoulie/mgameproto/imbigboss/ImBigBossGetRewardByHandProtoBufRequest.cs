@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     private int _isDouble;
     private IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"isDouble", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [DefaultValue(0)]
     public int isDouble
     {

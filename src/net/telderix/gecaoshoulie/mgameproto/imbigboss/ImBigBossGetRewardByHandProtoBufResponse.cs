@@ -1,6 +1,6 @@
 /*
  * Reply to a reward claim with two ints, getCurrency and rank, plus the echoed request under tag
- * 199. Only rank and orgReqObj carry tags here.
+ * 199: getCurrency is tag 1 and rank tag 3.
  */
 using System;
 using System.ComponentModel;
@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     private IExtension extensionObject;
 
     [DefaultValue(0)]
+    [ProtoMember(1, IsRequired = false, Name = "getCurrency", DataFormat = DataFormat.TwosComplement)]
     public int getCurrency
     {
       get

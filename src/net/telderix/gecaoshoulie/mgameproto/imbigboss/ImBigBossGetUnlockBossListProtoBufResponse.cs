@@ -20,6 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     private ImBigBossGetUnlockBossListProtoBufRequest _orgReqObj;
     private IExtension extensionObject;
 
+    [ProtoMember(1, Name = "unlockBossIds", DataFormat = DataFormat.TwosComplement)]
     public List<int> unlockBossIds
     {
       get

@@ -22,6 +22,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     private ImBigBossGetUserInfoProtoBufRequest _orgReqObj;
     private IExtension extensionObject;
 
+    [ProtoMember(1, IsRequired = false, Name = "userInfo4ImBigBoss", DataFormat = DataFormat.Default)]
     [DefaultValue(null)]
     public UserInfo4ImBigBoss userInfo4ImBigBoss
     {
@@ -53,6 +54,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(3, IsRequired = false, Name = "dailyInfo", DataFormat = DataFormat.Default)]
     [DefaultValue(null)]
     public ImBigBossDailyInfo dailyInfo
     {

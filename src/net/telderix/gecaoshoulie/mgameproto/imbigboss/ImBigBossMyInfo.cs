@@ -65,6 +65,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(2, Name = "unlockBossIds", DataFormat = DataFormat.TwosComplement)]
     public List<int> unlockBossIds
     {
       get
@@ -74,6 +75,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0L)]
+    [ProtoMember(3, IsRequired = false, Name = "rankPoint", DataFormat = DataFormat.TwosComplement)]
     public long rankPoint
     {
       get
@@ -87,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(4, IsRequired = false, Name = "rankLv", DataFormat = DataFormat.TwosComplement)]
     public int rankLv
     {
       get
@@ -100,6 +103,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(5, IsRequired = false, Name = "winNum", DataFormat = DataFormat.TwosComplement)]
     public int winNum
     {
       get
@@ -112,6 +116,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
       }
     }
 
+    [ProtoMember(6, Name = "attackMechaIds", DataFormat = DataFormat.TwosComplement)]
     public List<int> attackMechaIds
     {
       get
@@ -121,6 +126,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(7, IsRequired = false, Name = "zoneId", DataFormat = DataFormat.TwosComplement)]
     public int zoneId
     {
       get
@@ -134,6 +140,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(8, IsRequired = false, Name = "unMatchTimes", DataFormat = DataFormat.TwosComplement)]
     public int unMatchTimes
     {
       get
@@ -147,6 +154,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(9, IsRequired = false, Name = "winStreak", DataFormat = DataFormat.TwosComplement)]
     public int winStreak
     {
       get
@@ -160,6 +168,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(10, IsRequired = false, Name = "isFirst", DataFormat = DataFormat.TwosComplement)]
     public int isFirst
     {
       get
@@ -173,6 +182,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(11, IsRequired = false, Name = "teamId", DataFormat = DataFormat.TwosComplement)]
     public int teamId
     {
       get
@@ -186,6 +196,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(12, IsRequired = false, Name = "lastCurrency", DataFormat = DataFormat.TwosComplement)]
     public int lastCurrency
     {
       get
@@ -199,6 +210,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(13, IsRequired = false, Name = "lastAddRank", DataFormat = DataFormat.TwosComplement)]
     public int lastAddRank
     {
       get

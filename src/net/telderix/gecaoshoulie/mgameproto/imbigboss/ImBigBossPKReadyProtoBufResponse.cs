@@ -25,6 +25,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private net.telderix.gecaoshoulie.mgameproto.common.EnterFightData _enterFightData = null;
+        [ProtoMember(3, IsRequired=false, Name=@"enterFightData", DataFormat = DataFormat.Default)]
         [DefaultValue(null)]
         public net.telderix.gecaoshoulie.mgameproto.common.EnterFightData enterFightData
         {
@@ -32,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
             set { _enterFightData = value; }
         }
         private net.telderix.gecaoshoulie.mgameproto.common.PlayerFightEntity _myHero = null;
+        [ProtoMember(4, IsRequired=false, Name=@"myHero", DataFormat = DataFormat.Default)]
         [DefaultValue(null)]
         public net.telderix.gecaoshoulie.mgameproto.common.PlayerFightEntity myHero
         {

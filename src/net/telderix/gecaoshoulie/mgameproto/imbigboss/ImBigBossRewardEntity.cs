@@ -36,6 +36,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _getCurrency = default(int);
+        [ProtoMember(3, IsRequired=false, Name=@"getCurrency", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int getCurrency
         {
@@ -44,6 +45,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _rank = default(int);
+        [ProtoMember(4, IsRequired=false, Name=@"rank", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int rank
         {

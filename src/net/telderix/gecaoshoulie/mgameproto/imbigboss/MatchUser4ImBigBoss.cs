@@ -78,6 +78,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(4, IsRequired = false, Name = "pkMedalCount", DataFormat = DataFormat.TwosComplement)]
     public int pkMedalCount
     {
       get
@@ -91,6 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(5, IsRequired = false, Name = "luckNo", DataFormat = DataFormat.TwosComplement)]
     public int luckNo
     {
       get
@@ -113,6 +115,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(13, IsRequired = false, Name = "bossId", DataFormat = DataFormat.TwosComplement)]
     public int bossId
     {
       get
@@ -126,6 +129,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(14, IsRequired = false, Name = "zoneId", DataFormat = DataFormat.TwosComplement)]
     public int zoneId
     {
       get
@@ -139,6 +143,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(15, IsRequired = false, Name = "cardIx", DataFormat = DataFormat.TwosComplement)]
     public int cardIx
     {
       get
@@ -152,6 +157,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(16, IsRequired = false, Name = "dayStamp", DataFormat = DataFormat.TwosComplement)]
     public int dayStamp
     {
       get
@@ -169,6 +175,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     /// way, because nothing here limits it to 0 or 1.
     /// </summary>
     [DefaultValue(0)]
+    [ProtoMember(17, IsRequired = false, Name = "isRobot", DataFormat = DataFormat.TwosComplement)]
     public int isRobot
     {
       get
@@ -182,6 +189,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(18, IsRequired = false, Name = "bossRankPoint", DataFormat = DataFormat.TwosComplement)]
     public int bossRankPoint
     {
       get
@@ -195,6 +203,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(19, IsRequired = false, Name = "rankPoint", DataFormat = DataFormat.TwosComplement)]
     public int rankPoint
     {
       get

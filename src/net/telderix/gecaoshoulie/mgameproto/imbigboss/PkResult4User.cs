@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _damageValue = default(int);
+        [ProtoMember(4, IsRequired=false, Name=@"damageValue", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int damageValue
         {
@@ -47,6 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _killPlayerCount = default(int);
+        [ProtoMember(5, IsRequired=false, Name=@"killPlayerCount", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int killPlayerCount
         {
@@ -55,6 +57,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _pkMedalCount = default(int);
+        [ProtoMember(6, IsRequired=false, Name=@"pkMedalCount", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int pkMedalCount
         {
@@ -63,6 +66,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private long _imbigbossGoldCount = default(long);
+        [ProtoMember(7, IsRequired=false, Name=@"imbigbossGoldCount", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(long))]
         public long imbigbossGoldCount
         {
@@ -85,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _dayStamp = default(int);
+        [ProtoMember(12, IsRequired=false, Name=@"dayStamp", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int dayStamp
         {
@@ -105,6 +110,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
       
         private int _isExit = default(int);
+        [ProtoMember(14, IsRequired=false, Name=@"isExit", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int isExit
         {
@@ -113,6 +119,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _isReport = default(int);
+        [ProtoMember(15, IsRequired=false, Name=@"isReport", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int isReport
         {
@@ -121,6 +128,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _leftFightTime = default(int);
+        [ProtoMember(16, IsRequired=false, Name=@"leftFightTime", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int leftFightTime
         {
@@ -129,6 +137,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _isRobot = default(int);
+        [ProtoMember(17, IsRequired=false, Name=@"isRobot", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int isRobot
         {
@@ -137,6 +146,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private int _rank = default(int);
+        [ProtoMember(18, IsRequired=false, Name=@"rank", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(int))]
         public int rank
         {

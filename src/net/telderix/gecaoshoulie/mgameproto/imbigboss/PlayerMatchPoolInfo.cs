@@ -48,6 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
         }
   
         private long _startMatchTime = default(long);
+        [ProtoMember(4, IsRequired=false, Name=@"startMatchTime", DataFormat = DataFormat.TwosComplement)]
         [DefaultValue(default(long))]
         public long startMatchTime
         {

@@ -55,6 +55,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue("")]
+    [ProtoMember(2, IsRequired = false, Name = "pkCountTimeStamp", DataFormat = DataFormat.Default)]
     public string pkCountTimeStamp
     {
       get
@@ -68,6 +69,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(3, IsRequired = false, Name = "pkCountatToday", DataFormat = DataFormat.TwosComplement)]
     public int pkCountatToday
     {
       get
@@ -81,6 +83,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(4, IsRequired = false, Name = "canPkCountAtToday", DataFormat = DataFormat.TwosComplement)]
     public int canPkCountAtToday
     {
       get
@@ -125,6 +128,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(10, IsRequired = false, Name = "pkMedalCount", DataFormat = DataFormat.TwosComplement)]
     public int pkMedalCount
     {
       get
@@ -141,6 +145,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     /// Held as a long next to the int counters. A value of 0 matches the default.
     /// </summary>
     [DefaultValue(0L)]
+    [ProtoMember(11, IsRequired = false, Name = "lastPunishedTime", DataFormat = DataFormat.TwosComplement)]
     public long lastPunishedTime
     {
       get
@@ -154,6 +159,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(12, IsRequired = false, Name = "punishedCountAtToday", DataFormat = DataFormat.TwosComplement)]
     public int punishedCountAtToday
     {
       get
@@ -167,6 +173,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.imbigboss
     }
 
     [DefaultValue(0)]
+    [ProtoMember(13, IsRequired = false, Name = "dayStamp", DataFormat = DataFormat.TwosComplement)]
     public int dayStamp
     {
       get

@@ -41,6 +41,33 @@ namespace net.telderix.gecaoshoulie.mgameproto.login
             set { _updateContent = value; }
         }
 
+        private string _skipUpdateBtnText = string.Empty;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"skipUpdateBtnText", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string skipUpdateBtnText
+        {
+            get { return _skipUpdateBtnText; }
+            set { _skipUpdateBtnText = value; }
+        }
+
+        private string _needUpdateBtnText = string.Empty;
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"needUpdateBtnText", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string needUpdateBtnText
+        {
+            get { return _needUpdateBtnText; }
+            set { _needUpdateBtnText = value; }
+        }
+
+        private string _forceUpdateBtnText = string.Empty;
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"forceUpdateBtnText", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string forceUpdateBtnText
+        {
+            get { return _forceUpdateBtnText; }
+            set { _forceUpdateBtnText = value; }
+        }
+
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -180,8 +180,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.login
       set { _app_device_model = value; }
     }
     /// <summary>
-    /// Tag 13 is the last field in this request. A new field must take an unused number, and a
-    /// number once used must not be reassigned.
+    /// A new field must take an unused number, and a number once used must not be reassigned.
     /// </summary>
     [global::ProtoBuf.ProtoMemberAttribute(13, IsRequired = false, Name=@"app_sign_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
@@ -189,6 +188,39 @@ namespace net.telderix.gecaoshoulie.mgameproto.login
     {
       get { return _app_sign_info; }
       set { _app_sign_info = value; }
+    }
+    /// <summary>
+    /// The kit account id, as the Android kit reports it at login.
+    /// </summary>
+    private string _uid = string.Empty;
+    [global::ProtoBuf.ProtoMemberAttribute(14, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+    /// <summary>
+    /// The kit login token.
+    /// </summary>
+    private string _token = string.Empty;
+    [global::ProtoBuf.ProtoMemberAttribute(15, IsRequired = false, Name=@"token", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string token
+    {
+      get { return _token; }
+      set { _token = value; }
+    }
+    /// <summary>
+    /// The kit's extra login data, passed on as it is.
+    /// </summary>
+    private string _extra = string.Empty;
+    [global::ProtoBuf.ProtoMemberAttribute(16, IsRequired = false, Name=@"extra", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string extra
+    {
+      get { return _extra; }
+      set { _extra = value; }
     }
     /// <summary>
     /// Explicit IExtensible implementation that protobuf-net calls to store and replay unknown

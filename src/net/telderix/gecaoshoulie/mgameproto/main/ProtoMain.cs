@@ -90,6 +90,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.main {
         }
 
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"nick_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
         public string nick_name
         {

@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// it, and each pointId pairs with this areaId inside a MineIndex.
         /// </summary>
         private readonly global::System.Collections.Generic.List<MinePoint> _minePoint = new global::System.Collections.Generic.List<MinePoint>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"minePoint", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<MinePoint> minePoint
         {
             get { return _minePoint; }

@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// to it instead of assigning a new list, and an empty list means no ids are given.
         /// </summary>
         private readonly global::System.Collections.Generic.List<int> _mineAreaId = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"mineAreaId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> mineAreaId
         {
             get { return _mineAreaId; }

@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// instead of assigning a new list, and an empty list is the no-entries case.
         /// </summary>
         private readonly global::System.Collections.Generic.List<MinePlayerInfo> _minePlayerInfo = new global::System.Collections.Generic.List<MinePlayerInfo>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"minePlayerInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<MinePlayerInfo> minePlayerInfo
         {
             get { return _minePlayerInfo; }

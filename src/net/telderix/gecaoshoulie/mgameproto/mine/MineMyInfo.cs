@@ -47,6 +47,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// Readonly list of int ids that is never null; an empty list is the no-ids case.
         /// </summary>
         private readonly global::System.Collections.Generic.List<int> _defenceMechaId = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(3, Name=@"defenceMechaId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> defenceMechaId
         {
             get { return _defenceMechaId; }
@@ -68,6 +69,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// the list itself is never replaced.
         /// </summary>
         private readonly global::System.Collections.Generic.List<MineDefenceLog> _defenceLog = new global::System.Collections.Generic.List<MineDefenceLog>();
+        [global::ProtoBuf.ProtoMember(5, Name=@"defenceLog", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<MineDefenceLog> defenceLog
         {
             get { return _defenceLog; }
@@ -90,6 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// items from one log cannot be moved into the other.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> _darkMineLog = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry>();
+        [global::ProtoBuf.ProtoMember(7, Name=@"darkMineLog", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> darkMineLog
         {
             get { return _darkMineLog; }
@@ -135,6 +138,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// Holds LongIntMapEntry items, a different common type from the entries in darkMineLog.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.LongIntMapEntry> _diamondLog = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.LongIntMapEntry>();
+        [global::ProtoBuf.ProtoMember(11, Name=@"diamondLog", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.LongIntMapEntry> diamondLog
         {
             get { return _diamondLog; }
@@ -144,6 +148,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// is readonly and never null.
         /// </summary>
         private readonly global::System.Collections.Generic.List<MinePlayerInfo> _inviteFriend = new global::System.Collections.Generic.List<MinePlayerInfo>();
+        [global::ProtoBuf.ProtoMember(16, Name=@"inviteFriend", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<MinePlayerInfo> inviteFriend
         {
             get { return _inviteFriend; }
@@ -171,7 +176,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         }
 
         private int _playerId = default(int);
-        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"playerId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"playerId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValueAttribute(default(int))]
         public int playerId
         {

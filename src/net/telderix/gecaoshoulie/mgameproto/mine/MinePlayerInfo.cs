@@ -49,6 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// herogrow namespace and are added in place.
         /// </summary>
         private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo> _defenceMechaInfo = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo>();
+        [global::ProtoBuf.ProtoMember(3, Name = @"defenceMechaInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo> defenceMechaInfo
         {
             get { return _defenceMechaInfo; }

@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
         /// new one.
         /// </summary>
         private readonly global::System.Collections.Generic.List<MinePosition> _minePosition = new global::System.Collections.Generic.List<MinePosition>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"minePosition", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<MinePosition> minePosition
         {
             get { return _minePosition; }

@@ -46,6 +46,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
 
 
 		[global::System.ComponentModel.DefaultValue(default(int))]
+		[ProtoMember(2, IsRequired = false, Name=@"multiple", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int multiple
 		{
 			get {return _multiple;}
@@ -181,6 +182,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
 
 
 		[global::System.ComponentModel.DefaultValue(default(net.telderix.gecaoshoulie.mgameproto.common.CommFightReport))]
+		[ProtoMember(2, IsRequired = false, Name=@"commFightReport", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public net.telderix.gecaoshoulie.mgameproto.common.CommFightReport commFightReport
 		{
 			get {return _commFightReport;}
@@ -189,6 +191,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
 
 
 		[global::System.ComponentModel.DefaultValue(default(MineIndex))]
+		[ProtoMember(3, IsRequired = false, Name=@"mineIndex", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public MineIndex mineIndex
 		{
 			get {return _mineIndex;}
@@ -228,6 +231,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
 
 
 		[global::System.ComponentModel.DefaultValue(default(int))]
+		[ProtoMember(2, IsRequired = false, Name=@"isSuccess", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int isSuccess
 		{
 			get {return _isSuccess;}
@@ -290,6 +294,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
 
 
 		[global::System.ComponentModel.DefaultValue(default(MineIndex))]
+		[ProtoMember(2, IsRequired = false, Name=@"mineIndex", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public MineIndex mineIndex
 		{
 			get {return _mineIndex;}
@@ -310,6 +315,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
   
 
 		[global::System.ComponentModel.DefaultValue(default(int))]
+		[ProtoMember(4, IsRequired = false, Name=@"revengePlayerId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int revengePlayerId
 		{
 			get {return _revengePlayerId;}
@@ -318,6 +324,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
 
 
 		[global::System.ComponentModel.DefaultValue(default(int))]
+		[ProtoMember(5, IsRequired = false, Name=@"revengeZoneId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int revengeZoneId
 		{
 			get {return _revengeZoneId;}
@@ -371,6 +378,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.mine
 
 
 		[global::System.ComponentModel.DefaultValue(default(MineIndex))]
+		[ProtoMember(3, IsRequired = false, Name=@"mineIndex", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public MineIndex mineIndex
 		{
 			get {return _mineIndex;}

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.popularpromotion
 
 
 		[global::System.ComponentModel.DefaultValue(default(int))]
+		[ProtoMember(1, IsRequired = false, Name=@"targetItemId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int targetItemId
 		{
 			get {return _targetItemId;}

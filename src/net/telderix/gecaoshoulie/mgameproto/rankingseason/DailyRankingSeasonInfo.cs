@@ -52,6 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 		}
 		
 		[DefaultValue(0)]
+		[ProtoMember(2, IsRequired = false, Name = "todayTimes", DataFormat = DataFormat.TwosComplement)]
 		public int todayTimes
 		{
 			get
@@ -65,6 +66,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 		}
 		
 		[DefaultValue(0)]
+		[ProtoMember(3, IsRequired = false, Name = "todayPoint", DataFormat = DataFormat.TwosComplement)]
 		public int todayPoint
 		{
 			get
@@ -77,6 +79,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 		
+		[ProtoMember(4, Name = "pickUpedDailyReward", DataFormat = DataFormat.TwosComplement)]
 		public List<int> pickUpedDailyReward
 		{
 			get
@@ -86,6 +89,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 		}
 		
 		[DefaultValue(0)]
+		[ProtoMember(5, IsRequired = false, Name = "dayStamp", DataFormat = DataFormat.TwosComplement)]
 		public int dayStamp
 		{
 			get
@@ -98,6 +102,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 		
+		[ProtoMember(6, Name = "todayFreeMechaId", DataFormat = DataFormat.TwosComplement)]
 		public List<int> todayFreeMechaId
 		{
 			get

@@ -78,6 +78,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 		}
 		
 		[DefaultValue(0)]
+		[ProtoMember(4, IsRequired = false, Name = "maxRank", DataFormat = DataFormat.TwosComplement)]
 		public int maxRank
 		{
 			get
@@ -90,6 +91,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 		
+		[ProtoMember(5, Name = "pickUpedRewardId", DataFormat = DataFormat.TwosComplement)]
 		public List<int> pickUpedRewardId
 		{
 			get
@@ -99,6 +101,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 		}
 		
 		[DefaultValue(0)]
+		[ProtoMember(6, IsRequired = false, Name = "isPickUpedSeasonReward", DataFormat = DataFormat.TwosComplement)]
 		public int isPickUpedSeasonReward
 		{
 			get

@@ -37,6 +37,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason {
         /// with Add rather than assigning a new list.
         /// </summary>
         private readonly global::System.Collections.Generic.List<int> _mechaIds = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(2, Name = @"mechaIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public global::System.Collections.Generic.List<int> mechaIds {
             get { return _mechaIds; }
         }

@@ -59,6 +59,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			return Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 		}
 
+		[global::ProtoBuf.ProtoMember(1, Name=@"myMechaIdHp", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> myMechaIdHp
 		{
 			get
@@ -67,6 +68,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(2, Name=@"myMechaIdDamage", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> myMechaIdDamage
 		{
 			get
@@ -75,6 +77,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(3, Name=@"vsMechaIdHp", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> vsMechaIdHp
 		{
 			get
@@ -83,6 +86,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(4, Name=@"vsMechaIdDamage", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> vsMechaIdDamage
 		{
 			get
@@ -95,6 +99,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 		/// DefaultValue(0) matches the int field's own default, so an unset value and an explicit
 		/// zero look the same.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"myDamageAttack", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int myDamageAttack
 		{
@@ -108,6 +113,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"myDamageSkill", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int myDamageSkill
 		{
@@ -121,6 +127,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(7, Name=@"myDamageTrap", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> myDamageTrap
 		{
 			get
@@ -129,6 +136,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"vsDamageAttack", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int vsDamageAttack
 		{
@@ -142,6 +150,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"vsDamageSkill", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int vsDamageSkill
 		{
@@ -155,6 +164,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(10, Name=@"vsDamageTrap", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> vsDamageTrap
 		{
 			get
@@ -163,6 +173,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(11, Name=@"myPickBuff", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> myPickBuff
 		{
 			get
@@ -171,6 +182,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(12, Name=@"myPickEnergy", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> myPickEnergy
 		{
 			get
@@ -179,6 +191,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(13, Name=@"vsPickBuff", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> vsPickBuff
 		{
 			get
@@ -187,6 +200,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[global::ProtoBuf.ProtoMember(14, Name=@"vsPickEnergy", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<IntIntMapEntry> vsPickEnergy
 		{
 			get
@@ -198,6 +212,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 		/// <summary>
 		/// Same default rule: a report that never sets teamId reads as 0.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"teamId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int teamId
 		{

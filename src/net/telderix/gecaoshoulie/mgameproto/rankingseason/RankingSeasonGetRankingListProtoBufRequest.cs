@@ -44,6 +44,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 		
+		[ProtoMember(2, IsRequired = false, Name = "downRank", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int downRank
 		{
@@ -57,6 +58,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 		
+		[ProtoMember(3, IsRequired = false, Name = "upRank", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int upRank
 		{

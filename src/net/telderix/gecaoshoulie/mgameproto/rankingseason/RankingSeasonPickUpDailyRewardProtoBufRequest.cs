@@ -41,6 +41,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[ProtoMember(2, IsRequired=false, Name="rewardNum", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int rewardNum
 		{

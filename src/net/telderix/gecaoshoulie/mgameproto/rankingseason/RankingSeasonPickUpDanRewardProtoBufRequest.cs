@@ -40,6 +40,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 
+		[ProtoMember(2, IsRequired=false, Name="rewardId", DataFormat=DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int rewardId
 		{

@@ -78,6 +78,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 		
+		[ProtoMember(4, IsRequired = false, Name = "rank", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int rank
 		{
@@ -117,6 +118,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rankingseason
 			}
 		}
 		
+		[ProtoMember(7, IsRequired = false, Name = "num", DataFormat = DataFormat.TwosComplement)]
 		[DefaultValue(0)]
 		public int num
 		{

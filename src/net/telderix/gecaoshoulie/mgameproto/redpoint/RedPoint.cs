@@ -30,6 +30,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.redpoint
         /// Readonly and created with the object, so the list is never null and is filled with Add.
         /// </summary>
         private readonly global::System.Collections.Generic.List<MechaRedPoint> _mechaRedPoint = new global::System.Collections.Generic.List<MechaRedPoint>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"mechaRedPoint", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<MechaRedPoint> mechaRedPoint
         {
             get { return _mechaRedPoint; }

@@ -82,6 +82,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem {
         /// it rather than assigning a new list.
         /// </summary>
         private readonly global::System.Collections.Generic.List<FindBackRewardSystemInfo> _multipleAvailableReward = new global::System.Collections.Generic.List<FindBackRewardSystemInfo>();
+        [global::ProtoBuf.ProtoMember(2, Name = @"multipleAvailableReward", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public global::System.Collections.Generic.List<FindBackRewardSystemInfo> multipleAvailableReward {
             get { return _multipleAvailableReward; }
         }

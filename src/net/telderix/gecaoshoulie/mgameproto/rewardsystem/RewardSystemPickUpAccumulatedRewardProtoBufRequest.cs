@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem {
     /// <summary>
     /// A new instance starts at 0, which matches the declared default value.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rewardDay", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int rewardDay {
       get { return _rewardDay; }

@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem {
     /// <summary>
     /// Starts at 0 on a new instance, matching the declared default.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rewardFightValue", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int rewardFightValue {
       get { return _rewardFightValue; }

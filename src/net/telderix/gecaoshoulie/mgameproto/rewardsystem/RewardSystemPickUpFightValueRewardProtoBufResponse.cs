@@ -20,6 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem {
     /// Null on a new instance, since nothing in this class creates the array.
     /// </summary>
     [global::System.ComponentModel.DefaultValue(null)]
+    [ProtoMember(1, IsRequired = false, Name=@"rewardArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public FightValueRewardInfoArray rewardArray {
       get { return _rewardArray; }
       set { _rewardArray = value; }

@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem {
     ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     [global::System.ComponentModel.DefaultValue(null)]
+    [ProtoMember(1, IsRequired = false, Name=@"rewardSystem", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public RewardSystemInfo rewardSystem {
       get { return _rewardSystem; }
       set { _rewardSystem = value; }

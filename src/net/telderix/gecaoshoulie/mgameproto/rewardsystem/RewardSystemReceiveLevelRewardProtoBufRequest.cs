@@ -18,6 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem {
     /// <summary>
     /// A new instance holds 0, the declared default.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"levelGiftId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int levelGiftId {
       get { return _levelGiftId; }

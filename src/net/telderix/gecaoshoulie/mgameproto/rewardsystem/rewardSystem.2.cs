@@ -84,6 +84,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem
 		}
 
 		[DefaultValue(null)]
+		[ProtoMember(1, IsRequired = false, Name="rewardSystem", DataFormat = ProtoBuf.DataFormat.Default)]
 		public RewardSystemInfo rewardSystem
 		{
 			get { return this._rewardSystem; }
@@ -112,6 +113,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.rewardsystem
 		}
 
 		[DefaultValue(null)]
+		[ProtoMember(1, IsRequired = false, Name="rewardSystem", DataFormat = ProtoBuf.DataFormat.Default)]
 		public RewardSystemInfo rewardSystem
 		{
 			get { return this._rewardSystem; }

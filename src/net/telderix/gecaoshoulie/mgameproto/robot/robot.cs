@@ -121,17 +121,20 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 		/// request built without them still holds 0.
 		/// </summary>
 		[DefaultValue(default(int))]
+		[ProtoMember(2, IsRequired = false, Name="partId", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int partId
 		{
 			get { return this._partId; }
 			set { this._partId = value; }
 		}
 		[DefaultValue(default(long))]
+		[ProtoMember(3, IsRequired = false, Name="equipSeq", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public long equipSeq
 		{
 			get { return this._equipSeq; }
 			set { this._equipSeq = value; }
 		}
+		[ProtoMember(4, Name="costEquips", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.common.LongIntMapEntry> costEquips
 		{
 			get { return this._costEquips; }
@@ -191,6 +194,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			set { this._errInfo = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(2, IsRequired = false, Name="rankType", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int rankType
 		{
 			get { return this._rankType; }
@@ -342,6 +346,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 		}
 
 		[DefaultValue(default(int))]
+		[ProtoMember(1, IsRequired = false, Name="robotNumber", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int robotNumber
 		{
 			get { return this._robotNumber; }
@@ -355,21 +360,25 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			set { this._name = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(3, IsRequired = false, Name="fightValue", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int fightValue
 		{
 			get { return this._fightValue; }
 			set { this._fightValue = value; }
 		}
+		[ProtoMember(4, Name="robotAttr", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo> robotAttr
 		{
 			get { return this._robotAttr; }
 		}
 
+		[ProtoMember(5, Name="skillId", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> skillId
 		{
 			get { return this._skillId; }
 		}
 	
+		[ProtoMember(6, Name="equips", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<RobotEquipmentInfo> equips
 		{
 			get { return this._equips; }
@@ -394,6 +403,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
 		}
 
+		[ProtoMember(1, Name="robotList", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<RobotInfo> robotList
 		{
 			get { return this._robotList; }
@@ -410,6 +420,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			get { return this._lastUpdatedTime; }
 			set { this._lastUpdatedTime = value; }
 		}
+		[ProtoMember(3, Name="selectRobotNumber", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> selectRobotNumber
 		{
 			get { return this._selectRobotNumber; }
@@ -446,58 +457,68 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 		}
 
 		[DefaultValue(default(int))]
+		[ProtoMember(1, IsRequired = false, Name="partId", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int partId
 		{
 			get { return this._partId; }
 			set { this._partId = value; }
 		}
 		[DefaultValue(default(long))]
+		[ProtoMember(2, IsRequired = false, Name="equipSeq", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public long equipSeq
 		{
 			get { return this._equipSeq; }
 			set { this._equipSeq = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(3, IsRequired = false, Name="robotNumber", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int robotNumber
 		{
 			get { return this._robotNumber; }
 			set { this._robotNumber = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(4, IsRequired = false, Name="level", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int level
 		{
 			get { return this._level; }
 			set { this._level = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(5, IsRequired = false, Name="leftExp", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int leftExp
 		{
 			get { return this._leftExp; }
 			set { this._leftExp = value; }
 		}
+		[ProtoMember(6, Name="propInfos", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo> propInfos
 		{
 			get { return this._propInfos; }
 		}
 
 		[DefaultValue(default(int))]
+		[ProtoMember(7, IsRequired = false, Name="starLevel", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int starLevel
 		{
 			get { return this._starLevel; }
 			set { this._starLevel = value; }
 		}
+		[ProtoMember(8, Name="skillId", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> skillId
 		{
 			get { return this._skillId; }
 		}
 	
 		[DefaultValue(default(int))]
+		[ProtoMember(9, IsRequired = false, Name="equipCount", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int equipCount
 		{
 			get { return this._equipCount; }
 			set { this._equipCount = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(10, IsRequired = false, Name="installNode", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int installNode
 		{
 			get { return this._installNode; }
@@ -518,6 +539,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
 		}
 
+		[ProtoMember(1, Name="equipList", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<RobotEquipmentInfo> equipList
 		{
 			get { return this._equipList; }
@@ -562,18 +584,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			get { return this._lastUpdatedTime; }
 			set { this._lastUpdatedTime = value; }
 		}
+		[ProtoMember(2, Name="selectRobotNumber", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public List<int> selectRobotNumber
 		{
 			get { return this._selectRobotNumber; }
 		}
 
 		[DefaultValue(default(int))]
+		[ProtoMember(3, IsRequired = false, Name="seasonId", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int seasonId
 		{
 			get { return this._seasonId; }
 			set { this._seasonId = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(4, IsRequired = false, Name="rank", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int rank
 		{
 			get { return this._rank; }
@@ -605,15 +630,18 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 		}
 
 		[DefaultValue(default(int))]
+		[ProtoMember(1, IsRequired = false, Name="teamId", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int teamId
 		{
 			get { return this._teamId; }
 			set { this._teamId = value; }
 		}
+		[ProtoMember(2, Name="myLeftHp", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> myLeftHp
 		{
 			get { return this._myLeftHp; }
 		}
+		[ProtoMember(3, Name="vsLeftHp", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> vsLeftHp
 		{
 			get { return this._vsLeftHp; }
@@ -672,6 +700,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			set { this._playerName = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(4, IsRequired = false, Name="rank", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int rank
 		{
 			get { return this._rank; }
@@ -692,6 +721,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 			set { this._mechaId = value; }
 		}
 		[DefaultValue(default(int))]
+		[ProtoMember(7, IsRequired = false, Name="num", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
 		public int num
 		{
 			get { return this._num; }
@@ -718,6 +748,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.robot
 		/// <summary>
 		/// Never null; each entry is a full RobotInfo whose own lists are likewise created empty.
 		/// </summary>
+		[ProtoMember(11, Name="robotInfo", DataFormat = ProtoBuf.DataFormat.Default)]
 		public List<RobotInfo> robotInfo
 		{
 			get { return this._robotInfo; }

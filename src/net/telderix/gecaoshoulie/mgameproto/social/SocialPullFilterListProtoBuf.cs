@@ -38,6 +38,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         
+        [ProtoMember(1, Name=@"filteredPlayer", DataFormat = DataFormat.Default)]
         public List<FriendShipInfo4ClientInfo> filteredPlayer
         {
             get { return _filteredPlayer; }

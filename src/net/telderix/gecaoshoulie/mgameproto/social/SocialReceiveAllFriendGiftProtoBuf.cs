@@ -36,6 +36,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         
+        [ProtoBuf.ProtoMember(1, Name=@"receivedFriendId", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
         public List<int> receivedFriendId
         {
             get { return _receivedFriendId; }

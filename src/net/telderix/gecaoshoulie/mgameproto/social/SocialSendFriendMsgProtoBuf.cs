@@ -51,6 +51,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
             set { _msg = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"voiceMsgUrl", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
         public string voiceMsgUrl
         {
@@ -58,6 +59,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
             set { _voiceMsgUrl = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"voiceMsgLength", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
         [global::System.ComponentModel.DefaultValueAttribute(default(int))]
         public int voiceMsgLength
         {
@@ -96,12 +98,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
             set { _friendId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"senderId", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
         public int senderId
         {
             get { return _senderId; }
             set { _senderId = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"msg", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
         public string msg
         {
@@ -109,6 +113,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
             set { _msg = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"voiceMsg", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValueAttribute("")]
         public string voiceMsg
         {
@@ -116,6 +121,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
             set { _voiceMsg = value; }
         }
 
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"sendTime", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
         public long sendTime
         {
             get { return _sendTime; }

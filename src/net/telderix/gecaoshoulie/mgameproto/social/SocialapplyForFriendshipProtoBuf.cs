@@ -26,6 +26,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.social
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
         
+        [global::ProtoBuf.ProtoMember(1, Name=@"targetFriends", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public List<int> targetFriends
         {
             get { return _targetFriends; }

@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// type. It is null until assigned, so readers test it before touching its fields.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(null)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"node4Client", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public StarCraftResourceNode4Client node4Client
         {
             get { return _node4Client; }
@@ -43,6 +44,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// before assignment and after assigning zero.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"getRutilatedQuartz", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int getRutilatedQuartz
         {
             get { return _getRutilatedQuartz; }
@@ -51,6 +53,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         private int _getRutilatedQuartz;
 
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"rate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int rate
         {
             get { return _rate; }
@@ -228,6 +231,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Int counter that starts at zero like the other scalar members.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"leftTimes", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int leftTimes
         {
             get { return _leftTimes; }
@@ -352,6 +356,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// scalar members.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(long))]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"nodeId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long nodeId
         {
             get { return _nodeId; }
@@ -364,6 +369,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// explicit zero look the same.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(long))]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"lastCollectTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long lastCollectTime
         {
             get { return _lastCollectTime; }
@@ -376,6 +382,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// here orders the two.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(long))]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"captureTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public long captureTime
         {
             get { return _captureTime; }
@@ -389,6 +396,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// round trip they are separate objects.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(StarCraftPlayerEntity))]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"p1e", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public StarCraftPlayerEntity p1e
         {
             get { return _p1e; }
@@ -401,6 +409,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// p1e.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(StarCraftPlayerEntity))]
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"p2e", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public StarCraftPlayerEntity p2e
         {
             get { return _p2e; }
@@ -412,6 +421,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Third player reference, null until set.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(StarCraftPlayerEntity))]
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"oe", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public StarCraftPlayerEntity oe
         {
             get { return _oe; }
@@ -494,6 +504,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Int starting at zero; its pairing with groupName is by convention only, as nothing links
         /// the two.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"groupId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int groupId
         {
@@ -531,6 +542,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Int starting at zero, independent of the rank held by StarCraftMyInfo.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int rank
         {
@@ -567,6 +579,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Held as an int, so any value the peer sends passes through unchanged rather than being
         /// forced to true or false.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"isRobot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int isRobot
         {
@@ -577,6 +590,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Int counter starting at zero, kept apart from the node-level rutile totals.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"plunderRutile", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int plunderRutile
         {
@@ -587,6 +601,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Long rather than int, so values past 2,147,483,647 fit.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"fightValue", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long fightValue
         {
@@ -612,6 +627,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
     public class StarCraftMyInfo : global::ProtoBuf.IExtensible
     {
 
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"zoneId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int zoneId
         {
@@ -654,6 +670,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         }
         private readonly List<int> _defenceMechaIds = new List<int>();
 
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int rank
         {
@@ -665,6 +682,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Long value defaulting to zero; its units are not fixed by this class.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"protectTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long protectTime
         {
@@ -719,6 +737,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Starts as an empty string matching its DefaultValue, so it is never null on a fresh
         /// instance.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"validateCode", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue("")]
         public string validateCode
         {
@@ -727,6 +746,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         }
         private string _validateCode = "";
 
+        [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"lastCaptureTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long lastCaptureTime
         {
@@ -750,6 +770,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Int counter starting at zero, separate from the daily counters in StarCraftMyDailyInfo.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"plunderSucessTimes", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int plunderSucessTimes
         {
@@ -761,6 +782,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Long value defaulting to zero, independent of the times held in the log entries.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"lastReadLogTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long lastReadLogTime
         {
@@ -794,6 +816,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Int rather than bool, so values other than 0 and 1 pass through unchanged.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"inFighting", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int inFighting
         {
@@ -820,6 +843,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Int that starts at zero like every counter in this class.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"dayStamp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int dayStamp
         {
             get { return _dayStamp; }
@@ -828,6 +852,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         private int _dayStamp;
 
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"totalPlunderNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int totalPlunderNum
         {
             get { return _totalPlunderNum; }
@@ -835,6 +860,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         }
         private int _totalPlunderNum;
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"usePlunderNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int usePlunderNum
         {
             get { return _usePlunderNum; }
@@ -842,6 +868,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         }
         private int _usePlunderNum;
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"bePlunderNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int bePlunderNum
         {
             get { return _bePlunderNum; }
@@ -849,6 +876,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         }
         private int _bePlunderNum;
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"searchNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int searchNum
         {
             get { return _searchNum; }
@@ -860,6 +888,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Cost paired with searchNum by name only; the two are set independently.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"searchCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int searchCost
         {
             get { return _searchCost; }
@@ -868,6 +897,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         private int _searchCost;
      
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"changeNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int changeNum
         {
             get { return _changeNum; }
@@ -879,6 +909,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Cost paired with changeNum by name only, set independently like searchCost.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"changeCost", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int changeCost
         {
             get { return _changeCost; }
@@ -915,6 +946,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Long value defaulting to zero, used as it stands.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"fightAt2", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long fightAt2
         {
@@ -948,6 +980,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Single opposing player, null until set. Logs for the same player each hold their own
         /// copy after deserialization.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"otherPlayer", DataFormat = global::ProtoBuf.DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(default(StarCraftPlayerEntity))]
         public StarCraftPlayerEntity otherPlayer
         {
@@ -969,6 +1002,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// <summary>
         /// Int code defaulting to zero, separate from fightType.
         /// </summary>
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"revengeType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int revengeType
         {
@@ -998,6 +1032,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Int starting at zero. Nothing here ties it to the long nodeId of StarCraftGlobalNode.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"seqId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int seqId
         {
             get { return _seqId; }
@@ -1009,6 +1044,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Owning player, null when unset, so readers test it before reading names or ids.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(StarCraftPlayerEntity))]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"ownner", DataFormat = global::ProtoBuf.DataFormat.Default)]
         public StarCraftPlayerEntity ownner
         {
             get { return _ownner; }
@@ -1021,6 +1057,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// from the other.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"rutileProductionRate", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int rutileProductionRate
         {
             get { return _rutileProductionRate; }
@@ -1029,6 +1066,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         private int _rutileProductionRate;
      
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"totalRutile", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int totalRutile
         {
             get { return _totalRutile; }
@@ -1040,6 +1078,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// Two separate bonus ints that start at zero and are set independently.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"wonBonusOfMedal", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int wonBonusOfMedal
         {
             get { return _wonBonusOfMedal; }
@@ -1048,6 +1087,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         private int _wonBonusOfMedal;
 
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"wonBonusOfRutile", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int wonBonusOfRutile
         {
             get { return _wonBonusOfRutile; }
@@ -1060,6 +1100,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// comparison against them.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"requiredPlayerLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int requiredPlayerLevel
         {
             get { return _requiredPlayerLevel; }
@@ -1068,6 +1109,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         private int _requiredPlayerLevel;
  
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"requiredUnlockRutile", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int requiredUnlockRutile
         {
             get { return _requiredUnlockRutile; }
@@ -1080,6 +1122,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
         /// passes through.
         /// </summary>
         [global::System.ComponentModel.DefaultValue(default(int))]
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"pointState", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int pointState
         {
             get { return _pointState; }

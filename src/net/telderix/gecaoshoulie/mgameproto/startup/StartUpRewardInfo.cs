@@ -88,7 +88,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.startup
             set { _lastStartTime = value; }
         }
         private int _startUpPoints = default(int);
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"startUpPoints", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"startUpPoints", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(int))]
         public int startUpPoints
         {
@@ -136,7 +136,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.startup
         }
   
         private long _lastUpdatedTime = default(long);
-        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long lastUpdatedTime
         {

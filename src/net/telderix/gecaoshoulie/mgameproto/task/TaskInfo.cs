@@ -326,7 +326,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.task
         }
 
         private long _lastUpdatedTime = default(long);
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long lastUpdatedTime
         {
@@ -441,7 +441,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.task
         }
 
         private long _lastUpdatedTime = default(long);
-        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         [global::System.ComponentModel.DefaultValue(default(long))]
         public long lastUpdatedTime
         {

@@ -73,7 +73,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
       set { _specificTodayRaidTimes = value; }
     }
     private long _lastUpdateTime = default(long);
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"lastUpdateTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"lastUpdateTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long lastUpdateTime
     {
@@ -336,7 +336,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
       set { _topicSeq = value; }
     }
     private long _lastUpdatedTime = default(long);
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long lastUpdatedTime
     {
@@ -578,6 +578,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
       set { _raidRs = value; }
     }
     private global::net.telderix.gecaoshoulie.mgameproto.backpack.DroppedPack _droppedPack = null;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"droppedPack", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public global::net.telderix.gecaoshoulie.mgameproto.backpack.DroppedPack droppedPack
     {

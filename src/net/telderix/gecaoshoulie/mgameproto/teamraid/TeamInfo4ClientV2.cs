@@ -130,6 +130,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid
 			}
 		}
 		[DefaultValue(0)]
+		[ProtoMember(19, IsRequired=false, Name="fellowVipLevel", DataFormat=DataFormat.TwosComplement)]
 		public int fellowVipLevel
 		{
 			get

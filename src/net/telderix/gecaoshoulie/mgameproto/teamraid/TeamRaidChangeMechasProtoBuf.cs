@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
     /// Readonly and never null; it starts empty.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _changedMechaId = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"changedMechaId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> changedMechaId
     {
       get { return _changedMechaId; }

@@ -48,6 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
     /// Created empty with the instance and has no setter; ids are added to it in place.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _unavailableTeammateId = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"unavailableTeammateId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> unavailableTeammateId
     {
       get { return _unavailableTeammateId; }

@@ -14,6 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
     /// Never null; callers fill it with Add.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _targetTeammateId = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"targetTeammateId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> targetTeammateId
     {
       get { return _targetTeammateId; }
@@ -23,6 +24,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
     /// Independent of targetTeammateId; nothing here ties its length or order to that list.
     /// </summary>
     private readonly global::System.Collections.Generic.List<int> _fellowZoneId = new global::System.Collections.Generic.List<int>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"fellowZoneId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> fellowZoneId
     {
       get { return _fellowZoneId; }
@@ -33,6 +35,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid {
     /// and is never null.
     /// </summary>
     private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.teamraid.FellowIdZonePair> _fellowIdZonePair = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.teamraid.FellowIdZonePair>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"fellowIdZonePair", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.teamraid.FellowIdZonePair> fellowIdZonePair
     {
       get { return _fellowIdZonePair; }

@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid
 		private readonly List<TeamInfo4ClientV2> _relative = new List<TeamInfo4ClientV2>();
 		private TeamRaidGetAvailableFellowsProtoBufRequest _orgReqObj;
 		private IExtension extensionObject;
+		[ProtoMember(1, Name="relative", DataFormat=DataFormat.Default)]
 		public List<TeamInfo4ClientV2> relative
 		{
 			get

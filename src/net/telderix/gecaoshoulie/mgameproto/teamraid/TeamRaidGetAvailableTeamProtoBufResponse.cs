@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid
 		private readonly List<TeamInfo> _availableTeamInfo = new List<TeamInfo>();
 		private TeamRaidGetAvailableTeamProtoBufRequest _orgReqObj;
 		private IExtension extensionObject;
+		[ProtoMember(1, Name="availableTeamInfo", DataFormat=DataFormat.Default)]
 		public List<TeamInfo> availableTeamInfo
 		{
 			get

@@ -17,6 +17,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid
 		/// Longitude is declared first and latitude second, the reverse of the common
 		/// latitude-then-longitude order, so set each one by name.
 		/// </summary>
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"longitude", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[DefaultValue(0.0)]
 		public double longitude
 		{
@@ -29,6 +30,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid
 				this._longitude = value;
 			}
 		}
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"latitude", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
 		[DefaultValue(0.0)]
 		public double latitude
 		{

@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid
 		private readonly List<TeamInfo4ClientV2> _playerNearBy = new List<TeamInfo4ClientV2>();
 		private TeamRaidGetPlayerNearByProtoBufRequest _orgReqObj;
 		private IExtension extensionObject;
+		[ProtoMember(1, Name="playerNearBy", DataFormat=DataFormat.Default)]
 		public List<TeamInfo4ClientV2> playerNearBy
 		{
 			get

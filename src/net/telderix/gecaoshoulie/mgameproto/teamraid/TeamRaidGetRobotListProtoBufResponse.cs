@@ -15,6 +15,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.teamraid
 		private readonly List<TeamInfo4ClientV2> _robot = new List<TeamInfo4ClientV2>();
 		private TeamRaidGetRobotListProtoBufRequest _orgReqObj;
 		private IExtension extensionObject;
+		[ProtoMember(1, Name="robot", DataFormat=DataFormat.Default)]
 		public List<TeamInfo4ClientV2> robot
 		{
 			get

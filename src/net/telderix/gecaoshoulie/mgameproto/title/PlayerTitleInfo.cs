@@ -14,12 +14,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.title {
     private long _lastUpdatedTime = default(long);
     private global::ProtoBuf.IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"mountTitleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int mountTitleId
     {
       get { return _mountTitleId; }
       set { _mountTitleId = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, Name=@"titles", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TitleItem> titles
     {
       get { return _titles; }

@@ -92,10 +92,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     /// Returns the live list rather than a copy, so Add or Clear through this getter changes the
     /// request directly.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(1, Name=@"selectedMechaIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> selectedMechaIds {
       get { return _selectedMechaIds; }
     }
 
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"challengeSubLevelIx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int challengeSubLevelIx
     {
@@ -148,6 +150,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"currentMode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int currentMode
     {
@@ -155,6 +158,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _currentMode = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"currentStageMapId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int currentStageMapId
     {
@@ -162,6 +166,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _currentStageMapId = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"currentStageTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int currentStageTime
     {
@@ -169,6 +174,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _currentStageTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"nowTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long nowTime
     {
@@ -176,6 +182,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _nowTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"startTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long startTime
     {
@@ -183,6 +190,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _startTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"limitTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int limitTime
     {
@@ -194,6 +202,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     /// The DefaultValue of "" matches the field's initial value, so an untouched instance already
     /// holds its declared default.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"validateCode", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string validateCode
     {
@@ -201,6 +210,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _validateCode = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"challengeEndTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long challengeEndTime
     {
@@ -211,6 +221,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     /// <summary>
     /// Null by default; check it before reading anything nested inside it.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"enterFightData", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public net.telderix.gecaoshoulie.mgameproto.common.EnterFightData enterFightData
     {
@@ -218,6 +229,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _enterFightData = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"bossId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int bossId
     {
@@ -225,6 +237,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _bossId = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"bossAttrConfigId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int bossAttrConfigId
     {
@@ -260,6 +273,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"isToday", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(default(bool))]
     public bool isToday
     {
@@ -306,6 +320,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"todayTopRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int todayTopRank
     {
@@ -313,6 +328,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _todayTopRank = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"todayTopScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int todayTopScore
     {
@@ -320,6 +336,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _todayTopScore = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"trialActivityInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public TrialActivityInfo trialActivityInfo
     {
@@ -330,10 +347,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     /// <summary>
     /// Live list with no setter. Callers fill it with Add rather than assigning a new list.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(4, Name=@"trialRankEntitys", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TrialRankEntity> trialRankEntitys {
       get { return _trialRankEntitys; }
     }
   
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"nextActivityStartTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long nextActivityStartTime
     {
@@ -341,6 +360,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _nextActivityStartTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"nextActivityEndTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long nextActivityEndTime
     {
@@ -348,6 +368,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _nextActivityEndTime = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"allBossInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public TrialAllBossInfo allBossInfo
     {
@@ -386,6 +407,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   
+    [global::ProtoBuf.ProtoMember(1, Name=@"lastTeamIdMap", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.common.IntIntMapEntry> lastTeamIdMap {
       get { return _lastTeamIdMap; }
     }
@@ -393,6 +415,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     /// <summary>
     /// Defaults to 0, the same value as an unset team id.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"lastTeamId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int lastTeamId
     {
@@ -431,6 +454,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   
+    [global::ProtoBuf.ProtoMember(1, Name=@"levelBossInfos", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TrialLevelBossInfo> levelBossInfos {
       get { return _levelBossInfos; }
     }
@@ -465,6 +489,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
   
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"challengeType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int challengeType
     {
@@ -472,6 +497,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _challengeType = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(2, Name=@"bossIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> bossIds {
       get { return _bossIds; }
     }
@@ -513,6 +539,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"challengeType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int challengeType
     {
@@ -520,6 +547,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _challengeType = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"challengeName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue("")]
     public string challengeName
     {
@@ -527,6 +555,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _challengeName = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long score
     {
@@ -534,6 +563,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _score = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"teamId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int teamId
     {
@@ -541,6 +571,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _teamId = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"isWin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int isWin
     {
@@ -548,10 +579,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _isWin = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(6, Name=@"levelChallengeInfos", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<TrialLevelChallengeInfo> levelChallengeInfos {
       get { return _levelChallengeInfos; }
     }
   
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"curChallengeSubLevelIx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int curChallengeSubLevelIx
     {
@@ -562,10 +595,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     /// <summary>
     /// Live list; additions through this getter change this instance directly.
     /// </summary>
+    [global::ProtoBuf.ProtoMember(8, Name=@"mechaIds", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public global::System.Collections.Generic.List<int> mechaIds {
       get { return _mechaIds; }
     }
   
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"isActivity", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int isActivity
     {
@@ -616,6 +651,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"levelIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int levelIndex
     {
@@ -623,6 +659,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _levelIndex = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"levelScore", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long levelScore
     {
@@ -630,6 +667,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       set { _levelScore = value; }
     }
 
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"isSuccess", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int isSuccess
     {
@@ -667,6 +705,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
     [global::System.ComponentModel.DefaultValue(default(int))]
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"rank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int rank
     {
       get { return _rank; }
@@ -696,6 +735,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue(default(int))]
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"legionId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int legionId
     {
       get { return _legionId; }
@@ -703,6 +743,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue("")]
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"legionName", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public string legionName
     {
       get { return _legionName; }
@@ -710,6 +751,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue(default(long))]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"point", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long point
     {
       get { return _point; }
@@ -717,6 +759,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue(default(int))]
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int status
     {
       get { return _status; }
@@ -724,6 +767,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue(default(int))]
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"bossProcess", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int bossProcess
     {
       get { return _bossProcess; }
@@ -731,6 +775,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue(default(int))]
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"isActivity", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int isActivity
     {
       get { return _isActivity; }
@@ -738,8 +783,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     /// <summary>
-    /// Tags 10 and 11 follow. Tags 4 through 9 have no ProtoMember in this class, so tag 10 does
-    /// not collide with anything here.
+    /// Tags 10 and 11 follow legionId to isActivity at tags 4 through 9.
     /// </summary>
     [global::System.ComponentModel.DefaultValue(default(int))]
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"zoneId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -782,6 +826,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 
     [global::System.ComponentModel.DefaultValue(default(long))]
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long score
     {
       get { return _score; }
@@ -789,6 +834,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue(default(int))]
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"progress", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int progress
     {
       get { return _progress; }
@@ -796,6 +842,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.trial {
     }
 
     [global::System.ComponentModel.DefaultValue(default(int))]
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public int result
     {
       get { return _result; }

@@ -14,18 +14,21 @@ namespace net.telderix.gecaoshoulie.mgameproto.title {
     private long _expireTime = default(long);
     private global::ProtoBuf.IExtension extensionObject;
 
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"titleId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(int))]
     public int titleId
     {
       get { return _titleId; }
       set { _titleId = value; }
     }
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"activeTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long activeTime
     {
       get { return _activeTime; }
       set { _activeTime = value; }
     }
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"expireTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(long))]
     public long expireTime
     {

@@ -5,6 +5,15 @@ namespace net.telderix.gecaoshoulie.mgameproto.userinfo
     {
         public UserInfochangeApperanceProtoBufRequest() {}
 
+        private int _newMechaId = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"newMechaId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int newMechaId
+        {
+            get { return _newMechaId; }
+            set { _newMechaId = value; }
+        }
+
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

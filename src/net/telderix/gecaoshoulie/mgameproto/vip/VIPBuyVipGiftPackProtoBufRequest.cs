@@ -7,6 +7,15 @@ namespace net.telderix.gecaoshoulie.mgameproto.vip {
     {
         public VIPBuyVipGiftPackProtoBufRequest() {}
         
+        private int _vipLevel = default(int);
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"vipLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int vipLevel
+        {
+            get { return _vipLevel; }
+            set { _vipLevel = value; }
+        }
+
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -91,18 +91,18 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
             GameObject go = GameObject.Find("DropDownList4RoleSelect");
             if (go == null)
             {
-                CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("jue_se_xuan_ze_xia_la_kuang_bu_cun_zai"), Mode = PanelDialog.Mode.Ok }, null, null, false);
+                CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("jue_se_xuan_ze_xia_la_kuang_bu_cun_zai"), Mode = PanelDialog.Mode.Ok });
             }
             else
             {
                 UnityEngine.UI.Extensions.DropDownList ddList = go.GetComponent<UnityEngine.UI.Extensions.DropDownList>();
                 if (ddList == null)
                 {
-                    CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("jue_se_xuan_ze_xia_la_kuang_mei_nei_rong"), Mode = PanelDialog.Mode.Ok }, null, null, false);
+                    CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("jue_se_xuan_ze_xia_la_kuang_mei_nei_rong"), Mode = PanelDialog.Mode.Ok });
                 }
                 else if (ddList.SelectedItem == null)
                 {
-                    CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_hai_mei_xuan_ying_xiong"), Mode = PanelDialog.Mode.Ok }, null, null, false);
+                    CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_hai_mei_xuan_ying_xiong"), Mode = PanelDialog.Mode.Ok });
                 }
                 else
                 {
@@ -112,7 +112,7 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
                     // Null or empty input is caught here, before Trim would be called on it.
                     if (string.IsNullOrEmpty(nick_name))
                     {
-                        CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_bu_neng_wei_kong"), Mode = PanelDialog.Mode.Ok }, null, null, false);
+                        CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_bu_neng_wei_kong"), Mode = PanelDialog.Mode.Ok });
                     }
                     else
                     {
@@ -120,15 +120,15 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
                         nick_name = nick_name.Trim();
                         if (string.IsNullOrEmpty(nick_name))
                         {
-                            CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_bu_neng_quan_shi_kong_bai_zi_fu"), Mode = PanelDialog.Mode.Ok }, null, null, false);
+                            CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_bu_neng_quan_shi_kong_bai_zi_fu"), Mode = PanelDialog.Mode.Ok });
                         }
                         else if (nick_name.Length < 2)
                         {
-                            CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_zhi_shao_liang_ge_zi_fu"), Mode = PanelDialog.Mode.Ok }, null, null, false);
+                            CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_zhi_shao_liang_ge_zi_fu"), Mode = PanelDialog.Mode.Ok });
                         }
                         else if (nick_name.Length > 10)
                         {
-                            CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_bu_neng_chao_guo_10_ge_zi_fu"), Mode = PanelDialog.Mode.Ok }, null, null, false);
+                            CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("ni_cheng_bu_neng_chao_guo_10_ge_zi_fu"), Mode = PanelDialog.Mode.Ok });
                         }
                         else
                         {
@@ -170,7 +170,7 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
                 {
                     // Any other nonzero code shows the localized error text with the raw code
                     // appended.
-                    CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("jin_ru_fu_wu_qu_chu_cuo") + resp.errcode, Mode = PanelDialog.Mode.Ok }, null, null, false);
+                    CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data { Text = Localization.GetTextByKey("jin_ru_fu_wu_qu_chu_cuo") + resp.errcode, Mode = PanelDialog.Mode.Ok });
                 }
                 else
                 {

@@ -1,0 +1,68 @@
+// Stand-in for the game's config export: builds the client's DbbeansConfig4Proto from the readable
+// rows in data/config (one file a table, <Table>.json = a JSON array of rows of <Table>4Proto, e.g.
+// TcommCommconf.json), with the client's own classes, and writes StreamingAssets/ProtoBufBytes/
+// DbbeansConfig4Proto.bytes.
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.Json;
+using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
+
+namespace GameServer
+{
+	public static class ConfigBuilder
+	{
+		public const string BytesPath = "StreamingAssets/ProtoBufBytes/DbbeansConfig4Proto.bytes";
+
+		/// <summary>The config holding every table that has a file in the folder (none when there is no folder).</summary>
+		public static DbbeansConfig4Proto Build(string configFolder)
+		{
+			DbbeansConfig4Proto config = new DbbeansConfig4Proto();
+			if (!Directory.Exists(configFolder)) return config;
+			PropertyInfo[] tables = typeof(DbbeansConfig4Proto).GetProperties();
+			foreach (string file in Directory.GetFiles(configFolder, "*.json").OrderBy(f => f, StringComparer.Ordinal))
+			{
+				string table = Path.GetFileNameWithoutExtension(file);
+				PropertyInfo prop = tables.FirstOrDefault(p => p.PropertyType.Name == table + "4ProtoArray");
+				if (prop == null) throw new InvalidDataException(file + ": DbbeansConfig4Proto has no table " + table + "4ProtoArray");
+				object array = Activator.CreateInstance(prop.PropertyType);
+				PropertyInfo items = prop.PropertyType.GetProperties().First(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>));
+				Type listType = items.PropertyType;
+				object rows;
+				try
+				{
+					rows = JsonSerializer.Deserialize(File.ReadAllText(file, Encoding.UTF8), listType, Seeds.Json);
+				}
+				catch (JsonException e)
+				{
+					throw new InvalidDataException(file + ": " + e.Message, e);
+				}
+				IList target = (IList)items.GetValue(array);
+				foreach (object row in (IList)rows) target.Add(row);
+				prop.SetValue(config, array);
+			}
+			return config;
+		}
+
+		/// <summary>Builds the config from dataFolder/config and writes it to dataFolder/StreamingAssets/...; returns the file written.</summary>
+		public static string Write(string dataFolder)
+		{
+			DbbeansConfig4Proto config = Build(Path.Combine(dataFolder, "config"));
+			string path = Path.Combine(dataFolder, BytesPath);
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			byte[] bytes = Frames.Serialize(config);
+			// Written only when changed, so an unchanged build leaves the file as it was; written
+			// beside it and moved in, so a reader never sees half a file.
+			if (!File.Exists(path) || !File.ReadAllBytes(path).AsSpan().SequenceEqual(bytes))
+			{
+				string tmp = path + "." + Environment.ProcessId + ".tmp";
+				File.WriteAllBytes(tmp, bytes);
+				File.Move(tmp, path, true);
+			}
+			return path;
+		}
+	}
+}

@@ -1,0 +1,132 @@
+// Stand-in for the game server's data: the seed files (JSON) mapped onto the client's protobuf-net
+// message classes by property name.
+//   data/<ResponseType>.json           the response of that type (e.g. LoginbyPasswordProtoBufResponse.json)
+//   data/<ResponseType>.notifies.json  data notifies sent with it: { "DataNotifyXxxChanged": { ... }, ... }
+//   data/notify/<DataNotifyXxx>.json   the body of a pushed notify when the push gives none
+// In a seed, the string "$port" (with its quotes) stands for the port the server listens on, and
+// the string "$seed:NAME" for the JSON of data/NAME.json (parts shared by several seeds, in shared/).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+using System.Text.Json.Serialization;
+using net.telderix.gecaoshoulie.mgameproto.common;
+
+namespace GameServer
+{
+	public class Seeds
+	{
+		/// <summary>Property names as in the classes (any case), lists filled in place, enums by name or number, // comments allowed, unknown names refused.</summary>
+		public static readonly JsonSerializerOptions Json = new JsonSerializerOptions
+		{
+			PropertyNameCaseInsensitive = true,
+			PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
+			UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+			ReadCommentHandling = JsonCommentHandling.Skip,
+			AllowTrailingCommas = true,
+			Converters = { new JsonStringEnumConverter() },
+		};
+
+		static readonly Assembly game = typeof(DataNotifyData).Assembly;
+		const string NotifyNamespace = "net.telderix.gecaoshoulie.mgameproto.common.";
+
+		public readonly string Folder;
+		public int Port;
+
+		public Seeds(string folder, int port)
+		{
+			Folder = folder;
+			Port = port;
+		}
+
+		static readonly Regex seedRef = new Regex("\"\\$seed:([A-Za-z0-9_./-]+)\"");
+
+		string ReadSeed(string relativePath)
+		{
+			string path = Path.Combine(Folder, relativePath);
+			if (!File.Exists(path)) return null;
+			return Expand(File.ReadAllText(path, Encoding.UTF8), 0);
+		}
+
+		/// <summary>The seed text with "$port" and "$seed:NAME" put in.</summary>
+		string Expand(string json, int depth)
+		{
+			if (depth > 8) throw new InvalidDataException("$seed references nest too deep");
+			json = json.Replace("\"$port\"", Port.ToString());
+			return seedRef.Replace(json, m =>
+			{
+				string path = Path.Combine(Folder, m.Groups[1].Value + ".json");
+				if (!File.Exists(path)) throw new FileNotFoundException("seed part not found: " + path);
+				return Expand(File.ReadAllText(path, Encoding.UTF8), depth + 1) + "\n";
+			});
+		}
+
+		/// <summary>The response from its seed file, null when there is none.</summary>
+		public object Response(Type type)
+		{
+			string json = ReadSeed(type.Name + ".json");
+			return json == null ? null : JsonSerializer.Deserialize(json, type, Json);
+		}
+
+		/// <summary>The data notifies to send with a response of that type (none without a seed).</summary>
+		public List<DataNotifyData> NotifiesFor(Type responseType)
+		{
+			List<DataNotifyData> list = new List<DataNotifyData>();
+			string json = ReadSeed(responseType.Name + ".notifies.json");
+			if (json == null) return list;
+			using (JsonDocument doc = JsonDocument.Parse(json, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }))
+			{
+				foreach (JsonProperty p in doc.RootElement.EnumerateObject())
+				{
+					list.Add(Notify(p.Name, p.Value.GetRawText()));
+				}
+			}
+			return list;
+		}
+
+		/// <summary>
+		/// One data notify of the class named (DataNotifyKickOfflineChanged, ...), its body from the
+		/// JSON given, else from data/notify/NAME.json, else empty. Its type id is the enum member
+		/// named after the class (KickOfflineChanged -> KICK_OFFLINE_CHANGED), as DataNotifyEvents pairs them.
+		/// </summary>
+		public DataNotifyData Notify(string name, string json)
+		{
+			Type type = NotifyType(name);
+			if (type == null) throw new ArgumentException("no notify class " + name);
+			string typeName = NotifyTypeName(type.Name);
+			DataNotifyType kind;
+			if (!Enum.TryParse(typeName, out kind)) throw new ArgumentException("no DataNotifyType." + typeName + " for " + type.Name);
+			if (string.IsNullOrWhiteSpace(json)) json = ReadSeed(Path.Combine("notify", type.Name + ".json"));
+			object body = string.IsNullOrWhiteSpace(json) ? Activator.CreateInstance(type) : JsonSerializer.Deserialize(Expand(json, 0), type, Json);
+			DataNotifyData data = new DataNotifyData();
+			data.dataNotifyType = kind;
+			data.dataNotifyBytes = Frames.Serialize(body);
+			return data;
+		}
+
+		public static Type NotifyType(string name)
+		{
+			if (!name.StartsWith("DataNotify")) name = "DataNotify" + name;
+			Type t = game.GetType(NotifyNamespace + name);
+			if (t != null) return t;
+			return game.GetTypes().FirstOrDefault(x => x.Name == name && typeof(ProtoBuf.IExtensible).IsAssignableFrom(x));
+		}
+
+		/// <summary>DataNotifyMechaAttrChanged -> MECHA_ATTR_CHANGED.</summary>
+		public static string NotifyTypeName(string className)
+		{
+			string s = className.Substring("DataNotify".Length);
+			StringBuilder sb = new StringBuilder();
+			for (int i = 0; i < s.Length; i++)
+			{
+				if (i > 0 && char.IsUpper(s[i]) && (char.IsLower(s[i - 1]) || char.IsDigit(s[i - 1]))) sb.Append('_');
+				sb.Append(char.ToUpperInvariant(s[i]));
+			}
+			return sb.ToString();
+		}
+	}
+}
