@@ -14,7 +14,10 @@ namespace Player
 	public class GamePlayer
 	{
 		public const float FrameTime = 1f / 30f;
-		public const int WaitBound = 3000;
+		/// <summary>How long (real time) wait runs frames before it gives up.</summary>
+		public static readonly TimeSpan WaitBound = TimeSpan.FromSeconds(90);
+		/// <summary>Real time left to the game's threads and sockets between two frames.</summary>
+		public const int FramePauseMilliseconds = 2;
 		public readonly List<string> Arguments = new List<string>();
 
 		/// <summary>Makes "Splash" the active scene and calls the game's RuntimeInitializeOnLoadMethod methods, those before the scene load first.</summary>
@@ -40,16 +43,23 @@ namespace Player
 
 		public void Frames(int count)
 		{
-			for (int i = 0; i < count; i++) Engine.RunFrame(FrameTime);
+			for (int i = 0; i < count; i++) Frame();
+		}
+
+		void Frame()
+		{
+			Engine.RunFrame(FrameTime);
+			System.Threading.Thread.Sleep(FramePauseMilliseconds);
 		}
 
 		/// <summary>Runs frames until text shows on screen; false when it has not within the bound.</summary>
 		public bool Wait(string text)
 		{
-			for (int i = 0; i < WaitBound; i++)
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			while (clock.Elapsed < WaitBound)
 			{
 				if (Shows(text)) return true;
-				Engine.RunFrame(FrameTime);
+				Frame();
 			}
 			return Shows(text);
 		}

@@ -98,8 +98,47 @@ namespace UnityEngine
 		{
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb == null || c.transform.root.gameObject.isAsset) return;
+			if (c.gameObject.blank) FillBlankFields(mb);
 			behaviours.Add(mb);
 			if (c.gameObject.activeInHierarchy) Wake(mb);
+		}
+
+		/// <summary>
+		/// A script on a blank placeholder gets what the asset's serialization would have given it:
+		/// empty strings, arrays and lists, new serializable objects, and its references to objects
+		/// of the asset pointed at blank children named after the fields.
+		/// </summary>
+		static void FillBlankFields(MonoBehaviour mb)
+		{
+			for (Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour) && t.Namespace != null && !t.Namespace.StartsWith("UnityEngine"); t = t.BaseType)
+			{
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
+					if (f.GetValue(mb) != null) continue;
+					Type ft = f.FieldType;
+					try
+					{
+						if (ft == typeof(string)) f.SetValue(mb, "");
+						else if (ft.IsArray) f.SetValue(mb, Array.CreateInstance(ft.GetElementType(), 0));
+						else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
+						else if (typeof(Object).IsAssignableFrom(ft))
+						{
+							if (mb.gameObject.blankDepth >= 8 || !(ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft)) || ft.IsAbstract) continue;
+							GameObject child = mb.transform.Find(f.Name).gameObject;
+							f.SetValue(mb, ft == typeof(GameObject) ? (object)child : child.GetComponent(ft));
+						}
+						else if (!ft.IsAbstract && !ft.IsInterface && ft.GetCustomAttribute<SerializableAttribute>() != null && ft.GetConstructor(Type.EmptyTypes) != null && !typeof(Delegate).IsAssignableFrom(ft))
+						{
+							f.SetValue(mb, Activator.CreateInstance(ft));
+						}
+					}
+					catch (Exception e)
+					{
+						Debug.LogWarning("blank placeholder field " + t.Name + "." + f.Name + ": " + e.Message);
+					}
+				}
+			}
 		}
 
 		static void Wake(MonoBehaviour mb)
@@ -297,6 +336,11 @@ namespace UnityEngine
 			activeSceneName = sceneName;
 			sceneLoadTime = Time.time;
 			SceneManagement.SceneManager.RaiseLoaded(old, sceneName);
+			int level = SceneManagement.SceneManager.GetActiveScene().buildIndex;
+			foreach (MonoBehaviour mb in behaviours.ToArray())
+			{
+				if (mb.awoken && !mb.destroyed && mb.gameObject.activeInHierarchy) CallMethod(mb, "OnLevelWasLoaded", level);
+			}
 		}
 
 		/// <summary>Runs one frame of deltaTime seconds: posted actions, Start, Update, coroutines, Invoke, LateUpdate, end-of-frame coroutines, Destroy.</summary>

@@ -17,6 +17,8 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfValue = true;
 		internal bool blank;
+		/// <summary>How many blank children deep this object lies under the placeholder it was made for.</summary>
+		internal int blankDepth;
 		/// <summary>A loaded asset (a prefab): in no scene, never active, its components never woken.</summary>
 		internal bool isAsset;
 		internal string sceneName;
@@ -117,7 +119,36 @@ namespace UnityEngine
 				if (!c.destroyed && type.IsInstanceOfType(c)) return c;
 			}
 			if (blank && !type.IsAbstract && !type.IsInterface && typeof(Component).IsAssignableFrom(type)) return AddComponent(type);
+			if (blank && (type.IsAbstract || type.IsInterface))
+			{
+				// A blank prefab stands for the asset of that name, whose script is the class of that name.
+				Type script = ScriptNamed(name.Replace("(Clone)", "").Trim());
+				if (script != null && type.IsAssignableFrom(script)) return AddComponent(script);
+			}
 			return null;
+		}
+
+		static readonly Dictionary<string, Type> scripts = new Dictionary<string, Type>();
+
+		static Type ScriptNamed(string scriptName)
+		{
+			lock (scripts)
+			{
+				if (scripts.Count == 0)
+				{
+					foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+					{
+						Type[] types;
+						try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+						foreach (Type t in types)
+						{
+							if (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition && !scripts.ContainsKey(t.Name)) scripts[t.Name] = t;
+						}
+					}
+				}
+				Type found;
+				return scripts.TryGetValue(scriptName, out found) ? found : null;
+			}
 		}
 
 		public T GetComponent<T>() { Component c = FindComponent(typeof(T)); return c == null ? default(T) : (T)(object)c; }

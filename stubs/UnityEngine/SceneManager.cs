@@ -55,13 +55,22 @@ namespace UnityEngine.SceneManagement
 		public static bool SetActiveScene(Scene scene) { return true; }
 
 		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-		public static void LoadScene(string sceneName, LoadSceneMode mode) { Engine.LoadScene(sceneName); }
+		/// <summary>As in the engine, the scene loads at the start of the next frame; an additive (empty) scene adds nothing.</summary>
+		public static void LoadScene(string sceneName, LoadSceneMode mode)
+		{
+			if (mode == LoadSceneMode.Additive)
+			{
+				if (sceneLoaded != null) sceneLoaded(new Scene(sceneName), LoadSceneMode.Additive);
+				return;
+			}
+			pending.Add(new KeyValuePair<string, AsyncOperation>(sceneName, new AsyncOperation()));
+		}
 		public static void LoadScene(int sceneBuildIndex)
 		{
 			string name;
 			lock (buildScenes) name = sceneBuildIndex >= 0 && sceneBuildIndex < buildScenes.Count ? buildScenes[sceneBuildIndex] : null;
 			if (name == null) Debug.LogError("Scene with build index " + sceneBuildIndex + " couldn't be loaded.");
-			else Engine.LoadScene(name);
+			else LoadScene(name);
 		}
 
 		/// <summary>The load completes in a later frame, once allowSceneActivation is true.</summary>
@@ -69,6 +78,12 @@ namespace UnityEngine.SceneManagement
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
 		{
 			AsyncOperation op = new AsyncOperation();
+			if (mode == LoadSceneMode.Additive)
+			{
+				if (sceneLoaded != null) sceneLoaded(new Scene(sceneName), LoadSceneMode.Additive);
+				op.Complete();
+				return op;
+			}
 			pending.Add(new KeyValuePair<string, AsyncOperation>(sceneName, op));
 			return op;
 		}

@@ -39,7 +39,12 @@ namespace UnityEngine
 		public Transform parent { get { return parentValue; } set { SetParent(value, true); } }
 		public Transform root { get { Transform t = this; while (t.parentValue != null) t = t.parentValue; return t; } }
 		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
+		public Transform GetChild(int index)
+		{
+			// Under a blank placeholder, the children asked for by index are made on first lookup.
+			while (gameObject.blank && index >= children.Count && index >= 0) Find("Child" + children.Count);
+			return children[index];
+		}
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
 		public void SetParent(Transform p) { SetParent(p, true); }
@@ -83,6 +88,7 @@ namespace UnityEngine
 				{
 					GameObject child = new GameObject(part);
 					child.blank = true;
+					child.blankDepth = t.gameObject.blankDepth + 1;
 					if (t is RectTransform) child.AddComponent<RectTransform>();
 					child.transform.SetParent(t, false);
 					next = child.transform;
@@ -114,7 +120,7 @@ namespace UnityEngine
 				Component c = t.gameObject.components.FirstOrDefault(x => !x.destroyed && type.IsInstanceOfType(x));
 				if (c != null) return c;
 			}
-			return gameObject.blank ? gameObject.FindComponent(type) : null;
+			return null;
 		}
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive)

@@ -18,7 +18,17 @@ namespace UnityEngine
 		public static void ForceUpdateCanvases() { }
 
 		public RenderMode renderMode { get; set; }
-		public Camera worldCamera { get; set; }
+		Camera worldCameraValue;
+		/// <summary>On a blank placeholder, the camera of the asset: a blank child camera.</summary>
+		public Camera worldCamera
+		{
+			get
+			{
+				if (worldCameraValue == null && gameObject != null && gameObject.blank) worldCameraValue = transform.Find("Camera").GetComponent<Camera>();
+				return worldCameraValue;
+			}
+			set { worldCameraValue = value; }
+		}
 		public int sortingOrder { get; set; }
 		public float scaleFactor { get; set; } = 1f;
 	}
