@@ -47,7 +47,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void StartShowsLoadingThenTheLoginScreenAndKeepsTheConnectionAlive()
+		public void StartShowsLoadingThenTheLoginScreenLogsInAsGuestAndKeepsTheConnectionAlive()
 		{
 			string repo = RepoRoot();
 			int port = FreePort();
@@ -64,7 +64,12 @@ namespace Game.Tests
 				Assert.True(player.Shows("Loading game configuration"));
 
 				Assert.True(player.Wait("Version"));
-				Assert.NotNull(player.Find("UIRoot/Windows/LoginVersionWindow"));
+				Assert.True(player.Find("UIRoot/Windows/LoginVersionWindow") != null || player.Find("UIRoot/Windows/LoginWindow") != null);
+
+				// The guest login of the publisher's SDK goes to the server, and its zone list shows.
+				Assert.True(player.Wait("S1 Stand-in"));
+				Assert.Contains(TProto_Cmd.LOGIN_BYTAIQIUSDK, server.Received);
+				Assert.NotNull(player.Find("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
 
 				for (int i = 0; i < 300 && !server.Received.Contains(TProto_Cmd.COMMON_HEARTBEATCHECK); i++) player.Frames(1);
 				Assert.Contains(TProto_Cmd.COMMON_HEARTBEATCHECK, server.Received);

@@ -183,6 +183,10 @@ namespace Telderix.UI
             {
                 StartCoroutine(DelayInvokeSkyDreamLogin());
             }
+            else
+            {
+                StartCoroutine(DelayInvokeTaiLogin());
+            }
         }
 
         private IEnumerator DelayInvokeSkyDreamLogin()

@@ -603,6 +603,13 @@ namespace net.telderix.common.util
 				// requests are sent again after reconnecting.
 				if (bytesRead <= 0)
 				{
+					// On .NET a read pending on a socket that a reconnect has closed ends with 0
+					// bytes rather than ObjectDisposedException; like a failed read, it must not
+					// tear down the newer connection.
+					if (client != socketClient)
+					{
+						return;
+					}
 					//都读了0字节了，说明断链了，需要重新进行连接动作
 					if (BLDebug.isLogErrorEnabled) BLDebug.LogError("onNsReadCallback|收到包长为" + bytesRead + "，是网络断了" + this);
 					lastNetErrorTime = net.telderix.utils.TimeUtil.currentTimeMillis();
