@@ -129,7 +129,8 @@ namespace UnityEngine
 
 		internal AssetBundle(string name) { this.name = name; }
 
-		public static AssetBundle LoadFromFile(string path) { return File.Exists(path) ? new AssetBundle(Path.GetFileName(path)) : null; }
+		/// <summary>The bundle at path; its assets are not written, so a bundle that is not there loads as a blank one too.</summary>
+		public static AssetBundle LoadFromFile(string path) { return new AssetBundle(Path.GetFileName(path)); }
 		public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path); }
 		public static AssetBundle LoadFromFile(string path, uint crc, ulong offset) { return LoadFromFile(path); }
 		public bool Contains(string name) { return true; }
