@@ -28,7 +28,6 @@ namespace net.telderix.common.csvutil {}
 namespace net.telderix.common.data {}
 namespace net.telderix.common.datetime {}
 namespace net.telderix.common.dbbeans4code {}
-namespace net.telderix.common.debug {}
 namespace net.telderix.common.encrypt.caltaria {}
 namespace net.telderix.common.entity {}
 namespace net.telderix.common.enumff {}
@@ -163,7 +162,6 @@ namespace Telderix.CaltariaStage {}
 namespace Telderix.Common.Config {}
 namespace Telderix.Common.GameClient {}
 namespace Telderix.Common.HelperClass {}
-namespace Telderix.Common.Security {}
 namespace Telderix.Common.Tool {}
 namespace Telderix.Common.Utils.Lang {}
 namespace Telderix.Components {}
@@ -217,7 +215,6 @@ namespace Telderix.UI.Chapter {}
 namespace Telderix.UI.PlayerDialog {}
 namespace Telderix.UI.Pve {}
 namespace Telderix.UI.Talent {}
-namespace Telderix.UI.WinPushing {}
 namespace Telderix.UI.Window {}
 namespace Telderix.UpdateReddotCountEvent {}
 namespace Telderix.Utils {}
@@ -601,7 +598,6 @@ namespace net.telderix.task {}
 namespace net.telderix.transform {}
 namespace net.telderix.unity.assetbundle {}
 namespace net.telderix.unitytools.dependencybridge {}
-namespace net.telderix.unitytools.utils {}
 namespace net.telderix.util {}
 namespace net.telderix.utils.eventhub {}
 namespace net.telderix.vesson.ane.util {}

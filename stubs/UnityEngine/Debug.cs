@@ -12,7 +12,7 @@ namespace UnityEngine
 
 		static void Write(LogType type, string prefix, object message)
 		{
-			if (!loggerValue.IsLogTypeAllowed(type) && System.Environment.GetEnvironmentVariable("DEBUG_ALL_LOGS") == null) return;
+			if (!loggerValue.IsLogTypeAllowed(type)) return;
 			string text = message == null ? "Null" : message.ToString();
 			Console.WriteLine(prefix + text);
 			Application.RaiseLog(text, type);

@@ -18,7 +18,6 @@ namespace UnityEngine
 		static readonly List<GameObject> roots = new List<GameObject>();
 		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly List<KeyValuePair<Object, float>> pendingDestroy = new List<KeyValuePair<Object, float>>();
-		static readonly List<Action> frameActions = new List<Action>();
 		static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
 
 		internal sealed class Invocation
@@ -29,16 +28,12 @@ namespace UnityEngine
 			internal Invocation(string methodName, float nextTime, float repeatRate) { this.methodName = methodName; this.nextTime = nextTime; this.repeatRate = repeatRate; }
 		}
 
-		/// <summary>Runs an action at the start of the next frame, on the main loop (for work that other threads hand in).</summary>
-		public static void Post(Action action) { lock (frameActions) frameActions.Add(action); }
-
 		/// <summary>Forgets every object and starts again with an empty active scene (for a new run in the same process).</summary>
 		public static void Reset(string firstScene)
 		{
 			roots.Clear();
 			behaviours.Clear();
 			pendingDestroy.Clear();
-			lock (frameActions) frameActions.Clear();
 			activeSceneName = firstScene;
 			Time.time = Time.unscaledTime = Time.realtimeSinceStartup = sceneLoadTime = 0f;
 			Time.frameCount = 0;
@@ -343,7 +338,7 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Runs one frame of deltaTime seconds: posted actions, Start, Update, coroutines, Invoke, LateUpdate, end-of-frame coroutines, Destroy.</summary>
+		/// <summary>Runs one frame of deltaTime seconds: scene loads, Start, Update, coroutines, Invoke, LateUpdate, end-of-frame coroutines, Destroy.</summary>
 		public static void RunFrame(float deltaTime)
 		{
 			Time.frameCount++;
@@ -353,12 +348,6 @@ namespace UnityEngine
 			Time.unscaledTime += deltaTime;
 			Time.realtimeSinceStartup += deltaTime;
 
-			Action[] actions;
-			lock (frameActions) { actions = frameActions.ToArray(); frameActions.Clear(); }
-			foreach (Action a in actions)
-			{
-				try { a(); } catch (Exception e) { Debug.LogException(e); }
-			}
 			SceneManagement.SceneManager.Advance();
 
 			foreach (MonoBehaviour mb in behaviours.ToArray())
