@@ -65,6 +65,9 @@ namespace UnityEngine
 			go.isAsset = true;
 			go.blank = true;
 			go.AddComponent<RectTransform>();
+			// The prefab of a script's name carries that script, as the asset would.
+			Type script = ScriptNamed(name);
+			if (script != null && typeof(MonoBehaviour).IsAssignableFrom(script) && !script.IsAbstract && !script.ContainsGenericParameters) go.AddComponent(script);
 			return go;
 		}
 

@@ -27,6 +27,18 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>Whether name is a prefab of its own: the game's manifest (Resources/manifest, "name,path" lines) lists it.</summary>
+		internal static bool IsOwnAsset(string name)
+		{
+			byte[] manifest = ReadText("manifest");
+			if (manifest == null) return false;
+			foreach (string line in System.Text.Encoding.UTF8.GetString(manifest).Split('\n'))
+			{
+				if (line.StartsWith(name + ",")) return true;
+			}
+			return false;
+		}
+
 		/// <summary>A placeholder of the asked type for an asset that is not written (null for a text asset that is not there).</summary>
 		internal static Object Placeholder(string path, Type type)
 		{

@@ -284,7 +284,8 @@ namespace net.telderix.common.util
 
 		/// <summary>
 		/// Delivers one response unit on the main thread: its data notifies first (so handlers see
-		/// the new data), then the response (null when the server reported an error) to the task's
+		/// the new data; the player's data in GamePlayerInfoManager takes each one and then the
+		/// response before any handler), then the response (null when the server reported an error) to the task's
 		/// callback and to the command's listener.
 		/// </summary>
 		public static void CallBack(RespPair respPair)
@@ -311,6 +312,7 @@ namespace net.telderix.common.util
 				for (int i = 0; i < respPair.dataNotifyPairs.Count; i++)
 				{
 					DataNotifyPair dataNotifyPair = respPair.dataNotifyPairs[i];
+					GamePlayerInfoManager.Instance.syncServerDataNotify(dataNotifyPair.pbd);
 					CaltariaUnityEventManager.Send(dataNotifyPair.eventName, dataNotifyPair.pbd);
 				}
 			}
@@ -321,6 +323,10 @@ namespace net.telderix.common.util
 			if (gpdu.respHeader != null && gpdu.respHeader.errCode != 0)
 			{
 				if (BLDebug.isLogErrorEnabled) BLDebug.LogError("应答出错|" + gpdu.rpcCommand + "|reqSeq=" + gpdu.reqSeq + "|errCode=" + gpdu.respHeader.errCode + "|errMsg=" + gpdu.respHeader.errMsg);
+			}
+			if (respPair.responseObj != null)
+			{
+				GamePlayerInfoManager.Instance.syncServerDataFromProtoBufResponse(respPair.responseObj);
 			}
 			if (task != null && task.callBack != null)
 			{
