@@ -4,7 +4,9 @@
 //   data/<ResponseType>.notifies.json  data notifies sent with it: { "DataNotifyXxxChanged": { ... }, ... }
 //   data/notify/<DataNotifyXxx>.json   the body of a pushed notify when the push gives none
 // In a seed, the string "$port" (with its quotes) stands for the port the server listens on, and
-// the string "$seed:NAME" for the JSON of data/NAME.json (parts shared by several seeds, in shared/).
+// the string "$seed:NAME" for the JSON of data/NAME.json (parts shared by several seeds, in shared/),
+// and the string "$req:FIELD|DEFAULT" for the request's field FIELD (DEFAULT, a string, when the
+// request has no such field or leaves it empty), so that an answer carries what was asked.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,38 +47,47 @@ namespace GameServer
 
 		static readonly Regex seedRef = new Regex("\"\\$seed:([A-Za-z0-9_./-]+)\"");
 
-		string ReadSeed(string relativePath)
+		static readonly Regex requestRef = new Regex("\"\\$req:([A-Za-z0-9_]+)(?:\\|([^\"]*))?\"");
+
+		string ReadSeed(string relativePath, object request = null)
 		{
 			string path = Path.Combine(Folder, relativePath);
 			if (!File.Exists(path)) return null;
-			return Expand(File.ReadAllText(path, Encoding.UTF8), 0);
+			return Expand(File.ReadAllText(path, Encoding.UTF8), 0, request);
 		}
 
 		/// <summary>The seed text with "$port" and "$seed:NAME" put in.</summary>
-		string Expand(string json, int depth)
+		string Expand(string json, int depth, object request = null)
 		{
 			if (depth > 8) throw new InvalidDataException("$seed references nest too deep");
 			json = json.Replace("\"$port\"", Port.ToString());
-			return seedRef.Replace(json, m =>
+			json = seedRef.Replace(json, m =>
 			{
 				string path = Path.Combine(Folder, m.Groups[1].Value + ".json");
 				if (!File.Exists(path)) throw new FileNotFoundException("seed part not found: " + path);
-				return Expand(File.ReadAllText(path, Encoding.UTF8), depth + 1) + "\n";
+				return Expand(File.ReadAllText(path, Encoding.UTF8), depth + 1, request) + "\n";
+			});
+			return requestRef.Replace(json, m =>
+			{
+				PropertyInfo field = request == null ? null : request.GetType().GetProperty(m.Groups[1].Value);
+				object value = field == null ? null : field.GetValue(request);
+				if (value == null || "".Equals(value)) value = m.Groups[2].Value;
+				return JsonSerializer.Serialize(value);
 			});
 		}
 
 		/// <summary>The response from its seed file, null when there is none.</summary>
-		public object Response(Type type)
+		public object Response(Type type, object request = null)
 		{
-			string json = ReadSeed(type.Name + ".json");
+			string json = ReadSeed(type.Name + ".json", request);
 			return json == null ? null : JsonSerializer.Deserialize(json, type, Json);
 		}
 
 		/// <summary>The data notifies to send with a response of that type (none without a seed).</summary>
-		public List<DataNotifyData> NotifiesFor(Type responseType)
+		public List<DataNotifyData> NotifiesFor(Type responseType, object request = null)
 		{
 			List<DataNotifyData> list = new List<DataNotifyData>();
-			string json = ReadSeed(responseType.Name + ".notifies.json");
+			string json = ReadSeed(responseType.Name + ".notifies.json", request);
 			if (json == null) return list;
 			using (JsonDocument doc = JsonDocument.Parse(json, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }))
 			{

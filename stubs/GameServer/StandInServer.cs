@@ -84,6 +84,7 @@ namespace GameServer
 				catch (Exception) { return; }
 				client.NoDelay = true;
 				lock (clients) clients.Add(client);
+				WriteLog("client connected");
 				new Thread(() => Serve(client)) { IsBackground = true, Name = "GameServer.client" }.Start();
 			}
 		}
@@ -112,6 +113,7 @@ namespace GameServer
 			{
 				lock (clients) clients.Remove(client);
 				client.Close();
+				WriteLog("client closed");
 			}
 		}
 
@@ -147,7 +149,7 @@ namespace GameServer
 				if (handler != null) handler(cmd, request);
 
 				Type responseType = ProtoRpcCmdHelperUtil.newProtoBufRPCResponse(cmd).GetType();
-				response = Seeds.Response(responseType) ?? Activator.CreateInstance(responseType);
+				response = Seeds.Response(responseType, request) ?? Activator.CreateInstance(responseType);
 				if (cmd == TProto_Cmd.COMMON_SYNCCONFIG)
 				{
 					((CommonsyncConfigProtoBufResponse)response).dbbeansConfig = CurrentConfig();
@@ -157,7 +159,7 @@ namespace GameServer
 				{
 					org.SetValue(response, request);
 				}
-				List<DataNotifyData> notifies = Seeds.NotifiesFor(responseType);
+				List<DataNotifyData> notifies = Seeds.NotifiesFor(responseType, request);
 				if (notifies.Count > 0)
 				{
 					resp.respHeader.dataNotifyDataArray = new DataNotifyDataArray();

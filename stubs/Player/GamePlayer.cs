@@ -157,6 +157,7 @@ namespace Player
 					Show(rest, output);
 					return true;
 				case "quit":
+					Engine.Quit();
 					return false;
 				default:
 					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, type PATH TEXT, show [PATH], quit)");

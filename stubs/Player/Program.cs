@@ -16,6 +16,7 @@ namespace Player
 			for (int i = 0; i < args.Length; i++)
 			{
 				if (args[i] == "--data" && i + 1 < args.Length) UnityEngine.Application.dataFolder = args[++i];
+				else if (args[i] == "--port" && i + 1 < args.Length) net.telderix.common.GecaoshoulieGameManager.localServerPort = int.Parse(args[++i]);
 				else player.Arguments.Add(args[i]);
 			}
 			player.Start();

@@ -35,8 +35,19 @@ namespace UnityEngine
 			behaviours.Clear();
 			pendingDestroy.Clear();
 			activeSceneName = firstScene;
+			Application.isQuitting = false;
 			Time.time = Time.unscaledTime = Time.realtimeSinceStartup = sceneLoadTime = 0f;
 			Time.frameCount = 0;
+		}
+
+		/// <summary>The end of a run: every script gets OnApplicationQuit, then Application.quitting is raised.</summary>
+		public static void Quit()
+		{
+			foreach (MonoBehaviour mb in behaviours.ToArray())
+			{
+				if (mb && mb.awoken) CallMethod(mb, "OnApplicationQuit", null);
+			}
+			Application.Quit();
 		}
 
 		internal static void AddRoot(GameObject go) { if (!roots.Contains(go)) roots.Add(go); }

@@ -318,9 +318,17 @@ namespace UnityEngine.UI
 		protected override void OnEnable() { base.OnEnable(); UpdateLabel(); }
 
 		/// <summary>Types the characters one by one as the keyboard would, then ends the edit.</summary>
+		/// <summary>Focusing the field selects its text, so what is typed replaces it (nothing typed clears it), as with the engine's default.</summary>
 		internal void Type(string typed)
 		{
 			ActivateInputField();
+			if (!readOnly && m_Text.Length > 0)
+			{
+				m_Text = "";
+				caretPosition = 0;
+				UpdateLabel();
+				m_OnValueChanged.Invoke(m_Text);
+			}
 			foreach (char ch in typed ?? "")
 			{
 				if (readOnly) break;

@@ -1,0 +1,71 @@
+using System.IO;
+using net.telderix.gecaoshoulie.mgameproto.common;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>Entering the zone and choosing a role; staying connected (notifies, kick, reconnect).</summary>
+	public class LoginTests
+	{
+		const string CreateRole = "UIRoot/Windows/LoginCreateRoleWindow/Content/";
+
+		[Fact]
+		public void AnAccountWithoutARoleInTheZoneNamesItsRoleAndEntersTheMainScene()
+		{
+			// The account has entered no zone yet: a copy of the seeds without its zone ids.
+			string seeds = PlayerProcess.CopyFolder(Path.Combine(PlayerProcess.RepoRoot(), "stubs", "GameServer", "data"));
+			string account = Path.Combine(seeds, "shared", "account.json");
+			File.WriteAllText(account, File.ReadAllText(account).Replace("\"logined_zone_server_ids\": [ 1 ]", "\"logined_zone_server_ids\": [ ]"));
+			using (PlayerProcess game = new PlayerProcess(seeds))
+			{
+				Assert.True(game.Wait("S1 Stand-in"));
+				Assert.True(game.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
+				Assert.True(game.Wait("Pilot"));
+
+				// An empty nickname is refused: no enter request goes out.
+				Assert.True(game.Type(CreateRole + "NickNameInputField", ""));
+				Assert.True(game.Click(CreateRole + "CreateRoleButton"));
+				Assert.True(game.Wait("Nickname cannot be empty"));
+				Assert.False(StartTests.Got(game, TProto_Cmd.MAIN_ENTERZONESERVER));
+
+				Assert.True(game.Type(CreateRole + "NickNameInputField", "Ace"));
+				Assert.True(game.Click(CreateRole + "CreateRoleButton"));
+				for (int i = 0; i < 60 && !game.Shows("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name"); i++) game.Frames(10);
+				Assert.Contains(game.Show("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name"), l => l.Contains("\"Ace\""));
+				Assert.True(StartTests.Got(game, TProto_Cmd.MAIN_ENTERZONESERVER));
+			}
+		}
+
+		[Fact]
+		public void InTheZoneNotifiesReachTheirListenersAKickShowsTheOfflineDialogAndARestartedServerIsReconnected()
+		{
+			using (PlayerProcess game = new PlayerProcess())
+			{
+				Assert.True(game.Wait("S1 Stand-in"));
+				Assert.True(game.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
+				Assert.True(game.Wait("Pilot"));
+
+				// The VIP notify reaches the main window's listener, which shows the level.
+				Assert.Equal(1, game.Server.Push("DataNotifyVipInfoChanged", "{\"vipInfo\":{\"vipLevel\":3}}"));
+				Assert.True(game.Wait("v3"));
+
+				// The client connects again once the server is back.
+				game.Server.Stop();
+				game.Frames(100);
+				game.Server.Start();
+				bool shown = false;
+				for (int i = 0; i < 300 && !shown; i++)
+				{
+					game.Frames(20);
+					if (game.Server.Push("DataNotifyVipInfoChanged", "{\"vipInfo\":{\"vipLevel\":4}}") == 0) continue;
+					game.Frames(20);
+					shown = game.Show("UIRoot/Windows/MainWindow").Exists(l => l.Contains("\"v4\""));
+				}
+				Assert.True(shown);
+
+				Assert.True(game.Server.Push("DataNotifyKickOfflineChanged", null) > 0);
+				Assert.True(game.Wait("You are offline"));
+			}
+		}
+	}
+}
