@@ -48,11 +48,10 @@ public class SocketClientTestHelper : MonoBehaviour {
 	public void SnedSocketData()
 	{
 
-		// Port and the reconnect flag are set before queuing requests so the helper connects with
-		// them on its next attempt.
+		// The helper connects again, to the chosen server on the client's own port, before the
+		// requests are queued.
 		ProtoBufRPCTcpHelper protoBufRPCTcpHelper= GecaoMonoBehaviourSingleton4UnityGolbal<ProtoBufRPCTcpHelper>.Instance;
-		protoBufRPCTcpHelper.serverPort = 40001;
-		protoBufRPCTcpHelper.needConnect = true;
+		protoBufRPCTcpHelper.ChangeServerZone(protoBufRPCTcpHelper.serverIp, GecaoshoulieGameManager.localServerPort);
 
 		CommonreportClientInfoProtoBufRequest crciReq = new CommonreportClientInfoProtoBufRequest ();
 		// Each device entry becomes one key/value MapEntry, because the request carries a list of

@@ -31,6 +31,13 @@ namespace UnityEngine
 		/// <summary>Forgets every object and starts again with an empty active scene (for a new run in the same process).</summary>
 		public static void Reset(string firstScene)
 		{
+			// The objects of the last run are gone, as at the end of a player process (its
+			// singletons read as null and are made again).
+			foreach (GameObject go in AllGameObjects())
+			{
+				foreach (Component c in go.components) c.destroyed = true;
+				go.destroyed = true;
+			}
 			roots.Clear();
 			behaviours.Clear();
 			pendingDestroy.Clear();

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine's WWW: file:// addresses are read from disk, http:// ones
+// Stand-in for the Unity engine's WWW: file:// addresses and plain paths (Application's folders,
+// which on the device are jar:file:// addresses) are read from disk, http:// ones
 // fetched (the only servers are the project's stand-ins on this machine); a coroutine that yields
 // it waits until it is done.
 using System;
@@ -22,9 +23,9 @@ namespace UnityEngine
 		public WWW(string url, byte[] postData)
 		{
 			address = url;
-			if (url != null && url.StartsWith("file://"))
+			if (url != null && (url.StartsWith("file://") || Path.IsPathRooted(url)))
 			{
-				string path = Uri.UnescapeDataString(url.Substring("file://".Length));
+				string path = url.StartsWith("file://") ? Uri.UnescapeDataString(url.Substring("file://".Length)) : url;
 				if (File.Exists(path)) data = File.ReadAllBytes(path);
 				else errorText = "Couldn't open file " + path;
 				done = true;

@@ -49,9 +49,11 @@ namespace Game.Tests
 				Assert.Equal(1, game.Server.Push("DataNotifyVipInfoChanged", "{\"vipInfo\":{\"vipLevel\":3}}"));
 				Assert.True(game.Wait("v3"));
 
-				// The client connects again once the server is back.
+				// The client connects again once the server is back (the connection has been up a
+				// while: a drop just after connecting shows the reconnect dialog instead).
+				game.Frames(1000);
 				game.Server.Stop();
-				game.Frames(100);
+				game.Frames(1500);
 				game.Server.Start();
 				bool shown = false;
 				for (int i = 0; i < 300 && !shown; i++)

@@ -103,6 +103,7 @@ namespace Game.Tests
 			}
 			catch (Exception) { }
 			Server.Dispose();
+			try { Directory.Delete(DataFolder, true); } catch (IOException) { }
 		}
 	}
 }

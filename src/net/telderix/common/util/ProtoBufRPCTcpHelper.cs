@@ -145,6 +145,9 @@ namespace net.telderix.common.util
 						try
 						{
 							socketClient.Close();
+							// A read still pending on the closed socket then ends as one that a
+							// reconnect replaced, even before the new socket is made.
+							socketClient = null;
 						}
 						catch (Exception e)
 						{
@@ -511,6 +514,13 @@ namespace net.telderix.common.util
 					Debug.LogException(e);
 					if (BLDebug.isLogErrorEnabled) BLDebug.LogError("发起连接操作出错了！" + this);
 					if (BLDebug.isLogExceptionEnabled) BLDebug.LogException(e);
+					// On .NET a connect that a reconnect cancelled fails rather than throwing
+					// ObjectDisposedException; like a late read, it must not tear down the newer
+					// connection.
+					if (handler != socketClient)
+					{
+						return;
+					}
 					lastNetErrorTime = net.telderix.utils.TimeUtil.currentTimeMillis();
 					return;
 				}

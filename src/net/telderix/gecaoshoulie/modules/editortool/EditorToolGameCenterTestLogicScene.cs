@@ -36,6 +36,9 @@ namespace net.telderix.gecaoshoulie.modules.editortool
 			if (BLDebug.isLogEnabled)
 				BLDebug.Log(this + ".showSceneInternal|" + showParam);
 			
+			// A tool scene has nothing to load after its Unity scene: it is done once shown,
+			// which lets the game manager close the loading screen.
+			this.isSceneLoadDone = true;
 			return new LogicSceneShowResult(){showResult = true};
 		}
 	}

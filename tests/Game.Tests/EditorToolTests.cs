@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using GameServer;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.gecaoshoulie.mgameprotorpc.common;
+using net.telderix.gecaoshoulie.modules;
+using net.telderix.gecaoshoulie.modules.editortool;
+using net.telderix.gecaoshoulie.modules.editortool.abstracts;
+using Player;
+using Telderix.UI;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// The editor tools: their logic scenes, opened through the game manager and the editor-tool
+	/// game module (nothing in the running game opens them: no button or GM command names them).
+	/// </summary>
+	public class EditorToolTests
+	{
+		static string RepoRoot()
+		{
+			string dir = AppContext.BaseDirectory;
+			while (!File.Exists(Path.Combine(dir, "Game.csproj"))) dir = Path.GetDirectoryName(dir);
+			return dir;
+		}
+
+		static int FreePort()
+		{
+			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			return port;
+		}
+
+		static string CopyData(string repo)
+		{
+			string target = Path.Combine(Path.GetTempPath(), "game-data-" + Guid.NewGuid().ToString("N"));
+			string source = Path.Combine(repo, "data");
+			foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+			{
+				string to = Path.Combine(target, Path.GetRelativePath(source, file));
+				Directory.CreateDirectory(Path.GetDirectoryName(to));
+				File.Copy(file, to);
+			}
+			return target;
+		}
+
+		/// <summary>Shows the tool's logic scene through the game manager and runs frames until its Unity scene is loaded and the scene is shown.</summary>
+		static LogicScene Open(GamePlayer player, string logicSceneName)
+		{
+			GameModule module = GameModuleUtil.getGameModule(GameModuleType.GM_EditorTool);
+			GecaoshoulieGameManager.Instance.showLogicScene(GameModuleType.GM_EditorTool, logicSceneName, module.newLogicSceneShowParam(logicSceneName));
+			string unityScene = module.getUnityScenebyLogicSceneName(logicSceneName, null);
+			// Through the Loading scene to the tool's Unity scene; the loading screen closes once the tool's scene is shown.
+			for (int i = 0; i < 600 && (SceneManager.GetActiveScene().name != unityScene || SceneLoadingCanvas.Instance.isLoadingCanvasOpen()); i++) player.Frames(1);
+			Assert.Equal(unityScene, SceneManager.GetActiveScene().name);
+			Assert.False(SceneLoadingCanvas.Instance.isLoadingCanvasOpen());
+			return GecaoshoulieGameManager.Instance.currentLogicScene;
+		}
+
+		[Fact]
+		public void EachToolOpensThroughItsModuleAndTheSocketTestSendsAndReceivesThroughTheServer()
+		{
+			string repo = RepoRoot();
+			using (StandInServer server = new StandInServer(FreePort(), Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config")))
+			{
+				server.Log = TextWriter.Null;
+				server.Start();
+				Application.dataFolder = CopyData(repo);
+				GecaoshoulieGameManager.localServerPort = server.Port;
+				GamePlayer player = new GamePlayer();
+				player.Start();
+				Assert.True(player.Wait("S1 Stand-in"));
+
+				Assert.IsType<EditorToolEffectPreviewToolLogicScene>(Open(player, AbstractEditorToolGameModule.LS_EFFECTPREVIEWTOOL));
+				Assert.IsType<EditorToolModelPreviewToolLogicScene>(Open(player, AbstractEditorToolGameModule.LS_MODELPREVIEWTOOL));
+				Assert.IsType<EditorToolSceneStyleTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_SCENESTYLETEST));
+				Assert.IsType<EditorToolGameCenterTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_GAMECENTERTEST));
+				Assert.IsType<EditorToolIAPTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_IAPTEST));
+				Assert.IsType<EditorToolWebviewTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_WEBVIEWTEST));
+				Assert.IsType<EditorToolSocketTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_SOCKETTEST));
+
+				// The socket test scene's objects (scenes are not written): the helper, its server list with one entry, its send button.
+				GameObject tool = new GameObject("SocketTest");
+				SocketClientTestHelper helper = tool.AddComponent<SocketClientTestHelper>();
+				GameObject list = new GameObject("ToggleGroup4ServerList");
+				list.transform.SetParent(tool.transform);
+				list.AddComponent<ToggleGroup>();
+				GameObject entry = new GameObject("Server");
+				entry.transform.SetParent(list.transform);
+				entry.AddComponent<Toggle>();
+				GameObject label = new GameObject("Label");
+				label.transform.SetParent(entry.transform);
+				label.AddComponent<Text>().text = "127.0.0.1";
+				GameObject send = new GameObject("Send");
+				send.transform.SetParent(tool.transform);
+				send.AddComponent<Button>().onClick.AddListener(helper.SnedSocketData);
+				player.Frames(1);
+
+				server.Received.Clear();
+				Assert.True(player.Click("SocketTest/ToggleGroup4ServerList/Server"));
+				player.Frames(30);
+				Assert.True(player.Click("SocketTest/Send"));
+				for (int i = 0; i < 300 && !server.Received.Contains(TProto_Cmd.MAIN_ENTERZONESERVER); i++) player.Frames(1);
+
+				// Client info and the guest login go out; the zone entry follows only once the login's answer came back.
+				Assert.Contains(TProto_Cmd.COMMON_REPORTCLIENTINFO, server.Received);
+				Assert.Contains(TProto_Cmd.LOGIN_BYGUEST, server.Received);
+				Assert.Contains(TProto_Cmd.MAIN_ENTERZONESERVER, server.Received);
+			}
+		}
+	}
+}
