@@ -1,5 +1,6 @@
 // Stand-in for the game server's framing: the wire format of ProtoBufRPCTcpHelper. A frame is a
-// 4-byte big-endian length that counts itself, then a protobuf MultiGameProtocalDataUnit.
+// 4-byte big-endian length that counts itself, then a protobuf MultiGameProtocalDataUnit (a
+// SceneSyncData on SceneSyncTcpHelper's link to the scene-sync server, framed the same way).
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -10,7 +11,7 @@ namespace GameServer
 	public static class Frames
 	{
 		/// <summary>The frame for one package: length prefix (body + 4) then the body.</summary>
-		public static byte[] Write(MultiGameProtocalDataUnit package)
+		public static byte[] Write(object package)
 		{
 			byte[] body = Serialize(package);
 			int len = body.Length + 4;
@@ -27,7 +28,7 @@ namespace GameServer
 		/// Reads one frame from the stream: null at the end of the stream. A length below 4 cannot
 		/// frame anything (the client drops the link then), so it ends the stream too.
 		/// </summary>
-		public static MultiGameProtocalDataUnit Read(Stream stream)
+		public static T Read<T>(Stream stream) where T : class
 		{
 			byte[] head = ReadExactly(stream, 4);
 			if (head == null) return null;
@@ -35,7 +36,7 @@ namespace GameServer
 			if (len < 4) throw new InvalidDataException("frame length " + len);
 			byte[] body = ReadExactly(stream, len - 4);
 			if (body == null) return null;
-			return Deserialize<MultiGameProtocalDataUnit>(body);
+			return Deserialize<T>(body);
 		}
 
 		static byte[] ReadExactly(Stream stream, int count)

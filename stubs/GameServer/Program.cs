@@ -5,6 +5,7 @@
 //       (default data/). One line per request command on standard output. Lines on standard input:
 //         push NOTIFY [JSON]   push a data notify (class name, e.g. DataNotifyKickOfflineChanged)
 //         kick [MESSAGE]       push DataNotifyKickOfflineChanged
+//         sync JSON            send a SceneSyncData (another player's enter, move, exit) to the scene-sync clients
 //         stop | start | restart   stop listening (dropping the clients) / listen again on the port
 //         quit                 exit (end of input leaves it serving until killed)
 //   GameServer build-config [DATADIR]   build DATADIR/StreamingAssets/ProtoBufBytes/
@@ -73,6 +74,7 @@ namespace GameServer
 						case "kick":
 							server.Push("DataNotifyKickOfflineChanged", rest == null ? null : System.Text.Json.JsonSerializer.Serialize(new { message = rest }));
 							break;
+						case "sync": server.SceneSync.Send(rest); break;
 						case "stop": server.Stop(); break;
 						case "start": server.Start(); break;
 						case "restart": server.Stop(); server.Start(); break;

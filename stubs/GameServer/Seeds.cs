@@ -3,7 +3,8 @@
 //   data/<ResponseType>.json           the response of that type (e.g. LoginbyPasswordProtoBufResponse.json)
 //   data/<ResponseType>.notifies.json  data notifies sent with it: { "DataNotifyXxxChanged": { ... }, ... }
 //   data/notify/<DataNotifyXxx>.json   the body of a pushed notify when the push gives none
-// In a seed, the string "$port" (with its quotes) stands for the port the server listens on, and
+// In a seed, the string "$port" (with its quotes) stands for the port the server listens on,
+// "$syncport" for the port of its scene-sync server (SceneSyncServer), and
 // the string "$seed:NAME" for the JSON of data/NAME.json (parts shared by several seeds, in shared/),
 // and the string "$req:FIELD|DEFAULT" for the request's field FIELD (DEFAULT, a string, when the
 // request has no such field or leaves it empty), so that an answer carries what was asked.
@@ -38,6 +39,7 @@ namespace GameServer
 
 		public readonly string Folder;
 		public int Port;
+		public int SyncPort;
 
 		public Seeds(string folder, int port)
 		{
@@ -60,7 +62,7 @@ namespace GameServer
 		string Expand(string json, int depth, object request = null)
 		{
 			if (depth > 8) throw new InvalidDataException("$seed references nest too deep");
-			json = json.Replace("\"$port\"", Port.ToString());
+			json = json.Replace("\"$port\"", Port.ToString()).Replace("\"$syncport\"", SyncPort.ToString());
 			json = seedRef.Replace(json, m =>
 			{
 				string path = Path.Combine(Folder, m.Groups[1].Value + ".json");

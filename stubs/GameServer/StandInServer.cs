@@ -20,6 +20,8 @@ namespace GameServer
 		public const int DefaultPort = 40001;
 
 		public readonly Seeds Seeds;
+		/// <summary>The scene-sync server the seeds point the client at ("$syncport"); started and stopped with this one.</summary>
+		public readonly SceneSyncServer SceneSync;
 		/// <summary>The config sent on COMMON_SYNCCONFIG; made on first use from the config folder.</summary>
 		public Func<DbbeansConfig4Proto> Config;
 		/// <summary>Where each line of the log goes (standard output by default).</summary>
@@ -40,6 +42,7 @@ namespace GameServer
 		public StandInServer(int port, string seedFolder, string configFolder)
 		{
 			Seeds = new Seeds(seedFolder, port);
+			SceneSync = new SceneSyncServer(WriteLog);
 			Config = () => configFolder == null ? new DbbeansConfig4Proto() : ConfigBuilder.Build(configFolder);
 		}
 
@@ -55,6 +58,8 @@ namespace GameServer
 			acceptThread = new Thread(() => AcceptLoop(l)) { IsBackground = true, Name = "GameServer.accept" };
 			acceptThread.Start();
 			WriteLog("listening 127.0.0.1:" + Port);
+			SceneSync.Start();
+			Seeds.SyncPort = SceneSync.Port;
 		}
 
 		/// <summary>Stops listening and drops every connection (the client sees the link go down).</summary>
@@ -64,6 +69,7 @@ namespace GameServer
 			if (l == null) return;
 			listener = null;
 			l.Stop();
+			SceneSync.Stop();
 			lock (clients)
 			{
 				foreach (TcpClient c in clients) c.Close();
@@ -95,7 +101,7 @@ namespace GameServer
 			{
 				NetworkStream stream = client.GetStream();
 				MultiGameProtocalDataUnit package;
-				while ((package = Frames.Read(stream)) != null)
+				while ((package = Frames.Read<MultiGameProtocalDataUnit>(stream)) != null)
 				{
 					MultiGameProtocalDataUnit answer = new MultiGameProtocalDataUnit();
 					answer.commonHeader = package.commonHeader;

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's physics and navigation: colliders and character
 // controllers keep the values set on them (a character controller moves its transform), casts
-// hit nothing, and the navigation mesh is one open plane (every point is on it, every path is
+// hit nothing but the map's flat ground (y = 0, "Map" layer), and the navigation mesh is one open plane (every point is on it, every path is
 // the straight line).
 using System;
 using System.Collections.Generic;
@@ -71,18 +71,18 @@ namespace UnityEngine
 
 		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { RaycastHit hit; return Ground(origin, direction, out hit, maxDistance, layerMask); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Ground(origin, direction, out hitInfo, maxDistance, layerMask); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { return Ground(origin, direction, out hitInfo, maxDistance, layerMask); }
 		public static bool Raycast(Ray ray) { return false; }
 		public static bool Raycast(Ray ray, float maxDistance) { return false; }
-		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
+		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit hit; return Ground(ray.origin, ray.direction, out hit, maxDistance, layerMask); }
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { hitInfo = new RaycastHit(); return false; }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Ground(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { return Ground(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask); }
 		public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
 		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
 		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
@@ -96,6 +96,23 @@ namespace UnityEngine
 		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
 		public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
 		public static void Simulate(float step) { }
+
+		/// <summary>
+		/// The scene's map is not written: it stands as flat ground at y = 0 on the "Map" layer, which
+		/// a ray asking for that layer hits from above.
+		/// </summary>
+		static bool Ground(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		{
+			hitInfo = new RaycastHit();
+			Vector3 d = direction.normalized;
+			if ((layerMask & (1 << LayerMask.NameToLayer("Map"))) == 0 || d.y >= 0f || origin.y < 0f) return false;
+			float distance = origin.y / -d.y;
+			if (distance > maxDistance) return false;
+			hitInfo.point = origin + d * distance;
+			hitInfo.normal = Vector3.up;
+			hitInfo.distance = distance;
+			return true;
+		}
 	}
 
 	/// <summary>Layer names: the engine's built-in ones, and each other name given the next free user layer on first use.</summary>
