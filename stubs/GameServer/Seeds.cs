@@ -6,8 +6,9 @@
 // In a seed, the string "$port" (with its quotes) stands for the port the server listens on,
 // "$syncport" for the port of its scene-sync server (SceneSyncServer), and
 // the string "$seed:NAME" for the JSON of data/NAME.json (parts shared by several seeds, in shared/),
-// and the string "$req:FIELD|DEFAULT" for the request's field FIELD (DEFAULT, a string, when the
-// request has no such field or leaves it empty), so that an answer carries what was asked.
+// the string "$req:FIELD|DEFAULT" for the request's field FIELD (DEFAULT, a string, when the
+// request has no such field or leaves it empty), so that an answer carries what was asked, and
+// the string "$now" (or "$now+MS", "$now-MS") for the time it is answered, in ms since 1970 (deadlines).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,6 +49,7 @@ namespace GameServer
 		}
 
 		static readonly Regex seedRef = new Regex("\"\\$seed:([A-Za-z0-9_./-]+)\"");
+		static readonly Regex nowRef = new Regex("\"\\$now([+-][0-9]+)?\"");
 
 		static readonly Regex requestRef = new Regex("\"\\$req:([A-Za-z0-9_]+)(?:\\|([^\"]*))?\"");
 
@@ -58,11 +60,12 @@ namespace GameServer
 			return Expand(File.ReadAllText(path, Encoding.UTF8), 0, request);
 		}
 
-		/// <summary>The seed text with "$port" and "$seed:NAME" put in.</summary>
+		/// <summary>The seed text with "$port", "$now" and "$seed:NAME" put in.</summary>
 		string Expand(string json, int depth, object request = null)
 		{
 			if (depth > 8) throw new InvalidDataException("$seed references nest too deep");
 			json = json.Replace("\"$port\"", Port.ToString()).Replace("\"$syncport\"", SyncPort.ToString());
+			json = nowRef.Replace(json, m => (DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + (m.Groups[1].Success ? long.Parse(m.Groups[1].Value) : 0)).ToString());
 			json = seedRef.Replace(json, m =>
 			{
 				string path = Path.Combine(Folder, m.Groups[1].Value + ".json");

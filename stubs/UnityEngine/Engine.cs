@@ -110,8 +110,10 @@ namespace UnityEngine
 		internal static void ComponentAdded(Component c)
 		{
 			MonoBehaviour mb = c as MonoBehaviour;
-			if (mb == null || c.transform.root.gameObject.isAsset) return;
+			if (mb == null) return;
+			// A script the placeholder asset carries has its parts too, so its copies have them.
 			if (c.gameObject.blank) FillBlankFields(mb);
+			if (c.transform.root.gameObject.isAsset) return;
 			behaviours.Add(mb);
 			if (c.gameObject.activeInHierarchy) Wake(mb);
 		}

@@ -68,6 +68,21 @@ namespace UnityEngine
 			// The prefab of a script's name carries that script, as the asset would.
 			Type script = ScriptNamed(name);
 			if (script != null && typeof(MonoBehaviour).IsAssignableFrom(script) && !script.IsAbstract && !script.ContainsGenericParameters) go.AddComponent(script);
+			// The parts the code finds by a base class only (a list's cell template) are listed in
+			// Resources/parts.txt, one "Prefab/child/path,Script" a line: that child carries that script;
+			// a "Prefab/child/path,Script.field=value" line gives that script's serialized field its value.
+			foreach (KeyValuePair<string, string> part in Resources.PartsOf(name))
+			{
+				string[] setting = part.Value.Split(new[] { '.', '=' }, 3);
+				Type t = ScriptNamed(setting[0]);
+				if (t == null) continue;
+				Component c = go.transform.Find(part.Key).gameObject.GetComponent(t);
+				if (setting.Length == 3)
+				{
+					FieldInfo f = t.GetField(setting[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					f.SetValue(c, Convert.ChangeType(setting[2], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+				}
+			}
 			return go;
 		}
 

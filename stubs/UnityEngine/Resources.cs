@@ -39,6 +39,18 @@ namespace UnityEngine
 			return false;
 		}
 
+		/// <summary>The listed parts of the prefab named (Resources/parts.txt, "Prefab/child/path,Script" lines): child path and script name.</summary>
+		internal static IEnumerable<KeyValuePair<string, string>> PartsOf(string prefab)
+		{
+			byte[] parts = ReadText("parts");
+			if (parts == null) yield break;
+			foreach (string line in System.Text.Encoding.UTF8.GetString(parts).Split('\n'))
+			{
+				int comma = line.LastIndexOf(',');
+				if (line.StartsWith(prefab + "/") && comma > prefab.Length + 1) yield return new KeyValuePair<string, string>(line.Substring(prefab.Length + 1, comma - prefab.Length - 1), line.Substring(comma + 1).Trim());
+			}
+		}
+
 		/// <summary>A placeholder of the asked type for an asset that is not written (null for a text asset that is not there).</summary>
 		internal static Object Placeholder(string path, Type type)
 		{

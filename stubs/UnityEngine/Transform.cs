@@ -41,7 +41,9 @@ namespace UnityEngine
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index)
 		{
-			// Under a blank placeholder, the children asked for by index are made on first lookup.
+			// Under a blank placeholder, the children asked for by index are made on first lookup
+			// (the last of none, index -1, is the first one made).
+			if (gameObject.blank && index == -1 && children.Count == 0) index = 0;
 			while (gameObject.blank && index >= children.Count && index >= 0) Find("Child" + children.Count);
 			return children[index];
 		}

@@ -29,6 +29,8 @@ namespace Telderix.Common
 			GecaoMonoBehaviourSingleton4UnityGolbal<ArenaManager>.Create();
 			GecaoMonoBehaviourSingleton4UnityGolbal<ArmyGroupManager>.Create();
 			GecaoMonoBehaviourSingleton4UnityGolbal<ChatManager>.Create();
+			// Entering any fight asks it first whether the player must leave a team (CommonFightUtil).
+			GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Create();
 		}
 	}
 }
