@@ -120,7 +120,7 @@ public class WebviewTestHelper : MonoBehaviour {
 		param ["webviewId"] = webviewId;
 		// Text that is not a number becomes 0, so an empty field moves the view to 0.
 		param ["x"] = StringUtil.toInt( GameObject.Find ("InputField4x/Text").GetComponent<Text> ().text,0);
-		param ["y"] = StringUtil.toInt( GameObject.Find ("InputField4yText").GetComponent<Text> ().text,0);
+		param ["y"] = StringUtil.toInt( GameObject.Find ("InputField4y/Text").GetComponent<Text> ().text,0);
 		string p1=param.ToString();
 		string webviewIdJsonStr= UnityNativeProxy.u3dNativeCallStaticMethod("U3DNative","setU3DWebViewPosition",p1);
 

@@ -67,7 +67,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void EachToolOpensThroughItsModuleAndTheSocketTestSendsAndReceivesThroughTheServer()
+		public void EachToolOpensThroughItsModuleAndDoesItsWork()
 		{
 			string repo = RepoRoot();
 			using (StandInServer server = new StandInServer(FreePort(), Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config")))
@@ -85,7 +85,44 @@ namespace Game.Tests
 				Assert.IsType<EditorToolSceneStyleTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_SCENESTYLETEST));
 				Assert.IsType<EditorToolGameCenterTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_GAMECENTERTEST));
 				Assert.IsType<EditorToolIAPTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_IAPTEST));
+
+				// The IAP test scene's objects: the helper and its buy button. The billing stand-in answers unpaid, and the game shows that answer.
+				GameObject iap = new GameObject("IAPTest");
+				iap.AddComponent<IAPTestHelper>();
+				new GameObject("Button4IAP1").AddComponent<Button>().transform.SetParent(iap.transform);
+				player.Frames(1);
+				Assert.True(player.Click("IAPTest/Button4IAP1"));
+				Assert.True(player.Wait("showIAPErrorMsg"));
+				Assert.True(player.Shows("\"errMsg\":\"cancelled\""));
+
 				Assert.IsType<EditorToolWebviewTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_WEBVIEWTEST));
+
+				// The webview test scene's objects: the helper, its buttons, the fields it reads. Each call reaches the web-view stand-in with the id its create answered.
+				GameObject web = new GameObject("WebviewTest");
+				web.AddComponent<WebviewTestHelper>();
+				string[] buttons = new[] { "Button4CreateWebview", "Button4LoadUrl", "Button4SetPositon", "Button4Hidden", "Button4Show" };
+				foreach (string button in buttons) new GameObject(button).AddComponent<Button>().transform.SetParent(web.transform);
+				foreach (string field in new[] { "url=http://www.webview-test.example/ci/other.html", "x=40", "y=50", "width=600", "height=300" })
+				{
+					GameObject text = new GameObject("Text");
+					text.transform.SetParent(new GameObject("InputField4" + field.Split('=')[0]).transform);
+					text.AddComponent<Text>().text = field.Split('=')[1];
+				}
+				System.Collections.Generic.List<string> logs = new System.Collections.Generic.List<string>();
+				Application.LogCallback keep = (message, stack, type) => logs.Add(message);
+				// The tool shows its answers in the log only, which the game limits to errors: let its logs through while it runs.
+				Debug.unityLogger.filterLogType = LogType.Log;
+				Application.logMessageReceived += keep;
+				player.Frames(1);
+				foreach (string button in buttons) Assert.True(player.Click("WebviewTest/" + button));
+				Application.logMessageReceived -= keep;
+				Debug.unityLogger.filterLogType = LogType.Error;
+				string id = logs.Find(l => l.StartsWith("WebviewTestHelper.createWebview|webviewId=")).Substring("WebviewTestHelper.createWebview|webviewId=".Length);
+				Assert.NotEmpty(id);
+				Assert.Contains("UnityNativeProxy.u3dNativeCallStaticMethod|U3DNative.U3DWebViewLoadUrl|{\"webviewId\":\"" + id + "\",\"url\":\"http://www.webview-test.example/ci/other.html\"}", logs);
+				Assert.Contains("UnityNativeProxy.u3dNativeCallStaticMethod|U3DNative.setU3DWebViewPosition|{\"webviewId\":\"" + id + "\",\"x\":40,\"y\":50}", logs);
+				foreach (string call in new[] { "U3DWebViewLoadUrl", "setU3DWebViewHeight", "hideU3DWebViewView", "showU3DWebViewView" }) Assert.Contains("WebviewTestHelper." + call + "|webviewIdJsonStr={\"errCode\":0,\"webviewId\":\"" + id + "\"}", logs);
+
 				Assert.IsType<EditorToolSocketTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_SOCKETTEST));
 
 				// The socket test scene's objects (scenes are not written): the helper, its server list with one entry, its send button.
