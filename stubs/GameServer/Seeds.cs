@@ -9,6 +9,8 @@
 // the string "$req:FIELD|DEFAULT" for the request's field FIELD (DEFAULT, a string, when the
 // request has no such field or leaves it empty), so that an answer carries what was asked, and
 // the string "$now" (or "$now+MS", "$now-MS") for the time it is answered, in ms since 1970 (deadlines).
+// A bytes field that holds an encoded message is written as { "MessageClass": { ...its fields... } }
+// (or as base64).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,10 +34,33 @@ namespace GameServer
 			UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
 			ReadCommentHandling = JsonCommentHandling.Skip,
 			AllowTrailingCommas = true,
-			Converters = { new JsonStringEnumConverter() },
+			Converters = { new JsonStringEnumConverter(), new MessageBytesConverter() },
 		};
 
 		static readonly Assembly game = typeof(DataNotifyData).Assembly;
+
+		/// <summary>Bytes from base64, or from { "MessageClass": { ... } }: that message, encoded.</summary>
+		class MessageBytesConverter : JsonConverter<byte[]>
+		{
+			public override byte[] Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+			{
+				if (reader.TokenType != JsonTokenType.StartObject) return reader.GetBytesFromBase64();
+				reader.Read();
+				string name = reader.GetString();
+				Type type = game.GetTypes().FirstOrDefault(x => x.Name == name && typeof(ProtoBuf.IExtensible).IsAssignableFrom(x));
+				if (type == null) throw new JsonException("no message class " + name);
+				reader.Read();
+				object message = JsonSerializer.Deserialize(ref reader, type, options);
+				reader.Read();
+				return Frames.Serialize(message);
+			}
+
+			public override void Write(Utf8JsonWriter writer, byte[] value, JsonSerializerOptions options)
+			{
+				writer.WriteBase64StringValue(value);
+			}
+		}
+
 		const string NotifyNamespace = "net.telderix.gecaoshoulie.mgameproto.common.";
 
 		public readonly string Folder;

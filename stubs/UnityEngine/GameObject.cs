@@ -80,7 +80,7 @@ namespace UnityEngine
 				if (setting.Length == 3)
 				{
 					FieldInfo f = t.GetField(setting[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-					f.SetValue(c, Convert.ChangeType(setting[2], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+					f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, setting[2]) : Convert.ChangeType(setting[2], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
 				}
 			}
 			return go;

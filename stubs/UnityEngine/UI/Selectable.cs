@@ -51,8 +51,9 @@ namespace UnityEngine.UI
 		public Navigation navigation { get; set; } = Navigation.defaultNavigation;
 		public Transition transition { get; set; } = Transition.ColorTint;
 		public ColorBlock colors { get; set; } = ColorBlock.defaultColorBlock;
-		public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
-		public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
+		/// <summary>On a blank placeholder the graphic is the object's Image, as its asset would have it.</summary>
+		public Graphic targetGraphic { get { if (m_TargetGraphic == null && gameObject.blank) m_TargetGraphic = GetComponent<Image>(); return m_TargetGraphic; } set { m_TargetGraphic = value; } }
+		public Image image { get { return targetGraphic as Image; } set { m_TargetGraphic = value; } }
 		public Animator animator { get { return GetComponent<Animator>(); } }
 		public bool interactable
 		{

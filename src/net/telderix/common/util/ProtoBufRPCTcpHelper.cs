@@ -144,10 +144,11 @@ namespace net.telderix.common.util
 						if (BLDebug.isLogWarningEnabled) BLDebug.LogWarning("执行关闭Socket:" + this + "|时间：" + net.telderix.utils.TimeUtil.currentSqlTimestamp4LongAdv());
 						try
 						{
-							socketClient.Close();
-							// A read still pending on the closed socket then ends as one that a
-							// reconnect replaced, even before the new socket is made.
+							// Forgotten before it is closed, so the read and connect callbacks that
+							// the close ends see a replaced socket and leave the next connection alone.
+							Socket closing = socketClient;
 							socketClient = null;
+							closing.Close();
 						}
 						catch (Exception e)
 						{
@@ -511,6 +512,12 @@ namespace net.telderix.common.util
 				}
 				catch (Exception e)
 				{
+					// A connect cancelled because a reconnect closed its socket must not tear down
+					// the newer connection.
+					if (handler != socketClient)
+					{
+						return;
+					}
 					Debug.LogException(e);
 					if (BLDebug.isLogErrorEnabled) BLDebug.LogError("发起连接操作出错了！" + this);
 					if (BLDebug.isLogExceptionEnabled) BLDebug.LogException(e);
