@@ -54,6 +54,18 @@ namespace GameServer
 			string path = Path.Combine(dataFolder, BytesPath);
 			Directory.CreateDirectory(Path.GetDirectoryName(path));
 			byte[] bytes = Frames.Serialize(config);
+			WriteIfChanged(path, bytes);
+			// A language other than the first reads DbbeansConfig4Proto.<lang>.bytes
+			// (CaltariaLangUtil.GetBytesPathByLang); the rows have no translations, so each gets the same.
+			foreach (string lang in Telderix.Common.CaltariaLangUtil.supportLangs.Skip(1))
+			{
+				WriteIfChanged(Path.ChangeExtension(path, lang + ".bytes"), bytes);
+			}
+			return path;
+		}
+
+		static void WriteIfChanged(string path, byte[] bytes)
+		{
 			// Written only when changed, so an unchanged build leaves the file as it was; written
 			// beside it and moved in, so a reader never sees half a file.
 			if (!File.Exists(path) || !File.ReadAllBytes(path).AsSpan().SequenceEqual(bytes))
@@ -62,7 +74,6 @@ namespace GameServer
 				File.WriteAllBytes(tmp, bytes);
 				File.Move(tmp, path, true);
 			}
-			return path;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's scenes: a scene is an empty root made active by name (scenes
-// are not written); loading one removes the objects of the old one.
+// are not written); loading one removes the objects of the old one. An additive scene adds the
+// blank root objects that the manifest names for it ("name,Scenes/SCENE").
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,6 +61,7 @@ namespace UnityEngine.SceneManagement
 		{
 			if (mode == LoadSceneMode.Additive)
 			{
+				AddRootsOf(sceneName);
 				if (sceneLoaded != null) sceneLoaded(new Scene(sceneName), LoadSceneMode.Additive);
 				return;
 			}
@@ -80,6 +82,7 @@ namespace UnityEngine.SceneManagement
 			AsyncOperation op = new AsyncOperation();
 			if (mode == LoadSceneMode.Additive)
 			{
+				AddRootsOf(sceneName);
 				if (sceneLoaded != null) sceneLoaded(new Scene(sceneName), LoadSceneMode.Additive);
 				op.Complete();
 				return op;
@@ -94,6 +97,22 @@ namespace UnityEngine.SceneManagement
 			return op;
 		}
 		public static AsyncOperation UnloadSceneAsync(Scene scene) { return UnloadSceneAsync(scene.name); }
+
+		/// <summary>
+		/// The root objects of an additive scene that the code looks up by name: the manifest lines
+		/// "name,Scenes/SCENE" (a scene is not written, so each is a blank placeholder, kept in the active scene).
+		/// </summary>
+		static void AddRootsOf(string sceneName)
+		{
+			byte[] manifest = Resources.ReadText("manifest");
+			if (manifest == null) return;
+			foreach (string line in System.Text.Encoding.UTF8.GetString(manifest).Split('\n'))
+			{
+				string[] parts = line.Trim().Split(',');
+				if (parts.Length != 2 || parts[1] != "Scenes/" + sceneName || GameObject.Find(parts[0]) != null) continue;
+				Object.Instantiate(GameObject.BlankAsset(parts[0])).name = parts[0];
+			}
+		}
 
 		internal static void Advance()
 		{

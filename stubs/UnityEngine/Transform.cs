@@ -122,9 +122,9 @@ namespace UnityEngine
 				Component c = t.gameObject.components.FirstOrDefault(x => !x.destroyed && type.IsInstanceOfType(x));
 				if (c != null) return c;
 			}
-			// A blank placeholder has the script parts its asset would have: a script that is not a
-			// prefab of its own stands on a blank child named after it.
-			if (gameObject.blank && typeof(MonoBehaviour).IsAssignableFrom(type) && !type.IsAbstract && !type.ContainsGenericParameters && !Resources.IsOwnAsset(type.Name))
+			// A blank placeholder has the script (and camera) parts its asset would have: a script that
+			// is not a prefab of its own stands on a blank child named after it.
+			if (gameObject.blank && (typeof(MonoBehaviour).IsAssignableFrom(type) || type == typeof(Camera)) && !type.IsAbstract && !type.ContainsGenericParameters && !Resources.IsOwnAsset(type.Name))
 			{
 				return Find(type.Name).gameObject.AddComponent(type);
 			}

@@ -20,7 +20,8 @@ namespace Game.Tests
 		readonly Process process;
 		readonly List<string> output = new List<string>();
 
-		public PlayerProcess(string seedFolder = null)
+		/// <param name="dataFolder">The game's data folder, e.g. one an earlier run left (a restart); else a copy of data/.</param>
+		public PlayerProcess(string seedFolder = null, string dataFolder = null)
 		{
 			string repo = RepoRoot();
 			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
@@ -30,7 +31,7 @@ namespace Game.Tests
 			Server = new StandInServer(port, seedFolder ?? Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
 			Server.Log = TextWriter.Null;
 			Server.Start();
-			DataFolder = CopyFolder(Path.Combine(repo, "data"));
+			DataFolder = dataFolder ?? CopyFolder(Path.Combine(repo, "data"));
 			ProcessStartInfo start = new ProcessStartInfo("dotnet")
 			{
 				RedirectStandardInput = true,

@@ -69,6 +69,8 @@ namespace UnityEngine.UI
 		protected override void Awake()
 		{
 			if (m_TargetGraphic == null) m_TargetGraphic = GetComponent<Graphic>();
+			// A button of a blank placeholder (art not written) has the Image a button of the asset shows.
+			if (m_TargetGraphic == null && gameObject.blank) m_TargetGraphic = GetComponent<Image>();
 		}
 
 		/// <summary>Interactable, and no enabled CanvasGroup above it forbids interaction.</summary>
