@@ -69,14 +69,19 @@ namespace UnityEngine
 			Type script = ScriptNamed(name);
 			if (script != null && typeof(MonoBehaviour).IsAssignableFrom(script) && !script.IsAbstract && !script.ContainsGenericParameters) go.AddComponent(script);
 			// The parts the code finds by a base class only (a list's cell template) are listed in
-			// Resources/parts.txt, one "Prefab/child/path,Script" a line: that child carries that script;
-			// a "Prefab/child/path,Script.field=value" line gives that script's serialized field its value.
+			// Resources/parts.txt, one "Prefab/child/path,Script" a line: that child carries that script
+			// (with no ",Script", the script the child is named after, if there is one); a
+			// "Prefab/child/path,Script.field=value" line gives that script's serialized field its value.
+			// "ChildN" in a path is the child at index N (made with those before it).
 			foreach (KeyValuePair<string, string> part in Resources.PartsOf(name))
 			{
-				string[] setting = part.Value.Split(new[] { '.', '=' }, 3);
+				Transform at = go.transform;
+				int index;
+				foreach (string n in part.Key.Split('/')) at = n.StartsWith("Child") && int.TryParse(n.Substring(5), out index) ? at.GetChild(index) : at.Find(n);
+				string[] setting = (part.Value.Length > 0 ? part.Value : at.name).Split(new[] { '.', '=' }, 3);
 				Type t = ScriptNamed(setting[0]);
 				if (t == null) continue;
-				Component c = go.transform.Find(part.Key).gameObject.GetComponent(t);
+				Component c = at.gameObject.GetComponent(t);
 				if (setting.Length == 3)
 				{
 					FieldInfo f = t.GetField(setting[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

@@ -39,15 +39,17 @@ namespace UnityEngine
 			return false;
 		}
 
-		/// <summary>The listed parts of the prefab named (Resources/parts.txt, "Prefab/child/path,Script" lines): child path and script name.</summary>
+		/// <summary>The listed parts of the prefab named (Resources/parts.txt, "Prefab/child/path[,Script]" lines): child path and script ("" when none).</summary>
 		internal static IEnumerable<KeyValuePair<string, string>> PartsOf(string prefab)
 		{
 			byte[] parts = ReadText("parts");
 			if (parts == null) yield break;
 			foreach (string line in System.Text.Encoding.UTF8.GetString(parts).Split('\n'))
 			{
-				int comma = line.LastIndexOf(',');
-				if (line.StartsWith(prefab + "/") && comma > prefab.Length + 1) yield return new KeyValuePair<string, string>(line.Substring(prefab.Length + 1, comma - prefab.Length - 1), line.Substring(comma + 1).Trim());
+				string l = line.Trim();
+				int comma = l.LastIndexOf(',');
+				if (comma < 0) comma = l.Length;
+				if (l.StartsWith(prefab + "/") && comma > prefab.Length + 1) yield return new KeyValuePair<string, string>(l.Substring(prefab.Length + 1, comma - prefab.Length - 1), comma < l.Length ? l.Substring(comma + 1).Trim() : "");
 			}
 		}
 
