@@ -31,8 +31,11 @@ namespace UnityEngine
 		/// <summary>Forgets every object and starts again with an empty active scene (for a new run in the same process).</summary>
 		public static void Reset(string firstScene)
 		{
-			// The objects of the last run are gone, as at the end of a player process (its
-			// singletons read as null and are made again).
+			// A run before this one ends as a player's quit does: its behaviours hear
+			// OnApplicationQuit, then its objects are destroyed (its singletons read as null and are
+			// made again).
+			foreach (MonoBehaviour mb in behaviours.ToArray()) if (!mb.destroyed && mb.awoken) CallMethod(mb, "OnApplicationQuit", null);
+			foreach (GameObject root in roots.ToArray()) DestroyNow(root);
 			foreach (GameObject go in AllGameObjects())
 			{
 				foreach (Component c in go.components) c.destroyed = true;
