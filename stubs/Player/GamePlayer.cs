@@ -88,7 +88,8 @@ namespace Player
 				Transform t = root.transform;
 				for (int i = 1; i < parts.Length && t != null; i++)
 				{
-					t = t.Cast<Transform>().FirstOrDefault(c => c.gameObject.activeInHierarchy && c.name == parts[i]);
+					// A name that ends in a space ("Pack ") is matched by the name without it, as a typed line ends without it.
+					t = t.Cast<Transform>().Where(c => c.gameObject.activeInHierarchy).OrderBy(c => c.name == parts[i] ? 0 : 1).FirstOrDefault(c => c.name == parts[i] || c.name.TrimEnd() == parts[i]);
 				}
 				if (t != null) return t.gameObject;
 			}

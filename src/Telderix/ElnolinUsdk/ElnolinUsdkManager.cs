@@ -451,9 +451,10 @@ namespace Telderix.ElnolinUsdk
 
         public void callUsdkPay(int itemId)
         {
-            // The item id is saved before the request so the purchase code can tell which item was
-            // bought.
+            // The item id and its store product are saved before the request so the purchase code
+            // can tell which item was bought (the pre-order reply builds the order from the product).
             lastBuyAppleIAPItemId = itemId;
+            lastGoogleProductEntity = GecaoMonoBehaviourSingleton4UnityGolbal<IAPManager>.Instance.GetElnolinGoogleProductEntity(itemId);
             //Android
 			Debuger.MahjongLog("GecaoshoulieOnlineMainAndroid|callUsdkPay|itemId=" + itemId, (int)Log.LogLvl.ERROR, Log.Channel.USDK);
             TpayIosiapitem4Proto tpayIosiapitem = GecaoMonoBehaviourSingleton4UnityGolbal<PurchaseItemManager>.Instance.GetTpayIosiapitem4Proto(itemId);
