@@ -34,13 +34,8 @@ namespace UnityEngine
 			// A run before this one ends as a player's quit does: its behaviours hear
 			// OnApplicationQuit, then its objects are destroyed (its singletons read as null and are
 			// made again).
-			foreach (MonoBehaviour mb in behaviours.ToArray()) if (!mb.destroyed && mb.awoken) CallMethod(mb, "OnApplicationQuit", null);
+			SendApplicationQuit();
 			foreach (GameObject root in roots.ToArray()) DestroyNow(root);
-			foreach (GameObject go in AllGameObjects())
-			{
-				foreach (Component c in go.components) c.destroyed = true;
-				go.destroyed = true;
-			}
 			roots.Clear();
 			behaviours.Clear();
 			pendingDestroy.Clear();
@@ -53,11 +48,13 @@ namespace UnityEngine
 		/// <summary>The end of a run: every script gets OnApplicationQuit, then Application.quitting is raised.</summary>
 		public static void Quit()
 		{
-			foreach (MonoBehaviour mb in behaviours.ToArray())
-			{
-				if (mb && mb.awoken) CallMethod(mb, "OnApplicationQuit", null);
-			}
+			SendApplicationQuit();
 			Application.Quit();
+		}
+
+		static void SendApplicationQuit()
+		{
+			foreach (MonoBehaviour mb in behaviours.ToArray()) if (!mb.destroyed && mb.awoken) CallMethod(mb, "OnApplicationQuit", null);
 		}
 
 		internal static void AddRoot(GameObject go) { if (!roots.Contains(go)) roots.Add(go); }

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using AssetFrameWork;
 using AssetServer;
 using GameServer;
@@ -18,33 +16,7 @@ namespace Game.Tests
 		const string Dialog = "UIRoot/Windows/UpdateVersionDialog";
 		const string Bundle = "effect_ui_xianshizhaomu_20";
 
-		static string RepoRoot()
-		{
-			string dir = AppContext.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "Game.csproj"))) dir = Path.GetDirectoryName(dir);
-			return dir;
-		}
 
-		static int FreePort()
-		{
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
-		}
-
-		static string CopyFolder(string source)
-		{
-			string target = Path.Combine(Path.GetTempPath(), "game-data-" + Guid.NewGuid().ToString("N"));
-			foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-			{
-				string to = Path.Combine(target, Path.GetRelativePath(source, file));
-				Directory.CreateDirectory(Path.GetDirectoryName(to));
-				File.Copy(file, to);
-			}
-			return target;
-		}
 
 		/// <summary>Starts the game with both servers answering and runs frames until the update dialog shows or the update step is done.</summary>
 		static GamePlayer Start(StandInServer server, StandInAssetServer assets)
@@ -70,14 +42,14 @@ namespace Game.Tests
 
 		static void Run(string assetData, Action<string, StandInServer, StandInAssetServer> test)
 		{
-			string repo = RepoRoot();
-			string data = CopyFolder(Path.Combine(repo, "data"));
-			using (StandInServer server = new StandInServer(FreePort(), Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config")))
+			string repo = PlayerProcess.RepoRoot();
+			string data = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
+			using (StandInServer server = new StandInServer(PlayerProcess.FreePort(), Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config")))
 			{
 				server.Log = TextWriter.Null;
 				server.Start();
 				// Started after the game server, so that the two free ports differ.
-				using (StandInAssetServer assets = new StandInAssetServer(FreePort(), assetData ?? Path.Combine(repo, "stubs", "AssetServer", "data")))
+				using (StandInAssetServer assets = new StandInAssetServer(PlayerProcess.FreePort(), assetData ?? Path.Combine(repo, "stubs", "AssetServer", "data")))
 				{
 					assets.Log = TextWriter.Null;
 					assets.Start();
@@ -127,7 +99,7 @@ namespace Game.Tests
 		[Fact]
 		public void APackageThatFailsItsChecksumIsRefusedAndNotUnpacked()
 		{
-			string assetData = CopyFolder(Path.Combine(RepoRoot(), "stubs", "AssetServer", "data"));
+			string assetData = PlayerProcess.CopyFolder(Path.Combine(PlayerProcess.RepoRoot(), "stubs", "AssetServer", "data"));
 			string versions = Path.Combine(assetData, "version.txt");
 			string[] lines = File.ReadAllLines(versions);
 			string[] last = lines[lines.Length - 1].Split(',');

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using GameServer;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
@@ -24,34 +22,7 @@ namespace Game.Tests
 	/// </summary>
 	public class EditorToolTests
 	{
-		static string RepoRoot()
-		{
-			string dir = AppContext.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "Game.csproj"))) dir = Path.GetDirectoryName(dir);
-			return dir;
-		}
 
-		static int FreePort()
-		{
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
-		}
-
-		static string CopyData(string repo)
-		{
-			string target = Path.Combine(Path.GetTempPath(), "game-data-" + Guid.NewGuid().ToString("N"));
-			string source = Path.Combine(repo, "data");
-			foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-			{
-				string to = Path.Combine(target, Path.GetRelativePath(source, file));
-				Directory.CreateDirectory(Path.GetDirectoryName(to));
-				File.Copy(file, to);
-			}
-			return target;
-		}
 
 		/// <summary>Shows the tool's logic scene through the game manager and runs frames until its Unity scene is loaded and the scene is shown.</summary>
 		static LogicScene Open(GamePlayer player, string logicSceneName)
@@ -69,12 +40,12 @@ namespace Game.Tests
 		[Fact]
 		public void EachToolOpensThroughItsModuleAndDoesItsWork()
 		{
-			string repo = RepoRoot();
-			using (StandInServer server = new StandInServer(FreePort(), Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config")))
+			string repo = PlayerProcess.RepoRoot();
+			using (StandInServer server = new StandInServer(PlayerProcess.FreePort(), Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config")))
 			{
 				server.Log = TextWriter.Null;
 				server.Start();
-				Application.dataFolder = CopyData(repo);
+				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
 				GecaoshoulieGameManager.localServerPort = server.Port;
 				GamePlayer player = new GamePlayer();
 				player.Start();

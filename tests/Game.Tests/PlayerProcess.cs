@@ -24,10 +24,7 @@ namespace Game.Tests
 		public PlayerProcess(string seedFolder = null, string dataFolder = null)
 		{
 			string repo = RepoRoot();
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			int port = ((IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
+			int port = FreePort();
 			Server = new StandInServer(port, seedFolder ?? Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
 			Server.Log = TextWriter.Null;
 			Server.Start();
@@ -40,6 +37,16 @@ namespace Game.Tests
 			};
 			foreach (string a in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", DataFolder, "--port", port.ToString() }) start.ArgumentList.Add(a);
 			process = Process.Start(start);
+		}
+
+		/// <summary>A loopback port that no one listens on.</summary>
+		public static int FreePort()
+		{
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			return port;
 		}
 
 		public static string RepoRoot()

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using GameServer;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
@@ -38,23 +36,13 @@ namespace Game.Tests
 
 			public Game()
 			{
-				string repo = AppContext.BaseDirectory;
-				while (!File.Exists(Path.Combine(repo, "Game.csproj"))) repo = Path.GetDirectoryName(repo);
-				TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-				l.Start();
-				int port = ((IPEndPoint)l.LocalEndpoint).Port;
-				l.Stop();
+				string repo = PlayerProcess.RepoRoot();
+				int port = PlayerProcess.FreePort();
 				Server = new StandInServer(port, Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
 				Server.Log = TextWriter.Null;
 				Server.RequestReceived += (cmd, req) => { lock (Requests) Requests.Add(req); };
 				Server.Start();
-				string data = Path.Combine(Path.GetTempPath(), "game-data-" + Guid.NewGuid().ToString("N"));
-				foreach (string file in Directory.GetFiles(Path.Combine(repo, "data"), "*", SearchOption.AllDirectories))
-				{
-					string to = Path.Combine(data, Path.GetRelativePath(Path.Combine(repo, "data"), file));
-					Directory.CreateDirectory(Path.GetDirectoryName(to));
-					File.Copy(file, to);
-				}
+				string data = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
 				Application.dataFolder = data;
 				GecaoshoulieGameManager.localServerPort = port;
 				Player.Start();

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using GameServer;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.activity;
@@ -26,34 +24,7 @@ namespace Game.Tests
 	{
 		const string Main = "UIRoot/Windows/MainWindow/Root/";
 
-		static string RepoRoot()
-		{
-			string dir = AppContext.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "Game.csproj"))) dir = Path.GetDirectoryName(dir);
-			return dir;
-		}
 
-		static int FreePort()
-		{
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int port = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return port;
-		}
-
-		static string CopyData(string repo)
-		{
-			string target = Path.Combine(Path.GetTempPath(), "game-data-" + Guid.NewGuid().ToString("N"));
-			string source = Path.Combine(repo, "data");
-			foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-			{
-				string to = Path.Combine(target, Path.GetRelativePath(source, file));
-				Directory.CreateDirectory(Path.GetDirectoryName(to));
-				File.Copy(file, to);
-			}
-			return target;
-		}
 
 		/// <summary>The game and the stand-in, the player in the main scene; the requests the server got, with their bodies.</summary>
 		sealed class Session : IDisposable
@@ -64,13 +35,13 @@ namespace Game.Tests
 
 			public Session()
 			{
-				string repo = RepoRoot();
-				int port = FreePort();
+				string repo = PlayerProcess.RepoRoot();
+				int port = PlayerProcess.FreePort();
 				Server = new StandInServer(port, Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
 				Server.Log = TextWriter.Null;
 				Server.RequestReceived += (cmd, req) => { lock (Requests) Requests.Add(new KeyValuePair<TProto_Cmd, ProtoBuf.IExtensible>(cmd, req)); };
 				Server.Start();
-				Application.dataFolder = CopyData(repo);
+				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
 				GecaoshoulieGameManager.localServerPort = port;
 				Player.Start();
 				Assert.True(Player.Wait("S1 Stand-in"));
