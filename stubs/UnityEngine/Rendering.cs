@@ -254,7 +254,12 @@ namespace UnityEngine
 		}
 		public Material material
 		{
-			get { return materialsValue.Length == 0 ? null : Own(0); }
+			get
+			{
+				// A renderer of a blank placeholder has the material its asset would have had.
+				if (materialsValue.Length == 0 && gameObject != null && gameObject.blank) sharedMaterial = new Material((Shader)null);
+				return materialsValue.Length == 0 ? null : Own(0);
+			}
 			set { sharedMaterial = value; }
 		}
 		public Material sharedMaterial

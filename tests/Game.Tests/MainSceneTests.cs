@@ -110,11 +110,12 @@ namespace Game.Tests
 				s.Until(() => s.Text(Windows + "MechaActiveWindow/Root/Info/Name") == "Core Mecha");
 				Assert.Equal("150", s.Text(Windows + "MechaActiveWindow/Root/Info/FightInfoLayout/FightValue"));
 
-				// Closing it opens the new mecha's growth; the next one there is levelled up.
+				// Closing it opens the new mecha's growth; the one before it (the PVE team's mecha
+				// comes first) is levelled up.
 				s.Click(Windows + "MechaActiveWindow/ButtonSimple");
 				string info = Windows + "MechaGrowthWindow/Root/Info/";
 				Assert.Contains("Core Mecha", s.Text(info + "MechaInfo/Name"));
-				s.Click(Windows + "MechaGrowthWindow/Root/NextButton");
+				s.Click(Windows + "MechaGrowthWindow/Root/PreButton");
 				Assert.Contains("Stand-in Mecha", s.Text(info + "MechaInfo/Name"));
 				Assert.Equal("Lv 1", s.Text(info + "MechaInfo/Level"));
 				s.Click(info + "Level/MechaGrowthLevelPanel/LevelUpBtn");

@@ -42,9 +42,7 @@ namespace StormUtility.AutoRunner
 				}
 			}
 			yield return null;
-			// This path differs from the one used by AutoFightPveAutoWin
-			// ("PveWin/Button/Btn_Sure"). Whichever path is missing simply fails to find a button.
-			AutoRunnerUtils.InvokeButton<PVEFightResultWindow>("PveWin/Btn_Sure");
+			AutoRunnerUtils.InvokeButton<PVEFightResultWindow>("PveWin/Button/Btn_Sure");
 			yield return null;
 		}
 	}

@@ -1,0 +1,321 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GameServer;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.gecaoshoulie.mgameproto.guardbase;
+using net.telderix.gecaoshoulie.mgameproto.herogrow;
+using net.telderix.gecaoshoulie.mgameproto.pve;
+using Player;
+using StormUtility.AutoRunner;
+using Telderix.NewPk.Core;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// PVE: from the main scene through the chapters to a level's fight, the fight itself to its
+	/// end, its guide, the auto runner (and its defend-base fight), and the rules the fight rests on (damage, buffs, cooldowns,
+	/// win and loss), as the player plays it against the game-server stand-in. The rows the fight reads are data/config's: mecha 10006
+	/// (attack 50, defence 10, 1000 HP) against drone 20001 (attack 10, no defence, 300 HP).
+	/// </summary>
+	public class BattleTests
+	{
+		const string FightWindow = "UIRoot/Windows/BLFightWindow/SubCanvas03/";
+
+		/// <summary>The game against the stand-in, in the main scene, with the requests the server got.</summary>
+		sealed class Game : IDisposable
+		{
+			public readonly StandInServer Server;
+			public readonly GamePlayer Player = new GamePlayer();
+			public readonly ConcurrentQueue<ProtoBuf.IExtensible> Requests = new ConcurrentQueue<ProtoBuf.IExtensible>();
+			readonly string seedCopy;
+
+			public Game(Func<string, string> seedEdit = null)
+			{
+				string repo = PlayerProcess.RepoRoot();
+				string seeds = Path.Combine(repo, "stubs", "GameServer", "data");
+				if (seedEdit != null)
+				{
+					seeds = seedCopy = PlayerProcess.CopyFolder(seeds);
+					foreach (string file in Directory.GetFiles(seeds, "*.json", SearchOption.AllDirectories)) File.WriteAllText(file, seedEdit(File.ReadAllText(file)));
+				}
+				int port = PlayerProcess.FreePort();
+				Server = new StandInServer(port, seeds, Path.Combine(repo, "data", "config"));
+				Server.Log = TextWriter.Null;
+				Server.RequestReceived += (cmd, request) => { if (request != null) Requests.Enqueue(request); };
+				Server.Start();
+				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
+				ConfigBuilder.Write(Application.dataFolder);
+				GecaoshoulieGameManager.localServerPort = port;
+
+				Player.Start();
+				Assert.True(Player.Wait("S1 Stand-in"));
+				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
+				Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/Module/Test") != null));
+			}
+
+			public bool Until(Func<bool> condition, int frames = 3000)
+			{
+				for (int i = 0; i < frames && !condition(); i++) Player.Frames(1);
+				return condition();
+			}
+
+			public T Request<T>() where T : class { return Requests.OfType<T>().LastOrDefault(); }
+
+			/// <summary>Main scene, PVE chapters, chapter 1001, its first level, challenge, the PVE team: the fight starts.</summary>
+			public void StartFirstLevel()
+			{
+				Assert.True(Player.Click("UIRoot/Windows/MainWindow/Root/Module/Test"));
+				Assert.True(Until(() => Player.Find("UIRoot/Windows/ChapterWindow/ChapterMaps/List/Chapter1/Title") != null));
+				Assert.True(Player.Click("UIRoot/Windows/ChapterWindow/ChapterMaps/List/Chapter1/Title"));
+				Assert.True(Until(() => Player.Find("UIRoot/Windows/PVEMapWindow/Maps/NormalMap/MapRoot/100101/Layout/Chapter") != null));
+				Assert.True(Player.Click("UIRoot/Windows/PVEMapWindow/Maps/NormalMap/MapRoot/100101/Layout/Chapter"));
+				Assert.True(Player.Click("UIRoot/Windows/PVEMapWindow/MapProfile/ChallengeBtn"));
+				Assert.True(Until(() => Player.Find("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn") != null));
+				Assert.True(Player.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn"));
+				Assert.True(Until(() => Player.Find(FightWindow + "AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
+			}
+
+			public Role Fighter(RoleCollectionType camp)
+			{
+				PkLogicManager logic = PkLogicManager.GetInstance();
+				for (int i = 0; i < logic.GetRoleCollectionCount(); i++)
+				{
+					RoleCollection rc = logic.GetRoleCollectionByIndex(i);
+					if (rc.collectionType == camp) return rc.GetRoleByIndex(0);
+				}
+				return null;
+			}
+
+			public Role Mecha { get { return Fighter(RoleCollectionType.Camp01); } }
+
+			/// <summary>Waits for the drone, which starts a few steps off, to come up and strike the mecha.</summary>
+			public void DroneComesUp() { Assert.True(Until(() => Mecha.hpValue.crtValue < 1000)); }
+			public Role Drone { get { return Fighter(RoleCollectionType.Camp02); } }
+
+			/// <summary>Runs frames until the fight's logic clock has gone on by seconds.</summary>
+			public void FightFor(float seconds)
+			{
+				float end = LogicTime.GetCurrent().time + seconds;
+				Assert.True(Until(() => LogicTime.GetCurrent().time >= end));
+			}
+
+			public string TextAt(string path)
+			{
+				GameObject go = Player.Find(path);
+				return go == null ? null : go.GetComponent<Text>().text;
+			}
+
+			public void Dispose()
+			{
+				Server.Dispose();
+				try { Directory.Delete(Application.dataFolder, true); } catch (IOException) { }
+				if (seedCopy != null) Directory.Delete(seedCopy, true);
+			}
+		}
+
+		[Fact]
+		public void FromTheMainSceneThePlayerOpensTheChaptersPicksALevelAndItsFightStarts()
+		{
+			using (Game game = new Game())
+			{
+				game.StartFirstLevel();
+
+				PVEBeginPkForMaplevelProtoBufRequest begin = game.Request<PVEBeginPkForMaplevelProtoBufRequest>();
+				Assert.Equal(100101, begin.level_id);
+				Assert.Contains(10006, begin.mechaIds);
+				Assert.Equal("level_1001", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+				Assert.Equal("mecha_10006", game.Mecha.name);
+				Assert.Equal("monster_20001", game.Drone.name);
+			}
+		}
+
+		[Fact]
+		public void TheFightRunsWithSkillsBuffsAndAIToAWinAndTheResultWindowShowsWhatWasWon()
+		{
+			using (Game game = new Game())
+			{
+				game.StartFirstLevel();
+				Assert.True(game.Player.Click(FightWindow + "AIBtn"));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/PVEFightResultWindow") != null));
+
+				Assert.True(game.Drone.stateMachine.IsDead());
+				Assert.True(game.Mecha.hpValue.crtValue < 1000);
+				Assert.Equal(1, game.Request<PVEreportResultPKProtoBufRequest>().pkReport.isSuccess);
+				Assert.Equal("+20", game.TextAt("UIRoot/Windows/PVEFightResultWindow/PveWin/MainBody/ExpAndMoney/ExpText"));
+				Assert.Equal("+100", game.TextAt("UIRoot/Windows/PVEFightResultWindow/PveWin/MainBody/ExpAndMoney/MoneyText"));
+				Assert.Contains("+30", game.TextAt("UIRoot/Windows/PVEFightResultWindow/PveWin/MainBody/Mechas/Role_Info01/Exp"));
+			}
+		}
+
+		[Fact]
+		public void TheFightGuideShowsTheSkillWhenTheDroneIsInReachAndEndsWhenThePlayerPressesIt()
+		{
+			using (Game game = new Game())
+			{
+				game.StartFirstLevel();
+				// Guide 1001 of level 100101: once Blast can reach the drone.
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/FightGuideWindow") != null));
+				Assert.Equal("Press Blast to strike the drone", game.TextAt("UIRoot/Windows/FightGuideWindow/DialogUI/DialogUILayout/Bg/Conversation"));
+				Assert.Equal(300, game.Drone.hpValue.crtValue);
+
+				Assert.True(game.Player.Click(FightWindow + "Skill01Btn"));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/FightGuideWindow") == null));
+				Assert.True(game.Until(() => game.Drone.hpValue.crtValue == 140));
+				// The guide's step is kept with the player's guide progress on the server.
+				Assert.Contains(TProto_Cmd.HEROGROW_UPLOADGUIDEINFO, game.Server.Received);
+			}
+		}
+
+		[Fact]
+		public void OnceTheFirstLevelIsPassedTheGameGuideStepsThePlayerToTheNextLevelsChallenge()
+		{
+			const string firstLevel = "{ \"levelId\": 100101, \"chapterId\": 1001, \"chapterType\": 0, \"levelType\": 1, \"openFlag\": 1 }";
+			const string passed = "{ \"levelId\": 100101, \"chapterId\": 1001, \"chapterType\": 0, \"levelType\": 1, \"openFlag\": 1, \"pkStar\": 3 }, "
+				+ "{ \"levelId\": 100102, \"chapterId\": 1001, \"chapterType\": 0, \"levelType\": 1, \"openFlag\": 1 }";
+			using (Game game = new Game(seed => seed.Replace(firstLevel, passed)))
+			{
+				// Guide 2001: its three steps stand on the PVE button, the first chapter and the challenge button.
+				foreach (string step in new[] { "A new level is open: adventure on", "Open chapter 1", "Challenge level 1-2" })
+				{
+					Assert.True(game.Until(() => game.Player.Shows(step)), step);
+					game.Player.Frames(40); // a guide step takes a tap after a second
+					Assert.True(game.Player.Click("UIRoot/Windows/GuideWindow/Cursor/Icon"), step);
+				}
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn") != null));
+				Assert.True(game.Player.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn"));
+				Assert.True(game.Until(() => game.Request<PVEBeginPkForMaplevelProtoBufRequest>() != null));
+				Assert.Equal(100102, game.Request<PVEBeginPkForMaplevelProtoBufRequest>().level_id);
+				// The guide's progress is kept on the server.
+				Assert.True(game.Until(() => game.Request<HeroGrowUploadGuideInfoProtoBufRequest>() != null));
+				Assert.Contains(2001, game.Request<HeroGrowUploadGuideInfoProtoBufRequest>().playerGuideInfo.guideProcessEntitys.Select(g => g.guideId));
+			}
+		}
+
+		[Fact]
+		public void TheAutoRunnerPlaysAPveLevelToItsEndAndGoesOnPlaying()
+		{
+			using (Game game = new Game())
+			{
+				Assert.True(game.Player.Click("UIRoot/Windows/MainWindow/Root/Module/Test"));
+				Assert.True(game.Player.Click("UIRoot/Windows/ChapterWindow/ChapterMaps/List/Chapter1/Title"));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/PVEMapWindow/MapProfile/ChallengeBtn") != null));
+
+				// The developer's tool: a module that drives the windows once a second.
+				AutoRunnerModule runner = new GameObject("AutoRunner").AddComponent<AutoRunnerModule>();
+				runner.autoRunnerUnit = new AutoFightPveAi();
+				runner.StartTest();
+				Assert.True(game.Until(() => game.Request<PVEreportResultPKProtoBufRequest>() != null, 6000));
+				Assert.Equal(1, game.Request<PVEreportResultPKProtoBufRequest>().pkReport.isSuccess);
+				Assert.True(game.Until(() => game.Requests.OfType<PVEBeginPkForMaplevelProtoBufRequest>().Count() == 2, 6000));
+				runner.StopTest();
+			}
+		}
+
+		[Fact]
+		public void TheAutoRunnerPlaysADefendBaseFightToItsEndAndGoesOnPlaying()
+		{
+			using (Game game = new Game())
+			{
+				Assert.True(game.Player.Click("UIRoot/Windows/MainWindow/Root/Module/Battle"));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/BattleWindow/UIGrid/Mask/Root/Card1") != null));
+				Assert.True(game.Player.Click("UIRoot/Windows/BattleWindow/UIGrid/Mask/Root/Card1"));
+				// The guard base window shows the player's ladder once the server has sent it.
+				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/DefendBaseWindow/Content/FloorState/Floor") == "Floor 1"));
+
+				// It picks the floor's hardest level with its saved team and ends the fight in a win.
+				AutoRunnerModule runner = new GameObject("AutoRunner").AddComponent<AutoRunnerModule>();
+				runner.autoRunnerUnit = new AutoDefendBaseAutoWin();
+				runner.StartTest();
+				Assert.True(game.Until(() => game.Request<GuardBaseReportResultPKProtoBufRequest>() != null, 6000));
+				GuardBaseBeginPkForBastionProtoBufRequest begin = game.Request<GuardBaseBeginPkForBastionProtoBufRequest>();
+				Assert.Equal(1, begin.ladderStepId);
+				Assert.Equal((int)PKLevelType.NIGHTMARE, begin.stepType);
+				Assert.Contains(10006, begin.mechaIds);
+				Assert.Equal(1, game.Request<GuardBaseReportResultPKProtoBufRequest>().pkReport.isSuccess);
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/DefendWinWindow") != null));
+				Assert.True(game.Until(() => game.Requests.OfType<GuardBaseBeginPkForBastionProtoBufRequest>().Count() == 2, 6000));
+				runner.StopTest();
+			}
+		}
+
+		[Fact]
+		public void AHitDealsAttackTimesTheSkillsMultiplierPlusItsBaseLessTheDefencesShare()
+		{
+			using (Game game = new Game())
+			{
+				game.StartFirstLevel();
+				// The drone's claw: (10 x 1 + 5) less its target's defence share, 10 / (10 + level 1 x 10)
+				// x 0.5 = 25 %: 11.25, rounded up.
+				game.DroneComesUp();
+				Assert.Equal(988, game.Mecha.hpValue.crtValue);
+				// The mecha's Blast: 50 x 2 + 60 on a drone without defence.
+				Assert.True(game.Player.Click(FightWindow + "Skill01Btn"));
+				Assert.True(game.Until(() => game.Drone.hpValue.crtValue < 300));
+				Assert.Equal(140, game.Drone.hpValue.crtValue);
+			}
+		}
+
+		[Fact]
+		public void ABuffRaisesTheAttackUntilItsTimeIsUp()
+		{
+			using (Game game = new Game())
+			{
+				game.StartFirstLevel();
+				game.DroneComesUp();
+				Assert.Equal(50f, game.Mecha.GetDamageProperty().wuligongji);
+				// Overdrive hits (50 + 30) and then gives its caster buff 301, +50 attack for 5 s.
+				Assert.True(game.Player.Click(FightWindow + "Skill02Btn"));
+				Assert.True(game.Until(() => game.Mecha.ContainsBuff(new List<int> { 301 })));
+				Assert.Equal(220, game.Drone.hpValue.crtValue);
+				Assert.Equal(100f, game.Mecha.GetDamageProperty().wuligongji);
+				game.FightFor(5.5f);
+				Assert.False(game.Mecha.ContainsBuff(new List<int> { 301 }));
+				Assert.Equal(50f, game.Mecha.GetDamageProperty().wuligongji);
+			}
+		}
+
+		[Fact]
+		public void ASkillCannotBeUsedAgainUntilItsCooldownIsOver()
+		{
+			using (Game game = new Game())
+			{
+				game.StartFirstLevel();
+				game.DroneComesUp();
+				Assert.True(game.Player.Click(FightWindow + "Skill01Btn"));
+				Assert.True(game.Until(() => game.Drone.hpValue.crtValue == 140));
+				game.FightFor(1.5f);
+				// Blast's cooldown is 5 s: pressed again at once it does nothing.
+				Assert.True(game.Player.Click(FightWindow + "Skill01Btn"));
+				game.FightFor(1.5f);
+				Assert.Equal(140, game.Drone.hpValue.crtValue);
+				game.FightFor(3.5f);
+				Assert.True(game.Player.Click(FightWindow + "Skill01Btn"));
+				Assert.True(game.Until(() => game.Drone.stateMachine.IsDead()));
+			}
+		}
+
+		[Fact]
+		public void AFightIsLostWhenTheTeamFallsAndTheLossWindowShows()
+		{
+			// A mecha that enters with 20 HP falls to the drone's second claw; the stand-in answers
+			// the report with a loss.
+			using (Game game = new Game(seed => seed.Replace("\"crtHp\": 1000", "\"crtHp\": 20").Replace("\"pkRs\": 1", "\"pkRs\": -1")))
+			{
+				game.StartFirstLevel();
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/YouLoseWindow") != null));
+
+				Assert.True(game.Mecha.stateMachine.IsDead());
+				Assert.False(game.Drone.stateMachine.IsDead());
+				Assert.Equal(-1, game.Request<PVEreportResultPKProtoBufRequest>().pkReport.isSuccess);
+				Assert.Null(game.Player.Find("UIRoot/Windows/PVEFightResultWindow"));
+			}
+		}
+	}
+}
