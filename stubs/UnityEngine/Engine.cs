@@ -43,6 +43,12 @@ namespace UnityEngine
 			Application.isQuitting = false;
 			Time.time = Time.unscaledTime = Time.realtimeSinceStartup = sceneLoadTime = 0f;
 			Time.frameCount = 0;
+			// Nor is a key, button or pointer of the last run still pressed or released in this one.
+			Input.keysHeld.Clear();
+			Input.keysDownFrame.Clear();
+			Input.keysUpFrame.Clear();
+			Input.mousePositionValue = Vector3.zero;
+			Input.touchList = new Touch[0];
 		}
 
 		/// <summary>The end of a run: every script gets OnApplicationQuit, then Application.quitting is raised.</summary>

@@ -72,11 +72,13 @@ namespace UnityEngine
 			// Resources/parts.txt, one "Prefab/child/path,Script" a line: that child carries that script
 			// (with no ",Script", the script the child is named after, if there is one); a
 			// "Prefab/child/path,Script.field=value" line gives that script's serialized field its value.
-			// "ChildN" in a path is the child at index N (made with those before it).
+			// "ChildN" in a path is the child at index N (made with those before it). A "Prefab,tag=T" line gives
+			// the prefab its tag (a scene's camera prefab is the main camera).
 			foreach (KeyValuePair<string, string> part in Resources.PartsOf(name))
 			{
 				Transform at = go.transform;
 				int index;
+				if (part.Key.Length == 0 && part.Value.StartsWith("tag=")) { go.tag = part.Value.Substring(4); continue; }
 				foreach (string n in part.Key.Split('/')) at = n.StartsWith("Child") && int.TryParse(n.Substring(5), out index) ? at.GetChild(index) : at.Find(n);
 				string[] setting = (part.Value.Length > 0 ? part.Value : at.name).Split(new[] { '.', '=' }, 3);
 				Type t = ScriptNamed(setting[0]);

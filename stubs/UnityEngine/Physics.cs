@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's physics and navigation: colliders and character
 // controllers keep the values set on them (a character controller moves its transform), casts
-// hit nothing but the map's flat ground (y = 0, "Map" layer), and the navigation mesh is one open plane (every point is on it, every path is
-// the straight line).
+// given a layer mask hit the map's flat ground (y = 0, "Map" layer) and the box colliders on those layers, other casts nothing, and the
+// navigation mesh is one open plane (every point is on it, every path is the straight line).
 using System;
 using System.Collections.Generic;
 
@@ -71,18 +71,18 @@ namespace UnityEngine
 
 		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { RaycastHit hit; return Ground(origin, direction, out hit, maxDistance, layerMask); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { RaycastHit hit; return Cast(origin, direction, out hit, maxDistance, layerMask, true); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Ground(origin, direction, out hitInfo, maxDistance, layerMask); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { return Ground(origin, direction, out hitInfo, maxDistance, layerMask); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Cast(origin, direction, out hitInfo, maxDistance, layerMask, true); }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { return Cast(origin, direction, out hitInfo, maxDistance, layerMask, queryTriggerInteraction != QueryTriggerInteraction.Ignore); }
 		public static bool Raycast(Ray ray) { return false; }
 		public static bool Raycast(Ray ray, float maxDistance) { return false; }
-		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit hit; return Ground(ray.origin, ray.direction, out hit, maxDistance, layerMask); }
+		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit hit; return Cast(ray.origin, ray.direction, out hit, maxDistance, layerMask, true); }
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Ground(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { return Ground(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Cast(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask, true); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction) { return Cast(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask, queryTriggerInteraction != QueryTriggerInteraction.Ignore); }
 		public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
 		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
 		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
@@ -96,6 +96,42 @@ namespace UnityEngine
 		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
 		public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = new RaycastHit(); return false; }
 		public static void Simulate(float step) { }
+
+		/// <summary>The nearest hit of the ground and the enabled box colliders of live objects on the mask's layers (triggers too, unless told not).</summary>
+		static bool Cast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask, bool hitTriggers)
+		{
+			bool hit = Ground(origin, direction, out hitInfo, maxDistance, layerMask);
+			Vector3 d = direction.normalized;
+			foreach (BoxCollider box in Object.FindObjectsOfType<BoxCollider>())
+			{
+				if (!box.enabled || (box.isTrigger && !hitTriggers) || (layerMask & (1 << box.gameObject.layer)) == 0) continue;
+				// The ray in the box's own space (its rotation and scale undone), tested against each pair of faces.
+				Transform t = box.transform;
+				Quaternion back = Quaternion.Inverse(t.rotation);
+				Vector3 scale = t.lossyScale;
+				Vector3 o = back * (origin - t.position), v = back * d;
+				o = new Vector3(o.x / scale.x, o.y / scale.y, o.z / scale.z) - box.center;
+				v = new Vector3(v.x / scale.x, v.y / scale.y, v.z / scale.z);
+				float near = 0f, far = float.MaxValue;
+				for (int i = 0; i < 3 && near <= far; i++)
+				{
+					float half = box.size[i] * 0.5f;
+					if (Mathf.Abs(v[i]) < 1e-6f) { if (Mathf.Abs(o[i]) > half) near = float.MaxValue; continue; }
+					float a = (-half - o[i]) / v[i], b = (half - o[i]) / v[i];
+					near = Mathf.Max(near, Mathf.Min(a, b));
+					far = Mathf.Min(far, Mathf.Max(a, b));
+				}
+				if (near > far) continue;
+				Vector3 local = o + v * near + box.center;
+				Vector3 point = t.position + t.rotation * new Vector3(local.x * scale.x, local.y * scale.y, local.z * scale.z);
+				float distance = Vector3.Distance(origin, point);
+				if (distance > maxDistance || (hit && distance >= hitInfo.distance)) continue;
+				hit = true;
+				hitInfo = new RaycastHit { point = point, normal = -d, distance = distance };
+				hitInfo.colliderValue = box;
+			}
+			return hit;
+		}
 
 		/// <summary>
 		/// The scene's map is not written: it stands as flat ground at y = 0 on the "Map" layer, which

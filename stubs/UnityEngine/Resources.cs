@@ -39,7 +39,7 @@ namespace UnityEngine
 			return false;
 		}
 
-		/// <summary>The listed parts of the prefab named (Resources/parts.txt, "Prefab/child/path[,Script]" lines): child path and script ("" when none).</summary>
+		/// <summary>The listed parts of the prefab named (Resources/parts.txt, "Prefab/child/path[,Script]" lines): child path and script ("" when none); "Prefab,tag=T": the prefab's own tag ("" path).</summary>
 		internal static IEnumerable<KeyValuePair<string, string>> PartsOf(string prefab)
 		{
 			byte[] parts = ReadText("parts");
@@ -49,7 +49,8 @@ namespace UnityEngine
 				string l = line.Trim();
 				int comma = l.LastIndexOf(',');
 				if (comma < 0) comma = l.Length;
-				if (l.StartsWith(prefab + "/") && comma > prefab.Length + 1) yield return new KeyValuePair<string, string>(l.Substring(prefab.Length + 1, comma - prefab.Length - 1), comma < l.Length ? l.Substring(comma + 1).Trim() : "");
+				if (l.StartsWith(prefab + ",")) yield return new KeyValuePair<string, string>("", l.Substring(comma + 1).Trim());
+				else if (l.StartsWith(prefab + "/") && comma > prefab.Length + 1) yield return new KeyValuePair<string, string>(l.Substring(prefab.Length + 1, comma - prefab.Length - 1), comma < l.Length ? l.Substring(comma + 1).Trim() : "");
 			}
 		}
 

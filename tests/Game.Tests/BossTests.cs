@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using GameServer;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.armyboss;
+using net.telderix.gecaoshoulie.mgameproto.destroyrebel;
+using Player;
+using Telderix.NewPk.Core;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// The army group's boss and its rebels, fought from the group's scene as the player reaches them
+	/// against the game-server stand-in, in-process (the rebel is tapped in the 3D scene; the fights' roles
+	/// are read). The boss is level 1 of TlegionBosslevel (the drone's row, 300 HP); the rebel is a mecha
+	/// 10006 with the drone's stats; the player's mecha is 10006 (attack 50).
+	/// </summary>
+	public class BossTests
+	{
+		const string FightWindow = "UIRoot/Windows/BLFightWindow/SubCanvas03/";
+		const string Group = "UIRoot/Windows/GroupMainWindow/MenuTop/Mask/Root/";
+
+		/// <summary>The game in-process against the stand-in, in the main scene, with the requests the server got.</summary>
+		sealed class Game : IDisposable
+		{
+			public readonly StandInServer Server;
+			public readonly GamePlayer Player = new GamePlayer();
+			public readonly ConcurrentQueue<ProtoBuf.IExtensible> Requests = new ConcurrentQueue<ProtoBuf.IExtensible>();
+			readonly string seedCopy;
+
+			/// <summary>seedEdit, when given, rewrites each seed file of a copy the server answers from.</summary>
+			public Game(Func<string, string> seedEdit = null)
+			{
+				string repo = PlayerProcess.RepoRoot();
+				string seeds = Path.Combine(repo, "stubs", "GameServer", "data");
+				if (seedEdit != null)
+				{
+					seeds = seedCopy = PlayerProcess.CopyFolder(seeds);
+					foreach (string file in Directory.GetFiles(seeds, "*.json", SearchOption.AllDirectories)) File.WriteAllText(file, seedEdit(File.ReadAllText(file)));
+				}
+				int port = PlayerProcess.FreePort();
+				Server = new StandInServer(port, seeds, Path.Combine(repo, "data", "config"));
+				Server.Log = TextWriter.Null;
+				Server.RequestReceived += (cmd, request) => { if (request != null) Requests.Enqueue(request); };
+				Server.Start();
+				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
+				ConfigBuilder.Write(Application.dataFolder);
+				GecaoshoulieGameManager.localServerPort = port;
+
+				Player.Start();
+				Assert.True(Player.Wait("S1 Stand-in"));
+				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
+				Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/ButtomMenu/Mask/Root/Legion") != null));
+				Player.Frames(100);
+			}
+
+			public bool Until(Func<bool> condition, int frames = 3000)
+			{
+				for (int i = 0; i < frames && !condition(); i++) Player.Frames(1);
+				return condition();
+			}
+
+			public void Click(string path)
+			{
+				Assert.True(Until(() => Player.Find(path) != null), "no " + path);
+				Assert.True(Player.Click(path), "no button at " + path);
+			}
+
+			public T Request<T>() where T : class { return Requests.OfType<T>().LastOrDefault(); }
+
+			/// <summary>Main window, the army groups, the first joined (its commander accepts): the group's scene.</summary>
+			public void JoinGroup()
+			{
+				Click("UIRoot/Windows/MainWindow/Root/ButtomMenu/Mask/Root/Legion");
+				Click("UIRoot/Windows/GroupCreateRetrieveWindow/Content/Join/Layout/Mask/Root/0/Content/OperationBtn");
+				Click("UIRoot/Windows/PanelDialog/Modal/Panel/Yes");
+				Assert.True(Until(() => Player.Find(Group + "Boss") != null));
+			}
+
+			public Role Fighter(RoleCollectionType camp)
+			{
+				PkLogicManager logic = PkLogicManager.GetInstance();
+				for (int i = 0; i < logic.GetRoleCollectionCount(); i++)
+				{
+					RoleCollection rc = logic.GetRoleCollectionByIndex(i);
+					if (rc.collectionType == camp) return rc.GetRoleByIndex(0);
+				}
+				return null;
+			}
+
+			public string TextAt(string path)
+			{
+				GameObject go = Player.Find(path);
+				return go == null ? null : go.GetComponent<Text>().text;
+			}
+
+			public void Dispose()
+			{
+				Server.Dispose();
+				try { Directory.Delete(Application.dataFolder, true); } catch (IOException) { }
+				if (seedCopy != null) Directory.Delete(seedCopy, true);
+			}
+		}
+
+		[Fact]
+		public void TheArmyBossIsChallengedFromTheGroupFoughtToItsEndAndTheSettlementShows()
+		{
+			using (Game game = new Game())
+			{
+				game.JoinGroup();
+				game.Click(Group + "Boss");
+				game.Click("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss");
+				game.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
+				Assert.True(game.Until(() => game.Player.Find(FightWindow + "AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
+				Assert.Contains(10006, game.Request<ArmyBossChallengeArmyBossProtoBufRequest>().Mecha);
+				Role boss = game.Fighter(RoleCollectionType.Camp02);
+				Role mecha = game.Fighter(RoleCollectionType.Camp01);
+				Assert.Equal(RoleType.BOSS, boss.GetRoleType());
+				Assert.Equal(300, boss.hpValue.crtValue);
+				Assert.True(game.Player.Click(FightWindow + "AIBtn"));
+
+				// The boss falls; its result goes to the server, whose answer the settlement shows.
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/GuildBossSettlementWindow") != null));
+				Assert.True(boss.stateMachine.IsDead());
+				ArmyBossArmyBossChallengeResultUploadProtoBufRequest upload = game.Request<ArmyBossArmyBossChallengeResultUploadProtoBufRequest>();
+				Assert.Equal(1, upload.isWin);
+				Assert.Equal(300, upload.damage[upload.mechaId.IndexOf(10006)]);
+				Assert.Equal("Points gained: 120", game.TextAt("UIRoot/Windows/GuildBossSettlementWindow/Content/Banner/RetrievedCredit"));
+			}
+		}
+
+		[Fact]
+		public void AChallengeTheServerRefusesBringsTheBossWindowBackWithItsCooldownAndNoFight()
+		{
+			using (Game game = new Game(seed => seed.Replace("\"isAvailable\": 1,", "\"isAvailable\": 0, \"lastRaidingTime\": \"$now+60000\",")))
+			{
+				game.JoinGroup();
+				game.Click(Group + "Boss");
+				game.Click("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss");
+				game.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
+				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/Toast/Content/Text") == "zan_shi_wu_fa_tiao_zhan_shi_jie"));
+				Assert.NotNull(game.Player.Find("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss"));
+				Assert.False(game.Player.Find("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss").GetComponent<Button>().interactable);
+				Assert.StartsWith("00:0", game.TextAt("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss/Text"));
+				Assert.Null(game.Player.Find(FightWindow + "AIBtn"));
+			}
+		}
+
+		[Fact]
+		public void ARebelIsPickedInItsSceneFoughtAndTheWinShows()
+		{
+			using (Game game = new Game())
+			{
+				game.JoinGroup();
+				game.Click(Group + "Rebel");
+				Assert.True(game.Until(() => game.Player.Find("EnemyContainer/1") != null && game.Player.Find("UIRoot/Windows/DestroyRebelMainWindow/Content/CreditBtb") != null));
+				// The player taps the rebel (seq 1) in the scene, then sends the team against it.
+				Vector3 rebel = game.Player.Find("EnemyContainer/1").transform.position + Vector3.up * 2f;
+				PlayerInput.SetMousePosition(Camera.main.WorldToScreenPoint(rebel));
+				PlayerInput.SetKey(KeyCode.Mouse0, true);
+				game.Player.Frames(2);
+				PlayerInput.SetKey(KeyCode.Mouse0, false);
+				game.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
+				Assert.True(game.Until(() => game.Player.Find(FightWindow + "AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
+				Assert.Equal(1, game.Request<DestroyRebelCheckFightStatusProtoBufRequest>().seqId);
+				DestroyRebelStartFightProtoBufRequest start = game.Request<DestroyRebelStartFightProtoBufRequest>();
+				Assert.Equal(1, start.seqId);
+				Assert.Contains(10006, start.mechaIds);
+				Role enemy = game.Fighter(RoleCollectionType.Camp02);
+				Assert.Equal(300, enemy.hpValue.crtValue);
+				Assert.True(game.Player.Click(FightWindow + "AIBtn"));
+
+				// The rebel falls; the report carries the fight's code, and the server's answer shows.
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/DestroyRebelWonWindow") != null));
+				Assert.True(enemy.stateMachine.IsDead());
+				Assert.Equal("rebel-1", game.Request<DestroyRebelFightReportProtoBufRequest>().validateCode);
+				Assert.Equal("50", game.TextAt("UIRoot/Windows/DestroyRebelWonWindow/Content/CreditRewardLabel/Credit"));
+				Assert.Equal("20", game.TextAt("UIRoot/Windows/DestroyRebelWonWindow/Content/GroupMoneyLabel/GroupMoney"));
+			}
+		}
+	}
+}
