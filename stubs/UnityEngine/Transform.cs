@@ -53,6 +53,8 @@ namespace UnityEngine
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			if (p == parentValue) return;
+			// As the engine does, a transform is never made the child of itself or of its own child.
+			for (Transform t = p; t != null; t = t.parentValue) if (t == this) return;
 			Vector3 pos = position; Quaternion rot = rotation;
 			bool wasActive = gameObject.activeInHierarchy;
 			if (parentValue != null) parentValue.children.Remove(this);

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Linq;
+using GameServer;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.arena;
+using net.telderix.gecaoshoulie.mgameproto.imbigboss;
+using Player;
+using Telderix.NewPk.Core;
+using Telderix.UI;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// The arena and the big boss, reached from the main window's competitive modes, against the
+	/// game-server stand-in: the arena's seeds give the player rank 50 and two challengers, the rank-40
+	/// "Rival" (mecha 10006 with 300 HP) and "Ace"; a won report moves the player to rank 40.
+	/// </summary>
+	public class ArenaTests
+	{
+		const string Arena = "UIRoot/Windows/ArenaMainWindow/ArenaPanel/MainPanel/";
+
+		/// <summary>The game (in this process, so that the fight can be read) against the stand-in, in the main scene.</summary>
+		sealed class Game : IDisposable
+		{
+			public readonly StandInServer Server;
+			public readonly GamePlayer Player = new GamePlayer();
+			public readonly ConcurrentQueue<ProtoBuf.IExtensible> Requests = new ConcurrentQueue<ProtoBuf.IExtensible>();
+
+			public Game()
+			{
+				string repo = PlayerProcess.RepoRoot();
+				int port = PlayerProcess.FreePort();
+				Server = new StandInServer(port, Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
+				Server.Log = TextWriter.Null;
+				Server.RequestReceived += (cmd, request) => { if (request != null) Requests.Enqueue(request); };
+				Server.Start();
+				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
+				ConfigBuilder.Write(Application.dataFolder);
+				GecaoshoulieGameManager.localServerPort = port;
+
+				Player.Start();
+				Assert.True(Player.Wait("S1 Stand-in"));
+				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
+				Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/Module/Competitive") != null));
+			}
+
+			public bool Until(Func<bool> condition, int frames = 4000)
+			{
+				for (int i = 0; i < frames && !condition(); i++) Player.Frames(1);
+				return condition();
+			}
+
+			public void Click(string path)
+			{
+				Assert.True(Until(() => Player.Find(path) != null), "no " + path);
+				Assert.True(Player.Click(path), "no button at " + path);
+			}
+
+			public T Request<T>() where T : class { return Requests.OfType<T>().LastOrDefault(); }
+
+			public string TextAt(string path)
+			{
+				GameObject go = Player.Find(path);
+				return go == null ? null : go.GetComponent<Text>().text;
+			}
+
+			public Role Fighter(RoleCollectionType camp)
+			{
+				PkLogicManager logic = PkLogicManager.GetInstance();
+				for (int i = 0; i < logic.GetRoleCollectionCount(); i++)
+				{
+					RoleCollection rc = logic.GetRoleCollectionByIndex(i);
+					if (rc.collectionType == camp) return rc.GetRoleByIndex(0);
+				}
+				return null;
+			}
+
+			public void Dispose()
+			{
+				Server.Dispose();
+				try { Directory.Delete(Application.dataFolder, true); } catch (IOException) { }
+			}
+		}
+
+		[Fact]
+		public void TheArenaShowsTheRankAndChallengersAChallengeIsFoughtAndWonAndTheWinWindowShows()
+		{
+			using (Game game = new Game())
+			{
+				game.Click("UIRoot/Windows/MainWindow/Root/Module/Competitive");
+				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card1");
+				const string card = Arena + "Right/ChallengeInfo/ChallengeCards/Card1/";
+				Assert.True(game.Until(() => game.TextAt(card + "NameBg/Text_Name") == "Rival"));
+				Assert.EndsWith("50", game.TextAt(Arena + "Left/RoleInfo/Rank"));
+				Assert.EndsWith("40", game.TextAt(card + "Text_Rank"));
+				Assert.Equal("Ace", game.TextAt(Arena + "Right/ChallengeInfo/ChallengeCards/Card2/NameBg/Text_Name"));
+				Assert.EndsWith("5/5", game.TextAt(Arena + "Right/ChallengeInfo/Bottom/TimesInfo/ChallengeCount"));
+
+				// The challenger is locked, its line-up shown beside the player's, and the fight started.
+				game.Click(card + "Button");
+				const string against = "UIRoot/Windows/ArenaAgainstWindow/AgainstPanel/Content/AgainstCharactor/";
+				Assert.True(game.Until(() => game.TextAt(against + "RightAgainst/CharactorInfo/PlayerName") == "Rival"));
+				Assert.Equal(20002, game.Request<ArenalockingArenaFightProtoBufRequest>().competitorUserID);
+				game.Click(against + "MidSure/AgainstButton");
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/BLFightWindow/SubCanvas03/AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
+				ArenaStartPKProtoBufRequest start = game.Request<ArenaStartPKProtoBufRequest>();
+				Assert.Equal(20002, start.playerId);
+				Assert.Equal(new[] { 10006, 0, 0 }, start.mechaIds);
+				Role rival = game.Fighter(RoleCollectionType.Camp02);
+				Assert.Equal("mecha_10006", rival.name);
+
+				// The mecha fights alone; the rival falls and the win is reported with the fight's ticket.
+				game.Click("UIRoot/Windows/BLFightWindow/SubCanvas03/AIBtn");
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/ArenaWinWindow") != null, 6000));
+				Assert.True(rival.stateMachine.IsDead());
+				ArenareportResultArenaProtoBufRequest report = game.Request<ArenareportResultArenaProtoBufRequest>();
+				Assert.Equal(10001, report.winPlyerId);
+				Assert.Equal(7, report.pkTicket);
+				Assert.Equal("+20", game.TextAt("UIRoot/Windows/ArenaWinWindow/ExpAndMoney/Exp/Text"));
+				Assert.Equal("+100", game.TextAt("UIRoot/Windows/ArenaWinWindow/ExpAndMoney/Money/Text"));
+				Assert.Contains("+20", game.TextAt("UIRoot/Windows/ArenaWinWindow/Mechas/Role_Info01/Exp"));
+				// The won place: the record the server sends with the answer.
+				Assert.Equal(40, ArenaManager.Instance.GetArenaUserInfo().userRanking);
+
+				// Leaving the fight goes back to the arena; when the player's record comes again (the request
+				// the arena sends on opening waits 10 s after the last, so the server sends it here), the
+				// rank's change is shown, counting from rank 50 to 40.
+				game.Click("UIRoot/Windows/ArenaWinWindow/QuitBtn");
+				Assert.True(game.Until(() => game.Player.Find(Arena + "Left/RoleInfo/Rank") != null));
+				Assert.Equal(1, game.Server.Push("DataNotifyArenaUserInfoChanged", "{ \"userInfo\": { \"playerId\": 10001, \"userName\": \"Pilot\", \"userRanking\": 40, \"maxRanking\": 40, \"leftPKTimes\": 4, \"mechaIds4AttackBattleArray\": [ 10006, 0, 0 ] } }"));
+				const string toast = "UIRoot/Windows/ArenaRankChangedToast/InfoPanel/Values/BaseFightValueText";
+				Assert.True(game.Until(() => game.TextAt(toast) != null));
+				Assert.Equal("50", game.TextAt(toast));
+				Assert.True(game.Until(() => game.TextAt(toast) == "40"));
+				Assert.EndsWith("40", game.TextAt(Arena + "Left/RoleInfo/Rank"));
+			}
+		}
+			[Fact]
+		public void TheBigBossIsMatchedACardDrawnAndItsFightShownToItsResult()
+		{
+			using (Game game = new Game())
+			{
+				game.Click("UIRoot/Windows/MainWindow/Root/Module/Competitive");
+				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card2");
+				game.Click("UIRoot/Windows/BossWindow/ui_window_BossChallenge/Main_Panel/Right/Down/ChallengeBtn");
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/BossWindow/Main_Panel/MatchPanel") != null));
+
+				// The server makes the match (boss 20001, played by the robot) and the cards are drawn.
+				Assert.Equal(1, game.Server.Push("DataNotifyImBigBossOnMatchFinishChanged", null));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/BossWindow/Boss_Panel") != null));
+				Assert.Equal(1, game.Server.Push("DataNotifyImBigBossDrawCardUpdateChanged", null));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/BLFightWindow/SubCanvas03/AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
+				Role boss = game.Fighter(RoleCollectionType.Camp02);
+				Assert.Equal("monster_20001", boss.name);
+
+				game.Click("UIRoot/Windows/BLFightWindow/SubCanvas03/AIBtn");
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/BossFightResultWindow/Root/MyFightWonPanel") != null, 6000));
+				Assert.True(boss.stateMachine.IsDead());
+				Assert.Contains(game.Request<ImBigBossreportResultPVPProtoBufRequest>().reportPlayers, p => p.playerId == 10001);
+				Assert.Equal("Rival", game.TextAt("UIRoot/Windows/BossFightResultWindow/Root/settlement/MainBody/LoseOrWin/BossNameText"));
+			}
+		}
+	}
+}
