@@ -6,6 +6,7 @@ using GameServer;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.arena;
 using net.telderix.gecaoshoulie.mgameproto.imbigboss;
+using net.telderix.gecaoshoulie.mgameproto.starcraft;
 using Player;
 using Telderix.NewPk.Core;
 using Telderix.UI;
@@ -25,66 +26,9 @@ namespace Game.Tests
 		const string Arena = "UIRoot/Windows/ArenaMainWindow/ArenaPanel/MainPanel/";
 
 		/// <summary>The game (in this process, so that the fight can be read) against the stand-in, in the main scene.</summary>
-		sealed class Game : IDisposable
+		sealed class Game : InProcessGame
 		{
-			public readonly StandInServer Server;
-			public readonly GamePlayer Player = new GamePlayer();
-			public readonly ConcurrentQueue<ProtoBuf.IExtensible> Requests = new ConcurrentQueue<ProtoBuf.IExtensible>();
-
-			public Game()
-			{
-				string repo = PlayerProcess.RepoRoot();
-				int port = PlayerProcess.FreePort();
-				Server = new StandInServer(port, Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
-				Server.Log = TextWriter.Null;
-				Server.RequestReceived += (cmd, request) => { if (request != null) Requests.Enqueue(request); };
-				Server.Start();
-				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
-				ConfigBuilder.Write(Application.dataFolder);
-				GecaoshoulieGameManager.localServerPort = port;
-
-				Player.Start();
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
-				Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/Module/Competitive") != null));
-			}
-
-			public bool Until(Func<bool> condition, int frames = 4000)
-			{
-				for (int i = 0; i < frames && !condition(); i++) Player.Frames(1);
-				return condition();
-			}
-
-			public void Click(string path)
-			{
-				Assert.True(Until(() => Player.Find(path) != null), "no " + path);
-				Assert.True(Player.Click(path), "no button at " + path);
-			}
-
-			public T Request<T>() where T : class { return Requests.OfType<T>().LastOrDefault(); }
-
-			public string TextAt(string path)
-			{
-				GameObject go = Player.Find(path);
-				return go == null ? null : go.GetComponent<Text>().text;
-			}
-
-			public Role Fighter(RoleCollectionType camp)
-			{
-				PkLogicManager logic = PkLogicManager.GetInstance();
-				for (int i = 0; i < logic.GetRoleCollectionCount(); i++)
-				{
-					RoleCollection rc = logic.GetRoleCollectionByIndex(i);
-					if (rc.collectionType == camp) return rc.GetRoleByIndex(0);
-				}
-				return null;
-			}
-
-			public void Dispose()
-			{
-				Server.Dispose();
-				try { Directory.Delete(Application.dataFolder, true); } catch (IOException) { }
-			}
+			public Game() : base("Module/Competitive") { }
 		}
 
 		[Fact]
@@ -140,7 +84,7 @@ namespace Game.Tests
 				Assert.EndsWith("40", game.TextAt(Arena + "Left/RoleInfo/Rank"));
 			}
 		}
-			[Fact]
+		[Fact]
 		public void TheBigBossIsMatchedACardDrawnAndItsFightShownToItsResult()
 		{
 			using (Game game = new Game())
@@ -163,6 +107,40 @@ namespace Game.Tests
 				Assert.True(boss.stateMachine.IsDead());
 				Assert.Contains(game.Request<ImBigBossreportResultPVPProtoBufRequest>().reportPlayers, p => p.playerId == 10001);
 				Assert.Equal("Rival", game.TextAt("UIRoot/Windows/BossFightResultWindow/Root/settlement/MainBody/LoseOrWin/BossNameText"));
+			}
+		}
+
+		[Fact]
+		public void AStarCraftPlunderSearchFindsARivalWhoIsFoughtAndWhatIsWonShows()
+		{
+			using (Game game = new Game())
+			{
+				game.Click("UIRoot/Windows/MainWindow/Root/Module/Competitive");
+				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card3");
+				game.Click("UIRoot/Windows/StarCraftMainWindow/Content/Bottom/PlunderBtn");
+				game.Click("UIRoot/Windows/StarCraftPlunderWindow/Content/SearchBtn");
+				const string candidate = "UIRoot/Windows/StarCraftPlunderWindow/Content/Candidates/C1/";
+				Assert.True(game.Until(() => game.TextAt(candidate + "Banner/PlayerName") == "Raider"));
+				Assert.NotNull(game.Request<StarCraftPlunderSearchPlayerProtoBufRequest>());
+				Assert.Equal("10", game.TextAt(candidate + "Info/WonReward/Medal"));
+
+				// Raider is picked, the attack team confirmed and the fight started against Raider's mecha.
+				game.Click(candidate.TrimEnd('/'));
+				game.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/BLFightWindow") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
+				StarCraftPlunderStartFightProtoBufRequest start = game.Request<StarCraftPlunderStartFightProtoBufRequest>();
+				Assert.Equal(20002, start.plunderPlayerId);
+				Assert.Contains(10006, start.mechaIds);
+
+				// A plunder is fought by the mechas alone: the fight window has no controls.
+				Assert.Null(game.Player.Find("UIRoot/Windows/BLFightWindow/SubCanvas03/AIBtn"));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/StarCraftWonWindow") != null, 6000));
+				Assert.True(game.Fighter(RoleCollectionType.Camp02).stateMachine.IsDead());
+				StarCraftPlunderFightReportProtoBufRequest report = game.Request<StarCraftPlunderFightReportProtoBufRequest>();
+				Assert.Equal(20002, report.plunderPlayerId);
+				Assert.Equal("1", report.validateCode);
+				Assert.Equal("+10", game.TextAt("UIRoot/Windows/StarCraftWonWindow/Content/Medal"));
+				Assert.Equal("+50", game.TextAt("UIRoot/Windows/StarCraftWonWindow/Content/Rutile"));
 			}
 		}
 	}

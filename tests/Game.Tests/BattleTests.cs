@@ -29,44 +29,9 @@ namespace Game.Tests
 		const string FightWindow = "UIRoot/Windows/BLFightWindow/SubCanvas03/";
 
 		/// <summary>The game against the stand-in, in the main scene, with the requests the server got.</summary>
-		sealed class Game : IDisposable
+		sealed class Game : InProcessGame
 		{
-			public readonly StandInServer Server;
-			public readonly GamePlayer Player = new GamePlayer();
-			public readonly ConcurrentQueue<ProtoBuf.IExtensible> Requests = new ConcurrentQueue<ProtoBuf.IExtensible>();
-			readonly string seedCopy;
-
-			public Game(Func<string, string> seedEdit = null)
-			{
-				string repo = PlayerProcess.RepoRoot();
-				string seeds = Path.Combine(repo, "stubs", "GameServer", "data");
-				if (seedEdit != null)
-				{
-					seeds = seedCopy = PlayerProcess.CopyFolder(seeds);
-					foreach (string file in Directory.GetFiles(seeds, "*.json", SearchOption.AllDirectories)) File.WriteAllText(file, seedEdit(File.ReadAllText(file)));
-				}
-				int port = PlayerProcess.FreePort();
-				Server = new StandInServer(port, seeds, Path.Combine(repo, "data", "config"));
-				Server.Log = TextWriter.Null;
-				Server.RequestReceived += (cmd, request) => { if (request != null) Requests.Enqueue(request); };
-				Server.Start();
-				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
-				ConfigBuilder.Write(Application.dataFolder);
-				GecaoshoulieGameManager.localServerPort = port;
-
-				Player.Start();
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
-				Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/Module/Test") != null));
-			}
-
-			public bool Until(Func<bool> condition, int frames = 3000)
-			{
-				for (int i = 0; i < frames && !condition(); i++) Player.Frames(1);
-				return condition();
-			}
-
-			public T Request<T>() where T : class { return Requests.OfType<T>().LastOrDefault(); }
+			public Game(Func<string, string> seedEdit = null) : base("Module/Test", seedEdit) { }
 
 			/// <summary>Main scene, PVE chapters, chapter 1001, its first level, challenge, the PVE team: the fight starts.</summary>
 			public void StartFirstLevel()
@@ -82,21 +47,11 @@ namespace Game.Tests
 				Assert.True(Until(() => Player.Find(FightWindow + "AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
 			}
 
-			public Role Fighter(RoleCollectionType camp)
-			{
-				PkLogicManager logic = PkLogicManager.GetInstance();
-				for (int i = 0; i < logic.GetRoleCollectionCount(); i++)
-				{
-					RoleCollection rc = logic.GetRoleCollectionByIndex(i);
-					if (rc.collectionType == camp) return rc.GetRoleByIndex(0);
-				}
-				return null;
-			}
-
 			public Role Mecha { get { return Fighter(RoleCollectionType.Camp01); } }
 
 			/// <summary>Waits for the drone, which starts a few steps off, to come up and strike the mecha.</summary>
 			public void DroneComesUp() { Assert.True(Until(() => Mecha.hpValue.crtValue < 1000)); }
+
 			public Role Drone { get { return Fighter(RoleCollectionType.Camp02); } }
 
 			/// <summary>Runs frames until the fight's logic clock has gone on by seconds.</summary>
@@ -104,19 +59,6 @@ namespace Game.Tests
 			{
 				float end = LogicTime.GetCurrent().time + seconds;
 				Assert.True(Until(() => LogicTime.GetCurrent().time >= end));
-			}
-
-			public string TextAt(string path)
-			{
-				GameObject go = Player.Find(path);
-				return go == null ? null : go.GetComponent<Text>().text;
-			}
-
-			public void Dispose()
-			{
-				Server.Dispose();
-				try { Directory.Delete(Application.dataFolder, true); } catch (IOException) { }
-				if (seedCopy != null) Directory.Delete(seedCopy, true);
 			}
 		}
 

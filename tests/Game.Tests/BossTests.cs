@@ -26,52 +26,13 @@ namespace Game.Tests
 		const string Group = "UIRoot/Windows/GroupMainWindow/MenuTop/Mask/Root/";
 
 		/// <summary>The game in-process against the stand-in, in the main scene, with the requests the server got.</summary>
-		sealed class Game : IDisposable
+		sealed class Game : InProcessGame
 		{
-			public readonly StandInServer Server;
-			public readonly GamePlayer Player = new GamePlayer();
-			public readonly ConcurrentQueue<ProtoBuf.IExtensible> Requests = new ConcurrentQueue<ProtoBuf.IExtensible>();
-			readonly string seedCopy;
-
 			/// <summary>seedEdit, when given, rewrites each seed file of a copy the server answers from.</summary>
-			public Game(Func<string, string> seedEdit = null)
+			public Game(Func<string, string> seedEdit = null) : base("ButtomMenu/Mask/Root/Legion", seedEdit)
 			{
-				string repo = PlayerProcess.RepoRoot();
-				string seeds = Path.Combine(repo, "stubs", "GameServer", "data");
-				if (seedEdit != null)
-				{
-					seeds = seedCopy = PlayerProcess.CopyFolder(seeds);
-					foreach (string file in Directory.GetFiles(seeds, "*.json", SearchOption.AllDirectories)) File.WriteAllText(file, seedEdit(File.ReadAllText(file)));
-				}
-				int port = PlayerProcess.FreePort();
-				Server = new StandInServer(port, seeds, Path.Combine(repo, "data", "config"));
-				Server.Log = TextWriter.Null;
-				Server.RequestReceived += (cmd, request) => { if (request != null) Requests.Enqueue(request); };
-				Server.Start();
-				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
-				ConfigBuilder.Write(Application.dataFolder);
-				GecaoshoulieGameManager.localServerPort = port;
-
-				Player.Start();
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
-				Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/ButtomMenu/Mask/Root/Legion") != null));
 				Player.Frames(100);
 			}
-
-			public bool Until(Func<bool> condition, int frames = 3000)
-			{
-				for (int i = 0; i < frames && !condition(); i++) Player.Frames(1);
-				return condition();
-			}
-
-			public void Click(string path)
-			{
-				Assert.True(Until(() => Player.Find(path) != null), "no " + path);
-				Assert.True(Player.Click(path), "no button at " + path);
-			}
-
-			public T Request<T>() where T : class { return Requests.OfType<T>().LastOrDefault(); }
 
 			/// <summary>Main window, the army groups, the first joined (its commander accepts): the group's scene.</summary>
 			public void JoinGroup()
@@ -80,30 +41,6 @@ namespace Game.Tests
 				Click("UIRoot/Windows/GroupCreateRetrieveWindow/Content/Join/Layout/Mask/Root/0/Content/OperationBtn");
 				Click("UIRoot/Windows/PanelDialog/Modal/Panel/Yes");
 				Assert.True(Until(() => Player.Find(Group + "Boss") != null));
-			}
-
-			public Role Fighter(RoleCollectionType camp)
-			{
-				PkLogicManager logic = PkLogicManager.GetInstance();
-				for (int i = 0; i < logic.GetRoleCollectionCount(); i++)
-				{
-					RoleCollection rc = logic.GetRoleCollectionByIndex(i);
-					if (rc.collectionType == camp) return rc.GetRoleByIndex(0);
-				}
-				return null;
-			}
-
-			public string TextAt(string path)
-			{
-				GameObject go = Player.Find(path);
-				return go == null ? null : go.GetComponent<Text>().text;
-			}
-
-			public void Dispose()
-			{
-				Server.Dispose();
-				try { Directory.Delete(Application.dataFolder, true); } catch (IOException) { }
-				if (seedCopy != null) Directory.Delete(seedCopy, true);
 			}
 		}
 

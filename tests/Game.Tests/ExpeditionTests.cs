@@ -31,43 +31,10 @@ namespace Game.Tests
 		const string Bosses = "UIRoot/Windows/TrialLevelInfoWindow/";
 
 		/// <summary>The game against the stand-in, in the main scene, with the requests the server got.</summary>
-		sealed class Game : IDisposable
+		sealed class Game : InProcessGame
 		{
-			public readonly StandInServer Server;
-			public readonly GamePlayer Player = new GamePlayer();
-			public readonly ConcurrentQueue<ProtoBuf.IExtensible> Requests = new ConcurrentQueue<ProtoBuf.IExtensible>();
-
-			readonly string seedCopy;
-
 			/// <param name="seedEdit">A change made to every seed file of a copy of the seeds.</param>
-			public Game(Func<string, string> seedEdit = null)
-			{
-				string repo = PlayerProcess.RepoRoot();
-				string seeds = Path.Combine(repo, "stubs", "GameServer", "data");
-				if (seedEdit != null)
-				{
-					seeds = seedCopy = PlayerProcess.CopyFolder(seeds);
-					foreach (string file in Directory.GetFiles(seeds, "*.json", SearchOption.AllDirectories)) File.WriteAllText(file, seedEdit(File.ReadAllText(file)));
-				}
-				int port = PlayerProcess.FreePort();
-				Server = new StandInServer(port, seeds, Path.Combine(repo, "data", "config"));
-				Server.Log = TextWriter.Null;
-				Server.RequestReceived += (cmd, request) => { if (request != null) Requests.Enqueue(request); };
-				Server.Start();
-				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
-				ConfigBuilder.Write(Application.dataFolder);
-				GecaoshoulieGameManager.localServerPort = port;
-				Player.Start();
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
-				Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/Module/Test") != null));
-			}
-
-			public bool Until(Func<bool> condition, int frames = 3000)
-			{
-				for (int i = 0; i < frames && !condition(); i++) Player.Frames(1);
-				return condition();
-			}
+			public Game(Func<string, string> seedEdit = null) : base("Module/Test", seedEdit) { }
 
 			/// <summary>Competitive modes, the expedition card: the stage map once the level list has come.</summary>
 			public void OpenExpedition()
@@ -76,32 +43,6 @@ namespace Game.Tests
 				Assert.True(Until(() => Player.Find("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card4") != null));
 				Assert.True(Player.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card4"));
 				Assert.True(Until(() => Player.Find(MainWindow + "ContinueChallengeBtn") != null));
-			}
-
-			public T Request<T>() where T : class { return Requests.OfType<T>().LastOrDefault(); }
-
-			public Role Fighter(RoleCollectionType camp)
-			{
-				PkLogicManager logic = PkLogicManager.GetInstance();
-				for (int i = 0; i < logic.GetRoleCollectionCount(); i++)
-				{
-					RoleCollection rc = logic.GetRoleCollectionByIndex(i);
-					if (rc.collectionType == camp) return rc.GetRoleByIndex(0);
-				}
-				return null;
-			}
-
-			public string TextAt(string path)
-			{
-				GameObject go = Player.Find(path);
-				return go == null ? null : go.GetComponent<Text>().text;
-			}
-
-			public void Dispose()
-			{
-				Server.Dispose();
-				try { Directory.Delete(Application.dataFolder, true); } catch (IOException) { }
-				if (seedCopy != null) Directory.Delete(seedCopy, true);
 			}
 		}
 
