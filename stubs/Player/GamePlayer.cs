@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: the start of a run, the frames, and the typed commands that take
-// the place of the screen and the touch (frames, wait, click, type, show, quit).
+// the place of the screen and the touch (frames, wait, click, tap, type, show, quit).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -102,6 +102,20 @@ namespace Player
 			return PlayerInput.Click(Find(path));
 		}
 
+		/// <summary>Touches the screen for two frames where the main camera shows the scene object at path (the middle of its box collider, else its place).</summary>
+		public bool Tap(string path)
+		{
+			GameObject go = Find(path);
+			if (go == null || Camera.main == null) return false;
+			BoxCollider box = go.GetComponentsInChildren<BoxCollider>().FirstOrDefault();
+			PlayerInput.SetMousePosition(Camera.main.WorldToScreenPoint(box == null ? go.transform.position : box.transform.TransformPoint(box.center)));
+			PlayerInput.SetKey(KeyCode.Mouse0, true);
+			Frames(2);
+			PlayerInput.SetKey(KeyCode.Mouse0, false);
+			Frames(1);
+			return true;
+		}
+
 		/// <summary>Types text into the InputField at path and ends the edit.</summary>
 		public bool Type(string path, string text)
 		{
@@ -147,6 +161,9 @@ namespace Player
 					output.WriteLine(Click(rest) ? "ok clicked " + rest : "no button at " + rest);
 					Frames(1);
 					return true;
+				case "tap":
+					output.WriteLine(Tap(rest) ? "ok tapped " + rest : "no object to tap at " + rest);
+					return true;
 				case "type":
 					int cut = rest.IndexOf(' ');
 					string path = cut < 0 ? rest : rest.Substring(0, cut);
@@ -161,7 +178,7 @@ namespace Player
 					Engine.Quit();
 					return false;
 				default:
-					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, type PATH TEXT, show [PATH], quit)");
+					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, tap PATH, type PATH TEXT, show [PATH], quit)");
 					return true;
 			}
 		}

@@ -97,11 +97,7 @@ namespace Game.Tests
 				game.Click(Group + "Rebel");
 				Assert.True(game.Until(() => game.Player.Find("EnemyContainer/1") != null && game.Player.Find("UIRoot/Windows/DestroyRebelMainWindow/Content/CreditBtb") != null));
 				// The player taps the rebel (seq 1) in the scene, then sends the team against it.
-				Vector3 rebel = game.Player.Find("EnemyContainer/1").transform.position + Vector3.up * 2f;
-				PlayerInput.SetMousePosition(Camera.main.WorldToScreenPoint(rebel));
-				PlayerInput.SetKey(KeyCode.Mouse0, true);
-				game.Player.Frames(2);
-				PlayerInput.SetKey(KeyCode.Mouse0, false);
+				Assert.True(game.Player.Tap("EnemyContainer/1"));
 				game.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
 				Assert.True(game.Until(() => game.Player.Find(FightWindow + "AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
 				Assert.Equal(1, game.Request<DestroyRebelCheckFightStatusProtoBufRequest>().seqId);

@@ -235,7 +235,16 @@ namespace UnityEngine.UI
 		bool focused;
 
 		protected InputField() { }
-		public Graphic placeholder { get { return m_Placeholder; } set { m_Placeholder = value; UpdateLabel(); } }
+		/// <summary>On a blank placeholder, the asset's placeholder text: a blank child "Placeholder".</summary>
+		public Graphic placeholder
+		{
+			get
+			{
+				if (m_Placeholder == null && gameObject.blank) m_Placeholder = transform.Find("Placeholder").GetComponent<Text>();
+				return m_Placeholder;
+			}
+			set { m_Placeholder = value; UpdateLabel(); }
+		}
 		public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
 		public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 		public OnValidateInput onValidateInput { get; set; }
