@@ -17,48 +17,10 @@ namespace Game.Tests
 	{
 		const string Windows = "UIRoot/Windows/";
 
-		/// <summary>The game (its own process) in the main scene; the requests the server got.</summary>
-		sealed class Session : IDisposable
-		{
-			public readonly PlayerProcess Player = new PlayerProcess();
-			readonly List<IExtensible> requests = new List<IExtensible>();
-
-			public Session()
-			{
-				Player.Server.RequestReceived += (cmd, request) => { lock (requests) requests.Add(request); };
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Click(Windows + "LoginWindow/Content/Server/StartGame");
-				Assert.True(Player.Wait("Pilot"));
-				Until(() => Player.Server.Received.Contains(TProto_Cmd.RANKINGSEASON_GETRANKINGSEASONINFO));
-				Player.Frames(30);
-			}
-
-			public void Click(string path)
-			{
-				Assert.True(Player.Click(path), "no button at " + path);
-				Player.Frames(10);
-			}
-
-			public void Until(Func<bool> condition, int tries = 300)
-			{
-				for (int i = 0; i < tries && !condition(); i++) Player.Frames(10);
-				Assert.True(condition());
-			}
-
-			public bool Shows(string path) { return Player.Shows(path); }
-
-			public T Sent<T>() where T : class
-			{
-				lock (requests) return requests.OfType<T>().LastOrDefault();
-			}
-
-			public void Dispose() { Player.Dispose(); }
-		}
-
 		[Fact]
 		public void ThePlayerStartsAGuardBaseFloorsFightWinsItAndTheWinWindowShows()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Windows + "MainWindow/Root/Module/Battle");
 				s.Until(() => s.Shows(Windows + "BattleWindow/UIGrid/Mask/Root/Card1"));

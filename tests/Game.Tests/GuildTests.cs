@@ -21,59 +21,10 @@ namespace Game.Tests
 	{
 		const string Main = "UIRoot/Windows/MainWindow/Root/";
 
-		/// <summary>The game (its own process) entered into its zone, with the main window's first requests answered; the requests the server got.</summary>
-		sealed class Session : IDisposable
-		{
-			public readonly PlayerProcess Player = new PlayerProcess();
-			readonly List<IExtensible> requests = new List<IExtensible>();
-
-			public Session()
-			{
-				Player.Server.RequestReceived += (cmd, request) => { lock (requests) requests.Add(request); };
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame");
-				Assert.True(Player.Wait("Pilot"));
-				// The main window asks for the ranking season once it has settled in.
-				Until(() => Received(TProto_Cmd.RANKINGSEASON_GETRANKINGSEASONINFO));
-				Player.Frames(30);
-			}
-
-			public bool Received(TProto_Cmd cmd) { return Player.Server.Received.Contains(cmd); }
-
-			public void Click(string path)
-			{
-				Assert.True(Player.Click(path), "no button at " + path);
-				Player.Frames(10);
-			}
-
-			public void Until(Func<bool> condition)
-			{
-				for (int i = 0; i < 300 && !condition(); i++) Player.Frames(10);
-				Assert.True(condition());
-			}
-
-			public bool Shows(string path) { return Player.Shows(path); }
-
-			/// <summary>The text of the object at path (null when there is none).</summary>
-			public string Text(string path)
-			{
-				string line = Player.Show(path).FirstOrDefault(l => l.StartsWith(path));
-				if (line == null || line.Length == path.Length) return null;
-				return line.Substring(path.Length).Trim().Trim('"');
-			}
-
-			public T Sent<T>() where T : class
-			{
-				lock (requests) return requests.OfType<T>().LastOrDefault();
-			}
-
-			public void Dispose() { Player.Dispose(); }
-		}
-
 		[Fact]
 		public void RankingListShowsAndTheSeasonRewardIsTaken()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "ButtomMenu/Mask/Root/Rank");
 				const string list = "UIRoot/Windows/LeaderboardWindow/LeaderboardPanel/RightPanelLeaderboard/FightForce/";
@@ -97,7 +48,7 @@ namespace Game.Tests
 		[Fact]
 		public void ArmyGroupIsJoinedItsMembersShowAndAnotherIsCreated()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "ButtomMenu/Mask/Root/Legion");
 				const string join = "UIRoot/Windows/GroupCreateRetrieveWindow/Content/Join/Layout/Mask/Root/0/Content/";
@@ -132,7 +83,7 @@ namespace Game.Tests
 		[Fact]
 		public void ArmyGroupQuestionIsAnswered()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "ButtomMenu/Mask/Root/Legion");
 				s.Until(() => s.Shows("UIRoot/Windows/GroupCreateRetrieveWindow/Content/Join/Layout/Mask/Root/0"));
@@ -156,7 +107,7 @@ namespace Game.Tests
 		[Fact]
 		public void CrossServerWarShowsItsTeamsAndRanking()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "Module/Competitive");
 				s.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card7");
@@ -179,7 +130,7 @@ namespace Game.Tests
 		[Fact]
 		public void UnlimitedMinePositionIsTaken()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "Module/Competitive");
 				s.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card6");

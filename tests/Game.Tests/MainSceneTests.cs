@@ -23,57 +23,10 @@ namespace Game.Tests
 		const string Windows = "UIRoot/Windows/";
 		const string Main = Windows + "MainWindow/Root/";
 
-		/// <summary>The game (its own process) entered into its zone, with the main window's first requests answered; the requests the server got.</summary>
-		sealed class Session : IDisposable
-		{
-			public readonly PlayerProcess Player = new PlayerProcess();
-			readonly List<IExtensible> requests = new List<IExtensible>();
-
-			public Session()
-			{
-				Player.Server.RequestReceived += (cmd, request) => { lock (requests) requests.Add(request); };
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Click(Windows + "LoginWindow/Content/Server/StartGame");
-				Assert.True(Player.Wait("Pilot"));
-				// The main window asks for the ranking season once it has settled in.
-				Until(() => Player.Server.Received.Contains(TProto_Cmd.RANKINGSEASON_GETRANKINGSEASONINFO));
-				Player.Frames(30);
-			}
-
-			public void Click(string path)
-			{
-				Assert.True(Player.Click(path), "no button at " + path);
-				Player.Frames(10);
-			}
-
-			public void Until(Func<bool> condition)
-			{
-				for (int i = 0; i < 300 && !condition(); i++) Player.Frames(10);
-				Assert.True(condition());
-			}
-
-			/// <summary>The text of the object at path (null when there is none).</summary>
-			public string Text(string path)
-			{
-				string line = Player.Show(path).FirstOrDefault(l => l.StartsWith(path));
-				if (line == null || line.Length == path.Length) return null;
-				return line.Substring(path.Length).Trim().Trim('"');
-			}
-
-			/// <summary>The last request of that type the server got, once it has got one.</summary>
-			public T Sent<T>() where T : class
-			{
-				Until(() => { lock (requests) return requests.OfType<T>().Any(); });
-				lock (requests) return requests.OfType<T>().Last();
-			}
-
-			public void Dispose() { Player.Dispose(); }
-		}
-
 		[Fact]
 		public void MainSceneShowsItsButtonsAndNpcAndABaseTaskIsTakenAndItsTalkDone()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				foreach (string button in new[] { "ButtomMenu/Mask/Root/Mecha", "ButtomMenu/Mask/Root/Pack", "ButtomMenu/Mask/Root/Store", "TopMenu/Mask/Root/Vip" })
 				{
@@ -101,7 +54,7 @@ namespace Game.Tests
 		[Fact]
 		public void MechaIsComposedAndLevelledUpAndItsWindowsShowTheServersValues()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				// The list opens on the mecha whose cores the player holds; its button composes it.
 				s.Click(Main + "ButtomMenu/Mask/Root/Mecha");
@@ -129,7 +82,7 @@ namespace Game.Tests
 		[Fact]
 		public void NewHelmetIsPutOnFromTheMainWindowsTip()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				// A helmet comes in; the main window offers it when it shows again.
 				Assert.Equal(1, s.Player.Server.Push("DataNotifyEquipItemInfoChanged", null));
@@ -152,7 +105,7 @@ namespace Game.Tests
 		[Fact]
 		public void BackpackListsItsItemsAndOneIsSold()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "ButtomMenu/Mask/Root/Pack");
 				string grid = Windows + "PackageWindow/UIGridByAutoLayout/Mask/Root/";
@@ -177,7 +130,7 @@ namespace Game.Tests
 		[Fact]
 		public void ShopSellsAnItemAndAVipGiftIsTaken()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "ButtomMenu/Mask/Root/Store");
 				string cell = Windows + "StoreWindow/Root/Grid/Mask/Root/0";
@@ -210,7 +163,7 @@ namespace Game.Tests
 		[Fact]
 		public void PurchaseStartsAndEndsUnpaid()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "TopMenu/Activity2/Recharge");
 				string pack = Windows + "IOSIAPWindow/UIGrid/Mask/Root/0";
@@ -231,7 +184,7 @@ namespace Game.Tests
 		[Fact]
 		public void AnNpcIsNotTalkedToWhileAWindowCoversTheScene()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Until(() => (s.Text(Main + "LeftPanel/TaskList/CellLayout/BaseTask/Title") ?? "").Contains("Report in"));
 				s.Click(Main + "ButtomMenu/Mask/Root/Pack");
@@ -246,7 +199,7 @@ namespace Game.Tests
 		[Fact]
 		public void AnItemThatCanBeNeitherUsedComposedNorSoldHasNoActionButton()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "ButtomMenu/Mask/Root/Pack");
 				Assert.True(s.Player.Shows(Windows + "PackageWindow/Detail/Sell"));
@@ -259,7 +212,7 @@ namespace Game.Tests
 		[Fact]
 		public void APieceAlreadyWornIsNotOffered()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Player.Server.Push("DataNotifyEquipItemInfoChanged", "{ \"equipItems\": [ { \"equipId\": 40001, \"equipSeq\": 1, \"equipCount\": 1, \"mountFlag\": 1, \"level\": 1 } ] }");
 				s.Click(Main + "ButtomMenu/Mask/Root/Pack");
@@ -272,7 +225,7 @@ namespace Game.Tests
 		[Fact]
 		public void ABoughtShopItemCannotBeBoughtAgain()
 		{
-			using (Session s = new Session())
+			using (PlayerSession s = new PlayerSession())
 			{
 				s.Click(Main + "ButtomMenu/Mask/Root/Store");
 				string cell = Windows + "StoreWindow/Root/Grid/Mask/Root/0";
