@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using GameServer;
 using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameproto.common;
 using Player;
 using Telderix.NewPk.Core;
 using UnityEngine;
@@ -48,6 +49,9 @@ namespace Game.Tests
 			Assert.True(Player.Wait("S1 Stand-in"));
 			Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
 			Assert.True(Until(() => Player.Find("UIRoot/Windows/MainWindow/Root/" + mainWindowPart) != null));
+			// The main window asks for the ranking season once it has settled in.
+			Assert.True(Until(() => { lock (Server.Received) return Server.Received.Contains(TProto_Cmd.RANKINGSEASON_GETRANKINGSEASONINFO); }));
+			Player.Frames(30);
 		}
 
 		/// <summary>Runs frames, one at a time, until condition holds or frames have run; whether it holds.</summary>
@@ -57,11 +61,12 @@ namespace Game.Tests
 			return condition();
 		}
 
-		/// <summary>Waits for the button at path to show and clicks it.</summary>
-		public void Click(string path)
+		/// <summary>Waits for the button at path to show, clicks it and runs framesAfter frames.</summary>
+		public void Click(string path, int framesAfter = 1)
 		{
 			Assert.True(Until(() => Player.Find(path) != null), "no " + path);
 			Assert.True(Player.Click(path), "no button at " + path);
+			Player.Frames(framesAfter);
 		}
 
 		/// <summary>The last request of this type that the server got.</summary>

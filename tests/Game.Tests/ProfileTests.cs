@@ -28,36 +28,14 @@ namespace Game.Tests
 		const string TitleRedPoint = Tabs + "Child3/TitleSubEntranceRedPoint";
 
 		/// <summary>The game entered as the player does, on a game-server stand-in of its own.</summary>
-		sealed class Game : IDisposable
+		sealed class Game : InProcessGame
 		{
-			public readonly StandInServer Server;
-			public readonly GamePlayer Player = new GamePlayer();
-			public readonly List<ProtoBuf.IExtensible> Requests = new List<ProtoBuf.IExtensible>();
-
-			public Game()
+			public Game() : base("PlayerInfo/Name")
 			{
-				string repo = PlayerProcess.RepoRoot();
-				int port = PlayerProcess.FreePort();
-				Server = new StandInServer(port, Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
-				Server.Log = TextWriter.Null;
-				Server.RequestReceived += (cmd, req) => { lock (Requests) Requests.Add(req); };
-				Server.Start();
-				string data = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
-				Application.dataFolder = data;
-				GecaoshoulieGameManager.localServerPort = port;
-				Player.Start();
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame");
-				Assert.True(Player.Wait("Pilot"));
-				for (int i = 0; i < 900 && Player.Find("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name") == null; i++) Player.Frames(1);
 				Player.Frames(30);
 			}
 
-			public void Click(string path)
-			{
-				Assert.True(Player.Click(path), "no button at " + path);
-				Player.Frames(15);
-			}
+			public new void Click(string path) { Click(path, 15); }
 
 			public string Text(string path)
 			{
@@ -85,8 +63,6 @@ namespace Game.Tests
 				Click("UIRoot/Windows/CommanderLvUpWindow/BlurEffect");
 				Assert.Null(Player.Find("UIRoot/Windows/CommanderLvUpWindow"));
 			}
-
-			public void Dispose() { Server.Dispose(); }
 		}
 
 		[Fact]
@@ -143,7 +119,7 @@ namespace Game.Tests
 				game.Click("UIRoot/Windows/ChangePlayerNameWindow/Contenair/BuyBtn");
 
 				Assert.True(game.Player.Wait("Ace"));
-				lock (game.Requests) Assert.Contains(game.Requests, r => r is UserInfochangeNickProtoBufRequest && ((UserInfochangeNickProtoBufRequest)r).newNick == "Ace");
+				Assert.Equal("Ace", game.Request<UserInfochangeNickProtoBufRequest>().newNick);
 				Assert.Equal("Ace", game.Text(preview + "PlayerNameUI/PlayerName"));
 				game.Click("UIRoot/Windows/SettingWindow/TopBar/Back");
 				Assert.Equal("Ace", game.Text("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name"));

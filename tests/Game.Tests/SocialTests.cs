@@ -27,26 +27,10 @@ namespace Game.Tests
 
 
 		/// <summary>The game and the stand-in, the player in the main scene; the requests the server got, with their bodies.</summary>
-		sealed class Session : IDisposable
+		sealed class Session : InProcessGame
 		{
-			public readonly StandInServer Server;
-			public readonly GamePlayer Player = new GamePlayer();
-			public readonly List<KeyValuePair<TProto_Cmd, ProtoBuf.IExtensible>> Requests = new List<KeyValuePair<TProto_Cmd, ProtoBuf.IExtensible>>();
-
-			public Session()
+			public Session() : base("PlayerInfo/Name")
 			{
-				string repo = PlayerProcess.RepoRoot();
-				int port = PlayerProcess.FreePort();
-				Server = new StandInServer(port, Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
-				Server.Log = TextWriter.Null;
-				Server.RequestReceived += (cmd, req) => { lock (Requests) Requests.Add(new KeyValuePair<TProto_Cmd, ProtoBuf.IExtensible>(cmd, req)); };
-				Server.Start();
-				Application.dataFolder = PlayerProcess.CopyFolder(Path.Combine(repo, "data"));
-				GecaoshoulieGameManager.localServerPort = port;
-				Player.Start();
-				Assert.True(Player.Wait("S1 Stand-in"));
-				Assert.True(Player.Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame"));
-				Assert.True(Player.Wait("Pilot"));
 				// The main scene asks for its activities, tasks, ... once it has settled.
 				Until(() => Received(TProto_Cmd.ACTIVITY_GETAVAILABLEACTIVITYLIST));
 				Player.Frames(10);
@@ -54,25 +38,7 @@ namespace Game.Tests
 
 			public bool Received(TProto_Cmd cmd)
 			{
-				lock (Requests) return Requests.Any(r => r.Key == cmd);
-			}
-
-			public T Request<T>() where T : class
-			{
-				lock (Requests) return Requests.Select(r => r.Value).OfType<T>().LastOrDefault();
-			}
-
-			/// <summary>Runs frames until the condition holds (at most 600).</summary>
-			public bool Until(Func<bool> condition)
-			{
-				for (int i = 0; i < 600 && !condition(); i++) Player.Frames(1);
-				return condition();
-			}
-
-			public void Click(string path)
-			{
-				Assert.True(Player.Click(path), "no button at " + path);
-				Player.Frames(1);
+				lock (Server.Received) return Server.Received.Contains(cmd);
 			}
 
 			/// <summary>Clicks and runs frames until the server got the command.</summary>
@@ -104,12 +70,7 @@ namespace Game.Tests
 
 			public int Count(TProto_Cmd cmd)
 			{
-				lock (Requests) return Requests.Count(r => r.Key == cmd);
-			}
-
-			public void Dispose()
-			{
-				Server.Dispose();
+				lock (Server.Received) return Server.Received.Count(c => c == cmd);
 			}
 		}
 
