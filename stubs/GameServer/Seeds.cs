@@ -4,7 +4,8 @@
 //   data/<ResponseType>.notifies.json  data notifies sent with it: { "DataNotifyXxxChanged": { ... }, ... }
 //   data/notify/<DataNotifyXxx>.json   the body of a pushed notify when the push gives none
 // In a seed, the string "$port" (with its quotes) stands for the port the server listens on,
-// "$syncport" for the port of its scene-sync server (SceneSyncServer), and
+// "$syncport" for the port of its scene-sync server (SceneSyncServer), "$fightport" for the UDP port of
+// its fight frame-sync server (FrameSyncServer), and
 // the string "$seed:NAME" for the JSON of data/NAME.json (parts shared by several seeds, in shared/),
 // the string "$req:FIELD|DEFAULT" for the request's field FIELD (DEFAULT, a string, when the
 // request has no such field or leaves it empty), so that an answer carries what was asked, and
@@ -66,6 +67,7 @@ namespace GameServer
 		public readonly string Folder;
 		public int Port;
 		public int SyncPort;
+		public int FightPort;
 
 		public Seeds(string folder, int port)
 		{
@@ -89,7 +91,8 @@ namespace GameServer
 		string Expand(string json, int depth, object request = null)
 		{
 			if (depth > 8) throw new InvalidDataException("$seed references nest too deep");
-			json = json.Replace("\"$port\"", Port.ToString()).Replace("\"$syncport\"", SyncPort.ToString());
+			json = json.Replace("\"$port\"", Port.ToString()).Replace("\"$syncport\"", SyncPort.ToString())
+				.Replace("\"$fightport\"", FightPort.ToString());
 			json = nowRef.Replace(json, m => (DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + (m.Groups[1].Success ? long.Parse(m.Groups[1].Value) : 0)).ToString());
 			json = seedRef.Replace(json, m =>
 			{

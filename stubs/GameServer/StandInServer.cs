@@ -22,6 +22,8 @@ namespace GameServer
 		public readonly Seeds Seeds;
 		/// <summary>The scene-sync server the seeds point the client at ("$syncport"); started and stopped with this one.</summary>
 		public readonly SceneSyncServer SceneSync;
+		/// <summary>The fight frame-sync server the seeds point the client at ("$fightport"); started and stopped with this one.</summary>
+		public readonly FrameSyncServer FrameSync;
 		/// <summary>The config sent on COMMON_SYNCCONFIG; made on first use from the config folder.</summary>
 		public Func<DbbeansConfig4Proto> Config;
 		/// <summary>Where each line of the log goes (standard output by default).</summary>
@@ -43,6 +45,7 @@ namespace GameServer
 		{
 			Seeds = new Seeds(seedFolder, port);
 			SceneSync = new SceneSyncServer(WriteLog);
+			FrameSync = new FrameSyncServer(WriteLog);
 			Config = () => configFolder == null ? new DbbeansConfig4Proto() : ConfigBuilder.Build(configFolder);
 		}
 
@@ -60,6 +63,8 @@ namespace GameServer
 			WriteLog("listening 127.0.0.1:" + Port);
 			SceneSync.Start();
 			Seeds.SyncPort = SceneSync.Port;
+			FrameSync.Start();
+			Seeds.FightPort = FrameSync.Port;
 		}
 
 		/// <summary>Stops listening and drops every connection (the client sees the link go down).</summary>
@@ -70,6 +75,7 @@ namespace GameServer
 			listener = null;
 			l.Stop();
 			SceneSync.Stop();
+			FrameSync.Stop();
 			lock (clients)
 			{
 				foreach (TcpClient c in clients) c.Close();
