@@ -28,7 +28,7 @@ namespace Game.Tests
 		/// <summary>The game (in this process, so that the fight can be read) against the stand-in, in the main scene.</summary>
 		sealed class Game : InProcessGame
 		{
-			public Game() : base("Module/Competitive") { }
+			public Game(Func<string, string> seedEdit = null) : base("Module/Competitive", seedEdit) { }
 		}
 
 		[Fact]
@@ -84,6 +84,28 @@ namespace Game.Tests
 				Assert.EndsWith("40", game.TextAt(Arena + "Left/RoleInfo/Rank"));
 			}
 		}
+		[Fact]
+		public void AChallengeLostReportsTheRivalAsTheWinnerAndTheLossWindowShows()
+		{
+			// The player's mecha enters with 20 HP against a rival of attack 500 and falls; the server answers the lost report
+			// with an error code.
+			using (Game game = new Game(seed => seed.Replace("\"crtHp\": 1000", "\"crtHp\": 20").Replace("\"ATTR_WULIGONGJI\", \"attrValue\": 10 }", "\"ATTR_WULIGONGJI\", \"attrValue\": 500 }").Replace("\"isWin\": 1,\n  \"errInfo\": { \"errCode\": 0 }", "\"isWin\": 0,\n  \"errInfo\": { \"errCode\": 1 }")))
+			{
+				game.Click("UIRoot/Windows/MainWindow/Root/Module/Competitive");
+				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card1");
+				Assert.True(game.Until(() => game.TextAt(Arena + "Right/ChallengeInfo/ChallengeCards/Card1/NameBg/Text_Name") == "Rival"));
+				game.Click(Arena + "Right/ChallengeInfo/ChallengeCards/Card1/Button");
+				const string against = "UIRoot/Windows/ArenaAgainstWindow/AgainstPanel/Content/AgainstCharactor/";
+				Assert.True(game.Until(() => game.TextAt(against + "RightAgainst/CharactorInfo/PlayerName") == "Rival"));
+				game.Click(against + "MidSure/AgainstButton");
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/YouLoseWindow") != null, 6000));
+
+				Assert.True(game.Fighter(RoleCollectionType.Camp01).stateMachine.IsDead());
+				Assert.Equal(20002, game.Request<ArenareportResultArenaProtoBufRequest>().winPlyerId);
+				Assert.Null(game.Player.Find("UIRoot/Windows/ArenaWinWindow"));
+			}
+		}
+
 		[Fact]
 		public void TheBigBossIsMatchedACardDrawnAndItsFightShownToItsResult()
 		{
