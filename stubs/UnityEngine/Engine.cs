@@ -127,7 +127,8 @@ namespace UnityEngine
 		/// <summary>
 		/// A script on a blank placeholder gets what the asset's serialization would have given it:
 		/// empty strings, arrays and lists, new serializable objects, and its references to objects
-		/// of the asset pointed at blank children named after the fields.
+		/// of the asset pointed at blank children named after the fields (not those of a script that is a
+		/// prefab of its own, listed in the manifest).
 		/// </summary>
 		static void FillBlankFields(MonoBehaviour mb)
 		{
@@ -145,7 +146,8 @@ namespace UnityEngine
 						else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
 						else if (typeof(Object).IsAssignableFrom(ft))
 						{
-							if (mb.gameObject.blankDepth >= 8 || !(ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft)) || ft.IsAbstract) continue;
+							// A script that is a prefab of its own (a window the code hands in) is no part of this one.
+							if (mb.gameObject.blankDepth >= 8 || !(ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft)) || ft.IsAbstract || Resources.IsOwnAsset(ft.Name)) continue;
 							GameObject child = mb.transform.Find(f.Name).gameObject;
 							f.SetValue(mb, ft == typeof(GameObject) ? (object)child : child.GetComponent(ft));
 						}

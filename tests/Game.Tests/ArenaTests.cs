@@ -40,7 +40,8 @@ namespace Game.Tests
 				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card1");
 				const string card = Arena + "Right/ChallengeInfo/ChallengeCards/Card1/";
 				Assert.True(game.Until(() => game.TextAt(card + "NameBg/Text_Name") == "Rival"));
-				Assert.EndsWith("50", game.TextAt(Arena + "Left/RoleInfo/Rank"));
+				// The player's record comes in its own answer.
+				Assert.True(game.Until(() => (game.TextAt(Arena + "Left/RoleInfo/Rank") ?? "").EndsWith("50")));
 				Assert.EndsWith("40", game.TextAt(card + "Text_Rank"));
 				Assert.Equal("Ace", game.TextAt(Arena + "Right/ChallengeInfo/ChallengeCards/Card2/NameBg/Text_Name"));
 				Assert.EndsWith("5/5", game.TextAt(Arena + "Right/ChallengeInfo/Bottom/TimesInfo/ChallengeCount"));
