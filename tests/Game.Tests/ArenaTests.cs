@@ -1,17 +1,9 @@
 using System;
-using System.Collections.Concurrent;
-using System.IO;
-using System.Linq;
-using GameServer;
-using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.arena;
 using net.telderix.gecaoshoulie.mgameproto.imbigboss;
 using net.telderix.gecaoshoulie.mgameproto.starcraft;
-using Player;
 using Telderix.NewPk.Core;
 using Telderix.UI;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests

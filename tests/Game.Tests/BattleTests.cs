@@ -1,19 +1,13 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using GameServer;
-using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.guardbase;
 using net.telderix.gecaoshoulie.mgameproto.herogrow;
 using net.telderix.gecaoshoulie.mgameproto.pve;
-using Player;
 using StormUtility.AutoRunner;
 using Telderix.NewPk.Core;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests

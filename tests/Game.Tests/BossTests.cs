@@ -1,14 +1,7 @@
 using System;
-using System.Collections.Concurrent;
-using System.IO;
-using System.Linq;
-using GameServer;
-using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.armyboss;
 using net.telderix.gecaoshoulie.mgameproto.destroyrebel;
-using Player;
 using Telderix.NewPk.Core;
-using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
@@ -29,10 +22,7 @@ namespace Game.Tests
 		sealed class Game : InProcessGame
 		{
 			/// <summary>seedEdit, when given, rewrites each seed file of a copy the server answers from.</summary>
-			public Game(Func<string, string> seedEdit = null) : base("ButtomMenu/Mask/Root/Legion", seedEdit)
-			{
-				Player.Frames(100);
-			}
+			public Game(Func<string, string> seedEdit = null) : base("ButtomMenu/Mask/Root/Legion", seedEdit) { }
 
 			/// <summary>Main window, the army groups, the first joined (its commander accepts): the group's scene.</summary>
 			public void JoinGroup()

@@ -1,16 +1,9 @@
 using System;
-using System.Collections.Concurrent;
-using System.IO;
 using System.Linq;
-using GameServer;
-using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.expedition;
 using net.telderix.gecaoshoulie.mgameproto.trial;
-using Player;
 using Telderix.NewPk.Core;
-using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests

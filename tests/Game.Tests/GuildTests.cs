@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using net.telderix.gecaoshoulie.mgameproto.armygroup;
 using net.telderix.gecaoshoulie.mgameproto.armyroast;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using net.telderix.gecaoshoulie.mgameproto.mine;
 using net.telderix.utils;
-using ProtoBuf;
 using Telderix.UI;
 using Xunit;
 

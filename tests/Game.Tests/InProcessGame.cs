@@ -78,6 +78,13 @@ namespace Game.Tests
 			return go == null ? null : go.GetComponent<Text>().text;
 		}
 
+		/// <summary>The text at path, which must be shown.</summary>
+		public string Text(string path)
+		{
+			Assert.True(Player.Find(path) != null, "nothing at " + path);
+			return TextAt(path);
+		}
+
 		/// <summary>The first role of the fight's camp.</summary>
 		public Role Fighter(RoleCollectionType camp)
 		{

@@ -1,15 +1,11 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using net.telderix.gecaoshoulie.mgameproto.backpack;
-using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.equip;
 using net.telderix.gecaoshoulie.mgameproto.herogrow;
 using net.telderix.gecaoshoulie.mgameproto.iap;
 using net.telderix.gecaoshoulie.mgameproto.shop;
 using net.telderix.gecaoshoulie.mgameproto.task;
 using net.telderix.gecaoshoulie.mgameproto.vip;
-using ProtoBuf;
 using Xunit;
 
 namespace Game.Tests

@@ -1,19 +1,13 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
-using GameServer;
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using net.telderix.gecaoshoulie.mgameproto.userinfo;
-using Player;
-using Telderix.Common;
 using Telderix.DataCenter;
 using Telderix.FeatureGate;
 using Telderix.FeatureGate.UI;
 using Telderix.UI;
 using Telderix.UI.RedPoint;
-using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
@@ -30,19 +24,9 @@ namespace Game.Tests
 		/// <summary>The game entered as the player does, on a game-server stand-in of its own.</summary>
 		sealed class Game : InProcessGame
 		{
-			public Game() : base("PlayerInfo/Name")
-			{
-				Player.Frames(30);
-			}
+			public Game() : base("PlayerInfo/Name") { }
 
 			public new void Click(string path) { Click(path, 15); }
-
-			public string Text(string path)
-			{
-				GameObject go = Player.Find(path);
-				Assert.NotNull(go);
-				return go.GetComponent<Text>().text;
-			}
 
 			/// <summary>Pushes a data notify and runs frames until the game has taken it in (done holds).</summary>
 			public void Push(string notify, string json, Func<bool> done)

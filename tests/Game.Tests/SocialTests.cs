@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using GameServer;
-using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.activity;
 using net.telderix.gecaoshoulie.mgameproto.chat;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.rewardsystem;
 using net.telderix.gecaoshoulie.mgameproto.social;
 using net.telderix.gecaoshoulie.mgameproto.task;
-using Player;
 using UnityEngine;
 using Xunit;
 
@@ -47,13 +44,6 @@ namespace Game.Tests
 				Click(path);
 				Assert.True(Until(() => Received(cmd)), cmd + " not sent");
 				Player.Frames(10);
-			}
-
-			public string Text(string path)
-			{
-				GameObject go = Player.Find(path);
-				Assert.True(go != null, "nothing at " + path);
-				return go.GetComponent<UnityEngine.UI.Text>().text;
 			}
 
 			/// <summary>The path of the active child of a list's root whose texts include the text (null when none).</summary>
