@@ -150,7 +150,7 @@ namespace Telderix.UI
         private void OnGetLotteryRecruitFail()
         {
             // Only marks the failure; the fail dialog appears only when a drawing animation is
-            // running and ends. The flag is never reset in this class.
+            // running and ends. The next draw's result clears the flag.
             isFail = true;
             // 服务器的回调直接拒绝了，这里剩下两种情况  1：道具不足   2：钻石不足
             // 检测是否退出的回调
@@ -219,6 +219,7 @@ namespace Telderix.UI
             type = data.type;
             time = data.time;
             rewards = data.rewards;
+            isFail = false;
 
             // 检测是否退出的回调
             isGetReward = true;
