@@ -1,10 +1,17 @@
 // Stand-in for the Unity player: the start of a run, the frames, and the typed commands that take
-// the place of the screen and the touch (frames, wait, click, tap, type, show, quit).
+// the place of the screen and the touch (frames, wait, click, tap, type, show, quit) and of the
+// developer's editor (autorun, tool, send).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using net.telderix.common;
+using net.telderix.gecaoshoulie.mgameprotorpc.common;
+using net.telderix.gecaoshoulie.modules;
+using StormUtility.AutoRunner;
+using StormUtility.Reflection;
+using Telderix.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -132,6 +139,46 @@ namespace Player
 			}
 		}
 
+		/// <summary>
+		/// Places the developers' auto runner (AutoRunnerModule) in the scene, or takes the one placed
+		/// before, with the unit named (the class or the [AutoRunner] name of a unit; none: the module's
+		/// own, AutoSimulateUI) and starts it, as a developer does in the editor; the unit's name, null
+		/// when there is no such unit.
+		/// </summary>
+		public string AutoRun(string unit)
+		{
+			AutoRunnerUnit chosen = null;
+			ReflectionUtils.HandleTargetBaseClassAttribute<AutoRunnerUnit, AutoRunnerAttribute>((u, a) =>
+			{
+				if (u.GetType().Name == unit || a.Name == unit) chosen = u;
+			});
+			if (chosen == null && unit.Length > 0) return null;
+			AutoRunnerModule module = UnityEngine.Object.FindObjectOfType<AutoRunnerModule>() ?? new GameObject("AutoRunner").AddComponent<AutoRunnerModule>();
+			if (chosen != null) module.autoRunnerUnit = chosen;
+			module.StartTest();
+			return module.autoRunnerUnit.GetType().Name;
+		}
+
+		/// <summary>
+		/// Shows the editor tool's logic scene (a logic scene name of the editor-tool module: EffectPreviewTool,
+		/// ModelPreviewTool, SceneStyleTest, SocketTest, WebviewTest, IAPTest, GameCenterTest) through the
+		/// game manager, and runs frames until its Unity scene is loaded and shown (with a bound); false for
+		/// another name or when it was not shown.
+		/// </summary>
+		public bool Tool(string name)
+		{
+			GameModule module = GameModuleUtil.getGameModule(GameModuleType.GM_EditorTool);
+			LogicSceneShowParam param = module.newLogicSceneShowParam(name);
+			if (param == null) return false;
+			GecaoshoulieGameManager.Instance.showLogicScene(GameModuleType.GM_EditorTool, name, param);
+			string scene = module.getUnityScenebyLogicSceneName(name, param);
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			while (clock.Elapsed < WaitBound && (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name != scene || SceneLoadingCanvas.Instance.isLoadingCanvasOpen())) Frame();
+			// The scene's objects start in the next frame.
+			Frame();
+			return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == scene;
+		}
+
 		static string PathOf(GameObject go)
 		{
 			string path = go.name;
@@ -174,11 +221,25 @@ namespace Player
 				case "show":
 					Show(rest, output);
 					return true;
+				case "autorun":
+					string unit = AutoRun(rest);
+					output.WriteLine(unit != null ? "ok autorun " + unit : "no auto runner unit " + rest);
+					return true;
+				case "tool":
+					output.WriteLine(Tool(rest) ? "ok tool " + rest : "no tool scene " + rest);
+					return true;
+				case "send":
+					int gap = rest.IndexOf(' ');
+					GameObject receiver = gap < 0 ? null : Find(rest.Substring(0, gap));
+					if (receiver != null) receiver.SendMessage(rest.Substring(gap + 1).Trim());
+					output.WriteLine(receiver != null ? "ok sent " + rest : "no object at " + (gap < 0 ? rest : rest.Substring(0, gap)));
+					Frames(1);
+					return true;
 				case "quit":
 					Engine.Quit();
 					return false;
 				default:
-					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, tap PATH, type PATH TEXT, show [PATH], quit)");
+					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, tap PATH, type PATH TEXT, show [PATH], autorun [UNIT], tool NAME, send PATH METHOD, quit)");
 					return true;
 			}
 		}

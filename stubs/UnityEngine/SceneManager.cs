@@ -99,8 +99,9 @@ namespace UnityEngine.SceneManagement
 		public static AsyncOperation UnloadSceneAsync(Scene scene) { return UnloadSceneAsync(scene.name); }
 
 		/// <summary>
-		/// The root objects of an additive scene that the code looks up by name: the manifest lines
-		/// "name,Scenes/SCENE" (a scene is not written, so each is a blank placeholder, kept in the active scene).
+		/// The root objects of a scene that the code looks up by name: the manifest lines
+		/// "name,Scenes/SCENE" (a scene is not written, so each is a blank placeholder, kept in the active
+		/// scene; that of a script's name carries the script).
 		/// </summary>
 		static void AddRootsOf(string sceneName)
 		{
@@ -121,6 +122,7 @@ namespace UnityEngine.SceneManagement
 				if (!p.Value.allowSceneActivation) continue;
 				pending.Remove(p);
 				Engine.LoadScene(p.Key);
+				AddRootsOf(p.Key);
 				p.Value.Complete();
 			}
 		}

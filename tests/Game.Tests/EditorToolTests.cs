@@ -11,14 +11,13 @@ using Player;
 using Telderix.UI;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
 {
 	/// <summary>
 	/// The editor tools: their logic scenes, opened through the game manager and the editor-tool
-	/// game module (nothing in the running game opens them: no button or GM command names them).
+	/// game module (as the player's tool command opens them), and their scenes' helpers.
 	/// </summary>
 	public class EditorToolTests
 	{
@@ -57,35 +56,21 @@ namespace Game.Tests
 				Assert.IsType<EditorToolGameCenterTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_GAMECENTERTEST));
 				Assert.IsType<EditorToolIAPTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_IAPTEST));
 
-				// The IAP test scene's objects: the helper and its buy button. The billing stand-in answers unpaid, and the game shows that answer.
-				GameObject iap = new GameObject("IAPTest");
-				iap.AddComponent<IAPTestHelper>();
-				new GameObject("Button4IAP1").AddComponent<Button>().transform.SetParent(iap.transform);
-				player.Frames(1);
-				Assert.True(player.Click("IAPTest/Button4IAP1"));
+				// The IAP test scene's helper and its buy button (its listed roots): the billing stand-in answers unpaid, and the game shows that answer.
+				Assert.True(player.Click("Button4IAP1"));
 				Assert.True(player.Wait("showIAPErrorMsg"));
 				Assert.True(player.Shows("\"errMsg\":\"cancelled\""));
 
 				Assert.IsType<EditorToolWebviewTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_WEBVIEWTEST));
 
-				// The webview test scene's objects: the helper, its buttons, the fields it reads. Each call reaches the web-view stand-in with the id its create answered.
-				GameObject web = new GameObject("WebviewTest");
-				web.AddComponent<WebviewTestHelper>();
+				// The webview test scene's helper, its buttons and the fields it reads (its listed roots and their parts). Each call reaches the web-view stand-in with the id its create answered.
 				string[] buttons = new[] { "Button4CreateWebview", "Button4LoadUrl", "Button4SetPositon", "Button4Hidden", "Button4Show" };
-				foreach (string button in buttons) new GameObject(button).AddComponent<Button>().transform.SetParent(web.transform);
-				foreach (string field in new[] { "url=http://www.webview-test.example/ci/other.html", "x=40", "y=50", "width=600", "height=300" })
-				{
-					GameObject text = new GameObject("Text");
-					text.transform.SetParent(new GameObject("InputField4" + field.Split('=')[0]).transform);
-					text.AddComponent<Text>().text = field.Split('=')[1];
-				}
 				System.Collections.Generic.List<string> logs = new System.Collections.Generic.List<string>();
 				Application.LogCallback keep = (message, stack, type) => logs.Add(message);
 				// The tool shows its answers in the log only, which the game limits to errors: let its logs through while it runs.
 				Debug.unityLogger.filterLogType = LogType.Log;
 				Application.logMessageReceived += keep;
-				player.Frames(1);
-				foreach (string button in buttons) Assert.True(player.Click("WebviewTest/" + button));
+				foreach (string button in buttons) Assert.True(player.Click(button));
 				Application.logMessageReceived -= keep;
 				Debug.unityLogger.filterLogType = LogType.Error;
 				string id = logs.Find(l => l.StartsWith("WebviewTestHelper.createWebview|webviewId=")).Substring("WebviewTestHelper.createWebview|webviewId=".Length);
@@ -96,27 +81,14 @@ namespace Game.Tests
 
 				Assert.IsType<EditorToolSocketTestLogicScene>(Open(player, AbstractEditorToolGameModule.LS_SOCKETTEST));
 
-				// The socket test scene's objects (scenes are not written): the helper, its server list with one entry, its send button.
-				GameObject tool = new GameObject("SocketTest");
-				SocketClientTestHelper helper = tool.AddComponent<SocketClientTestHelper>();
-				GameObject list = new GameObject("ToggleGroup4ServerList");
-				list.transform.SetParent(tool.transform);
-				list.AddComponent<ToggleGroup>();
-				GameObject entry = new GameObject("Server");
-				entry.transform.SetParent(list.transform);
-				entry.AddComponent<Toggle>();
-				GameObject label = new GameObject("Label");
-				label.transform.SetParent(entry.transform);
-				label.AddComponent<Text>().text = "127.0.0.1";
-				GameObject send = new GameObject("Send");
-				send.transform.SetParent(tool.transform);
-				send.AddComponent<Button>().onClick.AddListener(helper.SnedSocketData);
-				player.Frames(1);
+				// The socket test scene's helper and its server list with one entry (its listed root and parts).
+				SocketClientTestHelper helper = GameObject.Find("SocketClientTestHelper").GetComponent<SocketClientTestHelper>();
 
 				server.Received.Clear();
-				Assert.True(player.Click("SocketTest/ToggleGroup4ServerList/Server"));
+				Assert.True(player.Click("SocketClientTestHelper/ToggleGroup4ServerList/Server"));
 				player.Frames(30);
-				Assert.True(player.Click("SocketTest/Send"));
+				// The scene's send button calls the helper.
+				helper.SnedSocketData();
 				for (int i = 0; i < 300 && !server.Received.Contains(TProto_Cmd.MAIN_ENTERZONESERVER); i++) player.Frames(1);
 
 				// Client info and the guest login go out; the zone entry follows only once the login's answer came back.
