@@ -17,6 +17,9 @@ namespace Player
 			{
 				if (args[i] == "--data" && i + 1 < args.Length) UnityEngine.Application.dataFolder = args[++i];
 				else if (args[i] == "--port" && i + 1 < args.Length) net.telderix.common.GecaoshoulieGameManager.localServerPort = int.Parse(args[++i]);
+				// The release the build is made for (WorldConfig): its publisher and the market it ships to.
+				else if (args[i] == "--publisher" && i + 1 < args.Length) WorldConfig.publisherType = Enum.Parse<Telderix.Common.VideoGamePublisherType>(args[++i]);
+				else if (args[i] == "--release" && i + 1 < args.Length) WorldConfig.releaseLocale = Enum.Parse<net.telderix.gecaoshoulie.mgameproto.common.Locale>(args[++i]);
 				else player.Arguments.Add(args[i]);
 			}
 			player.Start();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using GameServer;
@@ -21,7 +22,8 @@ namespace Game.Tests
 		readonly List<string> output = new List<string>();
 
 		/// <param name="dataFolder">The game's data folder, e.g. one an earlier run left (a restart); else a copy of data/.</param>
-		public PlayerProcess(string seedFolder = null, string dataFolder = null)
+		/// <param name="arguments">More of the player's arguments (e.g. the release: --publisher, --release).</param>
+		public PlayerProcess(string seedFolder = null, string dataFolder = null, params string[] arguments)
 		{
 			string repo = RepoRoot();
 			int port = FreePort();
@@ -35,7 +37,7 @@ namespace Game.Tests
 				RedirectStandardOutput = true,
 				UseShellExecute = false,
 			};
-			foreach (string a in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", DataFolder, "--port", port.ToString() }) start.ArgumentList.Add(a);
+			foreach (string a in new[] { Path.Combine(AppContext.BaseDirectory, "Player.dll"), "--data", DataFolder, "--port", port.ToString() }.Concat(arguments)) start.ArgumentList.Add(a);
 			process = Process.Start(start);
 		}
 

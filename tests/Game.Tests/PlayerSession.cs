@@ -18,9 +18,10 @@ namespace Game.Tests
 		readonly List<IExtensible> requests = new List<IExtensible>();
 
 		/// <param name="seedFolder">The seeds the server answers from (a changed copy); else the stand-in's own.</param>
-		public PlayerSession(string seedFolder = null)
+		/// <param name="arguments">More of the player's arguments (e.g. the release: --publisher, --release).</param>
+		public PlayerSession(string seedFolder = null, params string[] arguments)
 		{
-			Player = new PlayerProcess(seedFolder);
+			Player = new PlayerProcess(seedFolder, null, arguments);
 			Player.Server.RequestReceived += (cmd, request) => { lock (requests) requests.Add(request); };
 			Assert.True(Player.Wait("S1 Stand-in"));
 			Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame");
