@@ -1,7 +1,9 @@
 // Stand-in for the game's config export: builds the client's DbbeansConfig4Proto from the readable
 // rows in data/config (one file a table, <Table>.json = a JSON array of rows of <Table>4Proto, e.g.
 // TcommCommconf.json), with the client's own classes, and writes StreamingAssets/ProtoBufBytes/
-// DbbeansConfig4Proto.bytes.
+// DbbeansConfig4Proto.bytes; and one file a language after the first (DbbeansConfig4Proto.<lang>.bytes),
+// where the rows of data/config/<lang>/<Table>.json (that language's texts) take the place of the rows
+// of the same id.
 using System;
 using System.Collections;
 using System.IO;
@@ -17,8 +19,8 @@ namespace GameServer
 	{
 		public const string BytesPath = "StreamingAssets/ProtoBufBytes/DbbeansConfig4Proto.bytes";
 
-		/// <summary>The config holding every table that has a file in the folder (none when there is no folder).</summary>
-		public static DbbeansConfig4Proto Build(string configFolder)
+		/// <summary>The config holding every table that has a file in the folder (none when there is no folder), in the language's rows where it has its own (lang: a subfolder; null: none).</summary>
+		public static DbbeansConfig4Proto Build(string configFolder, string lang = null)
 		{
 			DbbeansConfig4Proto config = new DbbeansConfig4Proto();
 			if (!Directory.Exists(configFolder)) return config;
@@ -31,20 +33,34 @@ namespace GameServer
 				object array = Activator.CreateInstance(prop.PropertyType);
 				PropertyInfo items = prop.PropertyType.GetProperties().First(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>));
 				Type listType = items.PropertyType;
-				object rows;
-				try
-				{
-					rows = JsonSerializer.Deserialize(File.ReadAllText(file, Encoding.UTF8), listType, Seeds.Json);
-				}
-				catch (JsonException e)
-				{
-					throw new InvalidDataException(file + ": " + e.Message, e);
-				}
 				IList target = (IList)items.GetValue(array);
-				foreach (object row in (IList)rows) target.Add(row);
+				foreach (object row in Rows(file, listType)) target.Add(row);
+				string translated = lang == null ? null : Path.Combine(configFolder, lang, Path.GetFileName(file));
+				if (translated != null && File.Exists(translated))
+				{
+					PropertyInfo id = listType.GetGenericArguments()[0].GetProperty("id");
+					foreach (object row in Rows(translated, listType))
+					{
+						int at = target.Cast<object>().ToList().FindIndex(r => id.GetValue(r).Equals(id.GetValue(row)));
+						if (at >= 0) target[at] = row;
+						else target.Add(row);
+					}
+				}
 				prop.SetValue(config, array);
 			}
 			return config;
+		}
+
+		static IList Rows(string file, Type listType)
+		{
+			try
+			{
+				return (IList)JsonSerializer.Deserialize(File.ReadAllText(file, Encoding.UTF8), listType, Seeds.Json);
+			}
+			catch (JsonException e)
+			{
+				throw new InvalidDataException(file + ": " + e.Message, e);
+			}
 		}
 
 		/// <summary>Builds the config from dataFolder/config and writes it to dataFolder/StreamingAssets/...; returns the file written.</summary>
@@ -56,10 +72,10 @@ namespace GameServer
 			byte[] bytes = Frames.Serialize(config);
 			WriteIfChanged(path, bytes);
 			// A language other than the first reads DbbeansConfig4Proto.<lang>.bytes
-			// (CaltariaLangUtil.GetBytesPathByLang); the rows have no translations, so each gets the same.
+			// (CaltariaLangUtil.GetBytesPathByLang): the rows with that language's own rows.
 			foreach (string lang in Telderix.Common.CaltariaLangUtil.supportLangs.Skip(1))
 			{
-				WriteIfChanged(Path.ChangeExtension(path, lang + ".bytes"), bytes);
+				WriteIfChanged(Path.ChangeExtension(path, lang + ".bytes"), Frames.Serialize(Build(Path.Combine(dataFolder, "config"), lang)));
 			}
 			return path;
 		}
