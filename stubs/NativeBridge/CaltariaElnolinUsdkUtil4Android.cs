@@ -1,4 +1,4 @@
-// Stand-in for the publisher's Elnolin kit (USDK) behind the game's native bridge (net.telderix.u3dnative.CaltariaElnolinUsdkUtil4Android): init succeeds; login and register log in this device's guest account; logout and exit are confirmed; the store's price query lists each product asked at one stand-in price; a Google Play payment is cancelled, so nothing is paid; reports get no answer. Each answer reaches ElnolinUsdkManager (on GMBS4UnityGolbal) by UnitySendMessage.
+// Stand-in for the publisher's Elnolin kit (USDK) behind the game's native bridge (net.telderix.u3dnative.CaltariaElnolinUsdkUtil4Android): init succeeds; login and register log in this device's guest account; logout and exit are confirmed; the store's price query lists each product asked at one stand-in price, at once; a Google Play payment is cancelled, so nothing is paid; reports get no answer. Each answer reaches ElnolinUsdkManager (on GMBS4UnityGolbal) by UnitySendMessage.
 using SimpleJson;
 using UnityEngine;
 
@@ -40,7 +40,7 @@ namespace net.telderix.u3dnative
 			return Send("DoUsdkOnPayCancel", json.ToString());
 		}
 
-		/// <summary>Each product asked (a JSON array of ids) as the store lists it: its id as its title, at US$0.99, with no description.</summary>
+		/// <summary>Each product asked (a JSON array of ids) as the store lists it: its id as its title, at US$0.99, with no description; the listing is at hand, so it is answered at once.</summary>
 		public static string USDK_enterProduct(string argsJson)
 		{
 			JsonArray asked = SimpleJson.SimpleJson.DeserializeObject(argsJson) as JsonArray ?? new JsonArray();
@@ -56,7 +56,9 @@ namespace net.telderix.u3dnative
 				product["priceText"] = "US$0.99";
 				products.Add(product);
 			}
-			return Send("DoUsdGetGooglePrice", products.ToString());
+			GameObject receiver = GameObject.Find(Receiver);
+			if (receiver != null) receiver.SendMessage("DoUsdGetGooglePrice", products.ToString());
+			return Accepted;
 		}
 
 		public static string USDK_channelData(string argsJson) { return Accepted; }

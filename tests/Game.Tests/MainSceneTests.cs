@@ -174,6 +174,8 @@ namespace Game.Tests
 				IAPElnolinUsdkReportOrderAndroidProtoBufRequest report = s.Sent<IAPElnolinUsdkReportOrderAndroidProtoBufRequest>();
 				Assert.Equal("diamond_60", report.productId);
 				Assert.Equal(2, report.payStatus);
+				// The publisher kit's half of the click finds the store's product too.
+				Assert.DoesNotContain("HandleCallBack4IAPElnolinUsdkPreOrderAndroid", s.Player.Output);
 			}
 		}
 

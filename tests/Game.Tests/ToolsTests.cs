@@ -65,16 +65,14 @@ namespace Game.Tests
 			// The Elnolin release for Taiwan: its purchases go through the publisher kit's Google Play.
 			using (PlayerSession s = new PlayerSession(null, "--publisher", "Elnolin", "--release", "zh_TW"))
 			{
-				// The first opening asks the kit for the store's prices; the next one shows them.
-				s.Click(Windows + "MainWindow/Root/TopMenu/Activity2/Recharge");
-				s.Click(Windows + "IOSIAPWindow/TopBar/Back");
+				// The opening asks the kit for the store's prices, which the pack shows.
 				s.Click(Windows + "MainWindow/Root/TopMenu/Activity2/Recharge");
 				string pack = Windows + "IOSIAPWindow/UIGrid/Mask/Root/0";
 				s.Until(() => s.Text(pack + "/IAPPrice/TextPrice") == "US$0.99");
-				// Ordered at the server, cancelled at the kit with the server's order number (the
-				// QuaveLor half of the same click shows its own unpaid end a frame later).
+				// Ordered at the server, cancelled at the kit with the server's order number; the
+				// QuaveLor half of the same click ends unpaid in the same dialog.
 				Assert.True(s.Player.Click(pack));
-				Assert.True(s.Player.Wait("standin-order-2"));
+				Assert.True(s.Player.Wait("The payment did not go through."));
 				Assert.True(s.Received(TProto_Cmd.IAP_TAIQIUSDKPREORDERANDROID));
 				// The kit's order reply no longer throws for want of the store's product.
 				Assert.DoesNotContain("HandleCallBack4IAPElnolinUsdkPreOrderAndroid", s.Player.Output);
