@@ -73,13 +73,15 @@ namespace UnityEngine
 			// (with no ",Script", the script the child is named after, if there is one); a
 			// "Prefab/child/path,Script.field=value" line gives that script's serialized field its value.
 			// "ChildN" in a path is the child at index N (made with those before it). A "Prefab,tag=T" line gives
-			// the prefab its tag (a scene's camera prefab is the main camera).
+			// the prefab its tag (a scene's camera prefab is the main camera); "Prefab/child/path,inactive" leaves that
+			// child inactive, as the asset saves a list's cell template that wakes only in its copies.
 			foreach (KeyValuePair<string, string> part in Resources.PartsOf(name))
 			{
 				Transform at = go.transform;
 				int index;
 				if (part.Key.Length == 0 && part.Value.StartsWith("tag=")) { go.tag = part.Value.Substring(4); continue; }
 				foreach (string n in part.Key.Split('/')) at = n.StartsWith("Child") && int.TryParse(n.Substring(5), out index) ? at.GetChild(index) : at.Find(n);
+				if (part.Value == "inactive") { at.gameObject.SetActive(false); continue; }
 				string[] setting = (part.Value.Length > 0 ? part.Value : at.name).Split(new[] { '.', '=' }, 3);
 				Type t = ScriptNamed(setting[0]);
 				if (t == null) continue;
