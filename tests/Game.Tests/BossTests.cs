@@ -70,7 +70,7 @@ namespace Game.Tests
 				game.Click(Group + "Boss");
 				game.Click("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss");
 				game.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
-				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/Toast/Content/Text") == "zan_shi_wu_fa_tiao_zhan_shi_jie"));
+				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/Toast/Content/Text") == "The boss cannot be challenged yet."));
 				Assert.NotNull(game.Player.Find("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss"));
 				Assert.False(game.Player.Find("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss").GetComponent<Button>().interactable);
 				Assert.StartsWith("00:0", game.TextAt("UIRoot/Windows/GuildBossWindow/Root/Ranking/ChallengeBoss/Text"));

@@ -95,7 +95,7 @@ namespace Game.Tests
 				Assert.Equal("Which mecha leads the army group?", s.Text(options + "QuestionTitleText"));
 				s.Click(options + "Option1");
 				// The chosen answer goes out when the question's time is up.
-				Assert.True(s.Player.Wait("armyRoast_hasAnsweredAll"));
+				Assert.True(s.Player.Wait("All questions answered"));
 				ArmyRoastSubmitAnswerProtoBufRequest answer = s.Sent<ArmyRoastSubmitAnswerProtoBufRequest>();
 				Assert.Equal("A", answer.answerOption);
 				Assert.Equal(1, answer.questionSeq);
