@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using net.telderix.gecaoshoulie.mgameproto.armygroup;
+using net.telderix.gecaoshoulie.mgameproto.armyroast;
+using net.telderix.gecaoshoulie.mgameproto.common;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// The army group's own screens as the player reaches them in its scene, through the player:
+	/// the crystal nucleus and the member list as a member of Ace Legion, the duties and the merge as
+	/// its commander (a copy of the stand-in's seeds in which the member list names the player so).
+	/// </summary>
+	public class GuildGroupTests : IClassFixture<GuildGroupTests.Member>, IClassFixture<GuildGroupTests.Commander>
+	{
+		internal const string Group = "UIRoot/Windows/GroupMainWindow/";
+
+		/// <summary>A session whose player has joined Ace Legion (its commander accepts): the group's scene.</summary>
+		internal static PlayerSession Joined(string seedFolder = null)
+		{
+			PlayerSession s = new PlayerSession(seedFolder);
+			s.Click("UIRoot/Windows/MainWindow/Root/ButtomMenu/Mask/Root/Legion");
+			const string join = "UIRoot/Windows/GroupCreateRetrieveWindow/Content/Join/Layout/Mask/Root/0/Content/OperationBtn";
+			s.Until(() => s.Shows(join));
+			s.Click(join);
+			s.Until(() => s.Shows("UIRoot/Windows/PanelDialog/Modal/Panel/Yes"));
+			s.Click("UIRoot/Windows/PanelDialog/Modal/Panel/Yes");
+			s.Until(() => s.Shows(Group + "MenuBottom/Members"));
+			return s;
+		}
+
+		/// <summary>A copy of the stand-in's seeds with one file's text replaced.</summary>
+		internal static string Seeds(string file, string from, string to)
+		{
+			string folder = PlayerProcess.CopyFolder(Path.Combine(PlayerProcess.RepoRoot(), "stubs", "GameServer", "data"));
+			string path = Path.Combine(folder, file);
+			string text = File.ReadAllText(path);
+			Assert.Contains(from, text);
+			File.WriteAllText(path, text.Replace(from, to));
+			return folder;
+		}
+
+		public sealed class Member : IDisposable
+		{
+			public readonly PlayerSession S = Joined();
+			public void Dispose() { S.Dispose(); }
+		}
+
+		public sealed class Commander : IDisposable
+		{
+			public readonly PlayerSession S = Joined(Seeds("ArmyGroupGetArmyGroupMemberListProtoBufResponse.json", "\"duty\": 1, \"isLogin\": true },\n    { \"member\": { \"playerId\": 10001, \"playerName\": \"Pilot\", \"playerLevel\": 1 }, \"duty\": 4",
+				"\"duty\": 2, \"isLogin\": true },\n    { \"member\": { \"playerId\": 10001, \"playerName\": \"Pilot\", \"playerLevel\": 1 }, \"duty\": 1"));
+			public void Dispose() { S.Dispose(); }
+		}
+
+		readonly PlayerSession member, commander;
+
+		public GuildGroupTests(Member member, Commander commander)
+		{
+			this.member = member.S;
+			this.commander = commander.S;
+		}
+
+		[Fact]
+		public void TheCrystalNucleusWindowShowsTheRoastAndJoiningItShowsWhatTheCheckInGave()
+		{
+			PlayerSession s = member;
+			s.Click(Group + "MenuTop/Mask/Root/CrystalNucleus");
+			const string window = "UIRoot/Windows/ArmyRoastMainWindow/Content/";
+			s.Until(() => s.Shows(window + "JoinActivityBtn"));
+			Assert.Equal("In progress", s.Text(window + "ActivityStatusPanel/ActivityStatusText"));
+			Assert.Equal("00:00:00 --- 23:59:59", s.Text(window + "ActivityTimeRangeText"));
+			s.Click(window + "JoinActivityBtn");
+			Assert.Equal(302, s.Sent<ArmyRoastCheckInProtoBufRequest>().armyGroupId);
+			const string panel = Group + "ArmyRoastExpPanel/ContentBoxPanel/";
+			s.Until(() => s.Text(panel + "JoinedMemberLabel") == "Members: 2");
+			Assert.Equal("Multiple: 2%", s.Text(panel + "FactorLabel"));
+			Assert.False(s.Shows("UIRoot/Windows/ArmyRoastMainWindow"));
+		}
+
+		[Fact]
+		public void TheMemberListNamesEachMembersDuty()
+		{
+			PlayerSession s = member;
+			s.Click(Group + "MenuBottom/Members");
+			const string rows = "UIRoot/Windows/GroupMemberWindow/Content/Layout/Mask/Root/";
+			s.Until(() => s.Shows(rows + "1"));
+			Assert.Equal("Commander", s.Text(rows + "0/Position"));
+			Assert.Equal("Newcomer", s.Text(rows + "1/Position"));
+			s.Click("UIRoot/Windows/GroupMemberWindow/Header/CloseBtn");
+		}
+
+		[Fact]
+		public void TheCommanderMakesAMemberAnAdviser()
+		{
+			PlayerSession s = commander;
+			s.Click(Group + "MenuBottom/Members");
+			const string ace = "UIRoot/Windows/GroupMemberWindow/Content/Layout/Mask/Root/0/";
+			s.Until(() => s.Text(ace + "PlayerName") == "Ace");
+			Assert.Equal("Vice commander", s.Text(ace + "Position"));
+			s.Click(ace + "OperationBtn");
+			s.Click(ace + "menuOfLeaderTran/List/BecomeBaby");
+			Assert.Equal("Make Ace an adviser?", s.Text("UIRoot/Windows/PanelDialog/Modal/Panel/Content"));
+			s.Click("UIRoot/Windows/PanelDialog/Modal/Panel/Yes");
+			ArmyGroupPromotionArmyGroupMemberProtoBufRequest promotion = s.Sent<ArmyGroupPromotionArmyGroupMemberProtoBufRequest>();
+			Assert.Equal(new[] { 20001, 3 }, new[] { promotion.playerId, promotion.duty });
+			// The answer names the member and duty, and the list is asked for again.
+			s.Until(() => s.Text("UIRoot/Windows/Toast/Content/Text") == "Ace is now Adviser.");
+			s.Click("UIRoot/Windows/GroupMemberWindow/Header/CloseBtn");
+		}
+
+		[Fact]
+		public void TheCommanderMergesAnApplicantGroupIntoTheirs()
+		{
+			PlayerSession s = commander;
+			s.Click(Group + "MenuBottom/GroupInfo");
+			s.Until(() => s.Shows("UIRoot/Windows/GroupInfoWindow/Content/GroupHealth/MergeGroupBtn"));
+			// The group is ten days old, past the three days before it may merge.
+			s.Click("UIRoot/Windows/GroupInfoWindow/Content/GroupHealth/MergeGroupBtn");
+			Assert.Equal("The group is weak: merge with another group to grow stronger.", s.Text("UIRoot/Windows/GroupMergeWindow/Content/Warnning"));
+			s.Click("UIRoot/Windows/GroupMergeWindow/Content/MergeInfoBtn");
+			const string applicant = "UIRoot/Windows/GroupMergeApplicantWindow/Content/Layout/Mask/Root/0/";
+			s.Until(() => s.Text(applicant + "GroupTop/GroupName") == "Moon Legion");
+			s.Click(applicant + "AgreeBtn");
+			Assert.Equal(304, s.Sent<ArmyGroupCheckMergeProtoBufRequest>().groupId);
+			s.Until(() => s.Text("UIRoot/Windows/PanelDialog/Modal/Panel/Content") == "Merge Moon Legion into your army group?");
+			s.Click("UIRoot/Windows/PanelDialog/Modal/Panel/Yes");
+			Assert.Equal(304, s.Sent<ArmyGroupAcceptMergeApplicationProtoBufRequest>().groupId);
+			s.Until(() => s.Text("UIRoot/Windows/Toast/Content/Text") == "The groups merged.");
+			Assert.False(s.Shows("UIRoot/Windows/GroupMergeWindow"));
+			Assert.True(s.Received(TProto_Cmd.ARMYGROUP_ACCEPTMERGEAPPLICATION));
+		}
+	}
+}
