@@ -7,13 +7,26 @@
 // "$syncport" for the port of its scene-sync server (SceneSyncServer), "$fightport" for the UDP port of
 // its fight frame-sync server (FrameSyncServer), and
 // the string "$seed:NAME" for the JSON of data/NAME.json (parts shared by several seeds, in shared/),
-// the string "$req:FIELD|DEFAULT" for the request's field FIELD (DEFAULT, a string, when the
-// request has no such field or leaves it empty), so that an answer carries what was asked, and
-// the string "$now" (or "$now+MS", "$now-MS") for the time it is answered, in ms since 1970 (deadlines).
+// the string "$now" (or "$now+MS", "$now-MS") for the time it is answered, in ms since 1970 (deadlines),
+// and a string that begins with "$req:" or "$kept:" for what the client sent, so that an answer carries
+// what was asked and what the player set before:
+//   "$req:PATH"          the value at PATH in the request being answered;
+//   "$kept:CLASS.PATH"   the value at PATH in the latest request of class CLASS that the server got in
+//                        this run of the program (the one being answered included) where PATH has one;
+//   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
+//   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
+//   the object, or the list's items, whose FIELD is VALUE. Missing, null or "" is no value.
+//   After it, each "|SEGMENT" in turn: another "$req:", "$kept:" or "$seed:NAME", looked at when there is
+//   no value yet; a DEFAULT (text without '=') when there is still none ("" without one); a rule
+//   "MATCH=OUT", the first whose MATCH is the value's text (or "*") putting OUT (text, or one "$req:",
+//   "$kept:" or "$seed:" reference) in its place. Text that reads as a number is written as a number.
+//   E.g. "$req:winPlyerId|10001|10001=0|*=1" is 0 when the player reported the win, else 1.
 // A bytes field that holds an encoded message is written as { "MessageClass": { ...its fields... } }
 // (or as base64).
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -78,7 +91,13 @@ namespace GameServer
 		static readonly Regex seedRef = new Regex("\"\\$seed:([A-Za-z0-9_./-]+)\"");
 		static readonly Regex nowRef = new Regex("\"\\$now([+-][0-9]+)?\"");
 
-		static readonly Regex requestRef = new Regex("\"\\$req:([A-Za-z0-9_]+)(?:\\|([^\"]*))?\"");
+		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept):[^\"]*)\"");
+		static readonly Regex pathStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_]+=[^\\]]*\\])*)$");
+		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
+		static readonly Regex number = new Regex("^-?[0-9]+(\\.[0-9]+)?$");
+
+		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
+		readonly Dictionary<string, List<object>> kept = new Dictionary<string, List<object>>();
 
 		string ReadSeed(string relativePath, object request = null)
 		{
@@ -100,13 +119,139 @@ namespace GameServer
 				if (!File.Exists(path)) throw new FileNotFoundException("seed part not found: " + path);
 				return Expand(File.ReadAllText(path, Encoding.UTF8), depth + 1, request) + "\n";
 			});
-			return requestRef.Replace(json, m =>
+			return requestRef.Replace(json, m => Reference(m.Groups[1].Value, depth, request));
+		}
+
+		/// <summary>Keeps a request for the later answers of this run ("$kept:").</summary>
+		public void Keep(object request)
+		{
+			if (request == null) return;
+			lock (kept)
 			{
-				PropertyInfo field = request == null ? null : request.GetType().GetProperty(m.Groups[1].Value);
-				object value = field == null ? null : field.GetValue(request);
-				if (value == null || "".Equals(value)) value = m.Groups[2].Value;
-				return JsonSerializer.Serialize(value);
-			});
+				List<object> list;
+				if (!kept.TryGetValue(request.GetType().Name, out list)) kept[request.GetType().Name] = list = new List<object>();
+				list.Add(request);
+			}
+		}
+
+		/// <summary>The JSON that a "$req:" or "$kept:" string stands for (see the top of this file).</summary>
+		string Reference(string text, int depth, object request)
+		{
+			string[] segments = text.Split('|');
+			string json = Resolve(segments[0], depth, request);
+			string fallback = null;
+			for (int i = 1; i < segments.Length && json == null; i++)
+			{
+				if (segments[i].StartsWith("$")) json = Resolve(segments[i], depth, request);
+				else if (!segments[i].Contains("=") && fallback == null) fallback = segments[i];
+			}
+			if (json == null) json = Literal(fallback ?? "");
+			string matched = json.StartsWith("\"") ? JsonSerializer.Deserialize<string>(json) : json;
+			for (int i = 1; i < segments.Length; i++)
+			{
+				int cut = segments[i].IndexOf('=');
+				if (segments[i].StartsWith("$") || cut < 0) continue;
+				string match = segments[i].Substring(0, cut), output = segments[i].Substring(cut + 1);
+				if (match != "*" && match != matched) continue;
+				return output.StartsWith("$") ? Resolve(output, depth, request) ?? "null" : Literal(output);
+			}
+			return json;
+		}
+
+		static string Literal(string text)
+		{
+			return number.IsMatch(text) ? text : JsonSerializer.Serialize(text);
+		}
+
+		/// <summary>The JSON of one "$req:PATH", "$kept:CLASS.PATH" or "$seed:NAME"; null when it has no value.</summary>
+		string Resolve(string reference, int depth, object request)
+		{
+			if (reference.StartsWith("$seed:"))
+			{
+				string path = Path.Combine(Folder, reference.Substring("$seed:".Length) + ".json");
+				if (!File.Exists(path)) throw new FileNotFoundException("seed part not found: " + path);
+				return Expand(File.ReadAllText(path, Encoding.UTF8), depth + 1, request);
+			}
+			object value = null;
+			if (reference.StartsWith("$req:"))
+			{
+				value = request == null ? null : Lookup(request, reference.Substring("$req:".Length));
+			}
+			else if (reference.StartsWith("$kept:"))
+			{
+				string[] classAndPath = reference.Substring("$kept:".Length).Split(new[] { '.' }, 2);
+				lock (kept)
+				{
+					List<object> list;
+					if (kept.TryGetValue(classAndPath[0], out list))
+					{
+						for (int i = list.Count - 1; i >= 0 && value == null; i--)
+						{
+							value = classAndPath.Length < 2 ? list[i] : Lookup(list[i], classAndPath[1]);
+						}
+					}
+				}
+			}
+			else throw new InvalidDataException("not a reference: " + reference);
+			if (value is double)
+			{
+				double sum = (double)value;
+				return sum == Math.Floor(sum) ? ((long)sum).ToString(CultureInfo.InvariantCulture) : sum.ToString("R", CultureInfo.InvariantCulture);
+			}
+			return value == null ? null : JsonSerializer.Serialize(value, value.GetType(), Json);
+		}
+
+		/// <summary>The value at path in root (see the top of this file); null when there is none.</summary>
+		static object Lookup(object root, string path)
+		{
+			List<object> values = new List<object> { root };
+			bool gathered = false;
+			foreach (string step in path.Split('.'))
+			{
+				Match m = pathStep.Match(step);
+				if (!m.Success) throw new InvalidDataException("bad path " + path);
+				string name = m.Groups[1].Value;
+				int index;
+				bool isIndex = int.TryParse(name, out index);
+				List<object> next = new List<object>();
+				foreach (object v in values)
+				{
+					IList list = v as IList;
+					if (isIndex)
+					{
+						if (list != null && index < list.Count) next.Add(list[index]);
+						continue;
+					}
+					if (list != null) gathered = true;
+					foreach (object item in list ?? new[] { v })
+					{
+						PropertyInfo field = item == null ? null : item.GetType().GetProperty(name);
+						if (field != null) next.Add(field.GetValue(item));
+					}
+				}
+				foreach (Match c in stepCondition.Matches(m.Groups[2].Value))
+				{
+					Func<object, bool> holds = o =>
+					{
+						PropertyInfo field = o == null ? null : o.GetType().GetProperty(c.Groups[1].Value);
+						return field != null && Text(field.GetValue(o)) == c.Groups[2].Value;
+					};
+					next = next.Where(v => v is IList ? true : holds(v)).Select(v => v is IList ? ((IList)v).Cast<object>().Where(holds).ToList() : v).ToList();
+				}
+				values = next.Where(v => v != null && !"".Equals(v)).ToList();
+			}
+			if (values.Count == 0) return null;
+			if (!gathered) return values[0];
+			if (values.All(v => v is IConvertible && !(v is string) && !(v is bool))) return values.Sum(v => Convert.ToDouble(v, CultureInfo.InvariantCulture));
+			return values;
+		}
+
+		/// <summary>A value as text: a number, a string, an enum's name.</summary>
+		static string Text(object value)
+		{
+			if (value == null) return "";
+			string json = JsonSerializer.Serialize(value, value.GetType(), Json);
+			return json.StartsWith("\"") ? JsonSerializer.Deserialize<string>(json) : json;
 		}
 
 		/// <summary>The response from its seed file, null when there is none.</summary>

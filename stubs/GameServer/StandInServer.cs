@@ -1,7 +1,8 @@
 // Stand-in for the game server: listens on 127.0.0.1, reads the client's frames and answers each
 // request unit with the response of the same command (from its seed file, else empty), errCode 0,
 // orgReqObj set to the request. The config sync gets the config built from /data/config. Keeps no
-// game rules. Can push a data notify to the clients, and be stopped and started again on its port.
+// game rules; keeps the run's requests, which the seeds read back ("$kept:", Seeds). Can push a data
+// notify to the clients, and be stopped and started again on its port.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -157,6 +158,7 @@ namespace GameServer
 				byte[] reqBytes = req.protobufXXTeaData ?? new byte[0];
 				if (req.gzipData && reqBytes.Length > 0) reqBytes = Frames.Gunzip(reqBytes);
 				ProtoBuf.IExtensible request = ProtoRpcCmdHelperUtil.getProtoBufRequestFrom(cmd, reqBytes);
+				Seeds.Keep(request);
 				Action<TProto_Cmd, ProtoBuf.IExtensible> handler = RequestReceived;
 				if (handler != null) handler(cmd, request);
 
