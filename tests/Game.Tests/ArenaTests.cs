@@ -80,9 +80,9 @@ namespace Game.Tests
 		[Fact]
 		public void AChallengeLostReportsTheRivalAsTheWinnerAndTheLossWindowShows()
 		{
-			// The player's mecha enters with 20 HP against a rival of attack 500 and falls; the server answers the lost report
-			// with an error code.
-			using (Game game = new Game(seed => seed.Replace("\"crtHp\": 1000", "\"crtHp\": 20").Replace("\"ATTR_WULIGONGJI\", \"attrValue\": 10 }", "\"ATTR_WULIGONGJI\", \"attrValue\": 500 }").Replace("\"isWin\": 1,\n  \"errInfo\": { \"errCode\": 0 }", "\"isWin\": 0,\n  \"errInfo\": { \"errCode\": 1 }")))
+			// The player's mecha, left without its AI, stands while the fight's 180 s run out: a loss, which the
+			// server answers as reported (the rival the winner), the player keeping rank 50.
+			using (Game game = new Game())
 			{
 				game.Click("UIRoot/Windows/MainWindow/Root/Module/Competitive");
 				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card1");
@@ -91,11 +91,13 @@ namespace Game.Tests
 				const string against = "UIRoot/Windows/ArenaAgainstWindow/AgainstPanel/Content/AgainstCharactor/";
 				Assert.True(game.Until(() => game.TextAt(against + "RightAgainst/CharactorInfo/PlayerName") == "Rival"));
 				game.Click(against + "MidSure/AgainstButton");
-				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/YouLoseWindow") != null, 6000));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/YouLoseWindow") != null, 8000));
 
-				Assert.True(game.Fighter(RoleCollectionType.Camp01).stateMachine.IsDead());
+				Assert.False(game.Fighter(RoleCollectionType.Camp02).stateMachine.IsDead());
 				Assert.Equal(20002, game.Request<ArenareportResultArenaProtoBufRequest>().winPlyerId);
 				Assert.Null(game.Player.Find("UIRoot/Windows/ArenaWinWindow"));
+				// The record the server sends with the answer: the place kept.
+				Assert.Equal(50, ArenaManager.Instance.GetArenaUserInfo().userRanking);
 			}
 		}
 

@@ -241,8 +241,8 @@ namespace Game.Tests
 		public void AFightIsLostWhenTheTeamFallsAndTheLossWindowShows()
 		{
 			// A mecha that enters with 20 HP falls to the drone's second claw; the stand-in answers
-			// the report with a loss.
-			using (Game game = new Game(seed => seed.Replace("\"crtHp\": 1000", "\"crtHp\": 20").Replace("\"pkRs\": 1", "\"pkRs\": -1")))
+			// the report as reported, a loss.
+			using (Game game = new Game(seed => seed.Replace("\"crtHp\": 1000", "\"crtHp\": 20")))
 			{
 				game.StartFirstLevel();
 				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/YouLoseWindow") != null));
