@@ -110,13 +110,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void OnceTheFirstLevelIsPassedTheGameGuideStepsThePlayerToTheNextLevelsChallenge()
+		public void OnceTheFirstLevelIsWonItStaysPassedAndTheGameGuideStepsThePlayerToTheNextLevelsChallenge()
 		{
-			const string firstLevel = "{ \"levelId\": 100101, \"chapterId\": 1001, \"chapterType\": 0, \"levelType\": 1, \"openFlag\": 1 }";
-			const string passed = "{ \"levelId\": 100101, \"chapterId\": 1001, \"chapterType\": 0, \"levelType\": 1, \"openFlag\": 1, \"pkStar\": 3 }, "
-				+ "{ \"levelId\": 100102, \"chapterId\": 1001, \"chapterType\": 0, \"levelType\": 1, \"openFlag\": 1 }";
-			using (Game game = new Game(seed => seed.Replace(firstLevel, passed)))
+			using (Game game = new Game())
 			{
+				game.StartFirstLevel();
+				Assert.True(game.Player.Click(FightWindow + "AIBtn"));
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/PVEFightResultWindow") != null));
+				game.Click("UIRoot/Windows/PVEFightResultWindow/PveWin/Button/Btn_Sure");
+				// The chapter the server sends again after the report keeps the level passed and the next open.
+				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/PVEMapWindow/MapProcess/Slider/CreditValue") == "3/3"));
+				Assert.NotNull(game.Player.Find("UIRoot/Windows/PVEMapWindow/Maps/NormalMap/MapRoot/100102/Layout/Chapter"));
+				game.Click("UIRoot/Windows/PVEMapWindow/TopBar/Back", 30);
+				Assert.Equal("3/3", game.TextAt("UIRoot/Windows/ChapterWindow/ChapterMaps/List/Chapter1/Title/Bg/Text"));
+				game.Click("UIRoot/Windows/ChapterWindow/TopBar/Back");
 				// Guide 2001: its three steps stand on the PVE button, the first chapter and the challenge button.
 				foreach (string step in new[] { "A new level is open: adventure on", "Open chapter 1", "Challenge level 1-2" })
 				{
@@ -126,11 +133,10 @@ namespace Game.Tests
 				}
 				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn") != null));
 				Assert.True(game.Player.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn"));
-				Assert.True(game.Until(() => game.Request<PVEBeginPkForMaplevelProtoBufRequest>() != null));
+				Assert.True(game.Until(() => game.Requests.OfType<PVEBeginPkForMaplevelProtoBufRequest>().Count() == 2));
 				Assert.Equal(100102, game.Request<PVEBeginPkForMaplevelProtoBufRequest>().level_id);
 				// The guide's progress is kept on the server.
-				Assert.True(game.Until(() => game.Request<HeroGrowUploadGuideInfoProtoBufRequest>() != null));
-				Assert.Contains(2001, game.Request<HeroGrowUploadGuideInfoProtoBufRequest>().playerGuideInfo.guideProcessEntitys.Select(g => g.guideId));
+				Assert.True(game.Until(() => game.Request<HeroGrowUploadGuideInfoProtoBufRequest>().playerGuideInfo.guideProcessEntitys.Any(g => g.guideId == 2001)));
 			}
 		}
 
