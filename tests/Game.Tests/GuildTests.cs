@@ -70,11 +70,16 @@ namespace Game.Tests
 				s.Click("UIRoot/Windows/PanelDialog/Modal/Panel/Yes");
 				s.Until(() => s.Shows(Main + "ButtomMenu/Mask/Root/Legion"));
 				s.Click(Main + "ButtomMenu/Mask/Root/Legion");
-				Assert.True(s.Player.Type("UIRoot/Windows/GroupCreateRetrieveWindow/Content/Create/NameInput/GroupName", "Pilot Legion"));
+				Assert.True(s.Player.Type("UIRoot/Windows/GroupCreateRetrieveWindow/Content/Create/NameInput/GroupName", "Star Legion"));
 				s.Click("UIRoot/Windows/GroupCreateRetrieveWindow/Content/Create/CreateGroupBtn");
-				Assert.Equal("Pilot Legion", s.Sent<ArmyGroupCreateArmyGroupProtoBufRequest>().armyGroupName);
+				Assert.Equal("Star Legion", s.Sent<ArmyGroupCreateArmyGroupProtoBufRequest>().armyGroupName);
 				s.Until(() => s.Shows("UIRoot/Windows/GroupMainWindow"));
 				Assert.True(s.Received(TProto_Cmd.ARMYGROUP_GETARMYGROUPMEMBERLIST));
+				// The group shown is the one created, the player its commander.
+				s.Click("UIRoot/Windows/GroupMainWindow/MenuBottom/GroupInfo");
+				const string info = "UIRoot/Windows/GroupInfoWindow/Content/LeftInfo/";
+				s.Until(() => s.Text(info + "Item (1)/UILabelLayout/GroupName") == "Star Legion");
+				Assert.Equal("Pilot", s.Text(info + "Item (3)/UILabelLayout/Leader"));
 			}
 		}
 

@@ -21,11 +21,12 @@ namespace Game.Tests
 		readonly List<string> output = new List<string>();
 
 		/// <param name="dataFolder">The game's data folder, e.g. one an earlier run left (a restart); else a copy of data/.</param>
-		public PlayerProcess(string seedFolder = null, string dataFolder = null)
+		/// <param name="server">The stand-in an earlier run played against (a restart of the client while it runs); else a new one.</param>
+		public PlayerProcess(string seedFolder = null, string dataFolder = null, StandInServer server = null)
 		{
 			string repo = RepoRoot();
-			int port = FreePort();
-			Server = new StandInServer(port, seedFolder ?? Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
+			Server = server ?? new StandInServer(FreePort(), seedFolder ?? Path.Combine(repo, "stubs", "GameServer", "data"), Path.Combine(repo, "data", "config"));
+			int port = Server.Port;
 			Server.Log = TextWriter.Null;
 			Server.Start();
 			DataFolder = dataFolder ?? CopyFolder(Path.Combine(repo, "data"));

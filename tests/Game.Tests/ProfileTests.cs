@@ -99,14 +99,14 @@ namespace Game.Tests
 				game.Click(preview + "ChangeNameBtn");
 				// The name is typed over the one shown.
 				game.Player.Find("UIRoot/Windows/ChangePlayerNameWindow/Contenair/NameInput/PlayerName").GetComponent<InputField>().text = "";
-				Assert.True(game.Player.Type("UIRoot/Windows/ChangePlayerNameWindow/Contenair/NameInput/PlayerName", "Ace"));
+				Assert.True(game.Player.Type("UIRoot/Windows/ChangePlayerNameWindow/Contenair/NameInput/PlayerName", "Nova"));
 				game.Click("UIRoot/Windows/ChangePlayerNameWindow/Contenair/BuyBtn");
 
-				Assert.True(game.Player.Wait("Ace"));
-				Assert.Equal("Ace", game.Request<UserInfochangeNickProtoBufRequest>().newNick);
-				Assert.Equal("Ace", game.Text(preview + "PlayerNameUI/PlayerName"));
+				Assert.True(game.Player.Wait("Nova"));
+				Assert.Equal("Nova", game.Request<UserInfochangeNickProtoBufRequest>().newNick);
+				Assert.Equal("Nova", game.Text(preview + "PlayerNameUI/PlayerName"));
 				game.Click("UIRoot/Windows/SettingWindow/TopBar/Back");
-				Assert.Equal("Ace", game.Text("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name"));
+				Assert.Equal("Nova", game.Text("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name"));
 			}
 		}
 
