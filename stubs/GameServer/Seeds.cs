@@ -19,7 +19,7 @@
 //   After it, each "|SEGMENT" in turn: another "$req:", "$kept:" or "$seed:NAME", looked at when there is
 //   no value yet; a DEFAULT (text without '=') when there is still none ("" without one); a rule
 //   "MATCH=OUT", the first whose MATCH is the value's text (or "*") putting OUT (text, or one "$req:",
-//   "$kept:" or "$seed:" reference) in its place. Text that reads as a number is written as a number.
+//   "$kept:" or "$seed:" reference) in its place. A number field takes text that reads as a number.
 //   E.g. "$req:winPlyerId|10001|10001=0|*=1" is 0 when the player reported the win, else 1.
 // A bytes field that holds an encoded message is written as { "MessageClass": { ...its fields... } }
 // (or as base64).
@@ -40,7 +40,7 @@ namespace GameServer
 {
 	public class Seeds
 	{
-		/// <summary>Property names as in the classes (any case), lists filled in place, enums by name or number, // comments allowed, unknown names refused.</summary>
+		/// <summary>Property names as in the classes (any case), lists filled in place, enums by name or number, numbers also as text, // comments allowed, unknown names refused.</summary>
 		public static readonly JsonSerializerOptions Json = new JsonSerializerOptions
 		{
 			PropertyNameCaseInsensitive = true,
@@ -48,6 +48,7 @@ namespace GameServer
 			UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
 			ReadCommentHandling = JsonCommentHandling.Skip,
 			AllowTrailingCommas = true,
+			NumberHandling = JsonNumberHandling.AllowReadingFromString,
 			Converters = { new JsonStringEnumConverter(), new MessageBytesConverter() },
 		};
 
@@ -94,7 +95,6 @@ namespace GameServer
 		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept):[^\"]*)\"");
 		static readonly Regex pathStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_]+=[^\\]]*\\])*)$");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
-		static readonly Regex number = new Regex("^-?[0-9]+(\\.[0-9]+)?$");
 
 		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
 		readonly Dictionary<string, List<object>> kept = new Dictionary<string, List<object>>();
@@ -106,7 +106,7 @@ namespace GameServer
 			return Expand(File.ReadAllText(path, Encoding.UTF8), 0, request);
 		}
 
-		/// <summary>The seed text with "$port", "$now" and "$seed:NAME" put in.</summary>
+		/// <summary>The seed text with "$port", "$now", "$seed:NAME", "$req:" and "$kept:" put in.</summary>
 		string Expand(string json, int depth, object request = null)
 		{
 			if (depth > 8) throw new InvalidDataException("$seed references nest too deep");
@@ -145,7 +145,7 @@ namespace GameServer
 				if (segments[i].StartsWith("$")) json = Resolve(segments[i], depth, request);
 				else if (!segments[i].Contains("=") && fallback == null) fallback = segments[i];
 			}
-			if (json == null) json = Literal(fallback ?? "");
+			if (json == null) json = JsonSerializer.Serialize(fallback ?? "");
 			string matched = json.StartsWith("\"") ? JsonSerializer.Deserialize<string>(json) : json;
 			for (int i = 1; i < segments.Length; i++)
 			{
@@ -153,14 +153,9 @@ namespace GameServer
 				if (segments[i].StartsWith("$") || cut < 0) continue;
 				string match = segments[i].Substring(0, cut), output = segments[i].Substring(cut + 1);
 				if (match != "*" && match != matched) continue;
-				return output.StartsWith("$") ? Resolve(output, depth, request) ?? "null" : Literal(output);
+				return output.StartsWith("$") ? Resolve(output, depth, request) ?? "null" : JsonSerializer.Serialize(output);
 			}
 			return json;
-		}
-
-		static string Literal(string text)
-		{
-			return number.IsMatch(text) ? text : JsonSerializer.Serialize(text);
 		}
 
 		/// <summary>The JSON of one "$req:PATH", "$kept:CLASS.PATH" or "$seed:NAME"; null when it has no value.</summary>
@@ -236,7 +231,7 @@ namespace GameServer
 						PropertyInfo field = o == null ? null : o.GetType().GetProperty(c.Groups[1].Value);
 						return field != null && Text(field.GetValue(o)) == c.Groups[2].Value;
 					};
-					next = next.Where(v => v is IList ? true : holds(v)).Select(v => v is IList ? ((IList)v).Cast<object>().Where(holds).ToList() : v).ToList();
+					next = next.Where(v => v is IList || holds(v)).Select(v => v is IList ? ((IList)v).Cast<object>().Where(holds).ToList() : v).ToList();
 				}
 				values = next.Where(v => v != null && !"".Equals(v)).ToList();
 			}
