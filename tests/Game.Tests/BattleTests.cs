@@ -136,7 +136,7 @@ namespace Game.Tests
 				Assert.True(game.Until(() => game.Requests.OfType<PVEBeginPkForMaplevelProtoBufRequest>().Count() == 2));
 				Assert.Equal(100102, game.Request<PVEBeginPkForMaplevelProtoBufRequest>().level_id);
 				// The guide's progress is kept on the server.
-				Assert.True(game.Until(() => game.Request<HeroGrowUploadGuideInfoProtoBufRequest>().playerGuideInfo.guideProcessEntitys.Any(g => g.guideId == 2001)));
+				Assert.True(game.Until(() => game.Requests.OfType<HeroGrowUploadGuideInfoProtoBufRequest>().Any(r => r.playerGuideInfo.guideProcessEntitys.Any(g => g.guideId == 2001))));
 			}
 		}
 
