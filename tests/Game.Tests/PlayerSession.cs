@@ -21,7 +21,7 @@ namespace Game.Tests
 		/// <param name="arguments">More of the player's arguments (e.g. the release: --publisher, --release).</param>
 		public PlayerSession(string seedFolder = null, params string[] arguments)
 		{
-			Player = new PlayerProcess(seedFolder, null, arguments);
+			Player = new PlayerProcess(seedFolder, null, null, arguments);
 			Player.Server.RequestReceived += (cmd, request) => { lock (requests) requests.Add(request); };
 			Assert.True(Player.Wait("S1 Stand-in"));
 			Click("UIRoot/Windows/LoginWindow/Content/Server/StartGame");
