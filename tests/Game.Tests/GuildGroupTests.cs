@@ -49,8 +49,8 @@ namespace Game.Tests
 
 		public sealed class Commander : IDisposable
 		{
-			public readonly PlayerSession S = Joined(Seeds("ArmyGroupGetArmyGroupMemberListProtoBufResponse.json", "\"duty\": 1, \"isLogin\": true },\n    { \"member\": { \"playerId\": 10001, \"playerName\": \"Pilot\", \"playerLevel\": 1 }, \"duty\": 4",
-				"\"duty\": 2, \"isLogin\": true },\n    { \"member\": { \"playerId\": 10001, \"playerName\": \"Pilot\", \"playerLevel\": 1 }, \"duty\": 1"));
+			public readonly PlayerSession S = Joined(Seeds(Path.Combine("shared", "armygroup-ace-members.json"), "\"duty\": 1, \"isLogin\": true },\n  { \"member\": { \"playerId\": 10001, \"playerName\": \"$seed:shared/nick\", \"playerLevel\": 1 }, \"duty\": 4",
+				"\"duty\": 2, \"isLogin\": true },\n  { \"member\": { \"playerId\": 10001, \"playerName\": \"$seed:shared/nick\", \"playerLevel\": 1 }, \"duty\": 1"));
 			public void Dispose() { S.Dispose(); }
 		}
 
