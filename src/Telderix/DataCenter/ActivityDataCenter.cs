@@ -116,6 +116,11 @@ namespace Telderix.DataCenter
                 {
                     CaltariaUnityEventManager.Send("OnActivityListChangeNotify");
                 }
+                // The activities listed decide which of the main window's activity buttons show.
+                if (CaltariaUnityEventManager.CheckListener("OnActivityStateChangedNotify"))
+                {
+                    CaltariaUnityEventManager.Send("OnActivityStateChangedNotify");
+                }
             }
         }
 
