@@ -31,6 +31,8 @@ namespace Telderix.Common
 			GecaoMonoBehaviourSingleton4UnityGolbal<ChatManager>.Create();
 			// Entering any fight asks it first whether the player must leave a team (CommonFightUtil).
 			GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Create();
+			// The rewards the server drops (a gift code's, a claim's) show through its net.
+			GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Create();
 		}
 	}
 }
