@@ -359,7 +359,9 @@ namespace UnityEngine.UI
 
 		protected Image() { }
 
-		public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
+		bool spriteSet;
+		/// <summary>On a blank placeholder, an image that was given no sprite shows the asset's: a blank sprite.</summary>
+		public Sprite sprite { get { if (m_Sprite == null && !spriteSet && gameObject != null && gameObject.blank) m_Sprite = new Sprite(); return m_Sprite; } set { m_Sprite = value; spriteSet = true; } }
 		public Sprite overrideSprite { get { return overrideSpriteValue != null ? overrideSpriteValue : m_Sprite; } set { overrideSpriteValue = value; } }
 		public Type type { get; set; }
 		public bool preserveAspect { get; set; }
