@@ -89,7 +89,7 @@ namespace Game.Tests
 				Assert.Null(game.Player.Find(MainWindow + "MainPanel/Panel0"));
 
 				Assert.True(game.Player.Click(MainWindow + "ContinueChallengeBtn"));
-				Assert.True(game.Until(() => game.Player.Shows("expedition_tong_guan_tiao_zhan_ti_shi")));
+				Assert.True(game.Until(() => game.Player.Shows("All stages are cleared. Reset to challenge again.")));
 				Assert.Null(game.Player.Find(Opponent + "ChallengeBtn"));
 			}
 		}

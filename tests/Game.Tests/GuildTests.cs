@@ -145,7 +145,7 @@ namespace Game.Tests
 				Assert.Equal(new[] { 1, 1, 1 }, new[] { occupy.mineIndex.areaId, occupy.mineIndex.pointId, occupy.mineIndex.positionId });
 				Assert.Contains(10006, occupy.mechaId);
 				// Ownerless: taken without a fight.
-				Assert.Equal("fa_xian_wu_zhu_kuang_dian", s.Text("UIRoot/Windows/Toast/Content/Text"));
+				Assert.Equal("An unoccupied mine point was found", s.Text("UIRoot/Windows/Toast/Content/Text"));
 				Assert.False(s.Shows("UIRoot/Windows/MechaShowWindow"));
 			}
 		}
