@@ -1,0 +1,103 @@
+using net.telderix.gecaoshoulie.mgameproto.backpack;
+using net.telderix.gecaoshoulie.mgameproto.baptization;
+using net.telderix.gecaoshoulie.mgameproto.herogrow;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// A mecha's growth as the player reaches it from the main window against the game-server
+	/// stand-in: its level bar and level-up materials, its star-up with cores converted from
+	/// universal ones, and its aptitude rolled and kept (baptization).
+	/// </summary>
+	public class GrowMechaTests
+	{
+		const string Windows = "UIRoot/Windows/";
+		const string Growth = Windows + "MechaGrowthWindow/Root/";
+
+		/// <summary>The player's Stand-in Mecha's growth window, from the mecha list.</summary>
+		static PlayerSession OpenGrowth()
+		{
+			PlayerSession s = new PlayerSession();
+			s.Click(Windows + "MainWindow/Root/ButtomMenu/Mask/Root/Mecha");
+			s.Click(Windows + "MechaShowWindow/Root/Left/NodeList/Mask/Root/10006/Anchor");
+			s.Click(Windows + "MechaShowWindow/Root/Center/SeeDetail");
+			s.Until(() => (s.Text(Growth + "Info/MechaInfo/Name") ?? "").Contains("Stand-in Mecha"));
+			return s;
+		}
+
+		[Fact]
+		public void TheLevelBarShowsTheExpToTheNextLevelAndAMaterialLevelsTheMechaUp()
+		{
+			using (PlayerSession s = OpenGrowth())
+			{
+				string panel = Growth + "Info/Level/MechaGrowthLevelPanel/";
+				// Level 1 needs the 100 exp of level 2's row; the exp chip is the one material.
+				Assert.Equal("100", s.Text(panel + "LvInfo/Progress/Value/0"));
+				Assert.Equal("Exp +100", s.Text(panel + "Items/0/Exp"));
+				Assert.Equal("5", s.Text(panel + "Items/0/Count"));
+
+				s.Click(panel + "Items/0");
+				HeroGrowMechaExpLevelUpProtoBufRequest levelUp = s.Sent<HeroGrowMechaExpLevelUpProtoBufRequest>();
+				Assert.Equal(10006, levelUp.mechaId);
+				s.Until(() => s.Text(panel + "LvInfo/Before") == "Lv.2");
+				Assert.Equal("200", s.Text(panel + "LvInfo/Progress/Value/0"));
+				Assert.Equal("4", s.Text(panel + "Items/0/Count"));
+			}
+		}
+
+		[Fact]
+		public void UniversalCoresAreConvertedAndTheMechaStarsUp()
+		{
+			using (PlayerSession s = OpenGrowth())
+			{
+				s.Click(Growth + "Menu/Root/StarUpToggle");
+				string panel = Growth + "Info/StarLvUp/MechaGrowthStarLvUpPanel/";
+				Assert.Equal("0/10", s.Text(panel + "Mt/0/Count"));
+				Assert.Equal("500", s.Text(panel + "Btns/LvUp/Price/Text"));
+
+				// The universal cores the player holds convert into the mecha's own.
+				s.Click(panel + "Btns/UsePiece");
+				Assert.Equal("10", s.Text(Windows + "ConversionWindow/Content/Before/Text"));
+				s.Click(Windows + "ConversionWindow/Content/RunTen");
+				BackPackConvertItemProtoBufRequest converted = s.Sent<BackPackConvertItemProtoBufRequest>();
+				Assert.Equal(new[] { 20008, 20007, 10 }, new[] { converted.itemId, converted.objItemId, converted.itemCount });
+				s.Until(() => s.Text(Windows + "ConversionWindow/Content/After/Count") == "10");
+				s.Click(Windows + "ConversionWindow/Header/CloseBtn");
+				Assert.Equal("10/10", s.Text(panel + "Mt/0/Count"));
+
+				s.Click(panel + "Btns/LvUp");
+				HeroGrowMechaStarLevelUpProtoBufRequest starUp = s.Sent<HeroGrowMechaStarLevelUpProtoBufRequest>();
+				Assert.Equal(10006, starUp.mechaId);
+				// Star 3 is next: its row asks for twenty cores and 1000 gold.
+				s.Until(() => s.Text(panel + "Btns/LvUp/Price/Text") == "1000");
+				Assert.Equal("0/20", s.Text(panel + "Mt/0/Count"));
+			}
+		}
+
+		[Fact]
+		public void AnAptitudeIsRolledAndKept()
+		{
+			using (PlayerSession s = OpenGrowth())
+			{
+				s.Click(Growth + "PolishButton");
+				string content = Windows + "MechaAptitudeDialog/AptitudePolishPanel/Content/";
+				// The bar runs from 80% of the mecha's first aptitude (1000): 800 + 200.
+				Assert.Equal("800 +", s.Text(content + "Cur/Root/Child0/BaseVal"));
+				Assert.Equal("200", s.Text(content + "Cur/Root/Child0/Val"));
+				Assert.Equal("5/1", s.Text(content + "Mat/Text"));
+
+				s.Click(content + "PolishRoot/Polish");
+				Assert.Equal(10006, s.Sent<BaptizationJuniorBaptizeProtoBufRequest>().mechaId);
+				s.Until(() => s.Text(content + "Next/Root/Child0/Val") == "300");
+				Assert.Equal("100", s.Text(content + "Next/Root/Child0/Change"));
+				Assert.Equal("4/1", s.Text(content + "Mat/Text"));
+
+				s.Click(content + "Replace");
+				Assert.Equal(10006, s.Sent<BaptizationUseCurrentBaptizationPlanProtoBufRequest>().mechaId);
+				s.Until(() => s.Text(content + "Cur/Root/Child0/Val") == "300");
+				Assert.False(s.Shows(content + "Next/Root/Child0"));
+			}
+		}
+	}
+}
