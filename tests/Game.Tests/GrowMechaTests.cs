@@ -68,7 +68,10 @@ namespace Game.Tests
 
 				s.Click(panel + "Btns/LvUp");
 				HeroGrowMechaStarLevelUpProtoBufRequest starUp = s.Sent<HeroGrowMechaStarLevelUpProtoBufRequest>();
-				Assert.Equal(10006, starUp.mechaId);
+				Assert.Equal(new[] { 10006, 1, 2 }, new[] { starUp.mechaId, starUp.fromStarLevel, starUp.toStarLevel });
+				// Star 2 unlocks the second skill, which the star-up window shows.
+				s.Until(() => s.Shows(Windows + "StarUpOkWindow"));
+				Assert.Equal("Overdrive", s.Text(Windows + "StarUpOkWindow/BlurEffect/Content/Skill/SkillNameLayout/Name"));
 				// Star 3 is next: its row asks for twenty cores and 1000 gold.
 				s.Until(() => s.Text(panel + "Btns/LvUp/Price/Text") == "1000");
 				Assert.Equal("0/20", s.Text(panel + "Mt/0/Count"));
@@ -97,6 +100,70 @@ namespace Game.Tests
 				Assert.Equal(10006, s.Sent<BaptizationUseCurrentBaptizationPlanProtoBufRequest>().mechaId);
 				s.Until(() => s.Text(content + "Cur/Root/Child0/Val") == "300");
 				Assert.False(s.Shows(content + "Next/Root/Child0"));
+			}
+		}
+
+		[Fact]
+		public void ASkillIsLevelledUpAndItsNextPriceShows()
+		{
+			using (PlayerSession s = OpenGrowth())
+			{
+				s.Click(Growth + "Menu/Root/SkillToggle");
+				string cell = Growth + "Info/Skill/MechaGrowthSkillInfoPanel/ListVertical/Mask/Root/0/";
+				Assert.Equal("Blast", s.Text(cell + "Name"));
+				// Level 2 of a skill costs its row's 200 gold, level 3 300.
+				Assert.Equal("200", s.Text(cell + "Price/Text"));
+				s.Click(cell + "LvUp");
+				HeroGrowSkillLevelUpProtoBufRequest levelUp = s.Sent<HeroGrowSkillLevelUpProtoBufRequest>();
+				Assert.Equal(new[] { 10006, 111, 2 }, new[] { levelUp.mechaId, levelUp.skillId, levelUp.toLevel });
+				s.Until(() => s.Text(cell + "Level") == "Lv.2");
+				Assert.Equal("300", s.Text(cell + "Price/Text"));
+			}
+		}
+
+		[Fact]
+		public void TrainingOffersAttackThatIsKept()
+		{
+			using (PlayerSession s = OpenGrowth())
+			{
+				s.Click(Growth + "Menu/Root/CultureToggle");
+				string panel = Growth + "Info/Culture/MechaGrowthCulturePanel/";
+				string attack = panel + "ListVertical/Mask/Root/0/";
+				Assert.Equal("Attack", s.Text(attack + "Head"));
+				Assert.Equal("/10", s.Text(attack + "Progress/Value/UpperValue"));
+				Assert.Equal("1000", s.Text(panel + "Btn0/Tenth/MoneyLayout/TenthMoney"));
+
+				s.Click(panel + "Btn0/Once");
+				Assert.Equal(10006, s.Sent<HeroGrowNormalTrainProtoBufRequest>().mechaId);
+				s.Until(() => s.Text(attack + "Change") == "5");
+				s.Click(panel + "Btn1/Save");
+				s.Sent<HeroGrowSaveTrainPropertiesProtoBufRequest>();
+				s.Until(() => s.Text(attack + "Progress/Value") == "5");
+			}
+		}
+
+		[Fact]
+		public void SixCrystalsAreInlaidAndTheMechaAdvances()
+		{
+			using (PlayerSession s = OpenGrowth())
+			{
+				s.Click(Growth + "Menu/Root/CrystalsToggle");
+				string panel = Growth + "Info/Crystals/MechaGrowthCrystalsPanel/";
+				Assert.Equal("1/1", s.Text(panel + "Items/5/Count"));
+				s.Click(panel + "Ok");
+				Assert.Equal(new[] { 20011, 20012, 20013, 20014, 20015, 20016 }, s.Sent<HeroGrowCrystalMountProtoBufRequest>().crystalIds);
+				s.Until(() => s.Text(panel + "Ok/Text") == "Advance");
+
+				s.Click(panel + "Ok");
+				Assert.Equal(10006, s.Sent<HeroGrowCrystalGoAdvanceProtoBufRequest>().mechaId);
+				string window = Windows + "AdvanceOkWindow/BlurEffect/";
+				s.Until(() => s.Shows(window));
+				Assert.Equal("+2", s.Text(window + "Right/Level"));
+				Assert.Equal("Overdrive", s.Text(window + "Skill/SkillNameLayout/Name"));
+				// The materials the advance gives back follow when its window closes.
+				s.Click(window + "BlurBg");
+				s.Until(() => s.Shows(Windows + "RewardDialogNoMask"));
+				Assert.Equal("2", s.Text(Windows + "RewardDialogNoMask/Content/RewardList1Row/RewardCell1/Count"));
 			}
 		}
 	}
