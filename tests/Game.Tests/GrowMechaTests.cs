@@ -166,5 +166,31 @@ namespace Game.Tests
 				Assert.Equal("2", s.Text(Windows + "RewardDialogNoMask/Content/RewardList1Row/RewardCell1/Count"));
 			}
 		}
+
+		[Fact]
+		public void AnInlaidCrystalIsEnchantedWithDust()
+		{
+			using (PlayerSession s = OpenGrowth())
+			{
+				s.Click(Growth + "Menu/Root/CrystalsToggle");
+				string panel = Growth + "Info/Crystals/MechaGrowthCrystalsPanel/";
+				s.Click(panel + "Ok");
+				s.Until(() => s.Text(panel + "Ok/Text") == "Advance");
+				s.Click(panel + "Items/0");
+				string content = Windows + "EnchantWindow/Content/";
+				Assert.Equal("Crystal I", s.Text(content + "Attributes/Name"));
+				Assert.Equal("/100", s.Text(content + "Attributes/UISlicedBar2/Value/Child0"));
+
+				// A dust's 100 exp fills level 1: its attack (+2) shows before the enchant.
+				s.Click(content + "Mt/UIGrid/Mask/Root/0");
+				Assert.Equal("+2", s.Text(content + "Attributes/UIListVertical/Mask/Root/0/Cur"));
+				s.Click(content + "Mt/GoldBuy");
+				HeroGrowCrystalEnchantProtoBufRequest enchant = s.Sent<HeroGrowCrystalEnchantProtoBufRequest>();
+				Assert.Equal(new[] { 10006, 20011 }, new[] { enchant.mechaId, enchant.crystalId });
+				s.Until(() => s.Text(content + "Attributes/CurHead/Text") == "Now");
+				Assert.Equal("1 stars", s.Text(content + "Attributes/Star/Child0"));
+				Assert.Equal("/200", s.Text(content + "Attributes/UISlicedBar2/Value/Child0"));
+			}
+		}
 	}
 }
