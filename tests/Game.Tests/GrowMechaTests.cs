@@ -187,7 +187,7 @@ namespace Game.Tests
 				s.Click(content + "Mt/GoldBuy");
 				HeroGrowCrystalEnchantProtoBufRequest enchant = s.Sent<HeroGrowCrystalEnchantProtoBufRequest>();
 				Assert.Equal(new[] { 10006, 20011 }, new[] { enchant.mechaId, enchant.crystalId });
-				s.Until(() => s.Text(content + "Attributes/CurHead/Text") == "Now");
+				s.Until(() => s.Text(content + "Attributes/CurHead/Text") == "Current");
 				Assert.Equal("1 stars", s.Text(content + "Attributes/Star/Child0"));
 				Assert.Equal("/200", s.Text(content + "Attributes/UISlicedBar2/Value/Child0"));
 			}
