@@ -8,7 +8,7 @@ namespace Telderix.ElnolinUsdk
 	/// The game's bridge to the publisher's native kit (Elnolin USDK, an Android library): each call
 	/// goes to the kit through the game's native bridge (UnityNativeProxy, Java class
 	/// net.telderix.u3dnative.CaltariaElnolinUsdkUtil4Android), which passes the JSON on; the kit answers
-	/// later by calling the ElnolinUsdkManager callback of the answer by name (UnitySendMessage).
+	/// by calling the ElnolinUsdkManager callback of the answer by name (UnitySendMessage).
 	/// </summary>
 	public class ElnolinChannelData
 	{
