@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using net.telderix.gecaoshoulie.mgameproto.activity;
+using net.telderix.gecaoshoulie.mgameproto.beginger;
 using net.telderix.gecaoshoulie.mgameproto.iap;
 using net.telderix.gecaoshoulie.mgameproto.rewardsystem;
 using net.telderix.gecaoshoulie.mgameproto.startup;
@@ -10,9 +11,10 @@ namespace Game.Tests
 {
 	/// <summary>
 	/// The activities and the reward hall as the player reaches them from the main window against the
-	/// game-server stand-in, one game shared: an activity panel's claim, the first recharge, the
-	/// open-server activity, the time-limited discount, the hall's fight value and find-back rewards
-	/// and a gift code. Each leaves the main window as it found it.
+	/// game-server stand-in, one game shared: an activity panel's claim, a discount pack, the Mars
+	/// exploration's search, the first recharge, the open-server activity, the time-limited discount
+	/// and recruit, the beginner seven-day login, the hall's fight value and find-back rewards and a
+	/// gift code. Each leaves the main window as it found it.
 	/// </summary>
 	public class ActivityTests : IClassFixture<ActivityTests.Game>
 	{
@@ -65,6 +67,91 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ADiscountPackBoughtCountsAgainstItsLimit()
+		{
+			s.Click(Main + "Activity2/Activity");
+			const string menu = Windows + "ServerActivityWindow/Menu/Items";
+			s.Until(() => Row(s, menu, "Discount Packs") != null);
+			s.Click(Row(s, menu, "Discount Packs"));
+			const string pack = Windows + "ServerActivityWindow/PanelRoot/ActivityTeHuiLiBaoPanel/UIGridByAutoLayout/Mask/Root/0";
+			s.Until(() => s.Text(pack + "/Limit") == "Limit: 2/2");
+			s.Click(pack);
+			s.Until(() => s.Shows(Windows + "StoreCheckDialog/Root/Content/Confirm"));
+			s.Click(Windows + "StoreCheckDialog/Root/Content/Confirm");
+			ActivitiesFetchRewardContentInfo fetch = s.Sent<ActivityfetchAvailableActivityRewardProtoBufRequest>().fetchContent;
+			Assert.Equal(new[] { 6, 21 }, new[] { fetch.activityId, fetch.type });
+			Assert.Equal(1, ProtoBuf.Serializer.Deserialize<DiscountsGiftBagActivityFetchObject>(new MemoryStream(fetch.rewardFetchingContentObject)).slot);
+			s.Until(() => s.Text(pack + "/Limit") == "Limit: 1/2");
+			s.Click(Windows + "ServerActivityWindow/TopBar/Back");
+		}
+
+		[Fact]
+		public void MarsExplorationOpensTheReformResourceSearchWithItsOffer()
+		{
+			s.Click(Main + "Activity2/Activity");
+			const string menu = Windows + "ServerActivityWindow/Menu/Items";
+			s.Until(() => Row(s, menu, "Mars Exploration") != null);
+			s.Click(Row(s, menu, "Mars Exploration"));
+			s.Until(() => s.Shows(Windows + "ServerActivityWindow/PanelRoot/ActivityHuoXingTanSuoPanel/Content/Button"));
+			s.Click(Windows + "ServerActivityWindow/PanelRoot/ActivityHuoXingTanSuoPanel/Content/Button");
+			const string dialog = Windows + "MechaGrowthReformResDialog/";
+			s.Until(() => (s.Text(dialog + "Content/Tips/ActivityStatus") ?? "").StartsWith("Double exploration rewards, refining at half price"));
+			s.Click(dialog + "Header/CloseBtn");
+			s.Click(Windows + "ServerActivityWindow/TopBar/Back");
+		}
+
+		[Fact]
+		public void TimeLimitedRecruitsShowTheirDraws()
+		{
+			s.Until(() => s.Shows(Main + "Activity2/TimeLimitLottery"));
+			s.Click(Main + "Activity2/TimeLimitLottery");
+			const string window = Windows + "TimeLimitLotteryWindow/";
+			s.Until(() => s.Text(window + "Content/List/Root/9/Name") != null);
+			s.Click(window + "Content/NoAnim");
+			const string result = Windows + "LotteryRecruitResultWindow/";
+
+			// One recruit: the server's draw stops on the third cell, 5000 gold.
+			s.Click(window + "Content/OneTime");
+			ActivitiesFetchRewardContentInfo fetch = s.Sent<ActivityfetchAvailableActivityRewardProtoBufRequest>().fetchContent;
+			Assert.Equal(new[] { 17, 17 }, new[] { fetch.activityId, fetch.type });
+			Assert.Equal(1, ProtoBuf.Serializer.Deserialize<TimeLimitRecruitFetchObject>(new MemoryStream(fetch.rewardFetchingContentObject)).type);
+			s.Until(() => s.Text(result + "RewardList/Five/0/Count") == "5000");
+			Assert.Contains("Gold", s.Text(result + "RewardList/Five/0/Name"));
+			s.Click(result + "BackButton");
+
+			// Ten recruits: ten cells drawn, shown in the ten-recruit result.
+			s.Click(window + "Content/TenTimes");
+			s.Until(() => s.Text(result + "RewardList/Ten/9/Count") != null);
+			Assert.Equal(new[] { "5000", "2", "5" }, new[] { s.Text(result + "RewardList/Ten/0/Count"), s.Text(result + "RewardList/Ten/1/Count"), s.Text(result + "RewardList/Ten/2/Count") });
+			// Once the cells are all revealed, a tap on Back leaves.
+			s.Player.Frames(60);
+			s.Click(result + "BackButton");
+			Assert.False(s.Shows(result + "BackButton"));
+			s.Click(window + "TopBar/Back");
+		}
+
+		[Fact]
+		public void BeginnerSevenDayLoginKeepsTodaysTakeWhenOpenedAgain()
+		{
+			s.Until(() => s.Shows(Main + "Activity2/BeginnerSevenDayLogin"));
+			s.Click(Main + "Activity2/BeginnerSevenDayLogin");
+			const string days = Windows + "BeginnerSevenDaySignWindow/Content/List/Mask/Root/";
+			s.Until(() => s.Text(days + "1/Get/Text") == "Claim");
+			s.Click(days + "1/Get");
+			Assert.Equal(2, s.Sent<BegingerPickUpSevenDayLoginRewardProtoBufRequest>().day);
+			s.Until(() => s.Shows(days + "1/Geted"));
+			s.Until(() => s.Shows(Windows + "RewardWindow/BlurEffect"));
+			s.Player.Frames(30);
+			s.Click(Windows + "RewardWindow/BlurEffect");
+			s.Click(Windows + "BeginnerSevenDaySignWindow/TopBar/Back");
+
+			s.Click(Main + "Activity2/BeginnerSevenDayLogin");
+			s.Until(() => s.Shows(days + "1/Geted"));
+			Assert.False(s.Shows(days + "1/Get"));
+			s.Click(Windows + "BeginnerSevenDaySignWindow/TopBar/Back");
+		}
+
+		[Fact]
 		public void FirstRechargeShowsItsTiersNotReachedWhileNothingIsPaid()
 		{
 			s.Click(Main + "Activity2/FirstRechagrge");
@@ -98,6 +185,12 @@ namespace Game.Tests
 			s.Click(window + "Content/BoxReward/Boxes/1");
 			Assert.Equal(1, s.Sent<StartUpFetchStartUpPointsRewardProtoBufRequest>().targetRewardId);
 			s.Until(() => s.Shows(window + "Content/BoxReward/Boxes/1/CheckedIcon"));
+			s.Click(window + "TopBar/Back");
+
+			// Opened again, the window asks for its state anew: the task and the chest stay taken.
+			s.Click(Main + "Mask/Root/OpenServerActivity");
+			s.Until(() => Row(s, tasks, "Log in") != null && s.Shows(Row(s, tasks, "Log in") + "/Geted"));
+			Assert.True(s.Shows(window + "Content/BoxReward/Boxes/1/CheckedIcon"));
 			s.Click(window + "TopBar/Back");
 		}
 
@@ -171,7 +264,7 @@ namespace Game.Tests
 	}
 
 	/// <summary>
-	/// The seven-day login in a game of its own: a claim of any activity answers with the days taken.
+	/// The seven-day login in a game of its own: today's take and a missed day's make-up, each kept.
 	/// </summary>
 	public class ActivitySevenDayTests
 	{
@@ -201,6 +294,11 @@ namespace Game.Tests
 				s.Click(days + "0/Get");
 				s.Until(() => s.Shows("UIRoot/Windows/BuyDialog"));
 				Assert.Equal("Spend 20 [Diamond] to make this day up?", s.Text("UIRoot/Windows/BuyDialog/Modal/Buy/Content"));
+				s.Click("UIRoot/Windows/BuyDialog/Modal/Buy/Btn_buy");
+				s.Until(() => s.Shows(days + "0/Geted"));
+				day = ProtoBuf.Serializer.Deserialize<SevenDayLoginFetchObject>(new MemoryStream(s.Sent<ActivityfetchAvailableActivityRewardProtoBufRequest>().fetchContent.rewardFetchingContentObject));
+				Assert.Equal(new[] { 1, 0 }, new[] { day.targetRewardId, day.isPickUp });
+				Assert.True(s.Shows(days + "1/Geted"));
 			}
 		}
 	}
