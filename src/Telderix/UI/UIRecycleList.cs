@@ -36,7 +36,7 @@ namespace Telderix.UI
         private RectTransform root;
         private bool prepared;
 
-        private readonly List<object> datas = new List<object>();
+        private IList datas = new List<object>();
         /// <summary>
         /// Shown cells by the index of the item they show.
         /// </summary>
@@ -97,19 +97,13 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Takes the items (a list or an array) and shows them from the current scroll position.
+        /// Takes the items (a list or an array; the list itself, so that items changed in place show
+        /// on RefreshContent) and shows them from the current scroll position.
         /// </summary>
         public void SetContent(IList items)
         {
             Prepare();
-            datas.Clear();
-            if (items != null)
-            {
-                for (int i = 0; i < items.Count; i++)
-                {
-                    datas.Add(items[i]);
-                }
-            }
+            datas = items ?? new List<object>();
             RefreshContent();
         }
 
@@ -137,7 +131,7 @@ namespace Telderix.UI
         public void Clear()
         {
             Prepare();
-            datas.Clear();
+            datas = new List<object>();
             ReleaseAllCells();
             UpdateContentSize();
         }
