@@ -9,8 +9,8 @@ namespace Game.Tests
 {
 	/// <summary>
 	/// The army group's own screens as the player reaches them in its scene, through the player:
-	/// the crystal nucleus and the member list as a member of Ace Legion, the duties and the merge as
-	/// its commander (a copy of the stand-in's seeds in which the member list names the player so).
+	/// the crystal nucleus and the member list as a member of Ace Legion, the recruiting, the duties
+	/// and the merge as the commander of the group the player creates.
 	/// </summary>
 	public class GuildGroupTests : IClassFixture<GuildGroupTests.Member>, IClassFixture<GuildGroupTests.Commander>
 	{
@@ -47,10 +47,22 @@ namespace Game.Tests
 			public void Dispose() { S.Dispose(); }
 		}
 
+		/// <summary>A session whose player has created an army group, Star Legion, and leads it: the group's scene.</summary>
+		internal static PlayerSession Founded()
+		{
+			PlayerSession s = new PlayerSession();
+			s.Click("UIRoot/Windows/MainWindow/Root/ButtomMenu/Mask/Root/Legion");
+			const string create = "UIRoot/Windows/GroupCreateRetrieveWindow/Content/Create/";
+			s.Until(() => s.Shows(create + "CreateGroupBtn"));
+			Assert.True(s.Player.Type(create + "NameInput/GroupName", "Star Legion"));
+			s.Click(create + "CreateGroupBtn");
+			s.Until(() => s.Shows(Group + "MenuBottom/Members"));
+			return s;
+		}
+
 		public sealed class Commander : IDisposable
 		{
-			public readonly PlayerSession S = Joined(Seeds(Path.Combine("shared", "armygroup-ace-members.json"), "\"duty\": 1, \"isLogin\": true },\n  { \"member\": { \"playerId\": 10001, \"playerName\": \"$seed:shared/nick\", \"playerLevel\": 1 }, \"duty\": 4",
-				"\"duty\": 2, \"isLogin\": true },\n  { \"member\": { \"playerId\": 10001, \"playerName\": \"$seed:shared/nick\", \"playerLevel\": 1 }, \"duty\": 1"));
+			public readonly PlayerSession S = Founded();
 			public void Dispose() { S.Dispose(); }
 		}
 
@@ -92,21 +104,32 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheCommanderMakesAMemberAnAdviser()
+		public void TheCommanderRecruitsAnApplicantAndMakesHimAnAdviser()
 		{
 			PlayerSession s = commander;
+			s.Click(Group + "MenuBottom/JoinControl");
+			const string applicant = "UIRoot/Windows/GroupRecruitWindow/Content/Candidates/Layout/Mask/Root/0/";
+			s.Until(() => s.Text(applicant + "PlayerName") == "Rookie");
+			s.Click(applicant + "AgreeBtn");
+			ArmyGroupAcceptArmyGroupApplicationProtoBufRequest accept = s.Sent<ArmyGroupAcceptArmyGroupApplicationProtoBufRequest>();
+			Assert.Equal(new[] { 301, 20005 }, new[] { accept.groupId, accept.acceptPlayerId });
+			// The applicants are asked for again: the one accepted has left them.
+			s.Until(() => !s.Shows(applicant + "PlayerName"));
+			s.Click("UIRoot/Windows/GroupRecruitWindow/Header/CloseBtn");
+
 			s.Click(Group + "MenuBottom/Members");
-			const string ace = "UIRoot/Windows/GroupMemberWindow/Content/Layout/Mask/Root/0/";
-			s.Until(() => s.Text(ace + "PlayerName") == "Ace");
-			Assert.Equal("Vice commander", s.Text(ace + "Position"));
-			s.Click(ace + "OperationBtn");
-			s.Click(ace + "menuOfLeaderTran/List/BecomeBaby");
-			Assert.Equal("Make Ace an adviser?", s.Text("UIRoot/Windows/PanelDialog/Modal/Panel/Content"));
+			const string rookie = "UIRoot/Windows/GroupMemberWindow/Content/Layout/Mask/Root/1/";
+			s.Until(() => s.Text(rookie + "PlayerName") == "Rookie");
+			Assert.Equal("Newcomer", s.Text(rookie + "Position"));
+			s.Click(rookie + "OperationBtn");
+			s.Click(rookie + "menuOfLeaderTran/List/BecomeBaby");
+			Assert.Equal("Make Rookie an adviser?", s.Text("UIRoot/Windows/PanelDialog/Modal/Panel/Content"));
 			s.Click("UIRoot/Windows/PanelDialog/Modal/Panel/Yes");
 			ArmyGroupPromotionArmyGroupMemberProtoBufRequest promotion = s.Sent<ArmyGroupPromotionArmyGroupMemberProtoBufRequest>();
-			Assert.Equal(new[] { 20001, 3 }, new[] { promotion.playerId, promotion.duty });
+			Assert.Equal(new[] { 20005, 3 }, new[] { promotion.playerId, promotion.duty });
 			// The answer names the member and duty, and the list is asked for again.
-			s.Until(() => s.Text("UIRoot/Windows/Toast/Content/Text") == "Ace is now Adviser.");
+			s.Until(() => s.Text("UIRoot/Windows/Toast/Content/Text") == "Rookie is now Adviser.");
+			s.Until(() => s.Text(rookie + "Position") == "Adviser");
 			s.Click("UIRoot/Windows/GroupMemberWindow/Header/CloseBtn");
 		}
 
@@ -116,7 +139,7 @@ namespace Game.Tests
 			PlayerSession s = commander;
 			s.Click(Group + "MenuBottom/GroupInfo");
 			s.Until(() => s.Shows("UIRoot/Windows/GroupInfoWindow/Content/GroupHealth/MergeGroupBtn"));
-			// The group is ten days old, past the three days before it may merge.
+			// The created group's answers give no creation time: it is past the three days before it may merge.
 			s.Click("UIRoot/Windows/GroupInfoWindow/Content/GroupHealth/MergeGroupBtn");
 			Assert.Equal("The group is weak: merge with another group to grow stronger.", s.Text("UIRoot/Windows/GroupMergeWindow/Content/Warnning"));
 			s.Click("UIRoot/Windows/GroupMergeWindow/Content/MergeInfoBtn");

@@ -36,7 +36,7 @@ namespace Game.Tests
 				Assert.True(done(), notify + " not taken in");
 			}
 
-			/// <summary>From the commander window: the server raises the player to level 2, the player goes back to the main window and closes the level-up window there.</summary>
+			/// <summary>From the commander window: the server raises the player to level 2, the player goes back to the main window and closes the level-up window there, then the rank tab's feature popup.</summary>
 			public void LevelUpAndCloseTheLevelUpWindow()
 			{
 				Push("DataNotifyUserLevelUpChanged", "{ \"newLevel\": 2 }", () => UserInfoManager.Instance.GetPlayLevel() == 2);
@@ -46,6 +46,10 @@ namespace Game.Tests
 				Assert.Equal("Rank", Text("UIRoot/Windows/CommanderLvUpWindow/BottomUI/UnLock/Text"));
 				Click("UIRoot/Windows/CommanderLvUpWindow/BlurEffect");
 				Assert.Null(Player.Find("UIRoot/Windows/CommanderLvUpWindow"));
+				Player.Frames(30);
+				Assert.Equal("Rank", Text("UIRoot/Windows/ActiveFeatureWindow/WhatText"));
+				Click("UIRoot/Windows/ActiveFeatureWindow/BlurEffect");
+				Assert.Null(Player.Find("UIRoot/Windows/ActiveFeatureWindow"));
 			}
 		}
 
@@ -182,6 +186,10 @@ namespace Game.Tests
 			{
 				game.Push("DataNotifyPlayerFunctionOpenInfoChanged", "{ \"playerFunctionOpenInfo\": { \"openFunctionId\": [ 14 ] } }",
 					() => GecaoMonoBehaviourSingleton4UnityGolbal<DataCenterManager>.Instance.GetUserInfoDataCenter().GetPlayerFunctionUnlockedIds().Contains(14));
+				// Its feature popup shows at once; closed, the feature is open.
+				game.Player.Frames(30);
+				Assert.Equal("Rank", game.Text("UIRoot/Windows/ActiveFeatureWindow/WhatText"));
+				game.Click("UIRoot/Windows/ActiveFeatureWindow/BlurEffect");
 				game.Click(Commander);
 				game.Click(Tabs + "Child2");
 				Assert.NotNull(game.Player.Find("UIRoot/Windows/CommanderWindow/RankTab/RankTab"));
