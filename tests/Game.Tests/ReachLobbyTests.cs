@@ -11,6 +11,7 @@ namespace Game.Tests
 	public sealed class ReachLobbyGame : IDisposable
 	{
 		public readonly PlayerSession Session = new PlayerSession();
+		public bool GroupCreated;
 		public void Dispose() { Session.Dispose(); }
 	}
 
@@ -24,9 +25,10 @@ namespace Game.Tests
 		const string Windows = "UIRoot/Windows/";
 		const string Main = Windows + "MainWindow/Root/";
 		const string Group = Windows + "GroupMainWindow/";
+		readonly ReachLobbyGame game;
 		readonly PlayerSession s;
 
-		public ReachLobbyTests(ReachLobbyGame game) { s = game.Session; }
+		public ReachLobbyTests(ReachLobbyGame game) { this.game = game; s = game.Session; }
 
 		void UntilText(string path, string text) { s.Until(() => s.Text(path) == text); }
 
@@ -45,13 +47,14 @@ namespace Game.Tests
 		void EnterGroup()
 		{
 			s.Click(Main + "ButtomMenu/Mask/Root/Legion");
-			s.Until(() => s.Shows(Group + "MenuBottom/Members") || s.Shows(Windows + "GroupCreateRetrieveWindow/Content/Create/CreateGroupBtn"));
-			if (!s.Shows(Group + "MenuBottom/Members"))
+			if (!game.GroupCreated)
 			{
+				s.Until(() => s.Shows(Windows + "GroupCreateRetrieveWindow/Content/Create/CreateGroupBtn"));
 				Assert.True(s.Player.Type(Windows + "GroupCreateRetrieveWindow/Content/Create/NameInput/GroupName", "Star Legion"));
 				s.Click(Windows + "GroupCreateRetrieveWindow/Content/Create/CreateGroupBtn");
-				s.Until(() => s.Shows(Group + "MenuBottom/Members"));
+				game.GroupCreated = true;
 			}
+			s.Until(() => s.Shows(Group + "MenuBottom/Members"));
 		}
 
 		void LeaveGroup()
@@ -141,7 +144,8 @@ namespace Game.Tests
 			EnterGroup();
 			const string info = Windows + "GroupInfoWindow/";
 			s.Click(Group + "MenuBottom/GroupInfo");
-			s.Until(() => s.Shows(info + "Content/Announcement/EditBtn"));
+			// The commander's buttons (disband, edit) are on once the player's duty is known.
+			s.Until(() => s.Shows(info + "Content/DismissGroupBtn"));
 			s.Click(info + "Content/Announcement/EditBtn");
 			Assert.True(s.Player.Type(Windows + "GroupEditAnnouncementWindow/Content/AnnouncementInput/Announcement", "Welcome aboard"));
 			s.Click(Windows + "GroupEditAnnouncementWindow/Content/OkBtn");
