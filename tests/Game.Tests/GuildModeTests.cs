@@ -55,7 +55,10 @@ namespace Game.Tests
 				ArmyBossSpoliateOtherPlayerProtoBufRequest rob = s.Sent<ArmyBossSpoliateOtherPlayerProtoBufRequest>();
 				Assert.Equal(20001, rob.targetPlayerId);
 				Assert.Contains(10006, rob.mecha);
-				// The robbing is a fight of its own; its result goes to the server, whose answer shows.
+				// The robbing is a fight of its own, the player's mecha on its AI; its won result goes to
+				// the server, whose answer shows.
+				s.Until(() => s.Shows("UIRoot/Windows/BLFightWindow/SubCanvas03/AIBtn"));
+				s.Click("UIRoot/Windows/BLFightWindow/SubCanvas03/AIBtn");
 				s.Until(() => s.Shows("UIRoot/Windows/GuildBossWonWindow"), 1000);
 				Assert.Equal("Points robbed: 30", s.Text("UIRoot/Windows/GuildBossWonWindow/Content/Banner/RetrievedCredit"));
 				Assert.Equal(20001, s.Sent<ArmyBossArmyBossSpoliateResultUploadProtoBufRequest>().targetPlayerId);
