@@ -50,6 +50,8 @@ namespace Game.Tests
 				Assert.Equal("Rank", Text("UIRoot/Windows/ActiveFeatureWindow/WhatText"));
 				Click("UIRoot/Windows/ActiveFeatureWindow/BlurEffect");
 				Assert.Null(Player.Find("UIRoot/Windows/ActiveFeatureWindow"));
+				// The feature leaves the (static) queue of features opening once the popup has gone.
+				Assert.True(Until(() => !GecaoMonoBehaviourSingleton4UnityScene<FeatureGateManager>.Instance.IsActivating(FeatureGateType.ARMY_RANK)));
 			}
 		}
 
@@ -186,10 +188,12 @@ namespace Game.Tests
 			{
 				game.Push("DataNotifyPlayerFunctionOpenInfoChanged", "{ \"playerFunctionOpenInfo\": { \"openFunctionId\": [ 14 ] } }",
 					() => GecaoMonoBehaviourSingleton4UnityGolbal<DataCenterManager>.Instance.GetUserInfoDataCenter().GetPlayerFunctionUnlockedIds().Contains(14));
-				// Its feature popup shows at once; closed, the feature is open.
+				// Its feature popup shows (and may be closed after 0.4 s); closed, the feature is open.
+				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/ActiveFeatureWindow/WhatText") != null));
 				game.Player.Frames(30);
 				Assert.Equal("Rank", game.Text("UIRoot/Windows/ActiveFeatureWindow/WhatText"));
 				game.Click("UIRoot/Windows/ActiveFeatureWindow/BlurEffect");
+				Assert.True(game.Until(() => !GecaoMonoBehaviourSingleton4UnityScene<FeatureGateManager>.Instance.IsActivating(FeatureGateType.ARMY_RANK)));
 				game.Click(Commander);
 				game.Click(Tabs + "Child2");
 				Assert.NotNull(game.Player.Find("UIRoot/Windows/CommanderWindow/RankTab/RankTab"));
