@@ -47,6 +47,9 @@ namespace Game.Tests
 			Select("Exp Chip");
 			s.Click(Detail + "Sell");
 			string panel = Windows + "CounterWindow/Root/Panel/";
+			// The title is a format whose slot takes the action's name.
+			Assert.Equal("Choose how many to Sell", s.Text(panel + "BuyTitle"));
+			Assert.Equal("Unit price", s.Text(panel + "Price/Head"));
 			int count = int.Parse(s.Text(panel + "InputField"));
 			Assert.True(count > 1);
 			// The total is the unit price (10 gold) times the count, and follows it.
