@@ -113,12 +113,7 @@ namespace GameServer
 			json = json.Replace("\"$port\"", Port.ToString()).Replace("\"$syncport\"", SyncPort.ToString())
 				.Replace("\"$fightport\"", FightPort.ToString());
 			json = nowRef.Replace(json, m => (DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + (m.Groups[1].Success ? long.Parse(m.Groups[1].Value) : 0)).ToString());
-			json = seedRef.Replace(json, m =>
-			{
-				string path = Path.Combine(Folder, m.Groups[1].Value + ".json");
-				if (!File.Exists(path)) throw new FileNotFoundException("seed part not found: " + path);
-				return Expand(File.ReadAllText(path, Encoding.UTF8), depth + 1, request) + "\n";
-			});
+			json = seedRef.Replace(json, m => Resolve("$seed:" + m.Groups[1].Value, depth, request) + "\n");
 			return requestRef.Replace(json, m => Reference(m.Groups[1].Value, depth, request));
 		}
 
