@@ -298,7 +298,8 @@ namespace Game.Tests
 				s.Until(() => s.Shows(days + "0/Geted"));
 				day = ProtoBuf.Serializer.Deserialize<SevenDayLoginFetchObject>(new MemoryStream(s.Sent<ActivityfetchAvailableActivityRewardProtoBufRequest>().fetchContent.rewardFetchingContentObject));
 				Assert.Equal(new[] { 1, 0 }, new[] { day.targetRewardId, day.isPickUp });
-				Assert.True(s.Shows(days + "1/Geted"));
+				// The list the server sends after the make-up is shown anew: day 2 stays taken.
+				s.Until(() => s.Shows(days + "1/Geted"));
 			}
 		}
 	}
