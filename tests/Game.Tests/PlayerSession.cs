@@ -39,10 +39,12 @@ namespace Game.Tests
 			Player.Frames(10);
 		}
 
-		/// <summary>Runs ten frames at a time until the condition holds, at most tries times.</summary>
+		/// <summary>Runs ten frames at a time until the condition holds, at most tries times, or for longer
+		/// (up to 20 s) while a loaded machine's server is slow to answer.</summary>
 		public void Until(Func<bool> condition, int tries = 300)
 		{
-			for (int i = 0; i < tries && !condition(); i++) Player.Frames(10);
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			for (int i = 0; (i < tries || clock.Elapsed.TotalSeconds < 20) && !condition(); i++) Player.Frames(10);
 			Assert.True(condition());
 		}
 

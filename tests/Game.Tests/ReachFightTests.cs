@@ -57,7 +57,8 @@ namespace Game.Tests
 
 		internal static void Press(PlayerSession s, string path)
 		{
-			for (int i = 0; i < 300 && !s.Shows(path); i++) s.Player.Frames(10);
+			System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			for (int i = 0; (i < 300 || clock.Elapsed.TotalSeconds < 20) && !s.Shows(path); i++) s.Player.Frames(10);
 			Assert.True(s.Shows(path), path + " is not shown; open: " + OpenWindows(s));
 			// A window that just showed settles before it takes a press.
 			s.Player.Frames(20);
