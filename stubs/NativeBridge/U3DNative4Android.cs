@@ -1,4 +1,4 @@
-// Stand-in for the native kit's web views (net.telderix.u3dnative.U3DNative4Android): each web view is kept as its settings (place, size, url, shown) and shows nothing; every call succeeds.
+// Stand-in for the native kit's web views (net.telderix.u3dnative.U3DNative4Android): each web view is kept as its settings (place, size, url, shown) and draws nothing, its settings printed on standard output ("[web view ID] {...}") where the device would show it; every call succeeds.
 using System.Collections.Generic;
 using SimpleJson;
 
@@ -17,6 +17,7 @@ namespace net.telderix.u3dnative
 			JsonObject args = SimpleJson.SimpleJson.DeserializeObject(argsJson) as JsonObject;
 			if (args != null) foreach (KeyValuePair<string, object> kv in args) view[kv.Key] = kv.Value;
 			for (int i = 0; i + 1 < more.Length; i += 2) view[(string)more[i]] = more[i + 1];
+			System.Console.WriteLine("[web view " + id + "] " + view);
 			JsonObject answer = new JsonObject();
 			answer["errCode"] = 0;
 			answer["webviewId"] = id;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: the start of a run, the frames, and the typed commands that take
-// the place of the screen and the touch (frames, wait, click, tap, type, show, quit) and of the
+// the place of the screen and the touch (frames, wait, click, press, release, tap, type, show, quit) and of the
 // developer's editor (autorun, tool, send).
 using System;
 using System.Collections.Generic;
@@ -109,6 +109,18 @@ namespace Player
 			return PlayerInput.Click(Find(path));
 		}
 
+		/// <summary>Presses the Button, Toggle or pointer handler at path and holds the press (frames run on) until Release; false when there is none.</summary>
+		public bool Press(string path)
+		{
+			return PlayerInput.Press(Find(path));
+		}
+
+		/// <summary>Releases the press held at path; false when none is held there.</summary>
+		public bool Release(string path)
+		{
+			return PlayerInput.Release(Find(path));
+		}
+
 		/// <summary>Touches the screen for two frames where the main camera shows the scene object at path (the middle of its box collider, else its place).</summary>
 		public bool Tap(string path)
 		{
@@ -135,7 +147,9 @@ namespace Player
 			foreach (GameObject go in ActiveObjects(path))
 			{
 				List<string> texts = go.GetComponents<Text>().Select(t => t.text).Concat(go.GetComponents<InputField>().Select(f => f.text)).Where(t => !string.IsNullOrEmpty(t)).ToList();
-				output.WriteLine(PathOf(go) + (texts.Count > 0 ? "  \"" + string.Join("\" \"", texts) + "\"" : ""));
+				// An image switched off (Image.enabled false: a red point's badge not lit) is marked so.
+				bool imageOff = go.GetComponents<Image>().Any(i => !i.enabled);
+				output.WriteLine(PathOf(go) + (texts.Count > 0 ? "  \"" + string.Join("\" \"", texts) + "\"" : "") + (imageOff ? "  [image off]" : ""));
 			}
 		}
 
@@ -208,6 +222,14 @@ namespace Player
 					output.WriteLine(Click(rest) ? "ok clicked " + rest : "no button at " + rest);
 					Frames(1);
 					return true;
+				case "press":
+					output.WriteLine(Press(rest) ? "ok pressed " + rest : "no button at " + rest);
+					Frames(1);
+					return true;
+				case "release":
+					output.WriteLine(Release(rest) ? "ok released " + rest : "no press held at " + rest);
+					Frames(1);
+					return true;
 				case "tap":
 					output.WriteLine(Tap(rest) ? "ok tapped " + rest : "no object to tap at " + rest);
 					return true;
@@ -239,7 +261,7 @@ namespace Player
 					Engine.Quit();
 					return false;
 				default:
-					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, tap PATH, type PATH TEXT, show [PATH], autorun [UNIT], tool NAME, send PATH METHOD, quit)");
+					output.WriteLine("unknown command " + verb + " (frames N, wait TEXT, click PATH, press PATH, release PATH, tap PATH, type PATH TEXT, show [PATH], autorun [UNIT], tool NAME, send PATH METHOD, quit)");
 					return true;
 			}
 		}

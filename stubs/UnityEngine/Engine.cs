@@ -448,6 +448,18 @@ namespace UnityEngine
 		/// nearest handler above it, then a click when the same object handles both. True when something handled it.</summary>
 		public static bool Click(GameObject target)
 		{
+			Press(target);
+			return Release(target);
+		}
+
+		/// <summary>The press held (Press) until its release: its pointer data and the object touched.</summary>
+		static EventSystems.PointerEventData held;
+
+		/// <summary>Presses the pointer on the object and holds it: down on the nearest handler above it (the one the
+		/// release goes to; else the click handler). True when something handles it.</summary>
+		public static bool Press(GameObject target)
+		{
+			held = null;
 			if (target == null || !target.activeInHierarchy) return false;
 			EventSystems.PointerEventData data = new EventSystems.PointerEventData(EventSystems.EventSystem.current);
 			data.button = EventSystems.PointerEventData.InputButton.Left;
@@ -460,10 +472,22 @@ namespace UnityEngine
 			data.pointerEnter = target;
 			EventSystems.ExecuteEvents.ExecuteHierarchy(target, data, EventSystems.ExecuteEvents.pointerEnterHandler);
 			GameObject pressed = EventSystems.ExecuteEvents.ExecuteHierarchy(target, data, EventSystems.ExecuteEvents.pointerDownHandler);
-			GameObject clickHandler = EventSystems.ExecuteEvents.GetEventHandler<EventSystems.IPointerClickHandler>(target);
-			if (pressed == null) pressed = clickHandler;
+			if (pressed == null) pressed = EventSystems.ExecuteEvents.GetEventHandler<EventSystems.IPointerClickHandler>(target);
 			data.pointerPress = pressed;
 			data.rawPointerPress = target;
+			held = data;
+			return pressed != null;
+		}
+
+		/// <summary>Releases the press held on the object: up on the pressed handler, then a click when the same object
+		/// handles it. True when something handled the press or its release; false when no press is held on the object.</summary>
+		public static bool Release(GameObject target)
+		{
+			EventSystems.PointerEventData data = held;
+			if (data == null || data.rawPointerPress != target) return false;
+			held = null;
+			GameObject pressed = data.pointerPress;
+			GameObject clickHandler = EventSystems.ExecuteEvents.GetEventHandler<EventSystems.IPointerClickHandler>(target);
 			if (pressed != null) EventSystems.ExecuteEvents.Execute(pressed, data, EventSystems.ExecuteEvents.pointerUpHandler);
 			bool clicked = pressed != null && pressed == clickHandler && data.eligibleForClick && EventSystems.ExecuteEvents.Execute(pressed, data, EventSystems.ExecuteEvents.pointerClickHandler);
 			EventSystems.ExecuteEvents.ExecuteHierarchy(target, data, EventSystems.ExecuteEvents.pointerExitHandler);

@@ -320,9 +320,11 @@ namespace UnityEngine.UI
 			return ch;
 		}
 
-		/// <summary>Shows the text (asterisks for a password) in the text component, and the placeholder when it is empty.</summary>
+		/// <summary>Shows the text (asterisks for a password) in the text component, and the placeholder when it is empty.
+		/// On a blank placeholder the text component is the asset's blank child "Text".</summary>
 		protected void UpdateLabel()
 		{
+			if (m_TextComponent == null && gameObject.blank) m_TextComponent = transform.Find("Text").GetComponent<Text>();
 			if (m_TextComponent != null) m_TextComponent.text = inputType == InputType.Password ? new string(asteriskChar, m_Text.Length) : m_Text;
 			if (m_Placeholder != null) m_Placeholder.enabled = string.IsNullOrEmpty(m_Text);
 		}
