@@ -132,7 +132,7 @@ namespace UnityEngine
 		/// </summary>
 		static void FillBlankFields(MonoBehaviour mb)
 		{
-			for (Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour) && t.Namespace != null && !t.Namespace.StartsWith("UnityEngine"); t = t.BaseType)
+			for (Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour) && (t.Namespace == null || !t.Namespace.StartsWith("UnityEngine")); t = t.BaseType)
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
