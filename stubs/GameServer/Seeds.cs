@@ -13,6 +13,9 @@
 //   "$req:PATH"          the value at PATH in the request being answered;
 //   "$kept:CLASS.PATH"   the value at PATH in the latest request of class CLASS that the server got in
 //                        this run of the program (the one being answered included) where PATH has one;
+//   "$all:CLASS.PATH"    the numbers at PATH in all the requests of class CLASS of this run added up (0 when
+//                        none); "$all:CLASS" how many there were; CLASS may take "[PATH=VALUE]" (only those
+//                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps);
 //   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
 //   the object, or the list's items, whose FIELD is VALUE. Missing, null or "" is no value.
@@ -92,9 +95,12 @@ namespace GameServer
 		static readonly Regex seedRef = new Regex("\"\\$seed:([A-Za-z0-9_./-]+)\"");
 		static readonly Regex nowRef = new Regex("\"\\$now([+-][0-9]+)?\"");
 
-		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept):[^\"]*)\"");
+		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept|all):[^\"]*)\"");
 		static readonly Regex pathStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_]+=[^\\]]*\\])*)$");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
+		/// <summary>"$all:" CLASS, its "[FIELD.PATH=VALUE]" conditions, then .PATH.</summary>
+		static readonly Regex allStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_.]+=[^\\]]*\\])*)(?:\\.(.+))?$");
+		static readonly Regex allCondition = new Regex("\\[([A-Za-z0-9_.]+)=([^\\]]*)\\]");
 
 		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
 		readonly Dictionary<string, List<object>> kept = new Dictionary<string, List<object>>();
@@ -181,6 +187,24 @@ namespace GameServer
 						}
 					}
 				}
+			}
+			else if (reference.StartsWith("$all:"))
+			{
+				double total = 0;
+				foreach (string part in reference.Substring("$all:".Length).Split('+'))
+				{
+					Match m = allStep.Match(part);
+					if (!m.Success) throw new InvalidDataException("bad reference " + reference);
+					List<object> list;
+					lock (kept) list = kept.TryGetValue(m.Groups[1].Value, out list) ? new List<object>(list) : new List<object>();
+					foreach (object r in list)
+					{
+						if (allCondition.Matches(m.Groups[2].Value).Cast<Match>().Any(c => Text(Lookup(r, c.Groups[1].Value)) != c.Groups[2].Value)) continue;
+						object v = !m.Groups[3].Success ? 1 : Lookup(r, m.Groups[3].Value);
+						if (v is IConvertible && !(v is string) && !(v is bool)) total += Convert.ToDouble(v, CultureInfo.InvariantCulture);
+					}
+				}
+				value = total;
 			}
 			else throw new InvalidDataException("not a reference: " + reference);
 			if (value is double)
@@ -271,8 +295,9 @@ namespace GameServer
 		/// One data notify of the class named (DataNotifyKickOfflineChanged, ...), its body from the
 		/// JSON given, else from data/notify/NAME.json, else empty. Its type id is the enum member
 		/// named after the class (KickOfflineChanged -> KICK_OFFLINE_CHANGED), as DataNotifyEvents pairs them.
+		/// A pushed one (keep) is kept as a request is, for "$kept:" (an application pushed, then accepted).
 		/// </summary>
-		public DataNotifyData Notify(string name, string json)
+		public DataNotifyData Notify(string name, string json, bool keep = false)
 		{
 			Type type = NotifyType(name);
 			if (type == null) throw new ArgumentException("no notify class " + name);
@@ -281,6 +306,7 @@ namespace GameServer
 			if (!Enum.TryParse(typeName, out kind)) throw new ArgumentException("no DataNotifyType." + typeName + " for " + type.Name);
 			if (string.IsNullOrWhiteSpace(json)) json = ReadSeed(Path.Combine("notify", type.Name + ".json"));
 			object body = string.IsNullOrWhiteSpace(json) ? Activator.CreateInstance(type) : JsonSerializer.Deserialize(Expand(json, 0), type, Json);
+			if (keep) Keep(body);
 			DataNotifyData data = new DataNotifyData();
 			data.dataNotifyType = kind;
 			data.dataNotifyBytes = Frames.Serialize(body);

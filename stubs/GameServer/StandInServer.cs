@@ -209,7 +209,7 @@ namespace GameServer
 		/// </summary>
 		public int Push(string notifyName, string json)
 		{
-			DataNotifyData data = Seeds.Notify(notifyName, json);
+			DataNotifyData data = Seeds.Notify(notifyName, json, true);
 			GameProtocalDataUnit gpdu = new GameProtocalDataUnit();
 			gpdu.rpcCommand = TProto_Cmd.COMMON_GETNOTIFY;
 			gpdu.reqSeq = 0;

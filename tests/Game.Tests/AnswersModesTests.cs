@@ -1,0 +1,162 @@
+using System;
+using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.gecaoshoulie.mgameproto.iap;
+using net.telderix.gecaoshoulie.mgameproto.mine;
+using net.telderix.gecaoshoulie.mgameproto.teamraid;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>The player in the main scene, shared by the tests below (each goes back to the main window).</summary>
+	public sealed class AnswersModesGame : IDisposable
+	{
+		public readonly PlayerSession Session = new PlayerSession();
+		public bool FriendAccepted, MineTaken;
+		public void Dispose() { Session.Dispose(); }
+	}
+
+	/// <summary>
+	/// Answers of the game-server stand-in that follow what the player asked and did in the run: the arena
+	/// challenger beaten and the challenges used, the unlimited mine's position taken and friend invited, the
+	/// month card ordered as itself, and in a team of its own, a friend to invite and an application accepted.
+	/// </summary>
+	public class AnswersModesTests : IClassFixture<AnswersModesGame>
+	{
+		const string Windows = ReachFightTests.Windows;
+		const string Main = ReachFightTests.Main;
+		readonly AnswersModesGame game;
+		readonly PlayerSession s;
+		readonly int logStart;
+
+		public AnswersModesTests(AnswersModesGame game)
+		{
+			this.game = game;
+			s = game.Session;
+			ReachFightTests.Home(s);
+			logStart = s.Player.Output.Length;
+		}
+
+		void Press(string path) { ReachFightTests.Press(s, path); }
+
+		void NoException() { ReachFightTests.NoException(s, logStart); }
+
+		/// <summary>Rookie's friend request accepted, once.</summary>
+		static void AcceptRookie(PlayerSession s)
+		{
+			s.Click(Main + "ButtomMenu/Mask/Root/Social");
+			s.Click(Windows + "SocialWindow/Entrance/Friends");
+			s.Click(Windows + "FriendWindow/Root/FriendsTab/Records");
+			ReachFightTests.Press(s, Windows + "FriendAddRecordDialog/Root/Content/UIListVertical/Mask/Root/0/Agree");
+			s.Click(Windows + "FriendAddRecordDialog/Root/Header/CloseBtn");
+			s.Click(Windows + "FriendWindow/TopBar/Back");
+			s.Click(Windows + "SocialWindow/TopBar/Back");
+		}
+
+		const string Mine = "UnlimitedMineMainWindow/CenterContent/MineAreas/Mask/Root/0/No.1/Content";
+		const string Occupy = "MinePointOccupyWindow/Content/CenterContent/ListLayout/Mask/Root/0/Content/";
+
+		/// <summary>From the main window, area 1's point 1 in the unlimited mine.</summary>
+		void OpenMinePoint()
+		{
+			s.Click(Main + "Module/Competitive");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card6");
+			Press(Windows + Mine);
+			Press(Windows + "MineAreaDetailWindow/CenterContent/MinePoints/Mask/Root/0/No.1");
+			s.Until(() => s.Shows(Windows + Occupy + "Operation/Button"));
+		}
+
+		void TakeMinePosition()
+		{
+			if (game.MineTaken) return;
+			OpenMinePoint();
+			Press(Windows + Occupy + "Operation/Button");
+			Press(ReachFightTests.Team + "ConfirmTeamBtn");
+			s.Until(() => s.Received(TProto_Cmd.MINE_STARTOCCUPYFIGHT));
+			game.MineTaken = true;
+			ReachFightTests.Home(s);
+		}
+
+		[Fact]
+		public void AnArenaChallengerBeatenGivesItsRankAndUsesAChallenge()
+		{
+			s.Click(Main + "Module/Competitive");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card1");
+			const string arena = Windows + "ArenaMainWindow/ArenaPanel/MainPanel/";
+			s.Until(() => s.Text(arena + "Right/ChallengeInfo/ChallengeCards/Card2/NameBg/Text_Name") == "Ace");
+			Press(arena + "Right/ChallengeInfo/ChallengeCards/Card2/Button");
+			const string against = Windows + "ArenaAgainstWindow/AgainstPanel/Content/AgainstCharactor/";
+			s.Until(() => s.Text(against + "RightAgainst/CharactorInfo/PlayerName") == "Ace");
+			Press(against + "MidSure/AgainstButton");
+			Press(ReachFightTests.Ai);
+			Press(Windows + "ArenaWinWindow/QuitBtn");
+			s.Until(() => s.Text(arena + "Left/RoleInfo/Rank") == "Rank 45");
+			s.Until(() => s.Text(arena + "Right/ChallengeInfo/Bottom/TimesInfo/ChallengeCount").EndsWith("4/5"));
+			NoException();
+		}
+
+		[Fact]
+		public void AMinePositionTakenShowsThePlayerAsItsHolder()
+		{
+			TakeMinePosition();
+			OpenMinePoint();
+			Assert.Contains(">Pilot<", s.Text(Windows + Occupy + "OccupiedPlayer/PlayerName"));
+			NoException();
+		}
+
+		[Fact]
+		public void AFriendInvitedToTheMineCountsAsInvited()
+		{
+			if (!game.FriendAccepted) AcceptRookie(s);
+			game.FriendAccepted = true;
+			TakeMinePosition();
+			s.Click(Main + "Module/Competitive");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card6");
+			Press(Windows + "UnlimitedMineMainWindow/BottomContent/Functions/FriendHelp");
+			const string help = Windows + "UnlimitedMineFriendMutualAssistanceWindow/Content/";
+			s.Until(() => s.Shows(help + "List/Mask/Root/0/EmptyRoot/InivteFriendButton"));
+			s.Click(help + "List/Mask/Root/0/EmptyRoot/InivteFriendButton");
+			const string friend = Windows + "UnlimitedMineInviteFriendWindow/Content/List/Mask/Root/0/";
+			Press(friend + "InviteButton");
+			Assert.Equal(10003, s.Sent<MineInviteFriendProtoBufRequest>().friendPlayerId);
+			s.Until(() => s.Text(Windows + "UnlimitedMineInviteFriendWindow/Content/List/Titles/InvitableCountLabel") == "Friends invited: 1/3");
+			NoException();
+		}
+
+		[Fact]
+		public void TheMonthCardIsOrderedAsTheMonthCard()
+		{
+			s.Click(Main + "TopMenu/Activity2/Recharge");
+			string card = Windows + "IOSIAPWindow/UIGrid/Mask/Root/1";
+			s.Until(() => s.Text(card + "/IAPTitle/TextTitle") == "Month Card");
+			s.Click(card);
+			Assert.Equal("1401", s.Sent<IAPQuaveLorPreOrderProtoBufRequest>().productId);
+			Assert.True(s.Player.Wait("The payment did not go through."));
+			Assert.Equal("month_card", s.Sent<IAPElnolinUsdkReportOrderAndroidProtoBufRequest>().productId);
+			NoException();
+		}
+
+		[Fact]
+		public void TheCaptainInvitesAFriendAndAcceptsAnApplicantWhoJoinsTheTeam()
+		{
+			using (PlayerSession t = new PlayerSession())
+			{
+				AcceptRookie(t);
+				const string team = "UIRoot/Windows/TeamWindow/Root/RightPanel/TeamingPanel/";
+				t.Click(Main + "LeftPanel/Tabs/Team");
+				ReachFightTests.Press(t, "UIRoot/Windows/TeamWindow/Root/RightPanel/TeamListPanel/Btns/CreateTeam");
+				ReachFightTests.Press(t, team + "Players/1/Add");
+				const string fellow = Windows + "TeammateInvitationDialog/Root/Content/List/Mask/Root/0/Content/";
+				t.Until(() => t.Text(fellow + "Name") == "Rookie");
+				t.Click(fellow + "Invite");
+				Assert.Equal(10003, t.Sent<TeamRaidInviteTeamProtoBufRequest>().targetTeammateId);
+				t.Click(Windows + "TeammateInvitationDialog/Root/Header/CloseBtn");
+
+				Assert.Equal(1, t.Player.Server.Push("DataNotifyTeamApplyChanged", "{ \"applyInfo\": { \"fellowId\": 20004, \"zoneId\": 1, \"fellowNickName\": \"Scout\", \"fellowLevel\": 4, \"mechas\": [ { \"mechaId\": 10006 } ] }, \"playerAuthorize\": \"scout\" }"));
+				ReachFightTests.Press(t, team + "CaptainBtns/ApplyList");
+				ReachFightTests.Press(t, Windows + "TeamApplicationListDialog/Root/Content/ApplyList/Mask/Root/0/Agree");
+				t.Until(() => t.Text(team + "PlayersTop/1/TopBg/Name") == "Scout");
+				ReachFightTests.NoException(t, 0);
+			}
+		}
+	}
+}
