@@ -45,6 +45,8 @@ namespace Game.Tests
 		{
 			s.Click(Main + "ButtomMenu/Mask/Root/Social");
 			s.Click(Windows + "SocialWindow/Entrance/Friends");
+			// The friend window has its lists before the records are opened.
+			s.Player.Frames(100);
 			s.Click(Windows + "FriendWindow/Root/FriendsTab/Records");
 			ReachFightTests.Press(s, Windows + "FriendAddRecordDialog/Root/Content/UIListVertical/Mask/Root/0/Agree");
 			s.Click(Windows + "FriendAddRecordDialog/Root/Header/CloseBtn");
@@ -62,7 +64,7 @@ namespace Game.Tests
 			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card6");
 			Press(Windows + Mine);
 			Press(Windows + "MineAreaDetailWindow/CenterContent/MinePoints/Mask/Root/0/No.1");
-			s.Until(() => s.Shows(Windows + Occupy + "Operation/Button"));
+			s.Until(() => s.Shows(Windows + Occupy + "Position/Value"));
 		}
 
 		void TakeMinePosition()
@@ -140,6 +142,7 @@ namespace Game.Tests
 		{
 			using (PlayerSession t = new PlayerSession())
 			{
+				ReachFightTests.Home(t);
 				AcceptRookie(t);
 				const string team = "UIRoot/Windows/TeamWindow/Root/RightPanel/TeamingPanel/";
 				t.Click(Main + "LeftPanel/Tabs/Team");
