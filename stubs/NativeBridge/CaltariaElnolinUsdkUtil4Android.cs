@@ -1,4 +1,4 @@
-// Stand-in for the publisher's Elnolin kit (USDK) behind the game's native bridge (net.telderix.u3dnative.CaltariaElnolinUsdkUtil4Android): init succeeds; login and register log in this device's guest account; logout and exit are confirmed; the store's price query lists each product asked at one stand-in price, at once; a Google Play payment is cancelled, so nothing is paid; reports get no answer. Each answer reaches ElnolinUsdkManager (on GMBS4UnityGolbal) by UnitySendMessage.
+// Stand-in for the publisher's Elnolin kit (USDK) behind the game's native bridge (net.telderix.u3dnative.CaltariaElnolinUsdkUtil4Android): init succeeds; login and register log in this device's guest account; logout is confirmed and told of (the kit's logout notice), exit is confirmed; the store's price query lists each product asked at one stand-in price, at once; a Google Play payment is cancelled, so nothing is paid; reports get no answer. Each answer reaches ElnolinUsdkManager (on GMBS4UnityGolbal) by UnitySendMessage.
 using SimpleJson;
 using UnityEngine;
 
@@ -27,7 +27,12 @@ namespace net.telderix.u3dnative
 		public static string USDK_init(string argsJson) { return Send("DoUsdkOnInitSuccess", argsJson); }
 		public static string USDK_login(string argsJson) { return Send("DoUsdkOnLoginSuccess", GuestLogin()); }
 		public static string USDK_reg(string argsJson) { return Send("DoUsdkOnLoginSuccess", GuestLogin()); }
-		public static string USDK_logout(string argsJson) { return Send("DoUsdkLogoutRet", argsJson); }
+		/// <summary>The logout is confirmed, then the kit tells of it as it does of a logout made in its own screens.</summary>
+		public static string USDK_logout(string argsJson)
+		{
+			Send("DoUsdkLogoutRet", argsJson);
+			return Send("DoUsdkOnSetLogout", argsJson);
+		}
 		public static string USDK_fng_game_exit(string argsJson) { return Send("DoUsdkOnExitGame", argsJson); }
 
 		/// <summary>The store is not reached: the payment of the order is cancelled, nothing is paid.</summary>

@@ -339,7 +339,7 @@ namespace Telderix.ElnolinUsdk
 
                 // After logout the login screen is opened again at once, so the player cannot stay
                 // logged out.
-                callUsdkLogin();
+                GecaoshoulieGameManager.Instance.showLoginLogicScene();
             }
             catch (Exception e)
             {
