@@ -100,8 +100,8 @@ namespace Telderix.UI
             }
             mechaCount = reportData.vsMechaIdHp.Count > 0 ? reportData.vsMechaIdHp.Count : 2;
             rightTotalHp /= mechaCount;
-            leftTotalHpText.text = Localization.GetTextFormatEx("sheng_yu_xue_liang", (leftTotalHp.ToPercentWithDecimal()));
-            rightTotalHpText.text = Localization.GetTextFormatEx("sheng_yu_xue_liang", (rightTotalHp.ToPercentWithDecimal()));
+            leftTotalHpText.text = Localization.GetTextFormatEx("sheng_yu_xue_liang", ((leftTotalHp / 100f).ToPercentWithDecimal()));
+            rightTotalHpText.text = Localization.GetTextFormatEx("sheng_yu_xue_liang", ((rightTotalHp / 100f).ToPercentWithDecimal()));
 
             var matchResult = RankingSeasonManager.Instance.GetMatchResult();
             var enterFight = matchResult.enterFightData;
