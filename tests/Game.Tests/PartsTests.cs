@@ -112,6 +112,8 @@ namespace Game.Tests
 			// The start preloads its sprite sheets, the star-up plays its star's effect: each is found by name.
 			Match missing = Regex.Match(s.Player.Output, "资源\\S* 不存在");
 			Assert.False(missing.Success, missing.Value);
+			// The star-up window takes a tap on its backdrop once it has shown a while.
+			s.Until(() => { s.Player.Click(Windows + "StarUpOkWindow/BlurEffect/BlurBg"); return !s.Shows(Windows + "StarUpOkWindow/BlurEffect"); });
 		}
 
 		/// <summary>A copy of the stand-in's seeds with these (file, text, replacement) edits.</summary>
