@@ -14,7 +14,7 @@ namespace Game.Tests
 	/// <summary>
 	/// What the screen and the touch of the engine give the game: text typed into a field shows in
 	/// its text component (the web-view tool reads it there), a press held on the fight value (the
-	/// team tips), and a red point's badge seen lit and put out.
+	/// team tips), and a red point's badge seen lit, then put out by the server's notify.
 	/// </summary>
 	public class TouchTests : IClassFixture<TouchGame>
 	{
@@ -56,23 +56,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AMailNotifyLightsTheSocialRedPointAndReadingItPutsItsOwnOut()
+		public void TheTaskRedPointIsLitThenPutOutByItsNotifyOnceTheTaskIsClaimed()
 		{
-			string social = Main + "ButtomMenu/Mask/Root/Social/SocialMainWinRedPoint";
-			Assert.True(ImageOff(social));
-			Assert.Equal(1, s.Player.Server.Push("DataNotifyReceiveMailChanged", "{ \"current_mailsV2\": [ { \"emailId\": 7, \"emailTitle\": \"Red point\", \"addresser\": \"Command\" } ] }"));
-			s.Until(() => !ImageOff(social));
-
-			s.Click(Main + "ButtomMenu/Mask/Root/Social");
-			string mail = Windows + "SocialWindow/Entrance/Mail/MailRedPoint";
-			Assert.False(ImageOff(mail));
-			s.Click(Windows + "SocialWindow/Entrance/Mail");
-			string row = null;
-			s.Until(() => (row = s.Player.Show(Windows + "SocialWindow/Mail/MailList").FirstOrDefault(l => l.EndsWith("/Content/Name  \"Red point\""))) != null);
-			s.Click(row.Substring(0, row.IndexOf("/Content/Name")));
-			s.Click(Windows + "SocialWindow/TopBar/Back");
-			s.Until(() => ImageOff(mail));
-			s.Click(Windows + "SocialWindow/TopBar/Back");
+			string badge = Main + "LeftPanel/Tabs/Task/MainTaskTabRedPoint";
+			string tab = Windows + "MainTaskWindow/Root/Menu/Items/Child0/MainTaskTabRedPoint";
+			Assert.False(ImageOff(badge));
+			s.Click(Main + "LeftPanel/Tabs/Task");
+			Assert.False(ImageOff(tab));
+			s.Click(Windows + "MainTaskWindow/Root/Content/UIListVerticalByAutoLayout/Mask/Root/0/Receive");
+			s.Until(() => s.Text(Windows + "MainTaskWindow/Root/Content/UIListVerticalByAutoLayout/Mask/Root/0/Title") == "Clear a Level");
+			// The server's red point notify has the badges checked again.
+			Assert.Equal(1, s.Player.Server.Push("DataNotifyRedPointInfoChanged", "{}"));
+			s.Until(() => ImageOff(tab));
+			s.Click(Windows + "MainTaskWindow/Root/TopBar/Back");
+			s.Until(() => s.Shows(badge));
+			Assert.True(ImageOff(badge));
 		}
 	}
 }
