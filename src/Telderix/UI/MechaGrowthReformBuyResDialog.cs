@@ -112,6 +112,7 @@ namespace Telderix.UI
 
         protected override UIWindow SetInnerContent(object data)
         {
+            propInfo = PackageManager.Instance.GetProp(propId);
             SetOwnNum();
 
             // The dialog has two modes chosen by owned count: with items it uses them and hides
