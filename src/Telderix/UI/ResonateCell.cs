@@ -126,7 +126,7 @@ namespace Telderix.UI
         {
             base.Awake();
             stateImage = transform.GetChildComponent<Image>("State");
-            activeTipText = transform.GetChildComponent<Text>("State/InActiveTipText");
+            activeTipText = transform.GetChildComponent<Text>("State/ActiveTipText");
             inActiveTipText = transform.GetChildComponent<Text>("State/InActiveTipText");
             nameText = transform.GetChildComponent<Text>("Name");
             titleText = transform.GetChildComponent<Text>("Title/Tag");
