@@ -15,7 +15,8 @@
 //                        this run of the program (the one being answered included) where PATH has one;
 //   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
-//   the object, or the list's items, whose FIELD is VALUE. Missing, null or "" is no value.
+//   the object, or the list's items, whose FIELD is VALUE (a VALUE "$req:PATH": that of the request).
+//   Missing, null or "" is no value.
 //   After it, each "|SEGMENT" in turn: another "$req:", "$kept:" or "$seed:NAME", looked at when there is
 //   no value yet; a DEFAULT (text without '=') when there is still none ("" without one); a rule
 //   "MATCH=OUT", the first whose MATCH is the value's text (or "*") putting OUT (text, or one "$req:",
@@ -94,6 +95,7 @@ namespace GameServer
 
 		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept):[^\"]*)\"");
 		static readonly Regex pathStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_]+=[^\\]]*\\])*)$");
+		static readonly Regex requestCondition = new Regex("\\[([A-Za-z0-9_]+)=\\$req:([A-Za-z0-9_.]+)\\]");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
 
 		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
@@ -169,7 +171,8 @@ namespace GameServer
 			}
 			else if (reference.StartsWith("$kept:"))
 			{
-				string[] classAndPath = reference.Substring("$kept:".Length).Split(new[] { '.' }, 2);
+				string keptPath = requestCondition.Replace(reference.Substring("$kept:".Length), m => "[" + m.Groups[1].Value + "=" + Text(request == null ? null : Lookup(request, m.Groups[2].Value)) + "]");
+				string[] classAndPath = keptPath.Split(new[] { '.' }, 2);
 				lock (kept)
 				{
 					List<object> list;
