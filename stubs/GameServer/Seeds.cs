@@ -13,11 +13,12 @@
 //   "$req:PATH"          the value at PATH in the request being answered;
 //   "$kept:CLASS.PATH"   the value at PATH in the latest request of class CLASS that the server got in
 //                        this run of the program (the one being answered included) where PATH has one;
+//   "$count:CLASS"       how many requests of class CLASS the server got in this run (that one included);
 //   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
 //   the object, or the list's items, whose FIELD is VALUE (a VALUE "$req:PATH": that of the request).
 //   Missing, null or "" is no value.
-//   After it, each "|SEGMENT" in turn: another "$req:", "$kept:" or "$seed:NAME", looked at when there is
+//   After it, each "|SEGMENT" in turn: another "$req:", "$kept:", "$count:" or "$seed:NAME", looked at when there is
 //   no value yet; a DEFAULT (text without '=') when there is still none ("" without one); a rule
 //   "MATCH=OUT", the first whose MATCH is the value's text (or "*") putting OUT (text, or one "$req:",
 //   "$kept:" or "$seed:" reference) in its place. A number field takes text that reads as a number.
@@ -93,7 +94,7 @@ namespace GameServer
 		static readonly Regex seedRef = new Regex("\"\\$seed:([A-Za-z0-9_./-]+)\"");
 		static readonly Regex nowRef = new Regex("\"\\$now([+-][0-9]+)?\"");
 
-		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept):[^\"]*)\"");
+		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept|count):[^\"]*)\"");
 		static readonly Regex pathStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_]+=[^\\]]*\\])*)$");
 		static readonly Regex requestCondition = new Regex("\\[([A-Za-z0-9_]+)=\\$req:([A-Za-z0-9_.]+)\\]");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
@@ -184,6 +185,11 @@ namespace GameServer
 						}
 					}
 				}
+			}
+			else if (reference.StartsWith("$count:"))
+			{
+				List<object> list;
+				lock (kept) return (kept.TryGetValue(reference.Substring("$count:".Length), out list) ? list.Count : 0).ToString();
 			}
 			else throw new InvalidDataException("not a reference: " + reference);
 			if (value is double)
