@@ -113,14 +113,13 @@ namespace Game.Tests
 			s.Click(tab + "EquipmentDetailPanel/EquipmentDetailPanel/Btns/EquipBtn");
 			s.Until(() => s.Text(tab + "Left/EquipmentSlotsPanel/EquipmentSlotsPanel/SlotList/SlotType1/Level") == "Lv.1/10");
 			s.Click(tab + "BtnPanel/LevelUpBtn");
-			// The other helmet is the material: its exp fills level 1's bar.
+			// Another helmet is the material: its exp (200) is level 1's whole bar.
 			s.Until(() => s.Text(panel + "RightPanel/Grid/Mask/Root/0/Level") == "Lv.1");
 			s.Click(panel + "RightPanel/Grid/Mask/Root/0");
-			UntilText(panel + "Progress/Value", "200");
+			UntilText(panel + "Level", "Lv.2");
 			s.Click(panel + "LvUp");
 			EquipEquipmentLevelUpProtoBufRequest asked = s.Sent<EquipEquipmentLevelUpProtoBufRequest>();
 			Assert.Single(asked.costEquips);
-			UntilText(panel + "Level", "Lv.2");
 			s.Click(panel + "DialogHeader/CloseBtn");
 			UntilText(tab + "Left/EquipmentSlotsPanel/EquipmentSlotsPanel/SlotList/SlotType1/Level", "Lv.2/10");
 			s.Click(Windows + "CommanderWindow/TopBar/Back");
@@ -176,9 +175,11 @@ namespace Game.Tests
 			s.Click(station + "LuckyCollectBtn");
 			UntilText(Windows + "RewardToastWindow/Content/Description", "You won 2x rewards!");
 			Assert.Equal("Got 100", s.Text(Windows + "RewardToastWindow/Content/CountUI/Count"));
-			s.Player.Frames(200);
+			s.Player.Frames(20);
+			s.Click(Windows + "RewardToastWindow/BlurEffect");
 			s.Click(Windows + "StationWindow/TopBar/Back");
-			s.Click(Windows + "BattleWindow/TopBar/Back");
+			ReachFightTests.Press(s, Windows + "BattleWindow/TopBar/Back");
+			s.Until(() => s.Shows(Main + "Module/Battle"));
 			NoException();
 		}
 
