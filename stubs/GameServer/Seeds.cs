@@ -18,8 +18,9 @@
 //                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps);
 //   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
-//   the object, or the list's items, whose FIELD is VALUE. Missing, null or "" is no value.
-//   After it, each "|SEGMENT" in turn: another "$req:", "$kept:" or "$seed:NAME", looked at when there is
+//   the object, or the list's items, whose FIELD is VALUE (a VALUE "$req:PATH": that of the request).
+//   Missing, null or "" is no value.
+//   After it, each "|SEGMENT" in turn: another "$req:", "$kept:", "$all:" or "$seed:NAME", looked at when there is
 //   no value yet; a DEFAULT (text without '=') when there is still none ("" without one); a rule
 //   "MATCH=OUT", the first whose MATCH is the value's text (or "*") putting OUT (text, or one "$req:",
 //   "$kept:" or "$seed:" reference) in its place. A number field takes text that reads as a number.
@@ -97,6 +98,7 @@ namespace GameServer
 
 		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept|all):[^\"]*)\"");
 		static readonly Regex pathStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_]+=[^\\]]*\\])*)$");
+		static readonly Regex requestCondition = new Regex("\\[([A-Za-z0-9_]+)=\\$req:([A-Za-z0-9_.]+)\\]");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
 		/// <summary>"$all:" CLASS, its "[FIELD.PATH=VALUE]" conditions, then .PATH.</summary>
 		static readonly Regex allStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_.]+=[^\\]]*\\])*)(?:\\.(.+))?$");
@@ -175,7 +177,8 @@ namespace GameServer
 			}
 			else if (reference.StartsWith("$kept:"))
 			{
-				string[] classAndPath = reference.Substring("$kept:".Length).Split(new[] { '.' }, 2);
+				string keptPath = requestCondition.Replace(reference.Substring("$kept:".Length), m => "[" + m.Groups[1].Value + "=" + Text(request == null ? null : Lookup(request, m.Groups[2].Value)) + "]");
+				string[] classAndPath = keptPath.Split(new[] { '.' }, 2);
 				lock (kept)
 				{
 					List<object> list;
