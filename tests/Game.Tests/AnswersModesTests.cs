@@ -3,6 +3,7 @@ using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.iap;
 using net.telderix.gecaoshoulie.mgameproto.mine;
 using net.telderix.gecaoshoulie.mgameproto.teamraid;
+using net.telderix.gecaoshoulie.mgameproto.userinfo;
 using Xunit;
 
 namespace Game.Tests
@@ -121,6 +122,118 @@ namespace Game.Tests
 			Press(friend + "InviteButton");
 			Assert.Equal(10003, s.Sent<MineInviteFriendProtoBufRequest>().friendPlayerId);
 			s.Until(() => s.Text(Windows + "UnlimitedMineInviteFriendWindow/Content/List/Titles/InvitableCountLabel") == "Friends invited: 1/3");
+			NoException();
+		}
+
+		[Fact]
+		public void ANewAppearanceIsThePlayersMechaInTheMainScene()
+		{
+			// Mecha 10007 composed from its cores, then chosen as the commander's appearance.
+			s.Click(Main + "ButtomMenu/Mask/Root/Mecha");
+			Press(Windows + "MechaShowWindow/Root/Center/SeeDetail");
+			Press(Windows + "MechaActiveWindow/ButtonSimple");
+			ReachFightTests.Home(s);
+			s.Click(Main + "PlayerInfo/Avatar/Icon");
+			Press(Windows + "SettingWindow/Container/Pages/PersonalSetting/ChangeAvatarBtn");
+			Press(Windows + "MechaShowWindow/Root/Left/NodeList/Mask/Root/10007/Anchor");
+			Assert.True(s.Shows("mecha_10006"));
+			Press(Windows + "MechaShowWindow/Root/Center/SelectBodyUI/SelectBtn");
+			Assert.Equal(10007, s.Sent<UserInfochangeApperanceProtoBufRequest>().newMechaId);
+			// The main scene's player is built anew on the mecha chosen.
+			s.Until(() => s.Shows("mecha_10007") && !s.Shows("mecha_10006"));
+			NoException();
+		}
+
+		/// <summary>Runs frames until the condition holds; when it never does, prints what shows under the path.</summary>
+		void Until(Func<bool> condition, string dump, int tries = 300)
+		{
+			try { s.Until(condition, tries); }
+			catch (Exception) { Console.Error.WriteLine("shown: " + string.Join("\n", s.Player.Show(dump))); throw; }
+		}
+
+		[Fact]
+		public void AnExpeditionStageWonMovesTheExpeditionToTheNextStage()
+		{
+			const string map = Windows + "ExpeditionMainWindow/";
+			s.Click(Main + "Module/Competitive");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card4");
+			Press(map + "ContinueChallengeBtn");
+			Press(Windows + "ExpeditionOtherPlayerWindow/Content/ChallengeBtn");
+			Press(ReachFightTests.Team + "ConfirmTeamBtn");
+			Press(ReachFightTests.Ai);
+			Press(Windows + "ExpeditionWinWindow/ConfirmButton");
+			Until(() => s.Text(map + "CurLevelText") == "2/15", map);
+			NoException();
+		}
+
+		[Fact]
+		public void AGuardBaseFloorWonShowsItsDifficultyAndBecomesTheBestFloor()
+		{
+			s.Click(Main + "Module/Battle");
+			Press(Windows + "BattleWindow/UIGrid/Mask/Root/Card1");
+			Press(Windows + "DefendBaseWindow/Content/ChallengeButton");
+			Press(Windows + "DefendSelectDifficultyWindow/Content/Level1");
+			Press(ReachFightTests.Team + "ConfirmTeamBtn");
+			Press(ReachFightTests.Ai);
+			Until(() => s.Shows(Windows + "DefendWinWindow/ContinueBtn"), Windows + "DefendWinWindow", 600);
+			Until(() => s.Text(Windows + "DefendWinWindow/FinalStar/TotalStarText") == "3x1", Windows + "DefendWinWindow");
+			Press(Windows + "DefendWinWindow/ContinueBtn");
+			Until(() => s.Text(Windows + "DefendBaseWindow/Content/TopRank/TopRankValue") == "1", Windows + "DefendBaseWindow/Content/TopRank");
+			NoException();
+		}
+
+		[Fact]
+		public void ABigBossFightUsesOneOfTheDaysChallenges()
+		{
+			const string boss = Windows + "BossWindow/";
+			s.Click(Main + "Module/Competitive");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card2");
+			Until(() => s.Text(boss + "ui_window_BossChallenge/Main_Panel/Right/Down/Text") == "Challenges today：3/3", boss + "ui_window_BossChallenge/Main_Panel/Right/Down");
+			Press(boss + "ui_window_BossChallenge/Main_Panel/Right/Down/ChallengeBtn");
+			s.Until(() => s.Shows(boss + "Main_Panel/MatchPanel"));
+			Assert.Equal(1, s.Player.Server.Push("DataNotifyImBigBossOnMatchFinishChanged", null));
+			s.Until(() => s.Shows(boss + "Boss_Panel"));
+			Assert.Equal(1, s.Player.Server.Push("DataNotifyImBigBossDrawCardUpdateChanged", null));
+			Press(ReachFightTests.Ai);
+			Until(() => s.Shows(Windows + "BossFightResultWindow/Root/MyFightWonPanel"), Windows + "BossFightResultWindow", 1200);
+			ReachFightTests.Home(s);
+			s.Click(Main + "Module/Competitive");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card2");
+			Until(() => s.Text(boss + "ui_window_BossChallenge/Main_Panel/Right/Down/Text") == "Challenges today：2/3", boss + "ui_window_BossChallenge/Main_Panel/Right/Down");
+			NoException();
+		}
+
+		[Fact]
+		public void AnArmyBossFightGivesThePlayerItsPointsInTheBossWindow()
+		{
+			ReachFightTests.EnterGroup(s);
+			s.Click(GuildGroupTests.Group + "MenuTop/Mask/Root/Boss");
+			const string boss = Windows + "GuildBossWindow/Root/";
+			Until(() => s.Text(boss + "Ranking/MyPoint") == "My points: /", boss + "Ranking");
+			Press(boss + "Ranking/ChallengeBoss");
+			Press(ReachFightTests.Team + "ConfirmTeamBtn");
+			Press(ReachFightTests.Ai);
+			Until(() => s.Shows(Windows + "GuildBossSettlementWindow"), Windows, 1200);
+			ReachFightTests.Home(s);
+			ReachFightTests.EnterGroup(s);
+			s.Click(GuildGroupTests.Group + "MenuTop/Mask/Root/Boss");
+			Until(() => s.Text(boss + "Ranking/MyPoint") == "My points: 120", boss + "Ranking");
+			NoException();
+		}
+
+		[Fact]
+		public void EachRoastBoostRaisesTheMultiple()
+		{
+			ReachFightTests.EnterGroup(s);
+			s.Click(GuildGroupTests.Group + "MenuTop/Mask/Root/CrystalNucleus");
+			Press(Windows + "ArmyRoastMainWindow/Content/JoinActivityBtn");
+			const string panel = GuildGroupTests.Group + "ArmyRoastExpPanel/ContentBoxPanel/";
+			Press(panel + "AddExpBtn");
+			Press(Windows + "AddExpConfirmWindow/Content/ConfirmBtn");
+			Until(() => s.Text(panel + "FactorLabel") == "Multiple: 7%", panel);
+			Press(panel + "AddExpBtn");
+			Press(Windows + "AddExpConfirmWindow/Content/ConfirmBtn");
+			Until(() => s.Text(panel + "FactorLabel") == "Multiple: 12%", panel);
 			NoException();
 		}
 
