@@ -188,7 +188,7 @@ namespace Game.Tests
 			const string boss = Windows + "BossWindow/";
 			s.Click(Main + "Module/Competitive");
 			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card2");
-			Until(() => s.Text(boss + "ui_window_BossChallenge/Main_Panel/Right/Down/Text") == "Challenges today：3/3", boss + "ui_window_BossChallenge/Main_Panel/Right/Down");
+			Until(() => s.Text(boss + "Main_Panel/Right/Down/Text") == "Challenges today: 3/3", boss + "Main_Panel/Right/Down");
 			Press(boss + "ui_window_BossChallenge/Main_Panel/Right/Down/ChallengeBtn");
 			s.Until(() => s.Shows(boss + "Main_Panel/MatchPanel"));
 			Assert.Equal(1, s.Player.Server.Push("DataNotifyImBigBossOnMatchFinishChanged", null));
@@ -196,10 +196,10 @@ namespace Game.Tests
 			Assert.Equal(1, s.Player.Server.Push("DataNotifyImBigBossDrawCardUpdateChanged", null));
 			Press(ReachFightTests.Ai);
 			Until(() => s.Shows(Windows + "BossFightResultWindow/Root/MyFightWonPanel"), Windows + "BossFightResultWindow", 1200);
-			ReachFightTests.Home(s);
-			s.Click(Main + "Module/Competitive");
-			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card2");
-			Until(() => s.Text(boss + "ui_window_BossChallenge/Main_Panel/Right/Down/Text") == "Challenges today：2/3", boss + "ui_window_BossChallenge/Main_Panel/Right/Down");
+			// Back at the big boss's window, it asks for the player's record again.
+			Press(Windows + "BossFightResultWindow/Root/settlement/ConfirmBtn");
+			Until(() => s.Text(boss + "Main_Panel/Right/Down/Text") == "Challenges today: 2/3", boss + "Main_Panel/Right/Down");
+			s.Click(boss + "ui_window_BossChallenge/TopBar/Back");
 			NoException();
 		}
 
@@ -213,10 +213,9 @@ namespace Game.Tests
 			Press(boss + "Ranking/ChallengeBoss");
 			Press(ReachFightTests.Team + "ConfirmTeamBtn");
 			Press(ReachFightTests.Ai);
-			Until(() => s.Shows(Windows + "GuildBossSettlementWindow"), Windows, 1200);
-			ReachFightTests.Home(s);
-			ReachFightTests.EnterGroup(s);
-			s.Click(GuildGroupTests.Group + "MenuTop/Mask/Root/Boss");
+			Press(Windows + "GuildBossSettlementWindow/BackBtn");
+			s.Until(() => s.Shows(boss + "Ranking/MyPoint") || s.Shows(GuildGroupTests.Group + "MenuTop/Mask/Root/Boss"));
+			if (!s.Shows(boss + "Ranking/MyPoint")) s.Click(GuildGroupTests.Group + "MenuTop/Mask/Root/Boss");
 			Until(() => s.Text(boss + "Ranking/MyPoint") == "My points: 120", boss + "Ranking");
 			NoException();
 		}
