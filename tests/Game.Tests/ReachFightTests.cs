@@ -181,7 +181,8 @@ namespace Game.Tests
 			const string sweep = Windows + "PVESweepMainWindow/Content/";
 			s.Until(() => s.Shows(sweep + "ButtonLayout/SweepOneBtn"));
 			Assert.Equal("Sweep: Elite Level 1-1", s.Text(sweep + "LevelName/Text"));
-			Assert.Equal("Sweeps left today: 3", s.Text(sweep + "TopLabels/RestSweepCount"));
+			// The won fight used one of the level's three runs today.
+			Assert.Equal("Sweeps left today: 2", s.Text(sweep + "TopLabels/RestSweepCount"));
 			s.Click(sweep + "ButtonLayout/SweepOneBtn");
 			s.Until(() => s.Shows(Windows + "PVESweepWindow/Content/CenterBoxForNormal/Layout/Mask/Root/0/Content/Banner/SweepNumber"));
 			Assert.Equal("Sweep 1", s.Text(Windows + "PVESweepWindow/Content/CenterBoxForNormal/Layout/Mask/Root/0/Content/Banner/SweepNumber"));
