@@ -237,6 +237,24 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ARaidSweptUsesOneOfTheDaysChallenges()
+		{
+			using (PlayerSession t = new PlayerSession())
+			{
+				const string list = "UIRoot/Windows/TeamWindow/Root/RightPanel/TeamListPanel/";
+				ReachFightTests.Home(t);
+				Assert.Equal(1, t.Player.Server.Push("DataNotifyVipInfoChanged", "{\"vipInfo\":{\"vipLevel\":1}}"));
+				t.Click(Main + "LeftPanel/Tabs/Team");
+				t.Until(() => t.Text(list + "ChallengeCount/Label") == "Purgatory challenges: 3/3");
+				ReachFightTests.Press(t, list + "Btns/OneKeySweep");
+				ReachFightTests.Press(t, Windows + "TeamSweepMainWindow/Content/ButtonLayout/SweepOneBtn");
+				Assert.Equal(1, t.Sent<TeamRaidMopUpProtoBufRequest>().mopUpTimes);
+				t.Until(() => t.Text(list + "ChallengeCount/Label") == "Purgatory challenges: 2/3");
+				ReachFightTests.NoException(t, 0);
+			}
+		}
+
+		[Fact]
 		public void TheMonthCardIsOrderedAsTheMonthCard()
 		{
 			s.Click(Main + "TopMenu/Activity2/Recharge");
