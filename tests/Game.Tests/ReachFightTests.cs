@@ -187,6 +187,8 @@ namespace Game.Tests
 			s.Until(() => s.Shows(Windows + "PVESweepWindow/Content/CenterBoxForNormal/Layout/Mask/Root/0/Content/Banner/SweepNumber"));
 			Assert.Equal("Sweep 1", s.Text(Windows + "PVESweepWindow/Content/CenterBoxForNormal/Layout/Mask/Root/0/Content/Banner/SweepNumber"));
 			Assert.Equal(1, s.Sent<PVEMopUpProtoBufRequest>().mopUpCount);
+			// The fight and the run swept are two of the level's three a day.
+			s.Until(() => s.Text(Windows + "PVEMapWindow/MapProfile/LevelCondition/ConditionInfo/ChallengeTime") == "Challenges: <color=#FA943A>1</color>/3");
 			NoException();
 		}
 
