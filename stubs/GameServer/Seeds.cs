@@ -129,6 +129,16 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>The latest request of that class this run (null when none came).</summary>
+		public T Latest<T>() where T : class
+		{
+			lock (kept)
+			{
+				List<object> list;
+				return kept.TryGetValue(typeof(T).Name, out list) ? list[list.Count - 1] as T : null;
+			}
+		}
+
 		/// <summary>The JSON that a "$req:" or "$kept:" string stands for (see the top of this file).</summary>
 		string Reference(string text, int depth, object request)
 		{

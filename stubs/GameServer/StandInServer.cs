@@ -13,6 +13,7 @@ using System.Threading;
 using net.telderix.gecaoshoulie.mgameproto;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
+using net.telderix.gecaoshoulie.mgameproto.herogrow;
 
 namespace GameServer
 {
@@ -38,6 +39,9 @@ namespace GameServer
 		Thread acceptThread;
 		readonly List<TcpClient> clients = new List<TcpClient>();
 		DbbeansConfig4Proto config;
+		readonly string configFolder;
+		/// <summary>The config in each other language asked for (its rows in place of the first language's).</summary>
+		readonly Dictionary<string, DbbeansConfig4Proto> configsByLang = new Dictionary<string, DbbeansConfig4Proto>();
 
 		public int Port { get { return Seeds.Port; } }
 		public bool Running { get { return listener != null; } }
@@ -48,6 +52,7 @@ namespace GameServer
 			SceneSync = new SceneSyncServer(WriteLog);
 			FrameSync = new FrameSyncServer(WriteLog);
 			Config = () => configFolder == null ? new DbbeansConfig4Proto() : ConfigBuilder.Build(configFolder);
+			this.configFolder = configFolder;
 		}
 
 		public void Start()
@@ -166,7 +171,7 @@ namespace GameServer
 				response = Seeds.Response(responseType, request) ?? Activator.CreateInstance(responseType);
 				if (cmd == TProto_Cmd.COMMON_SYNCCONFIG)
 				{
-					((CommonsyncConfigProtoBufResponse)response).dbbeansConfig = CurrentConfig();
+					((CommonsyncConfigProtoBufResponse)response).dbbeansConfig = CurrentConfig(Seeds.Latest<HeroGrowUploadPlayerGameSettingProtoBufRequest>());
 				}
 				PropertyInfo org = responseType.GetProperty("orgReqObj");
 				if (org != null && org.CanWrite && request != null && org.PropertyType.IsInstanceOfType(request))
@@ -193,12 +198,20 @@ namespace GameServer
 			return resp;
 		}
 
-		DbbeansConfig4Proto CurrentConfig()
+		/// <summary>The config in the language of the player's settings last uploaded (setting: null when none came).</summary>
+		DbbeansConfig4Proto CurrentConfig(HeroGrowUploadPlayerGameSettingProtoBufRequest setting = null)
 		{
+			string lang = setting == null || setting.playerGameSetting == null ? null : setting.playerGameSetting.preferenceLang;
 			lock (this)
 			{
-				if (config == null) config = Config();
-				return config;
+				if (string.IsNullOrEmpty(lang) || lang == Telderix.Common.CaltariaLangUtil.supportLangs[0] || configFolder == null)
+				{
+					if (config == null) config = Config();
+					return config;
+				}
+				DbbeansConfig4Proto translated;
+				if (!configsByLang.TryGetValue(lang, out translated)) configsByLang[lang] = translated = ConfigBuilder.Build(configFolder, lang);
+				return translated;
 			}
 		}
 

@@ -150,6 +150,13 @@ namespace Game.Tests
 				game.Until(() => game.Shows(Windows + "LoginWindow/Content/Server/StartGame"));
 				game.Click(Windows + "LoginWindow/Content/Server/StartGame");
 				game.Until(() => game.Player.Output.Substring(from).Contains("DbbeansConfig4Proto.ja.bytes"));
+				// The zone, and then the login again, in Japanese.
+				Assert.True(game.Player.Wait("Pilot"));
+				game.Player.Frames(150);
+				game.Click(Main + "PlayerInfo/Avatar/Icon");
+				game.Player.Frames(30);
+				game.Click(Settings + "Notification/LogoutBtn");
+				game.Until(() => (game.Text(Windows + "LoginWindow/Content/VersionText") ?? "").StartsWith("バージョン "));
 			}
 		}
 
