@@ -87,9 +87,21 @@ namespace Game.Tests
 		public void TheCommandersTitleAndRankShowTheirAttributes()
 		{
 			int from = s.Player.Output.Length;
+			// Level 2 opens the rank tab.
+			Assert.Equal(1, s.Player.Server.Push("DataNotifyUserLevelUpChanged", "{ \"newLevel\": 2 }"));
+			s.Until(() => s.Shows(Windows + "CommanderLvUpWindow/BlurEffect"));
+			s.Player.Frames(15);
+			s.Click(Windows + "CommanderLvUpWindow/BlurEffect");
+			s.Until(() => s.Shows(Windows + "ActiveFeatureWindow/BlurEffect"));
+			s.Player.Frames(30);
+			s.Click(Windows + "ActiveFeatureWindow/BlurEffect");
 			s.Click(Main + "ButtomMenu/Mask/Root/Commander");
 			s.Until(() => s.Shows(Windows + "CommanderWindow/TypeBar/Root/Child3"));
 			s.Click(Windows + "CommanderWindow/TypeBar/Root/Child2");
+			const string rank = Windows + "CommanderWindow/RankTab/RankTab/Root/";
+			s.Until(() => s.Text(rank + "Cur/Root/AttrrRoot/Child6") == "Critical");
+			Assert.Equal("+1", s.Text(rank + "Cur/Root/AttrrRoot/Child6/Child0"));
+			Assert.Equal("+20", s.Text(rank + "Next/Root/AttrrRoot/Child0/Child0"));
 			s.Click(Windows + "CommanderWindow/TypeBar/Root/Child3");
 			const string title = Windows + "CommanderWindow/TitleTab/TitleTab/Root/Content/UIGrid/Mask/Root/";
 			s.Until(() => string.Join("\n", s.Player.Show(title)).Contains("/Head  \"Max HP\""));
