@@ -280,6 +280,11 @@ namespace Game.Tests
 				ReachFightTests.Press(t, team + "Players/1/Add");
 				const string fellow = Windows + "TeammateInvitationDialog/Root/Content/List/Mask/Root/0/Content/";
 				t.Until(() => t.Text(fellow + "Name") == "Rookie");
+				// Rookie's one mecha, at level 2 and star 2, in the first of the row's mecha slots.
+				Assert.Equal("2", t.Text(fellow + "Node/0/Lv"));
+				Assert.True(t.Shows(fellow + "Node/0/Stars/1"));
+				Assert.False(t.Shows(fellow + "Node/0/Stars/2"));
+				Assert.False(t.Shows(fellow + "Node/1"));
 				t.Click(fellow + "Invite");
 				Assert.Equal(10003, t.Sent<TeamRaidInviteTeamProtoBufRequest>().targetTeammateId);
 				t.Click(Windows + "TeammateInvitationDialog/Root/Header/CloseBtn");

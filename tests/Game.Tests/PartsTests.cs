@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using net.telderix.gecaoshoulie.mgameproto.herogrow;
-using net.telderix.gecaoshoulie.mgameproto.teamraid;
 using Xunit;
 
 namespace Game.Tests
@@ -16,8 +15,8 @@ namespace Game.Tests
 
 	/// <summary>
 	/// Windows whose parts the code finds by type or child name, and blank art it loads by name, as
-	/// the player reaches them: the mecha's reform, the star craft battle log, a raid invitation row
-	/// with its mechas, the art of the start and a star-up; with a changed seed copy each: the boss
+	/// the player reaches them: the mecha's reform, the star craft battle log, the art of the start
+	/// and a star-up (a raid invitation row's mechas: AnswersModesTests); with a changed seed copy each: the boss
 	/// level's sweep and dialogue, the ranked fight.
 	/// </summary>
 	public class PartsTests : IClassFixture<PartsGame>
@@ -73,26 +72,6 @@ namespace Game.Tests
 			// The attack tab: the player plundered no one.
 			s.Click(Windows + "StarCraftBattleLogWindow/Content/Menu/Root/Toggle (2)");
 			Assert.True(s.Shows(Windows + "StarCraftBattleLogWindow/Content/Pages/EmptyWarning"));
-			ReachFightTests.NoException(s, start);
-		}
-
-		[Fact]
-		public void ARaidTeamsInvitationRowShowsTheFriendsMechas()
-		{
-			ReachFightTests.Home(s);
-			int start = s.Player.Output.Length;
-			const string team = Windows + "TeamWindow/Root/RightPanel/";
-			s.Click(Main + "LeftPanel/Tabs/Team");
-			if (!s.Shows(team + "TeamingPanel/Players/1/Add")) Press(s, team + "TeamListPanel/Btns/CreateTeam");
-			Press(s, team + "TeamingPanel/Players/1/Add");
-			const string row = Windows + "TeammateInvitationDialog/Root/Content/List/Mask/Root/0/Content/";
-			s.Until(() => s.Text(row + "Name") == "Ace");
-			Assert.Equal(1, s.Sent<TeamRaidGetAvailableFellowsProtoBufRequest>().queryType);
-			// Ace's one mecha, at level 3 and star 2, in the first of the row's mecha slots.
-			Assert.Equal("3", s.Text(row + "Node/0/Lv"));
-			Assert.True(s.Shows(row + "Node/0/Stars/1"));
-			Assert.False(s.Shows(row + "Node/0/Stars/2"));
-			Assert.False(s.Shows(row + "Node/1"));
 			ReachFightTests.NoException(s, start);
 		}
 
