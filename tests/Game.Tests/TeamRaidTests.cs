@@ -24,7 +24,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ATeamIsMadeItsRaidIsFoughtToAWinAndEachFellowsWinningsShow()
+		public void ATeamIsMadeItsRaidIsFoughtToAWinEachFellowsWinningsShowAndOkLeadsBackToTheTeam()
 		{
 			using (PlayerSession s = new PlayerSession())
 			{
@@ -47,6 +47,11 @@ namespace Game.Tests
 				Assert.Equal(1001, report.commFightReport.mapId);
 				Assert.Equal("Pilot", s.Text(won + "PlayerName"));
 				Assert.Equal("100", s.Text(won + "Rewards/List/Mask/Root/0/Count"));
+
+				// OK leads back to the team window (its row's jump name), the team still made.
+				s.Click("UIRoot/Windows/TeamRewardWonWindow/OkBtn");
+				s.Until(() => s.Shows(Team + "TeamingPanel/CaptainBtns/Challenge"));
+				Assert.False(s.Shows("UIRoot/Windows/TeamRewardWonWindow"));
 			}
 		}
 	}
