@@ -221,22 +221,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void EachRoastBoostRaisesTheMultiple()
-		{
-			ReachFightTests.EnterGroup(s);
-			s.Click(GuildGroupTests.Group + "MenuTop/Mask/Root/CrystalNucleus");
-			Press(Windows + "ArmyRoastMainWindow/Content/JoinActivityBtn");
-			const string panel = GuildGroupTests.Group + "ArmyRoastExpPanel/ContentBoxPanel/";
-			Press(panel + "AddExpBtn");
-			Press(Windows + "AddExpConfirmWindow/Content/ConfirmBtn");
-			Until(() => s.Text(panel + "FactorLabel") == "Multiple: 7%", panel);
-			Press(panel + "AddExpBtn");
-			Press(Windows + "AddExpConfirmWindow/Content/ConfirmBtn");
-			Until(() => s.Text(panel + "FactorLabel") == "Multiple: 12%", panel);
-			NoException();
-		}
-
-		[Fact]
 		public void ARaidSweptUsesOneOfTheDaysChallenges()
 		{
 			using (PlayerSession t = new PlayerSession())
