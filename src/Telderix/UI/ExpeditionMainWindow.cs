@@ -101,10 +101,11 @@ namespace Telderix.UI
         /// </summary>
         protected override void SetJumpContent(Dictionary<string, object> jumpDict)
         {
-            CaltariaWinManager.Show<LoadingWindow>();
+            var loadingWin = CaltariaWinManager.Show<LoadingWindow>();
             GecaoMonoBehaviourSingleton4UnityGolbal<ExpeditionManager>.Instance.GetExpeditionLevelInfo(
             delegate(IExtensible obj)
             {
+                loadingWin.Close();
                 CaltariaWinManager.Show<ExpeditionMainWindow>();
             });
         }

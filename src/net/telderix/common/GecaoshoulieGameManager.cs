@@ -1424,6 +1424,13 @@ namespace net.telderix.common
 
         void LoadAdditiveMechaDisplayPlateform(Action whenDone)
         {
+            StartCoroutine(LoadAdditiveMechaDisplayPlateformAsync(whenDone));
+        }
+
+        IEnumerator LoadAdditiveMechaDisplayPlateformAsync(Action whenDone)
+        {
+            GecaoMonoBehaviourSingleton4UnityGolbal<AssetFrameWork.AssetManager>.Instance.Add("zhanshitai", true);
+            yield return SceneManager.LoadSceneAsync("zhanshitai", LoadSceneMode.Additive);
             if (whenDone != null) whenDone();
         }
 
