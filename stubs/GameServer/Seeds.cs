@@ -13,6 +13,7 @@
 //   "$req:PATH"          the value at PATH in the request being answered;
 //   "$kept:CLASS.PATH"   the value at PATH in the latest request of class CLASS that the server got in
 //                        this run of the program (the one being answered included) where PATH has one;
+//   "$when:CLASS"        the time (ms since 1970) the latest request of class CLASS came in this run;
 //   "$all:CLASS.PATH"    the numbers at PATH in all the requests of class CLASS of this run added up (0 when
 //                        none); "$all:CLASS" how many there were; CLASS may take "[PATH=VALUE]" (only those
 //                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps);
@@ -20,7 +21,7 @@
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
 //   the object, or the list's items, whose FIELD is VALUE (a VALUE "$req:PATH": that of the request).
 //   Missing, null or "" is no value.
-//   After it, each "|SEGMENT" in turn: another "$req:", "$kept:", "$all:" or "$seed:NAME", looked at when there is
+//   After it, each "|SEGMENT" in turn: another "$req:", "$kept:", "$when:", "$all:" or "$seed:NAME", looked at when there is
 //   no value yet; a DEFAULT (text without '=') when there is still none ("" without one); a rule
 //   "MATCH=OUT", the first whose MATCH is the value's text (or "*") putting OUT (text, or one "$req:",
 //   "$kept:" or "$seed:" reference) in its place. A number field takes text that reads as a number.
@@ -96,7 +97,7 @@ namespace GameServer
 		static readonly Regex seedRef = new Regex("\"\\$seed:([A-Za-z0-9_./-]+)\"");
 		static readonly Regex nowRef = new Regex("\"\\$now([+-][0-9]+)?\"");
 
-		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept|all):[^\"]*)\"");
+		static readonly Regex requestRef = new Regex("\"(\\$(?:req|kept|when|all):[^\"]*)\"");
 		static readonly Regex pathStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_]+=[^\\]]*\\])*)$");
 		static readonly Regex requestCondition = new Regex("\\[([A-Za-z0-9_]+)=\\$req:([A-Za-z0-9_.]+)\\]");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
@@ -106,6 +107,8 @@ namespace GameServer
 
 		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
 		readonly Dictionary<string, List<object>> kept = new Dictionary<string, List<object>>();
+		/// <summary>When each kept request came, for "$when:".</summary>
+		readonly Dictionary<object, long> keptAt = new Dictionary<object, long>(ReferenceEqualityComparer.Instance);
 
 		string ReadSeed(string relativePath, object request = null)
 		{
@@ -134,6 +137,7 @@ namespace GameServer
 				List<object> list;
 				if (!kept.TryGetValue(request.GetType().Name, out list)) kept[request.GetType().Name] = list = new List<object>();
 				list.Add(request);
+				keptAt[request] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 			}
 		}
 
@@ -199,6 +203,14 @@ namespace GameServer
 							value = classAndPath.Length < 2 ? list[i] : Lookup(list[i], classAndPath[1]);
 						}
 					}
+				}
+			}
+			else if (reference.StartsWith("$when:"))
+			{
+				lock (kept)
+				{
+					List<object> list;
+					if (kept.TryGetValue(reference.Substring("$when:".Length), out list)) value = keptAt[list[list.Count - 1]];
 				}
 			}
 			else if (reference.StartsWith("$all:"))

@@ -81,7 +81,7 @@ namespace Game.Tests
 		public void OnceAllFifteenStagesAreClearedTheMapStaysAtTheLastAndNoOpponentIsOffered()
 		{
 			// The server's expedition after the fifteenth stage: current level 16, no stage item left.
-			using (Game game = new Game(seed => seed.Replace("\"currentLevel\": \"$seed:shared/expedition-stage\",", "\"currentLevel\": 16,").Replace("\"levelItems\": [ { \"levelId\": 1,", "\"levelItems\": [ { \"levelId\": 15,")))
+			using (Game game = new Game(seed => seed.Replace("\"currentLevel\": \"$seed:shared/expedition-stage\",", "\"currentLevel\": 16,").Replace("\"levelId\": \"$seed:shared/expedition-stage\",", "\"levelId\": 15,")))
 			{
 				game.OpenExpedition();
 				Assert.Equal("15/15", game.TextAt(MainWindow + "CurLevelText"));
