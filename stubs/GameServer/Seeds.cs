@@ -15,7 +15,8 @@
 //                        this run of the program (the one being answered included) where PATH has one;
 //   "$all:CLASS.PATH"    the numbers at PATH in all the requests of class CLASS of this run added up (0 when
 //                        none); "$all:CLASS" how many there were; CLASS may take "[PATH=VALUE]" (only those
-//                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps);
+//                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps) or a
+//                        number; "*N" after a CLASS.PATH counts each of its numbers N times (points per fight);
 //   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
 //   the object, or the list's items, whose FIELD is VALUE (a VALUE "$req:PATH": that of the request).
@@ -101,7 +102,7 @@ namespace GameServer
 		static readonly Regex requestCondition = new Regex("\\[([A-Za-z0-9_]+)=\\$req:([A-Za-z0-9_.]+)\\]");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
 		/// <summary>"$all:" CLASS, its "[FIELD.PATH=VALUE]" conditions, then .PATH.</summary>
-		static readonly Regex allStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_.]+=[^\\]]*\\])*)(?:\\.(.+))?$");
+		static readonly Regex allStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_.]+=[^\\]]*\\])*)(?:\\.([^*]+))?(?:\\*([0-9]+))?$");
 		static readonly Regex allCondition = new Regex("\\[([A-Za-z0-9_.]+)=([^\\]]*)\\]");
 
 		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
@@ -206,6 +207,8 @@ namespace GameServer
 				double total = 0;
 				foreach (string part in reference.Substring("$all:".Length).Split('+'))
 				{
+					double number;
+					if (double.TryParse(part, NumberStyles.Float, CultureInfo.InvariantCulture, out number)) { total += number; continue; }
 					Match m = allStep.Match(part);
 					if (!m.Success) throw new InvalidDataException("bad reference " + reference);
 					List<object> list;
@@ -214,7 +217,7 @@ namespace GameServer
 					{
 						if (allCondition.Matches(m.Groups[2].Value).Cast<Match>().Any(c => Text(Lookup(r, c.Groups[1].Value)) != c.Groups[2].Value)) continue;
 						object v = !m.Groups[3].Success ? 1 : Lookup(r, m.Groups[3].Value);
-						if (v is IConvertible && !(v is string) && !(v is bool)) total += Convert.ToDouble(v, CultureInfo.InvariantCulture);
+						if (v is IConvertible && !(v is string) && !(v is bool)) total += Convert.ToDouble(v, CultureInfo.InvariantCulture) * (m.Groups[4].Success ? int.Parse(m.Groups[4].Value) : 1);
 					}
 				}
 				value = total;
