@@ -137,6 +137,42 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheArenasPointsRewardsAndRankTitlesAreListed()
+		{
+			const string arena = Windows + "ArenaMainWindow/ArenaPanel/";
+			s.Click(Main + "Module/Competitive");
+			s.Click(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card1");
+			s.Until(() => (s.Text(arena + "MainPanel/Left/RoleInfo/Rank") ?? "").EndsWith("50"));
+			s.Click(arena + "MainPanel/Right/Menu/IntegralBtn");
+			const string rewards = Windows + "ArenaIntegralRewardWindow/Content/List/Mask/Root/";
+			s.Until(() => s.Text(rewards + "0/Content/Bg/Reach") == "10");
+			Assert.Equal("200", s.Text(rewards + "0/Content/RewardList/Reward1/Count"));
+			Assert.Equal("50", s.Text(rewards + "1/Content/Bg/Reach"));
+			s.Click(Windows + "ArenaIntegralRewardWindow/Header/CloseBtn");
+			// Rank 50 has no title: the titles' overview opens from its button.
+			s.Click(arena + "MainPanel/Left/RoleInfo/WatchAllCall/Button");
+			const string titles = Windows + "ArenaRankCallWindow/ArenaPanel/RankCallPanel/";
+			s.Until(() => s.Text(titles + "RankCall1/BG/Sign/Text") == "No. 1");
+			Assert.Equal("No. 2-10", s.Text(titles + "RankCall2/BG/Sign/Text"));
+			Assert.Equal("No. 11-30", s.Text(titles + "RankCall3/BG/Sign/Text"));
+			s.Click(Windows + "ArenaRankCallWindow/BlurEffect");
+			s.Click(arena + "Header/Back");
+			s.Click(Windows + "ArenaChooseWindow/TopBar/Back");
+		}
+
+		[Fact]
+		public void AMainTaskClaimFindsItsCommonSetting()
+		{
+			int from = s.Player.Output.Length;
+			const string task = Windows + "MainTaskWindow/Root/Content/UIListVerticalByAutoLayout/Mask/Root/0/";
+			s.Click(Main + "LeftPanel/Tabs/Task");
+			s.Click(task + "Receive");
+			s.Until(() => s.Text(task + "Title") == "Clear a Level");
+			Assert.DoesNotContain("找不到配置", s.Player.Output.Substring(from));
+			s.Click(Windows + "MainTaskWindow/Root/TopBar/Back");
+		}
+
+		[Fact]
 		public void LogoutAndAConfirmedLanguageGoBackToTheLogin()
 		{
 			using (PlayerSession game = new PlayerSession())
