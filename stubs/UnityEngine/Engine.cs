@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: the objects of the loaded scenes, component
 // lifecycle (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy), coroutines,
-// Invoke, Destroy, Instantiate as a deep clone, and the frames that the player (stubs/Player) or
+// Invoke, Destroy, Instantiate as a deep clone (a script's unserialized fields new, as in a new one), and the frames that the player (stubs/Player) or
 // a test runs with RunFrame.
 using System;
 using System.Collections;
@@ -136,7 +136,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly || f.IsNotSerialized || (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
+					if (!Serialized(f)) continue;
 					if (f.GetValue(mb) != null) continue;
 					Type ft = f.FieldType;
 					try
@@ -298,7 +298,7 @@ namespace UnityEngine
 			foreach (Component c in src.components)
 			{
 				if (c is Transform || c.destroyed) continue;
-				Component copy = c.ShallowCopy();
+				Component copy = CopyComponent(c);
 				copy.gameObjectValue = go;
 				copy.destroyed = false;
 				MonoBehaviour mb = copy as MonoBehaviour;
@@ -314,6 +314,36 @@ namespace UnityEngine
 			}
 			foreach (Transform child in src.transform.children) CopyTree(child.gameObject, go.transform, map);
 			return go;
+		}
+
+		/// <summary>
+		/// A component's copy as Instantiate makes it: the engine's own components are copied whole; a
+		/// script (its classes outside the engine's namespaces) is made by its constructor and takes
+		/// only the fields the engine serializes, so what it keeps for itself (a list of shown cells, a
+		/// cache) starts as in a new one and is not shared with the original. Each copy has an instance
+		/// id of its own.
+		/// </summary>
+		static Component CopyComponent(Component c)
+		{
+			if (!(c is MonoBehaviour)) return c.ShallowCopy();
+			Component copy;
+			try { copy = (Component)Activator.CreateInstance(c.GetType(), true); }
+			catch (MissingMethodException) { return c.ShallowCopy(); }
+			for (Type t = c.GetType(); t != typeof(Object); t = t.BaseType)
+			{
+				bool script = t.Namespace == null || !t.Namespace.StartsWith("UnityEngine");
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (!script || Serialized(f)) f.SetValue(copy, f.GetValue(c));
+				}
+			}
+			return copy;
+		}
+
+		/// <summary>A script's field that the engine serializes: public or [SerializeField], not [NonSerialized] or readonly.</summary>
+		static bool Serialized(FieldInfo f)
+		{
+			return !f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null);
 		}
 
 		static void Remap(Component c, Dictionary<Object, Object> map)

@@ -71,7 +71,9 @@ namespace UnityEngine
 			// The parts the code finds by a base class only (a list's cell template) are listed in
 			// Resources/parts.txt, one "Prefab/child/path,Script" a line: that child carries that script
 			// (with no ",Script", the script the child is named after, if there is one); a
-			// "Prefab/child/path,Script.field=value" line gives that script's serialized field its value.
+			// "Prefab/child/path,Script.field=value" line gives that script's serialized field its value (a
+			// field that holds a component: that component of the prefab's object at the path "value", e.g. a
+			// toggle's group).
 			// "ChildN" in a path is the child at index N (made with those before it). A "Prefab,tag=T" line gives
 			// the prefab its tag (a scene's camera prefab is the main camera); "Prefab/child/path,inactive" leaves that
 			// child inactive, as the asset saves a list's cell template that wakes only in its copies.
@@ -89,7 +91,8 @@ namespace UnityEngine
 				if (setting.Length == 3)
 				{
 					FieldInfo f = t.GetField(setting[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-					f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, setting[2]) : Convert.ChangeType(setting[2], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+					f.SetValue(c, typeof(Component).IsAssignableFrom(f.FieldType) ? go.transform.Find(setting[2]).GetComponent(f.FieldType)
+						: f.FieldType.IsEnum ? Enum.Parse(f.FieldType, setting[2]) : Convert.ChangeType(setting[2], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
 				}
 			}
 			return go;
@@ -296,7 +299,7 @@ namespace UnityEngine
 		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { gameObjectValue.SendMessageUpwards(methodName, value, options); }
 		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { gameObjectValue.BroadcastMessage(methodName, parameter, options); }
 
-		internal Component ShallowCopy() { return (Component)MemberwiseClone(); }
+		internal Component ShallowCopy() { Component copy = (Component)MemberwiseClone(); copy.instanceId = nextInstanceId++; return copy; }
 	}
 
 	public class Behaviour : Component

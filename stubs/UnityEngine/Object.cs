@@ -12,8 +12,8 @@ namespace UnityEngine
 
 	public class Object
 	{
-		static int nextInstanceId = 1;
-		readonly int instanceId = nextInstanceId++;
+		internal static int nextInstanceId = 1;
+		internal int instanceId = nextInstanceId++;
 		string objectName = "";
 		internal bool destroyed;
 
