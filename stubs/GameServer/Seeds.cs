@@ -15,7 +15,8 @@
 //                        this run of the program (the one being answered included) where PATH has one;
 //   "$all:CLASS.PATH"    the numbers at PATH in all the requests of class CLASS of this run added up (0 when
 //                        none); "$all:CLASS" how many there were; CLASS may take "[PATH=VALUE]" (only those
-//                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps);
+//                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps), a number or
+//                        a "$seed:NAME" (its number); a part "-..." is taken away, "N*..." counts N times;
 //   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
 //   the object, or the list's items, whose FIELD is VALUE (a VALUE "$req:PATH": that of the request).
@@ -102,6 +103,8 @@ namespace GameServer
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
 		/// <summary>"$all:" CLASS, its "[FIELD.PATH=VALUE]" conditions, then .PATH.</summary>
 		static readonly Regex allStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_.]+=[^\\]]*\\])*)(?:\\.(.+))?$");
+		/// <summary>A "$all:" part: "-" (taken away), "N*" (N times), then a number, a "$seed:NAME" or CLASS.</summary>
+		static readonly Regex allWeight = new Regex("^(-)?(?:([0-9.]+)\\*)?(.*)$");
 		static readonly Regex allCondition = new Regex("\\[([A-Za-z0-9_.]+)=([^\\]]*)\\]");
 
 		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
@@ -204,8 +207,22 @@ namespace GameServer
 			else if (reference.StartsWith("$all:"))
 			{
 				double total = 0;
-				foreach (string part in reference.Substring("$all:".Length).Split('+'))
+				foreach (string signed in reference.Substring("$all:".Length).Split('+'))
 				{
+					Match w = allWeight.Match(signed);
+					double weight = (w.Groups[1].Success ? -1 : 1) * (w.Groups[2].Success ? double.Parse(w.Groups[2].Value, CultureInfo.InvariantCulture) : 1);
+					string part = w.Groups[3].Value;
+					double number;
+					if (double.TryParse(part, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+					{
+						total += weight * number;
+						continue;
+					}
+					if (part.StartsWith("$seed:"))
+					{
+						total += weight * JsonSerializer.Deserialize<double>(Resolve(part, depth, request), Json);
+						continue;
+					}
 					Match m = allStep.Match(part);
 					if (!m.Success) throw new InvalidDataException("bad reference " + reference);
 					List<object> list;
@@ -214,7 +231,7 @@ namespace GameServer
 					{
 						if (allCondition.Matches(m.Groups[2].Value).Cast<Match>().Any(c => Text(Lookup(r, c.Groups[1].Value)) != c.Groups[2].Value)) continue;
 						object v = !m.Groups[3].Success ? 1 : Lookup(r, m.Groups[3].Value);
-						if (v is IConvertible && !(v is string) && !(v is bool)) total += Convert.ToDouble(v, CultureInfo.InvariantCulture);
+						if (v is IConvertible && !(v is string) && !(v is bool)) total += weight * Convert.ToDouble(v, CultureInfo.InvariantCulture);
 					}
 				}
 				value = total;
