@@ -110,6 +110,15 @@ namespace Game.Tests
 			s.Click(Main + "Module/Competitive");
 			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card3");
 			s.Until(() => s.Text(main + "Top/MedalCountUI/MedalCount") == "100");
+			// The battle log's and foes' lists opened first: their rows' templates take no fight asked for later.
+			Press(main + "Bottom/BattleLogBtn");
+			Press(Windows + "StarCraftBattleLogWindow/Content/Pages/GuradReport/Mask/Root/0/Content/AddAsFoeBtn");
+			Assert.Equal(20002, s.Sent<StarCraftAddMyEnemyProtoBufRequest>().enemyPlayerId);
+			s.Click(Windows + "StarCraftBattleLogWindow/Header/CloseBtn");
+			Press(main + "Bottom/FoeBtn");
+			s.Until(() => s.Text(Windows + "StarCraftFoeWindow/Content/FoeCountIcon/FoeCount") == "Foes: 1/10");
+			Assert.Equal("Raider", s.Text(Windows + "StarCraftFoeWindow/Content/Layout/Mask/Root/0/PlayerName"));
+			s.Click(Windows + "StarCraftFoeWindow/Header/CloseBtn");
 			Press(main + "Bottom/PlunderBtn");
 			Press(Windows + "StarCraftPlunderWindow/Content/SearchBtn");
 			Press(Windows + "StarCraftPlunderWindow/Content/Candidates/C1");
@@ -129,13 +138,6 @@ namespace Game.Tests
 			s.Until(() => s.Text(main + "Top/MedalCountUI/MedalCount") == "130");
 			Assert.Equal("<color=#FFFFFFFF>Pilot</color>", s.Text(main + "Targets/Target1/Target1/Point/Banner/TipOnly"));
 
-			Press(main + "Bottom/BattleLogBtn");
-			Press(Windows + "StarCraftBattleLogWindow/Content/Pages/GuradReport/Mask/Root/0/Content/AddAsFoeBtn");
-			Assert.Equal(20002, s.Sent<StarCraftAddMyEnemyProtoBufRequest>().enemyPlayerId);
-			s.Click(Windows + "StarCraftBattleLogWindow/Header/CloseBtn");
-			Press(main + "Bottom/FoeBtn");
-			s.Until(() => s.Text(Windows + "StarCraftFoeWindow/Content/FoeCountIcon/FoeCount") == "Foes: 1/10");
-			Assert.Equal("Raider", s.Text(Windows + "StarCraftFoeWindow/Content/Layout/Mask/Root/0/PlayerName"));
 			ReachFightTests.NoException(s, logStart);
 		}
 
