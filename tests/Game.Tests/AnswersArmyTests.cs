@@ -66,7 +66,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AWonRobbingAddsToMyPointsAndTheBossRankingsNameThePlayersGroup()
+		public void AWonRobbingMovesAcesPointsToMineAndTheBossRankingsNameThePlayersGroup()
 		{
 			EnterOwnGroup();
 			s.Click(Group + "MenuTop/Mask/Root/Boss");
@@ -79,6 +79,9 @@ namespace Game.Tests
 			Press(Windows + "GuildBossWonWindow/BackBtn");
 			s.Until(() => s.Text(ranking + "MyPoint") == "My points: 30");
 			Assert.Equal("Nova Legion", s.Text(ranking + "PrivateRankingList/Mask/Root/0/GuildName"));
+			Press(ranking + "GetPoint");
+			s.Until(() => s.Text(Windows + "GuildBossPointRobDialog/Content/List/Mask/Root/0/Point") == "270");
+			s.Click(Windows + "GuildBossPointRobDialog/Content/Header/CloseBtn");
 			s.Click(Windows + "GuildBossWindow/Root/TopMenu/Root/Child1");
 			s.Until(() => s.Text(ranking + "GuildRankingList/GuildInfo/GuildName") == "Nova Legion");
 			Assert.Equal("30", s.Text(ranking + "GuildRankingList/GuildPointInfo/GuildPoint"));

@@ -14,8 +14,8 @@ namespace Game.Tests
 
 	/// <summary>
 	/// Answers of the game-server stand-in that keep what the run claimed: main task 1 and the achievement
-	/// stay as they were when a base task or the take-all is claimed, and a reward hall's reward taken stays
-	/// taken when another is.
+	/// stay as they were when a base task or the take-all is claimed, a reward hall's reward taken stays
+	/// taken when another is, and an energy device bought or taken is counted.
 	/// </summary>
 	public class AnswersTasksTests : IClassFixture<AnswersTasksGame>
 	{
@@ -83,6 +83,21 @@ namespace Game.Tests
 			s.Until(() => s.Shows(level + "Tip/GotIcon"));
 			Assert.True(s.Shows(online + "Tip/GotIcon"));
 			Assert.False(s.Shows(online + "GetButton"));
+			s.Click(Windows + "RewardHallWindow/TopBar/Back");
+		}
+
+		[Fact]
+		public void AnEnergyDeviceBoughtAndOneTakenShowInTheRewardHall()
+		{
+			const string cube = Windows + "RewardHallWindow/Content/Cube/";
+			s.Click(Main + "TopMenu/Mask/Root/RewardHall");
+			s.Until(() => s.Text(cube + "BuyButton/ShoppingCount") == "Purchases left: 2" && s.Text(cube + "Factory/CubePrototypeCount/Count") == "3");
+			s.Click(cube + "BuyButton");
+			ReachFightTests.Press(s, Windows + "RewardHallCubeBuyDialog/Modal/Buy/Btn_buy");
+			s.Until(() => s.Text(cube + "BuyButton/ShoppingCount") == "Purchases left: 1" && s.Text(cube + "Factory/CubePrototypeCount/Count") == "4");
+			s.Click(Windows + "RewardHallCubeBuyDialog/Header/CloseBtn");
+			s.Click(cube + "FactoryButton");
+			s.Until(() => s.Text(cube + "Level1/Count/Count") == "1" && s.Text(cube + "Factory/CubePrototypeCount/Count") == "3");
 			s.Click(Windows + "RewardHallWindow/TopBar/Back");
 		}
 	}
