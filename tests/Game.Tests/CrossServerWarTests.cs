@@ -66,12 +66,14 @@ namespace Game.Tests
 				s.Click("UIRoot/Windows/CrossServerWarFightTeamCandidateWindow/Content/AgainstCharactor/MidSure/StartFightButton");
 				s.Until(() => s.Shows("UIRoot/Windows/CrossServerWarWonWindow/OkBtn"), 1000);
 				s.Click("UIRoot/Windows/CrossServerWarWonWindow/OkBtn");
-				// The window is made anew in the main scene: its list shows the Outer Ring's points again.
-				s.Until(() => s.Text(Points + "0/RightCell/ProfilePanel/CaptureState/PlayerInfo/Name") == "Ace");
+				// The window is made anew in the main scene: its list shows the Outer Ring's points again,
+				// Ace's point now the player's, and the 20 points robbed added to the player's 120.
+				s.Until(() => s.Text(Points + "0/RightCell/ProfilePanel/CaptureState/PlayerInfo/Name") == "Pilot");
+				Assert.Equal("Points gained: 140   lost: 0", s.Text(War + "LeftProfilePanel/CaptureAcitivityOpen/CurrentStateDescritpionText"));
 				s.Click(War + "ToggleMenus/AreaType_2_Toggle");
 				s.Until(() => s.Text(Points + "0/RightCell/ProfilePanel/EmptyPointState/CreditBonusOnlyText") == "30 points every 5 min");
 				s.Click(War + "ToggleMenus/AreaType_1_Toggle");
-				s.Until(() => s.Text(Points + "0/RightCell/ProfilePanel/CaptureState/PlayerInfo/Name") == "Ace");
+				s.Until(() => s.Text(Points + "0/RightCell/ProfilePanel/CaptureState/PlayerInfo/Name") == "Pilot");
 				Assert.Equal("10 points every 5 min", s.Text(Points + "1/RightCell/ProfilePanel/EmptyPointState/CreditBonusOnlyText"));
 			}
 		}
