@@ -12,7 +12,7 @@ namespace Game.Tests
 
 	/// <summary>
 	/// Answers of the game-server stand-in that follow where the run has got to: the expedition's next stage, the
-	/// time a mine position has been held, the arena's best rank after Ace is beaten, the ranking season's rewards taken.
+	/// time a mine position has been held, the arena's ranks after Ace is beaten, the ranking season's rewards taken.
 	/// </summary>
 	public class AnswersStagesTests : IClassFixture<AnswersStagesGame>
 	{
@@ -64,7 +64,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AceBeatenIsTheBestRankOfTheArenasRewardsAndDiary()
+		public void AceBeatenTakesThePlayersOldRankAndItsRankIsTheBestOfTheArenasRewardsAndDiary()
 		{
 			const string arena = Windows + "ArenaMainWindow/ArenaPanel/MainPanel/";
 			s.Click(Main + "Module/Competitive");
@@ -74,6 +74,8 @@ namespace Game.Tests
 			Press(Windows + "ArenaAgainstWindow/AgainstPanel/Content/AgainstCharactor/MidSure/AgainstButton");
 			Press(ReachFightTests.Ai);
 			Press(Windows + "ArenaWinWindow/QuitBtn");
+			s.Until(() => s.Text(arena + "Right/ChallengeInfo/ChallengeCards/Card2/Text_Rank") == "Rank 50");
+			Assert.Equal("Rank 40", s.Text(arena + "Right/ChallengeInfo/ChallengeCards/Card1/Text_Rank"));
 			Press(arena + "Right/Menu/RewardBtn");
 			s.Until(() => s.Text(Windows + "ArenaTopRankingRewardWindow/Content/CurrentInfo/Value") == "45");
 			s.Click(Windows + "ArenaTopRankingRewardWindow/Header/CloseBtn");
