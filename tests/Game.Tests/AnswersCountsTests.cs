@@ -6,8 +6,8 @@ namespace Game.Tests
 	/// <summary>
 	/// Counts of the game-server stand-in's answers that follow what the player did in the run: the exp
 	/// chips after a decompose and a compose, the diamonds and gold purchases in the shop, the kept
-	/// aptitude at the next roll, the time-limited recruit's luck and free recruit; and the players'
-	/// rows on the boards and in the arena with their mechas' heads.
+	/// aptitude at the next roll, the time-limited recruit's luck and free recruit, the diamonds a
+	/// recruit draw paid; and the players' rows on the boards and in the arena with their mechas' heads.
 	/// </summary>
 	public class AnswersCountsTests : IClassFixture<AnswersCountsTests.Game>
 	{
@@ -124,6 +124,24 @@ namespace Game.Tests
 			// The free recruit is taken and its 10 luck added.
 			s.Until(() => s.Text(window + "Left/Lucky/Value") == "30/100");
 			Assert.DoesNotContain("Free", s.Text(window + "Left/Item/OneTime/CostValue"));
+		}
+
+		[Fact]
+		public void AJuniorRecruitDrawPaysItsDiamonds()
+		{
+			const string diamonds = Windows + "StoreWindow/CurrencyPanel/Diamond/Text";
+			const string junior = Windows + "LotteryRecruitWindow/Junior/Buttons/Recruit1Times/";
+			s.Click(Main + "ButtomMenu/Mask/Root/Store");
+			s.Until(() => s.Text(diamonds) != null);
+			int held = int.Parse(s.Text(diamonds));
+			ReachFightTests.Home(s);
+			s.Click(Main + "TopMenu/Mask/Root/LotteryRecruit");
+			s.Until(() => s.Text(junior + "BG/CostValue") == "10");
+			s.Click(junior + "Button");
+			Press(Windows + "LotteryRecruitResultWindow/BackButton");
+			ReachFightTests.Home(s);
+			s.Click(Main + "ButtomMenu/Mask/Root/Store");
+			s.Until(() => s.Text(diamonds) == (held - 10).ToString());
 		}
 
 		[Fact]
