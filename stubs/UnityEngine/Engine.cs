@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's player loop: the objects of the loaded scenes, component
 // lifecycle (Awake, OnEnable, Start, Update, LateUpdate, OnDisable, OnDestroy), coroutines,
-// Invoke, Destroy, Instantiate as a deep clone (a script's unserialized fields new, as in a new one), and the frames that the player (stubs/Player) or
-// a test runs with RunFrame.
+// Invoke, Destroy, Instantiate as a deep clone (a script's copy takes only its serialized fields), and the
+// frames that the player (stubs/Player) or a test runs with RunFrame.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -16,7 +16,7 @@ namespace Game.Tests
 	/// <summary>
 	/// Answers of the game-server stand-in that follow what the player did in the run, in the army group
 	/// the player creates (its members, the army boss's points and rankings, the rebels' scoreboard),
-	/// in star craft (a won plunder and capture, a foe added) and at the guard base (the stars of a won floor).
+	/// in star craft (a won plunder and capture, a foe added).
 	/// </summary>
 	public class AnswersArmyTests : IClassFixture<AnswersArmyGame>
 	{
@@ -144,21 +144,5 @@ namespace Game.Tests
 			ReachFightTests.NoException(s, logStart);
 		}
 
-		[Fact]
-		public void AGuardBaseFloorWonOnHardGivesItsStars()
-		{
-			s.Click(Main + "Module/Battle");
-			Press(Windows + "BattleWindow/UIGrid/Mask/Root/Card1");
-			const string stars = Windows + "DefendBaseWindow/Content/FloorState/StarRest";
-			s.Until(() => s.Text(stars) == "Stars: 0 (left 0)");
-			Press(Windows + "DefendBaseWindow/Content/ChallengeButton");
-			Press(Windows + "DefendSelectDifficultyWindow/Content/Level2");
-			Press(ReachFightTests.Team + "ConfirmTeamBtn");
-			Press(ReachFightTests.Ai);
-			s.Until(() => s.Shows(Windows + "DefendWinWindow/ContinueBtn"), 600);
-			Press(Windows + "DefendWinWindow/ContinueBtn");
-			s.Until(() => s.Text(stars) == "Stars: 6 (left 6)");
-			ReachFightTests.NoException(s, logStart);
-		}
 	}
 }

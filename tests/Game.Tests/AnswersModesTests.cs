@@ -19,7 +19,9 @@ namespace Game.Tests
 	/// <summary>
 	/// Answers of the game-server stand-in that follow what the player asked and did in the run: the arena
 	/// challenger beaten and the challenges used, the unlimited mine's position taken and friend invited, the
-	/// month card ordered as itself, and in a team of its own, a friend to invite and an application accepted.
+	/// appearance and the mecha composed kept to the next login, the expedition's next stage, the guard base's
+	/// stars, the ranking season's rewards taken, the month card ordered as itself, and in a team of its own,
+	/// a friend to invite and an application accepted.
 	/// </summary>
 	public class AnswersModesTests : IClassFixture<AnswersModesGame>
 	{
@@ -94,6 +96,17 @@ namespace Game.Tests
 			Press(Windows + "ArenaWinWindow/QuitBtn");
 			s.Until(() => s.Text(arena + "Left/RoleInfo/Rank") == "Rank 45");
 			s.Until(() => s.Text(arena + "Right/ChallengeInfo/Bottom/TimesInfo/ChallengeCount").EndsWith("4/5"));
+			// Ace takes the player's old rank; his rank is the best rank of the rewards and the diary's.
+			s.Until(() => s.Text(arena + "Right/ChallengeInfo/ChallengeCards/Card2/Text_Rank") == "Rank 50");
+			Assert.Equal("Rank 40", s.Text(arena + "Right/ChallengeInfo/ChallengeCards/Card1/Text_Rank"));
+			Press(arena + "Right/Menu/RewardBtn");
+			s.Until(() => s.Text(Windows + "ArenaTopRankingRewardWindow/Content/CurrentInfo/Value") == "45");
+			s.Click(Windows + "ArenaTopRankingRewardWindow/Header/CloseBtn");
+			Press(arena + "Right/Menu/JournalBtn");
+			const string diary = Windows + "ArenaDiaryWindow/Content/ReportList/Mask/Root/0/Content/";
+			s.Until(() => s.Text(diary + "ArenaInfo/UserName") == "Ace");
+			Assert.Equal("45", s.Text(diary + "ArenaInfo/RankValue"));
+			Assert.Equal("5", s.Text(diary + "UpORDown/UpDownText"));
 			NoException();
 		}
 
@@ -103,6 +116,8 @@ namespace Game.Tests
 			TakeMinePosition();
 			OpenMinePoint();
 			Assert.Contains(">Pilot<", s.Text(Windows + Occupy + "OccupiedPlayer/PlayerName"));
+			// The time held counts from when the position was taken.
+			s.Until(() => (s.Text(Windows + Occupy + "OccupiedTimeOrRestDiamond/Value") ?? "").StartsWith("00:"));
 			NoException();
 		}
 
@@ -134,13 +149,20 @@ namespace Game.Tests
 			Press(Windows + "MechaActiveWindow/ButtonSimple");
 			ReachFightTests.Home(s);
 			s.Click(Main + "PlayerInfo/Avatar/Icon");
-			Press(Windows + "SettingWindow/Container/Pages/PersonalSetting/ChangeAvatarBtn");
+			// The avatar window's total fight value counts the mecha composed.
+			const string personal = Windows + "SettingWindow/Container/Pages/PersonalSetting/";
+			s.Until(() => s.Text(personal + "Right/FightPower/FightValue") == "250");
+			Assert.Equal("250", s.Text(personal + "Right/TopTeam/TotalFightValue"));
+			Press(personal + "ChangeAvatarBtn");
 			Press(Windows + "MechaShowWindow/Root/Left/NodeList/Mask/Root/10007/Anchor");
 			Assert.True(s.Shows("mecha_10006"));
 			Press(Windows + "MechaShowWindow/Root/Center/SelectBodyUI/SelectBtn");
 			Assert.Equal(10007, s.Sent<UserInfochangeApperanceProtoBufRequest>().newMechaId);
-			// The main scene's player is built anew on the mecha chosen.
+			// The main scene's player is built anew on the mecha chosen, and again at the next login.
 			s.Until(() => s.Shows("mecha_10007") && !s.Shows("mecha_10006"));
+			Press(Windows + "SettingWindow/Container/Pages/SystemSetting/Notification/LogoutBtn");
+			Press(Windows + "LoginWindow/Content/Server/StartGame");
+			s.Until(() => s.Shows(Main + "Module") && s.Shows("mecha_10007") && !s.Shows("mecha_10006"));
 			NoException();
 		}
 
@@ -163,6 +185,10 @@ namespace Game.Tests
 			Press(ReachFightTests.Ai);
 			Press(Windows + "ExpeditionWinWindow/ConfirmButton");
 			Until(() => s.Text(map + "CurLevelText") == "2/15", map);
+			// Stage 2's rival is the one to fight next.
+			Assert.Equal("Rook", s.Text(map + "MainPanel/Panel0/Level2/btnText"));
+			Press(map + "ContinueChallengeBtn");
+			s.Until(() => s.Text(Windows + "ExpeditionOtherPlayerWindow/Content/Info/ProgressText") == "2/15");
 			NoException();
 		}
 
@@ -171,6 +197,8 @@ namespace Game.Tests
 		{
 			s.Click(Main + "Module/Battle");
 			Press(Windows + "BattleWindow/UIGrid/Mask/Root/Card1");
+			const string stars = Windows + "DefendBaseWindow/Content/FloorState/StarRest";
+			s.Until(() => s.Text(stars) == "Stars: 0 (left 0)");
 			Press(Windows + "DefendBaseWindow/Content/ChallengeButton");
 			Press(Windows + "DefendSelectDifficultyWindow/Content/Level1");
 			Press(ReachFightTests.Team + "ConfirmTeamBtn");
@@ -179,6 +207,32 @@ namespace Game.Tests
 			Until(() => s.Text(Windows + "DefendWinWindow/FinalStar/TotalStarText") == "3x1", Windows + "DefendWinWindow");
 			Press(Windows + "DefendWinWindow/ContinueBtn");
 			Until(() => s.Text(Windows + "DefendBaseWindow/Content/TopRank/TopRankValue") == "1", Windows + "DefendBaseWindow/Content/TopRank");
+			// The floor's stars won are the player's to spend.
+			s.Until(() => s.Text(stars) == "Stars: 3 (left 3)");
+			NoException();
+		}
+
+		[Fact]
+		public void TheRankingSeasonsDivisionRewardStaysTakenAfterTheSeasonReward()
+		{
+			const string season = Windows + "RankingSeasonWindow/Content/";
+			s.Click(Main + "Module/Competitive");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card5");
+			s.Until(() => s.Text(season + "RewardPanel/Content/Get/Text") == "Claim");
+			Assert.Equal("Bronze", s.Text(season + "RewardPanel/Content/Title"));
+			s.Click(season + "RewardPanel/Content/Get");
+			s.Until(() => s.Text(season + "RewardPanel/Content/Title") == "Silver");
+			s.Click(season + "MainPanel/Bottom/GetFinalReward");
+			s.Until(() => s.Shows(season + "MainPanel/Bottom/Geted"));
+			// The season asked for again keeps both rewards taken.
+			s.Click(season + "TopBar/Back");
+			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card5");
+			s.Until(() => s.Shows(season + "MainPanel/Bottom/Geted"));
+			s.Player.Frames(100);
+			Assert.True(s.Shows(season + "MainPanel/Bottom/Geted"));
+			Assert.Equal("Silver", s.Text(season + "RewardPanel/Content/Title"));
+			Assert.Equal("Not reached", s.Text(season + "RewardPanel/Content/Get/Text"));
+			s.Click(season + "TopBar/Back");
 			NoException();
 		}
 

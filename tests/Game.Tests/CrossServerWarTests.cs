@@ -20,23 +20,6 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AFightWithTheLawmansBossUsesOneOfTheChallenges()
-		{
-			using (PlayerSession s = new PlayerSession(GuildGroupTests.Seeds("CrossServerWarIsOpenProtoBufResponse.json", "\"isOpen\": 1", "\"isOpen\": 0")))
-			{
-				OpenWar(s);
-				const string dungeon = War + "HonorPanel/CrossServerWarHonorPanel/DungeonRoot/";
-				s.Until(() => s.Text(dungeon + "ChallengeButton/RestChallengeCount") == "Challenges: 3/3");
-				s.Click(dungeon + "ChallengeButton");
-				s.Until(() => s.Shows("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn"));
-				s.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
-				s.Until(() => s.Shows("UIRoot/Windows/CrossServerWarBossWonWindow/OkBtn"), 1000);
-				s.Click("UIRoot/Windows/CrossServerWarBossWonWindow/OkBtn");
-				s.Until(() => s.Text(dungeon + "ChallengeButton/RestChallengeCount") == "Challenges: 2/3");
-			}
-		}
-
-		[Fact]
 		public void APointOccupiedWithTeam2IsListedUnderTeam2()
 		{
 			using (PlayerSession s = new PlayerSession())

@@ -100,6 +100,10 @@ namespace Game.Tests
 				s.Until(() => s.Shows("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn"));
 				s.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn");
 				Assert.Contains(10006, s.Sent<CrossServerWarStartBossFightProtoBufRequest>().mechaId);
+				// The fight won uses one of the challenges.
+				s.Until(() => s.Shows("UIRoot/Windows/CrossServerWarBossWonWindow/OkBtn"), 1000);
+				s.Click("UIRoot/Windows/CrossServerWarBossWonWindow/OkBtn");
+				s.Until(() => s.Text(honor + "DungeonRoot/ChallengeButton/RestChallengeCount") == "Challenges: 2/3");
 			}
 		}
 	}
