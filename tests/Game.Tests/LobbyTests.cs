@@ -57,6 +57,11 @@ namespace Game.Tests
 			UntilText(row + "Title", "Rising Commander");
 			Assert.Contains("1/5", s.Text(row + "Desc"));
 			Assert.Equal("500", s.Text(row + "UIListHorizontalByAutoLayout/Mask/Root/0/Count"));
+			// Its Finder opens the PVE chapters (whose fights give the commander's exp); back returns to it.
+			s.Click(row + "Finder");
+			s.Until(() => s.Shows(Windows + "ChapterWindow/TopBar/Back"));
+			s.Click(Windows + "ChapterWindow/TopBar/Back");
+			s.Until(() => s.Shows(Windows + "AchievementsWindow/Root/TopBar/Back"));
 			s.Click(Windows + "AchievementsWindow/Root/TopBar/Back");
 			NoException();
 		}
