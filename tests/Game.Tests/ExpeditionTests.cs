@@ -127,11 +127,17 @@ namespace Game.Tests
 				TrialSubmitTrialResultProtoBufRequest result = game.Request<TrialSubmitTrialResultProtoBufRequest>();
 				Assert.Equal(10000, result.damageHpRatio);
 				Assert.Equal(FightType.TRIAL, result.commFightReport.fightType);
-				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/TrialFightResultWindow/Content/GetScorePanel/Content/Score") == "600"));
-				Assert.Equal("Time taken 30s", game.TextAt("UIRoot/Windows/TrialFightResultWindow/Content/TakeTime"));
-				// Leaving the fight reopens the trial's bosses.
+				// The answer as reported: the fight's 180 s less the seconds left, the boss's HP taken (10000) and 10 points a second left.
+				string points = (10000 + 10 * result.fightTime).ToString();
+				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/TrialFightResultWindow/Content/GetScorePanel/Content/Score") == points));
+				Assert.Equal("Time taken " + (180 - result.fightTime) + "s", game.TextAt("UIRoot/Windows/TrialFightResultWindow/Content/TakeTime"));
+				// Leaving the fight reopens the trial's bosses, the first beaten, with its points (the client asks for them
+				// again once 10 s have passed since it last did, TrialDataCenter).
+				System.Threading.Thread.Sleep(10000);
 				Assert.True(game.Player.Click("UIRoot/Windows/TrialFightResultWindow/Content/ConfirmBtn"));
-				Assert.True(game.Until(() => game.Player.Find(Bosses + "Center/ChallengeCard01/Challenge") != null));
+				Assert.True(game.Until(() => (game.TextAt(Bosses + "Center/ChallengeCard01/Box/StatusPanel/Label") ?? "").EndsWith(">Defeated</color>")));
+				Assert.EndsWith(">" + points + "</color>", game.TextAt(Bosses + "Center/ChallengeCard01/Box/HighestScorePanel/Label"));
+				Assert.EndsWith(">" + points + "</color>", game.TextAt(Bosses + "Top/TotalScore"));
 			}
 		}
 	}
