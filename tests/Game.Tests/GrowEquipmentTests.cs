@@ -72,7 +72,21 @@ namespace Game.Tests
 				s.Click(panel + "EnablePolish");
 				Assert.Equal(2, s.Sent<EquipEnableWashPropsProtoBufRequest>().slotId);
 				s.Until(() => s.Text(panel + "CurAttr/Head/NameInfo/Name") == "Keen");
-				Assert.Equal("Keen", s.Text(panel + "Slots/Child1/Name"));
+				Assert.Equal("Keen", s.Text(panel + "Slots/1/Name"));
+
+				// The fourth slot (EquipmentType 3) is chosen, polished and kept, then polished with its attribute locked.
+				int logStart = s.Player.Output.Length;
+				s.Click(panel + "Slots/3");
+				s.Click(panel + "Polish");
+				s.Until(() => s.Sent<EquipWashPropsProtoBufRequest>().slotId == 4);
+				s.Click(panel + "EnablePolish");
+				s.Until(() => s.Shows(panel + "CurAttr/Attr/0/Lock"));
+				s.Click(panel + "CurAttr/Attr/0/Lock");
+				s.Click(panel + "Polish");
+				s.Until(() => s.Sent<EquipWashPropsProtoBufRequest>().lockSeqs.Count > 0);
+				Assert.Equal(4, s.Sent<EquipWashPropsProtoBufRequest>().slotId);
+				Assert.Equal(new[] { 1, 0 }, s.Sent<EquipWashPropsProtoBufRequest>().lockSeqs);
+				ReachFightTests.NoException(s, logStart);
 			}
 		}
 

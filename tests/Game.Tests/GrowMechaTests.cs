@@ -190,6 +190,9 @@ namespace Game.Tests
 				s.Until(() => s.Text(content + "Attributes/CurHead/Text") == "Current");
 				Assert.Equal("1 stars", s.Text(content + "Attributes/Star/Child0"));
 				Assert.Equal("/200", s.Text(content + "Attributes/UISlicedBar2/Value/Child0"));
+				// The slot of a crystal not inlaid (the second) says so.
+				s.Click(content + "Slots/1");
+				s.Until(() => s.Text(Windows + "Toast/Content/Text") == "Not unlocked yet");
 			}
 		}
 	}
