@@ -186,6 +186,8 @@ namespace Game.Tests
 		{
 			const string chat = Windows + "MainWindow/ChatModule/ChatListPanel/Root/UIListVerticalByAutoLayout/Mask/Root/";
 			Assert.Equal(1, s.Player.Server.Push("DataNotifyReceiveGroupChatChanged", "{ \"message\": { \"type\": \"WORLD\", \"roleInfo\": { \"msg_id\": 2, \"player_id\": 10002, \"player_name\": \"Wingman\", \"player_lv\": 5, \"zoneId\": 1, \"message\": \"Hi there\" } } }"));
+			// The line is in (the game logs it) before the chat is first opened: the list makes its cell while hidden.
+			s.Until(() => s.Player.Output.Contains("Hi there"));
 			s.Click(Windows + "MainWindow/ChatModule/ChatPreviewPanel/ChatPreview");
 			s.Until(() => s.Player.Show(chat).Exists(l => l.Contains("Hi there")));
 			string line = s.Player.Show(chat).Find(l => l.EndsWith("/Other/AvatarLayout/Icon"));

@@ -137,10 +137,12 @@ namespace Telderix.UI
             {
                 cell = Object.Instantiate(cellTemplate);
             }
+            // Activated before it goes under Root, as the game's own lists do: a new copy wakes at
+            // once, so it is ready for SetContent even while the list's panel is still hidden.
+            cell.gameObject.SetActive(true);
             cell.transform.SetParent(root, false);
             cell.transform.localScale = Vector3.one;
             cell.transform.SetAsLastSibling();
-            cell.gameObject.SetActive(true);
             return cell;
         }
 
