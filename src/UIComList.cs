@@ -38,6 +38,7 @@ public class UIComList : MonoBehaviour
         if (item == null)
         {
             GameObject go = Instantiate(itemTemplate);
+            go.SetActive(true);
             go.name = index.ToString();
             item = go.transform;
             item.SetParent(itemTemplate.transform.parent, false);

@@ -156,9 +156,9 @@ namespace Telderix.UI
         public static T AddToChild<T>(this GameObject me, GameObject prefab) where T : Component
         {
             GameObject clone = Object.Instantiate(prefab);
+            clone.SetActive(true);
             clone.transform.SetParent(me.transform, false);
             clone.transform.localScale = Vector3.one;
-            clone.SetActive(true);
             return clone.GetComponent<T>();
         }
 

@@ -60,9 +60,9 @@ namespace Telderix.UI
             for (int i = 0; items != null && i < items.Count; i++)
             {
                 UICell cell = Object.Instantiate(cellTemplate);
+                cell.gameObject.SetActive(true);
                 cell.transform.SetParent(transform, false);
                 cell.transform.localScale = Vector3.one;
-                cell.gameObject.SetActive(true);
                 cell.name = i.ToString();
                 cell.SetContent(items[i]);
                 cells.Add(cell);

@@ -111,9 +111,9 @@ namespace Telderix.UI
             for (int i = 0; i < count; i++)
             {
                 UICell cell = Object.Instantiate(cellTemplate);
+                cell.gameObject.SetActive(true);
                 cell.transform.SetParent(root, false);
                 cell.transform.localScale = Vector3.one;
-                cell.gameObject.SetActive(true);
                 cell.name = i.ToString();
                 cells.Add(cell);
                 if (datas != null && i < datas.Length)

@@ -75,6 +75,7 @@ namespace Telderix.UI
                 else
                 {
                     cell = Object.Instantiate(cellTemplate);
+                    cell.gameObject.SetActive(true);
                     cell.transform.SetParent(content, false);
                     cell.transform.localScale = Vector3.one;
                     cell.name = i.ToString();

@@ -306,6 +306,7 @@ namespace Telderix.UI
             else
             {
                 cell = Object.Instantiate(cellTemplate);
+                cell.gameObject.SetActive(true);
                 cell.transform.SetParent(root, false);
                 cell.transform.localScale = Vector3.one;
             }
