@@ -16,8 +16,10 @@
 //   "$when:CLASS"        the time (ms since 1970) the latest request of class CLASS came in this run;
 //   "$all:CLASS.PATH"    the numbers at PATH in all the requests of class CLASS of this run added up (0 when
 //                        none); "$all:CLASS" how many there were; CLASS may take "[PATH=VALUE]" (only those
-//                        requests), and "+" adds another CLASS.PATH (a level's fights and sweeps), a number or
-//                        a "$seed:NAME" (its number); a part "-..." is taken away, "N*..." counts N times;
+//                        requests; "[^CLASS2.PATH=VALUE]": those after whose latest CLASS2 request PATH was
+//                        VALUE, a trial fight's lineup), and "+" adds another CLASS.PATH (a level's fights and
+//                        sweeps), a number or a "$seed:NAME" (its number); a part "-..." is taken away, "N*..."
+//                        counts N times;
 //   PATH: field names joined by '.'; a number picks that item of a list; a name taken over a list takes
 //   it from each item and adds the numbers up (a team's HP left); "[FIELD=VALUE]" after a name keeps
 //   the object, or the list's items, whose FIELD is VALUE (a VALUE "$req:PATH": that of the request).
@@ -103,15 +105,17 @@ namespace GameServer
 		static readonly Regex requestCondition = new Regex("\\[([A-Za-z0-9_]+)=\\$req:([A-Za-z0-9_.]+)\\]");
 		static readonly Regex stepCondition = new Regex("\\[([A-Za-z0-9_]+)=([^\\]]*)\\]");
 		/// <summary>"$all:" CLASS, its "[FIELD.PATH=VALUE]" conditions, then .PATH.</summary>
-		static readonly Regex allStep = new Regex("^([A-Za-z0-9_]+)((?:\\[[A-Za-z0-9_.]+=[^\\]]*\\])*)(?:\\.(.+))?$");
+		static readonly Regex allStep = new Regex("^([A-Za-z0-9_]+)((?:\\[\\^?[A-Za-z0-9_.]+=[^\\]]*\\])*)(?:\\.(.+))?$");
 		/// <summary>A "$all:" part: "-" (taken away), "N*" (N times), then a number, a "$seed:NAME" or CLASS.</summary>
 		static readonly Regex allWeight = new Regex("^(-)?(?:([0-9.]+)\\*)?(.*)$");
-		static readonly Regex allCondition = new Regex("\\[([A-Za-z0-9_.]+)=([^\\]]*)\\]");
+		static readonly Regex allCondition = new Regex("\\[(\\^?[A-Za-z0-9_.]+)=([^\\]]*)\\]");
 
 		/// <summary>The requests of this run by class name, oldest first, for "$kept:".</summary>
 		readonly Dictionary<string, List<object>> kept = new Dictionary<string, List<object>>();
 		/// <summary>When each kept request came, for "$when:".</summary>
 		readonly Dictionary<object, long> keptAt = new Dictionary<object, long>(ReferenceEqualityComparer.Instance);
+		/// <summary>Each kept request's place in the run, for "$all:"'s "[^CLASS.PATH=VALUE]".</summary>
+		readonly Dictionary<object, int> keptOrder = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
 
 		string ReadSeed(string relativePath, object request = null)
 		{
@@ -141,6 +145,7 @@ namespace GameServer
 				if (!kept.TryGetValue(request.GetType().Name, out list)) kept[request.GetType().Name] = list = new List<object>();
 				list.Add(request);
 				keptAt[request] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+				keptOrder[request] = keptOrder.Count;
 			}
 		}
 
@@ -241,7 +246,7 @@ namespace GameServer
 					lock (kept) list = kept.TryGetValue(m.Groups[1].Value, out list) ? new List<object>(list) : new List<object>();
 					foreach (object r in list)
 					{
-						if (allCondition.Matches(m.Groups[2].Value).Cast<Match>().Any(c => Text(Lookup(r, c.Groups[1].Value)) != c.Groups[2].Value)) continue;
+						if (allCondition.Matches(m.Groups[2].Value).Cast<Match>().Any(c => Text(ConditionValue(r, c.Groups[1].Value)) != c.Groups[2].Value)) continue;
 						object v = !m.Groups[3].Success ? 1 : Lookup(r, m.Groups[3].Value);
 						if (v is IConvertible && !(v is string) && !(v is bool)) total += weight * Convert.ToDouble(v, CultureInfo.InvariantCulture);
 					}
@@ -255,6 +260,19 @@ namespace GameServer
 				return sum == Math.Floor(sum) ? ((long)sum).ToString(CultureInfo.InvariantCulture) : sum.ToString("R", CultureInfo.InvariantCulture);
 			}
 			return value == null ? null : JsonSerializer.Serialize(value, value.GetType(), Json);
+		}
+
+		/// <summary>The value at PATH in a kept request, or for "^CLASS.PATH" in the latest CLASS request kept before it.</summary>
+		object ConditionValue(object request, string path)
+		{
+			if (!path.StartsWith("^")) return Lookup(request, path);
+			string[] classAndPath = path.Substring(1).Split(new[] { '.' }, 2);
+			lock (kept)
+			{
+				List<object> list;
+				object before = kept.TryGetValue(classAndPath[0], out list) ? list.LastOrDefault(x => keptOrder[x] < keptOrder[request]) : null;
+				return before == null ? null : Lookup(before, classAndPath[1]);
+			}
 		}
 
 		/// <summary>The value at path in root (see the top of this file); null when there is none.</summary>

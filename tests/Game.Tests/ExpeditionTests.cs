@@ -108,13 +108,14 @@ namespace Game.Tests
 				Assert.True(game.Player.Click(Trial + "Content/Bottom/ActivityHasStart/EnterRaid"));
 				Assert.True(game.Until(() => game.Player.Find(Bosses + "Center/ChallengeCard01/Challenge") != null));
 				Assert.Equal("Stand-in Drone", game.TextAt(Bosses + "Center/ChallengeCard01/Box/NamePanel/Name"));
-				// The first sub-level's boss, the saved team.
-				Assert.True(game.Player.Click(Bosses + "Center/ChallengeCard01/Challenge"));
+				// The second sub-level's boss (its config columns), the saved team.
+				Assert.Equal("Difficulty: <color=#5ad85a>Normal</color>", game.TextAt(Bosses + "Center/ChallengeCard02/Box/DifficultyPanel/Label"));
+				Assert.True(game.Player.Click(Bosses + "Center/ChallengeCard02/Challenge"));
 				Assert.True(game.Until(() => game.Player.Find("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn") != null));
 				Assert.True(game.Player.Click("UIRoot/Windows/MechaShowWindow/Root/Center/TeamSelection/ConfirmTeamBtn"));
 				Assert.True(game.Until(() => game.Player.Find(FightWindow + "AIBtn") != null && PkLogicManager.GetInstance().stateMachine.IsPkFighting()));
 				TrialEnsureLineupProtoBufRequest lineup = game.Request<TrialEnsureLineupProtoBufRequest>();
-				Assert.Equal(0, lineup.challengeSubLevelIx);
+				Assert.Equal(1, lineup.challengeSubLevelIx);
 				Assert.Contains(10006, lineup.selectedMechaIds);
 				Role boss = game.Fighter(RoleCollectionType.Camp02);
 				Assert.Equal(RoleType.BOSS, boss.GetRoleType());
@@ -131,12 +132,14 @@ namespace Game.Tests
 				string points = (10000 + 10 * result.fightTime).ToString();
 				Assert.True(game.Until(() => game.TextAt("UIRoot/Windows/TrialFightResultWindow/Content/GetScorePanel/Content/Score") == points));
 				Assert.Equal("Time taken " + (180 - result.fightTime) + "s", game.TextAt("UIRoot/Windows/TrialFightResultWindow/Content/TakeTime"));
-				// Leaving the fight reopens the trial's bosses, the first beaten, with its points (the client asks for them
-				// again once 10 s have passed since it last did, TrialDataCenter).
+				// Leaving the fight reopens the trial's bosses, the second beaten, with its points, the first not (the client
+				// asks for them again once 10 s have passed since it last did, TrialDataCenter).
 				System.Threading.Thread.Sleep(10000);
 				Assert.True(game.Player.Click("UIRoot/Windows/TrialFightResultWindow/Content/ConfirmBtn"));
-				Assert.True(game.Until(() => (game.TextAt(Bosses + "Center/ChallengeCard01/Box/StatusPanel/Label") ?? "").EndsWith(">Defeated</color>")));
-				Assert.EndsWith(">" + points + "</color>", game.TextAt(Bosses + "Center/ChallengeCard01/Box/HighestScorePanel/Label"));
+				Assert.True(game.Until(() => (game.TextAt(Bosses + "Center/ChallengeCard02/Box/StatusPanel/Label") ?? "").EndsWith(">Defeated</color>")));
+				Assert.EndsWith(">" + points + "</color>", game.TextAt(Bosses + "Center/ChallengeCard02/Box/HighestScorePanel/Label"));
+				Assert.EndsWith(">Not defeated</color>", game.TextAt(Bosses + "Center/ChallengeCard01/Box/StatusPanel/Label"));
+				Assert.EndsWith(">0</color>", game.TextAt(Bosses + "Center/ChallengeCard01/Box/HighestScorePanel/Label"));
 				Assert.EndsWith(">" + points + "</color>", game.TextAt(Bosses + "Top/TotalScore"));
 			}
 		}
