@@ -50,6 +50,7 @@ namespace Game.Tests
 				game.Founded = true;
 			}
 			s.Until(() => s.Shows(Group + "MenuTop/Mask/Root/Boss"));
+			ReachFightTests.UntilCheckedIn(s);
 		}
 
 		[Fact]

@@ -194,6 +194,7 @@ namespace Game.Tests
 				game.GroupJoined = true;
 			}
 			s.Until(() => s.Shows(Windows + "GroupMainWindow/MenuTop/Mask/Root/Question"));
+			ReachFightTests.UntilCheckedIn(s);
 		}
 
 		void LeaveGroup()

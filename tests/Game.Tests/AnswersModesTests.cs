@@ -86,6 +86,7 @@ namespace Game.Tests
 		{
 			s.Click(Main + "Module/Competitive");
 			Press(Windows + "ArenaChooseWindow/UIGrid/Mask/Root/Card1");
+			System.Diagnostics.Stopwatch sinceRecordAsked = System.Diagnostics.Stopwatch.StartNew();
 			const string arena = Windows + "ArenaMainWindow/ArenaPanel/MainPanel/";
 			s.Until(() => s.Text(arena + "Right/ChallengeInfo/ChallengeCards/Card2/NameBg/Text_Name") == "Ace");
 			Press(arena + "Right/ChallengeInfo/ChallengeCards/Card2/Button");
@@ -93,6 +94,8 @@ namespace Game.Tests
 			s.Until(() => s.Text(against + "RightAgainst/CharactorInfo/PlayerName") == "Ace");
 			Press(against + "MidSure/AgainstButton");
 			Press(ReachFightTests.Ai);
+			// The arena asks for the player's record again at most every 10 s (real time, ArenaDataCenter).
+			s.Player.FramesFor(TimeSpan.FromSeconds(10.5) - sinceRecordAsked.Elapsed);
 			Press(Windows + "ArenaWinWindow/QuitBtn");
 			s.Until(() => s.Text(arena + "Left/RoleInfo/Rank") == "Rank 45");
 			s.Until(() => s.Text(arena + "Right/ChallengeInfo/Bottom/TimesInfo/ChallengeCount").EndsWith("4/5"));

@@ -35,9 +35,10 @@ namespace Game.Tests
 			return avm != null && avm.finished;
 		}
 
+		/// <summary>Runs frames until done, for up to 20 s: the version list and the package come in real time, whatever a frame costs.</summary>
 		static void RunUntil(GamePlayer player, Func<bool> done)
 		{
-			for (int i = 0; i < 3000 && !done(); i++) player.Frames(1);
+			for (System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew(); clock.Elapsed.TotalSeconds < 20 && !done();) player.Frames(1);
 		}
 
 		static void Run(string assetData, Action<string, StandInServer, StandInAssetServer> test)

@@ -28,6 +28,9 @@ namespace Game.Tests
 		void Select(string name)
 		{
 			if (!s.Shows(Windows + "PackageWindow")) s.Click(Windows + "MainWindow/Root/ButtomMenu/Mask/Root/Pack");
+			// The open windows are drawn again 200 ms (real time) after an items' notify (CaltariaWinManager), which
+			// selects the first item again: the item is chosen after that.
+			s.Player.FramesFor(TimeSpan.FromMilliseconds(500));
 			for (int i = 0; i < 12 && s.Text(Detail + "Name") != name; i++)
 			{
 				if (s.Shows(Windows + "PackageWindow/UIGridByAutoLayout/Mask/Root/" + i)) s.Click(Windows + "PackageWindow/UIGridByAutoLayout/Mask/Root/" + i);

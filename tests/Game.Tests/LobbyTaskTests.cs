@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using net.telderix.gecaoshoulie.mgameproto.task;
@@ -30,6 +31,8 @@ namespace Game.Tests
 			}
 			Assert.True(s.Player.Wait(ends));
 			Assert.Equal("100", s.Text(Dialogue + "TaskReward/RewardList/Mask/Root/0/Count"));
+			// A claim within 400 ms (real time) of the last one is dropped (TaskManager).
+			s.Player.FramesFor(TimeSpan.FromMilliseconds(500));
 			s.Click(Dialogue + "TaskReward/Btn");
 			s.Until(() => s.Text(Windows + "RewardWindow/RewardList/Mask/Root/Cell(Clone)/Count") == "100");
 		}

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using net.telderix.gecaoshoulie.mgameproto.common;
 using Xunit;
@@ -30,7 +32,8 @@ namespace Game.Tests
 
 				Assert.True(game.Type(CreateRole + "NickNameInputField", "Ace"));
 				Assert.True(game.Click(CreateRole + "CreateRoleButton"));
-				for (int i = 0; i < 60 && !game.Shows("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name"); i++) game.Frames(10);
+				// The zone's answer and the main scene come in real time, whatever a frame costs.
+				for (Stopwatch clock = Stopwatch.StartNew(); clock.Elapsed.TotalSeconds < 20 && !game.Shows("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name");) game.Frames(10);
 				Assert.Contains(game.Show("UIRoot/Windows/MainWindow/Root/PlayerInfo/Name"), l => l.Contains("\"Ace\""));
 				Assert.True(StartTests.Got(game, TProto_Cmd.MAIN_ENTERZONESERVER));
 			}
@@ -49,14 +52,16 @@ namespace Game.Tests
 				Assert.Equal(1, game.Server.Push("DataNotifyVipInfoChanged", "{\"vipInfo\":{\"vipLevel\":3}}"));
 				Assert.True(game.Wait("v3"));
 
-				// The client connects again once the server is back (the connection has been up a
-				// while: a drop just after connecting shows the reconnect dialog instead).
-				game.Frames(1000);
+				// The client connects again once the server is back. Its rule counts real time
+				// (ProtoBufRPCTcpHelper): attempts 2 s apart, none sooner than 2 s after the last one
+				// (a drop just after connecting shows the reconnect dialog instead), and none later than
+				// 10 s after the first; so the outage is bounded in seconds, not frames.
+				game.FramesFor(TimeSpan.FromSeconds(3));
 				game.Server.Stop();
-				game.Frames(1500);
+				game.FramesFor(TimeSpan.FromSeconds(4));
 				game.Server.Start();
 				bool shown = false;
-				for (int i = 0; i < 300 && !shown; i++)
+				for (Stopwatch clock = Stopwatch.StartNew(); clock.Elapsed.TotalSeconds < 30 && !shown;)
 				{
 					game.Frames(20);
 					if (game.Server.Push("DataNotifyVipInfoChanged", "{\"vipInfo\":{\"vipLevel\":4}}") == 0) continue;

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using net.telderix.gecaoshoulie.mgameproto.backpack;
 using net.telderix.gecaoshoulie.mgameproto.equip;
@@ -118,6 +119,9 @@ namespace Game.Tests
 				Assert.Equal(new[] { 20002, 1 }, new[] { sold.itemId, sold.itemCount });
 				// The list is drawn again from its first item, and closes up: the core is second now.
 				s.Until(() => s.Text(Windows + "PackageWindow/Detail/Name") == "Exp Chip");
+				// The open windows are drawn again 200 ms (real time) after the items' notify (CaltariaWinManager),
+				// which selects the first item again: the core is chosen after that.
+				s.Player.FramesFor(TimeSpan.FromMilliseconds(500));
 				s.Click(grid + "1");
 				Assert.Equal("Mecha Core", s.Text(Windows + "PackageWindow/Detail/Name"));
 			}

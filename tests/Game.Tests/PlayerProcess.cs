@@ -97,6 +97,12 @@ namespace Game.Tests
 		public bool Click(string path) { return Ok("click " + path); }
 		public bool Type(string path, string text) { return Ok("type " + path + " " + text); }
 		public void Frames(int count) { Command("frames " + count); }
+		/// <summary>Runs frames, twenty at a time, until time has passed in real time (the client's own clock), however long a frame takes.</summary>
+		public void FramesFor(TimeSpan time)
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			while (clock.Elapsed < time) Frames(20);
+		}
 		/// <summary>The objects shown under path, one "path  \"texts\"" line each.</summary>
 		public List<string> Show(string path) { return Command("show " + path); }
 		public bool Shows(string path) { return Show(path).Exists(l => l.StartsWith(path)); }

@@ -99,6 +99,15 @@ namespace Game.Tests
 				Press(s, Windows + "PanelDialog/Modal/Panel/Yes");
 			}
 			s.Until(() => s.Shows(GuildGroupTests.Group + "MenuTop/Mask/Root/Boss"));
+			UntilCheckedIn(s);
+		}
+
+		/// <summary>Runs frames until the roast's check-in, sent a second (game time) after the group's scene has the roast's
+		/// info, is answered (its panel shows): an answer that comes once the scene is left builds the group's window outside
+		/// its scene, with no camera (ArgumentException in GroupMainWindow.InitUI).</summary>
+		internal static void UntilCheckedIn(PlayerSession s)
+		{
+			s.Until(() => s.Shows(GuildGroupTests.Group + "ArmyRoastExpPanel/ContentBoxPanel"));
 		}
 
 		[Fact]

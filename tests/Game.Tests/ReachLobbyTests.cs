@@ -55,10 +55,12 @@ namespace Game.Tests
 				game.GroupCreated = true;
 			}
 			s.Until(() => s.Shows(Group + "MenuBottom/Members"));
+			ReachFightTests.UntilCheckedIn(s);
 		}
 
 		void LeaveGroup()
 		{
+			ReachFightTests.UntilCheckedIn(s);
 			s.Click(Group + "TopBar/Back");
 			s.Until(() => s.Shows(Main + "ButtomMenu/Mask/Root/Legion"));
 		}
