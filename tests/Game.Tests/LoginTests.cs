@@ -53,9 +53,9 @@ namespace Game.Tests
 				Assert.True(game.Wait("v3"));
 
 				// The client connects again once the server is back. Its rule counts real time
-				// (ProtoBufRPCTcpHelper): attempts 2 s apart, none sooner than 2 s after the last one
-				// (a drop just after connecting shows the reconnect dialog instead), and none later than
-				// 10 s after the first; so the outage is bounded in seconds, not frames.
+				// (ProtoBufRPCTcpHelper): attempts at least 2 s apart (a drop just after connecting shows
+				// the reconnect dialog instead) and none later than 10 s after the first; so the outage
+				// is bounded in seconds, not frames.
 				game.FramesFor(TimeSpan.FromSeconds(3));
 				game.Server.Stop();
 				game.FramesFor(TimeSpan.FromSeconds(4));
