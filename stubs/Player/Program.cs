@@ -22,6 +22,9 @@ namespace Player
 				else if (args[i] == "--release" && i + 1 < args.Length) WorldConfig.releaseLocale = Enum.Parse<net.telderix.gecaoshoulie.mgameproto.common.Locale>(args[++i]);
 				else player.Arguments.Add(args[i]);
 			}
+			// As in the engine's player, an exception that a thread of the game's leaves uncaught (a socket's callback) is
+			// logged and the run goes on.
+			System.Runtime.ExceptionServices.ExceptionHandling.SetUnhandledExceptionHandler(e => { UnityEngine.Debug.LogException(e); return true; });
 			player.Start();
 			string line;
 			while ((line = Console.ReadLine()) != null)
