@@ -53,8 +53,8 @@ public class AnimatorControl : MonoBehaviour
         for (int i = 0; i < cs.Length; i++)
         {
             if (!cs[i].enabled) { continue; }
-            Vector2 p = cs[i].WorldToScreenPoint(worldPos);
-            if (p.x > -sideValue && p.x < x && p.y > -sideValue && p.y < y) { return true; }
+            Vector3 p = cs[i].WorldToScreenPoint(worldPos);
+            if (p.z > 0f && p.x > -sideValue && p.x < x && p.y > -sideValue && p.y < y) { return true; }
         }
         return false;
     }
