@@ -527,6 +527,7 @@ namespace AssetFrameWork
             string perisitMd5File = floder + md5FileName;
             Dictionary<string, string> localDict = GetMD5ListFromFile(perisitMd5File);
             string[] files = Directory.GetFiles(floder, "*.txt", SearchOption.TopDirectoryOnly);
+            Array.Sort(files, CompareMd5ListFiles);
 
             for (int i = 0; i < files.Length; i++)
             {
@@ -553,6 +554,16 @@ namespace AssetFrameWork
 
             return localDict;
         }
+        private static int CompareMd5ListFiles(string a, string b)
+        {
+            long va, vb;
+            bool na = long.TryParse(Path.GetFileNameWithoutExtension(a), out va);
+            bool nb = long.TryParse(Path.GetFileNameWithoutExtension(b), out vb);
+            if (na && nb) return va.CompareTo(vb);
+            if (na != nb) return na ? 1 : -1;
+            return string.CompareOrdinal(a, b);
+        }
+
         Dictionary<string, string> CombineDict(Dictionary<string, string> dict1, Dictionary<string, string> dict2)
         {
             foreach (KeyValuePair<string, string> kvp in dict2)
