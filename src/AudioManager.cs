@@ -312,10 +312,9 @@ public class AudioManager : GecaoMonoBehaviourSingleton4UnityGolbal<AudioManager
     {
         try
         {
-            // When effects are turned off the stop is skipped entirely, so playing clips keep
-            // running and counts are not released.
-            if (GecaoshoulieGameManager.Instance.playerGameSetting.openSoundEffect == 0) return;
-            audio.StopAudioClip(isInterrupt, name);
+            // When effects are turned off the stop is skipped, so playing clips keep running;
+            // counts are still released.
+            if (GecaoshoulieGameManager.Instance.playerGameSetting.openSoundEffect != 0) audio.StopAudioClip(isInterrupt, name);
             if (clipsRecord.ContainsKey(name))
             {
                 // Decrements without a floor; a Stop for a clip that was never counted can push
@@ -553,14 +552,14 @@ public class AudioManager : GecaoMonoBehaviourSingleton4UnityGolbal<AudioManager
         if (bgAudio == null || bgAudio.audioName != audioName)
         {
             AudioClip audioClip = ResSoundManager.Instance.Instiantiate(audioName) as AudioClip;
-            bgAudio = new CaltariaAudioClip()
+            bgAudio = audioClip == null ? null : new CaltariaAudioClip()
             {
                 audioName = audioName,
                 audioClip = audioClip
             };
         }
-        // bgAudio is always set by this point, so a failed load reaches Play with a null clip
-        // instead of the error branch.
+        // bgAudio is null after a failed load, so it reaches the error branch and the next call
+        // tries loading again.
         if (bgAudio != null && this.audioSource != null)
         {
             maxBgmVol = vol;
