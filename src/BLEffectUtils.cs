@@ -449,8 +449,8 @@ public class BLEffectUtils {
 
 				// Weapon materials are recorded in bodyRenders but get no flow settings.
 				if ((render.sharedMaterial).name.Contains("weapon"))continue;
-				// This is the shared material, so the values apply to every renderer using it.
-				Material instance = render.sharedMaterial;
+				// This is the renderer's own material instance, so the values apply only to this character.
+				Material instance = render.material;
 				instance.SetTexture("_FlowTex", flowTex);
 				instance.SetFloat("_uvSpeedX", speedX);
 				instance.SetFloat("_uvSpeedY", speedY);

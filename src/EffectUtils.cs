@@ -197,7 +197,7 @@ public static class EffectUtils
 
 			if (render.sharedMaterial.name.Contains("weapon"))
 				continue;
-			Material instance = render.sharedMaterial;
+			Material instance = render.material;
 			instance.SetTexture("_FlowTex", flowTex);
 			instance.SetFloat("_uvSpeedX", speedX);
 			instance.SetFloat("_uvSpeedY", speedY);
