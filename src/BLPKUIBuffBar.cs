@@ -184,10 +184,18 @@ public class BLPKUIBuffBar : MonoBehaviour
     /// </summary>
     private List<BLSkillBuffRunner> SortBufByPriority(List<BLSkillBuffRunner> bufRunners)
     {
-        // Groups buffs by iconPriority in rising order, starting at 1. Buffs with the same
-        // priority keep their input order, e.g. priorities [2,1,2] give [1,2,2].
+        // Groups buffs by iconPriority in rising order, starting at 1 or the lowest priority
+        // present if that is lower. Buffs with the same priority keep their input order, e.g.
+        // priorities [2,1,2] give [1,2,2].
         List<BLSkillBuffRunner> skTemp = new List<BLSkillBuffRunner>();
         int i = 1;
+        for (int j = 0; j < bufRunners.Count; j++)
+        {
+            if (bufRunners[j].buffConfig.iconPriority < i)
+            {
+                i = (int)bufRunners[j].buffConfig.iconPriority;
+            }
+        }
         while (skTemp.Count < bufRunners.Count)
         {
             for (int j = 0; j < bufRunners.Count; j++)
