@@ -46,7 +46,7 @@ public class BLPkBloodSplatter : MonoBehaviour
                 return;
             }
             time += deltaTime;
-            if (time < 1f)
+            if (time < duration)
             {
                 cacheImg.color = Color.Lerp(startColor, endColor, (time / duration));
             }
