@@ -14,6 +14,7 @@ public class BLPkBrokenScreen : MonoBehaviour
     public Image shangbai;
     private List<Image> glassImages;
     private int index;
+    private int showId;
 
     public void Show()
     {
@@ -26,6 +27,7 @@ public class BLPkBrokenScreen : MonoBehaviour
         }
         gameObject.SetActive(true);
         index = 0;
+        showId++;
         // Index restarts at 0, so each Show plays the full crack sequence from the first image.
         ShowGlass();
     }
@@ -79,7 +81,8 @@ public class BLPkBrokenScreen : MonoBehaviour
             }
             PkCameraManager.GetInstance().pkCameraComponent.ShakeMe(ConfigData.GetInstance().uiSet.broken_shake_time, Vector3.one * ConfigData.GetInstance().uiSet.broken_shake_range);
             index++;
-            LogicTime.GetCurrent().DelayRunByTime(ConfigData.GetInstance().uiSet.broken_delay, ShowGlass);
+            int id = showId;
+            LogicTime.GetCurrent().DelayRunByTime(ConfigData.GetInstance().uiSet.broken_delay, () => { if (id == showId) ShowGlass(); });
         }
         else
         {
@@ -89,7 +92,8 @@ public class BLPkBrokenScreen : MonoBehaviour
                 var tmp = glassImages[i].gameObject.GetComponent<Graphic>();
                 tmp.DOFade(0, 1f);
             }
-            LogicTime.GetCurrent().DelayRunByTime(ConfigData.GetInstance().uiSet.broken_disable_delay, HideImage);
+            int hideId = showId;
+            LogicTime.GetCurrent().DelayRunByTime(ConfigData.GetInstance().uiSet.broken_disable_delay, () => { if (hideId == showId) HideImage(); });
         }
     }
 }
