@@ -256,7 +256,7 @@ public class BLPkEffectNode : MonoBehaviour
         }
         // The generated string can hold several effect names separated by commas, and each one is
         // attached.
-        string efs = BLEffectUtils.GenEffectName(name, stateName, pr.thisRole.role.speed.crtValue);
+        string efs = BLEffectUtils.GenEffectName(name, stateName, pr != null ? pr.thisRole.role.speed.crtValue : 0);
         String[] st = efs.Split(',');
         for (int i = 0; i < st.Length; i++)
         {
