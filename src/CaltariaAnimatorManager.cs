@@ -46,6 +46,8 @@ public class CaltariaAnimatorManager : GecaoMonoBehaviourSingleton4UnityGolbal<C
 
     private float _time;
 
+    private List<Texture2D> createdAnimTexs = new List<Texture2D>();
+
     /// <summary>
     /// Builds "model@action" keys for every skill action of each model flagged preloadGpuskin == 1.
     /// </summary>
@@ -206,6 +208,7 @@ public class CaltariaAnimatorManager : GecaoMonoBehaviourSingleton4UnityGolbal<C
         }
         ret.SetPixels(pixels);
         ret.Apply(false, true);
+        this.createdAnimTexs.Add(ret);
         return ret;
     }
 
@@ -286,6 +289,12 @@ public class CaltariaAnimatorManager : GecaoMonoBehaviourSingleton4UnityGolbal<C
             string abName = modelName + "_gpuskinanimator";
             CaltariaPoolManager.Instance.DestroyObjectPool(abName);
         }
+
+        for (int i = 0; i < this.createdAnimTexs.Count; i++)
+        {
+            UnityEngine.Object.Destroy(this.createdAnimTexs[i]);
+        }
+        this.createdAnimTexs.Clear();
 
         this.storeGpuSkinAnimators.Clear();
         this.storeAnimClips.Clear();
