@@ -51,12 +51,13 @@ public class CaltariaAudio : MonoBehaviour
             {
                 // Takes the first source that was not used last, so plays alternate between
                 // sources; the last source is always allowed, so one source still plays. The loop
-                // argument is never used.
+                // argument sets whether the clip repeats.
                 if (curAsIndex != i || i == audioSources.Count - 1)
                 {
                     curAsIndex = i;
                     audioSources[i].auidoSource.clip = temp;
                     audioSources[i].auidoSource.volume = vol;
+                    audioSources[i].auidoSource.loop = loop;
                     audioSources[i].auidoSource.Play();
                     audioSources[i].state = true;
                     break;
@@ -184,7 +185,7 @@ public class CaltariaAudio : MonoBehaviour
                 // silent.
                 if (audioSources[i].state)
                 {
-                    audioSources[i].auidoSource.Play();
+                    audioSources[i].auidoSource.UnPause();
                 }
             }
         }

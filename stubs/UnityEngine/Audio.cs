@@ -49,6 +49,7 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip, float volumeScale) { }
 		public void Stop() { playing = false; paused = false; }
 		public void Pause() { if (playing && !paused) { pausedAt = Time.time - startTime; paused = true; } }
+		public void UnPause() { if (paused) { startTime = Time.time - pausedAt; paused = false; } }
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
 	}
