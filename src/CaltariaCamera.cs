@@ -535,11 +535,11 @@ public class CaltariaCamera : MonoBehaviour
         var acp = this.anchorPoint.position;
         acp.y += yOffsetOfHero;
         var direction = (point - acp);
-        // The ray starts at the hero's eye height but the distance is measured from the anchor
-        // itself, and it is capped at standardMaxDistance whatever the current distance is.
+        // The ray starts at the hero's eye height and the distance is measured from that origin,
+        // and it is capped at standardMaxDistance whatever the current distance is.
         if (Physics.Raycast(acp, direction.normalized, out hitInfo, standardMaxDistance, layerMask))
         {
-            var dis = (hitInfo.point - anchorPoint.position).magnitude;
+            var dis = (hitInfo.point - acp).magnitude;
             if (dis < closest)
             {
                 closest = dis;

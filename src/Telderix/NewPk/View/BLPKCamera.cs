@@ -573,8 +573,8 @@ namespace Telderix.NewPk.View
         {
             RaycastHit hit;
             Vector3 anchor = thisAnchor.position;
-            // Rays start at the anchor raised to the hero offset height, while the hit distance is
-            // measured from the anchor itself. The two are measured from different origins.
+            // Rays start at the anchor raised to the hero offset height, and the hit distance is
+            // measured from that same origin.
             anchor.y = anchor.y + yOffsetOfHero;
             Vector3 dir = (point - anchor).normalized;
             // Only colliders on the Default and Map layers block the camera. Other layers are
@@ -584,7 +584,7 @@ namespace Telderix.NewPk.View
             // allowed distance never count.
             if (Physics.Raycast(anchor, dir, out hit, standardMaxDistance, layer.value))
             {
-                float dis = (hit.point - thisAnchor.position).magnitude;
+                float dis = (hit.point - anchor).magnitude;
                 if (dis < closest)
                 {
                     closest = dis;
