@@ -58,6 +58,13 @@ public class CaltariaMaskClip : MonoBehaviour {
 		}
 	}
 
+	void OnDestroy () {
+		if (sharedMaterial != null) {
+			Destroy (sharedMaterial);
+			sharedMaterial = null;
+		}
+	}
+
 	// Update is called once per frame
 	void Update () {
 		if (sharedMaterial != null && maskRect1 != null ) {
