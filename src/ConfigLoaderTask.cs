@@ -9,7 +9,7 @@ using System.Threading;
         /// <summary>
         /// 加载配置线程是否已经完成
         /// </summary>
-        public bool taskDone = false;
+        public volatile bool taskDone = false;
         public T obj;
         /// <summary>
         /// Each call starts a new thread, so calling again before taskDone overwrites obj from two
