@@ -84,7 +84,7 @@ public class DragTween : UIListBase,IDragHandler, IEndDragHandler
         // The index is not clamped here, so callers must pass a value from 0 to ItemCount-1.
         float nextX = -index * m_itemWidth;
         CurrentIndex = index;
-        transform.DOLocalMoveX(nextX, 0.5f);
+        m_itemParent.DOLocalMoveX(nextX, 0.5f);
     }
     #endregion
 
