@@ -77,6 +77,10 @@ public class EquipCalculator
 		{
 			int qualityEquipId = equipConf.qualityEquipId;
 			equipConf = TequipTequip4ProtoArrayCsvHelper.GetById(qualityEquipId);
+			if (equipConf == null)
+			{
+				return stats;
+			}
 			grade++;
 		}
 		// The quality row here is looked up by the equipment's grade. GetBasePreviewStats uses the
