@@ -69,7 +69,7 @@ public class FlyBloodSystem : MonoBehaviour {
             if (targetCamera == false)
             {
                 targetCamera = Camera.main;
-                BLDebug.LogError(UnityEngine.Camera.current.transform.name);
+                BLDebug.LogError("FlyBloodSystem|targetCamera not found under parent, using Camera.main");
             }
 		}
 
@@ -198,8 +198,8 @@ public class FlyBloodSystem : MonoBehaviour {
     }
 
     /// <summary>
-    /// Destroys only the Text components of idle pooled entries, not their GameObjects, and leaves
-    /// them in the queue.
+    /// Destroys only the Text components of idle pooled entries, not their GameObjects, and empties
+    /// the queue.
     /// </summary>
     public void ClearPool()
     {
@@ -252,6 +252,7 @@ public class FlyBloodSystem : MonoBehaviour {
             {
                 Destroy(bt);
             }
+            buffer.Clear();
         }
     }
 }
