@@ -39,9 +39,15 @@ public class LoadScene : MonoBehaviour
         else
         {
             AssetBundle bundle = www.assetBundle;
+            UnityEngine.Events.UnityAction<Scene, LoadSceneMode> onLoaded = null;
+            onLoaded = (scene, mode) =>
+            {
+                SceneManager.sceneLoaded -= onLoaded;
+                bundle.Unload(false);
+            };
+            SceneManager.sceneLoaded += onLoaded;
             SceneManager.LoadScene(assetname);
             print("跳转场景");
-            bundle.Unload(false);
         }
         www.Dispose();
     }

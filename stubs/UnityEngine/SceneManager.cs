@@ -44,7 +44,7 @@ namespace UnityEngine.SceneManagement
 			}
 		}
 
-		public static event Action<Scene, LoadSceneMode> sceneLoaded;
+		public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
 		public static event Action<Scene> sceneUnloaded;
 		public static event Action<Scene, Scene> activeSceneChanged;
 
