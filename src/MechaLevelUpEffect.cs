@@ -137,7 +137,7 @@ public class MechaLevelUpEffect : MonoBehaviour
         // counts as a level-up.
         float tarTmp = sliderTarget % 1f;
         tarTmp = tarTmp + fValue;
-        isLvUp = tarTmp >= 1f;
+        isLvUp = (isLvUp && sliderValue < sliderTarget) || tarTmp >= 1f;
         sliderTarget = sliderTarget + fValue;
     }
 
