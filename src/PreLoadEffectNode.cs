@@ -66,8 +66,10 @@ public class PreLoadEffectNode : MonoBehaviour {
                 var effectGo = GameObject.Instantiate(effectPref);
                 effectGo.transform.parent = this.transform;
                 effectGo.SetActive(false);
-                // Unlike the player overload, a repeated name here makes Dictionary.Add throw.
-                preLoadEffects.Add(effectName.ToLower(), effectGo);
+                // As in the player overload, a repeated name keeps the first instance.
+                if (!preLoadEffects.ContainsKey(effectName.ToLower())) {
+                    preLoadEffects.Add(effectName.ToLower(), effectGo);
+                }
             }
         }
     }
