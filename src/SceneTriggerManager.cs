@@ -79,8 +79,8 @@ public class SceneTriggerManager : GecaoMonoBehaviourSingleton4UnityScene<SceneT
 	}
 
     /// <summary>
-    /// Any destroyed entry clears the whole list and returns null, while activeFlags keeps its
-    /// length, so stored ids no longer match.
+    /// Any destroyed entry clears the whole list and activeFlags with it and returns null, so
+    /// stored ids fall outside the list.
     /// </summary>
     public List<GameObject> GetSceneTriggers()
     {
@@ -94,6 +94,7 @@ public class SceneTriggerManager : GecaoMonoBehaviourSingleton4UnityScene<SceneT
             else
             {
                 sceneTriggers.Clear();
+                activeFlags.Clear();
                 return null;
             }
         }
