@@ -327,7 +327,10 @@ public class SimpleCharacter : MonoBehaviour
         // The layer is saved after Start has set it, so TurnVisible can put it back after
         // TurnInvisible.
         cachedLayer = cachedGameObject.layer;
-        hideWeapon.InitInfo(cachedTransform.name, cachedAnimator.gameObject);
+        if (cachedAnimator != null)
+        {
+            hideWeapon.InitInfo(cachedTransform.name, cachedAnimator.gameObject);
+        }
     }
 
     public static void DetectGround(Vector3 rootPoint, PkGroundInfo pkGroundInfo)
@@ -368,9 +371,12 @@ public class SimpleCharacter : MonoBehaviour
             Vector3 pos = cachedTransform.localPosition;
             pos.y = 0;
             cachedTransform.localPosition = pos;
-            Vector3 modelPos = cachedAnimator.transform.localPosition;
-            modelPos.y = flyHeight;
-            cachedAnimator.transform.localPosition = modelPos;
+            if (cachedAnimator != null)
+            {
+                Vector3 modelPos = cachedAnimator.transform.localPosition;
+                modelPos.y = flyHeight;
+                cachedAnimator.transform.localPosition = modelPos;
+            }
             return;
         }
 
@@ -579,7 +585,7 @@ public class SimpleCharacter : MonoBehaviour
     bool CheckCircleMove(Vector3 targetPosition)
     {
         //目标方向
-        Vector3 facingVector = (targetPosition - cachedTransform.position.ZeroY());
+        Vector3 facingVector = (targetPosition - cachedTransform.position).ZeroY();
         //当前角色的朝向
         Vector3 currentFroward = cachedTransform.forward.ZeroY().normalized;
         //目标方向在当前角色朝向的投影值计算过程
