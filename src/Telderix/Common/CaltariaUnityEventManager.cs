@@ -308,9 +308,9 @@ namespace Telderix.Common
 
         private static void DispatchEvent<T>(T e, string caltariaEventName, Delegate caltariaEventHandler)
         {
-            // A null payload is treated as a typeless event, so the handler is cast to Action; a
-            // typed handler sent a null payload throws here and is only logged.
-            if (e == null) {
+            // A null payload sent to a parameterless handler is treated as a typeless event; typed
+            // handlers receive the null payload below.
+            if (e == null && caltariaEventHandler is Action) {
                 try {
                     var action = (Action) caltariaEventHandler;
                     if (BLDebug.isLogEnabled) {
@@ -332,13 +332,13 @@ namespace Telderix.Common
                     if (caltariaEventHandler.GetType() == typeof(Action<T>)) {
                         var action = (Action<T>) caltariaEventHandler;
                         if (BLDebug.isLogEnabled) {
-                            BLDebug.Log("DispatchEvent|action|"+caltariaEventHandler.Target+"|"+caltariaEventHandler.Method.Name+"|"+e.GetType());
+                            BLDebug.Log("DispatchEvent|action|"+caltariaEventHandler.Target+"|"+caltariaEventHandler.Method.Name+"|"+(e == null ? typeof(T) : e.GetType()));
                         }
                         action(e);
                     }
                     else {
                         if (BLDebug.isLogEnabled) {
-                            BLDebug.Log("DispatchEvent|DynamicInvoke|"+caltariaEventHandler.Target+"|"+caltariaEventHandler.Method.Name+"|"+e.GetType());
+                            BLDebug.Log("DispatchEvent|DynamicInvoke|"+caltariaEventHandler.Target+"|"+caltariaEventHandler.Method.Name+"|"+(e == null ? typeof(T) : e.GetType()));
                         }
                         caltariaEventHandler.DynamicInvoke(e);                 
                     }                   
