@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using DG.Tweening;
 using UnityEngine;
@@ -13,7 +14,7 @@ namespace Telderix.Common
             try {
                 sb.AppendFormat("DOTween version:{0}\n", DOTween.Version);
                 sb.AppendFormat("Playing tweens\n");
-                var playingTweens = DOTween.PlayingTweens();
+                var playingTweens = DOTween.PlayingTweens() ?? new List<Tween>();
                 // Compares DOTween's reported count with the list length to spot disagreement.
                 sb.AppendFormat("read total playing tweens:{0}|actual total playing tweens:{1}", DOTween.TotalPlayingTweens(),playingTweens.Count);                
                 for (int i = 0; i < playingTweens.Count; i++) {
@@ -23,7 +24,7 @@ namespace Telderix.Common
 
                 // Paused tweens are listed after the playing ones.
                 sb.AppendFormat("Paused tweens\n");
-                var pausedTweens = DOTween.PausedTweens();
+                var pausedTweens = DOTween.PausedTweens() ?? new List<Tween>();
                 for (int i = 0; i < pausedTweens.Count; i++) {
                     var tween = pausedTweens[i];
                     sb.AppendFormat("paused tween|id:{0}, target:{1}\n", tween.id, tween.target);
