@@ -57,8 +57,7 @@ public static class GMUtility
 		if (string.IsNullOrEmpty (cmd)) {
 			return true;
 		}
-		// The two Tapjoy console branches do not return. Execution falls through into every later
-		// check, and the method still ends by returning false for them.
+		// The two Tapjoy console branches return true once the console is opened or closed.
 		if (cmd.ToLower ().StartsWith ("-gm taypjoy open console")) {
 			GameObject go = GameObject.Find ("TapjoySample");
 			if (go == null) {
@@ -68,6 +67,7 @@ public static class GMUtility
 				go = GameObject.Instantiate (Resources.Load ("Prefabs/TapjoySample")) as GameObject;
 				go.name = "TapjoySample";
 			}
+			return true;
 		}
 		if (cmd.ToLower ().StartsWith ("-gm taypjoy close console")) {
 			GameObject go = GameObject.Find ("TapjoySample");
@@ -76,6 +76,7 @@ public static class GMUtility
 				// so a following "open" in the same frame spawns a fresh console.
 				GameObject.DestroyImmediate (go);
 			}
+			return true;
 		}
 		if (cmd.ToLower ().StartsWith ("-gm post guide ad")) {
 			Toast.ShowTip (cmd);
@@ -184,9 +185,11 @@ public static class GMUtility
 			string tag = "ContosoAD：" + cmd;
 			Toast.ShowTip (tag);
 			string adlevel = cmd.ToLower ().Replace ("-gm ad level", string.Empty).Trim();
-			// int.Parse throws on a missing or non-numeric level, e.g. "-gm ad level". This
-			// differs from the StringUtil.ToInteger parsing used elsewhere.
-			GecaoMonoBehaviourSingleton4UnityGolbal<ElnolinChannelDataManager>.Instance.SubmitPlayerLevelUpEvent (int.Parse(adlevel));
+			// A missing or non-numeric level, e.g. "-gm ad level", submits no event.
+			int adlevelValue;
+			if (int.TryParse(adlevel, out adlevelValue)) {
+				GecaoMonoBehaviourSingleton4UnityGolbal<ElnolinChannelDataManager>.Instance.SubmitPlayerLevelUpEvent (adlevelValue);
+			}
 			return true;
 		}
 		if (cmd.ToLower ().StartsWith ("-gm ios init")) {
@@ -1001,12 +1004,12 @@ public static class GMUtility
 			GecaoMonoBehaviourSingleton4UnityGolbal<ElnolinUsdkManager>.Instance.callUsdkPay(itemId);
 			return true;
 		}
-		// This branch does not return, so execution falls through to the checks below and ends as
-		// unhandled.
+		// Copies build and time info to the system clipboard.
 		if(cmd.ToLower().StartsWith("-gm clipcopy")){
 			Toast.ShowTip ("复制文本到系统粘贴板");
 			string tip = "版本号" + UnityClientBuildInfo.buildVersion + ",打包时间:" + UnityClientBuildInfo.buildDate + "|appid：" + Application.bundleIdentifier+"|appverName:"+ UnityNativeProxy.GetAppVersionName()+"|当前时间"+ TimeUtil.currentSqlTimestamp4Long();
 			UnityNativeProxy.SetTextToClipboard(tip);
+			return true;
 		}
 		if(cmd.ToLower().StartsWith("-gm clipget")){
 			Toast.ShowTip ("系统粘贴板的文本是|" + UnityNativeProxy.GetTextFromClipboard());
