@@ -240,6 +240,7 @@ namespace Telderix.Common
                 {
                     BLDebug.LogWarning("syncServerDataFromMainEnterZoneServerProtoBufResponse player_info isnull" + StringUtil.toXML(rs));
                 }
+                return;
             }
             else 
             {
@@ -249,8 +250,7 @@ namespace Telderix.Common
                 }
             }
 
-			// player_info is only logged when null above; from here on it is dereferenced, so a
-			// null value throws.
+			// A null player_info is logged and returns above; from here on it is non-null.
 			GecaoshoulieGameManager.Instance.zoneId = rs.player_info.zoneId;
 			GecaoshoulieGameManager.Instance.playerInfo = rs.player_info;
 			GecaoshoulieGameManager.Instance.sid = rs.sid;
