@@ -27,7 +27,7 @@ namespace Telderix.Common
 			float tmp = 0;
 			float value = Random.Range (tmp, sum);
 			for (int i = 0; i < weights.Length; i++) {
-				float end = tmp + weights [i] - 1;
+				float end = tmp + weights [i];
 				if (value >= tmp && value < end) {
 					
 					return i + 1;
