@@ -281,6 +281,7 @@ namespace Telderix.Common
                 {
                     BLDebug.LogError("Load|" + name + "|but|isnot|forlab.GetAsset<Object>|");
                 }
+                return null;
             }
 
             effectObjs[name] = go;
