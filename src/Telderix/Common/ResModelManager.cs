@@ -15,6 +15,8 @@ namespace Telderix.Common
 
         public GameObject characterRoot;
 
+        private GameObject blCharacterRoot;
+
         public GameObject singleTrapRoot;
 
         /// <summary>
@@ -67,25 +69,24 @@ namespace Telderix.Common
         /// <returns></returns>
         public GameObject GetBLCharacterRoot(string name)
         {
-            // Shares characterRoot with GetCharacterRoot, so whichever prefab is loaded first is
-            // what both methods clone until Clear resets it.
-            if (characterRoot == null)
+            // Keeps its own cached prefab in blCharacterRoot until Clear resets it.
+            if (blCharacterRoot == null)
             {
-                characterRoot = Resources.Load<GameObject>("forClient/common/BLCharacterRoot");
+                blCharacterRoot = Resources.Load<GameObject>("forClient/common/BLCharacterRoot");
             }
 
-            if (characterRoot == null)
+            if (blCharacterRoot == null)
             {
                 if (BLDebug.isLogErrorEnabled)
                 {
                     BLDebug.LogError("本地缺失文件forClient/common/CharacterRoot");
                 }
-                characterRoot = new GameObject(name);
-                return characterRoot;
+                blCharacterRoot = new GameObject(name);
+                return blCharacterRoot;
             }
             else
             {
-                var go = UnityEngine.Object.Instantiate(characterRoot);
+                var go = UnityEngine.Object.Instantiate(blCharacterRoot);
                 go.name = name;
                 return go;
             }
@@ -239,6 +240,7 @@ namespace Telderix.Common
         {
             modelObjs.Clear();
             characterRoot = null;
+            blCharacterRoot = null;
         }
     }
 }
