@@ -139,8 +139,13 @@ namespace Telderix.Common
 			loadTasks = new List<ResLoadTask> ();
 			for (int i = 0; i < tasks.Count; i++) {
 				string name = tasks [i];
-				// A name missing from the manifest gets a null loadPath here.
+				// A name missing from the manifest is logged and left out of the batch.
 				KeyValuePair<string,string> mapping = manifestPool.Find (m => m.Key == name);
+				if (string.IsNullOrEmpty (mapping.Key)) {
+					if (BLDebug.isLogErrorEnabled)
+						BLDebug.LogErrorFormat ("资源{0} 不存在", name);
+					continue;
+				}
 				ResLoadTask task = new ResLoadTask{ name = name, loadPath = mapping.Value };
 				loadTasks.Add (task);
 			}
@@ -229,6 +234,7 @@ namespace Telderix.Common
 						BLDebug.LogError ("LoadAndInstantiate|出错33|" + typeof(T) + "|name=" + resName);
 					}
 				}
+				UnityEngine.Object.Destroy (go);
 				return null;
 			}
 
