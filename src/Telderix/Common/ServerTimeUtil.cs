@@ -46,7 +46,7 @@ namespace Telderix.Common
 			// TimeSpan parsing takes no leading plus, so "+08:00" is read as 08:00. Unparsable
 			// text, or a span of a day or more, falls back to -5 hours.
 			if (TimeSpan.TryParse (timeZoneDesc.Replace ("+", string.Empty), out ts)
-				&& ts.Days < 1) {
+				&& ts.Duration ().Days < 1) {
 				return ts;
 			}
 			return new TimeSpan (-5, 0, 0);
