@@ -223,9 +223,9 @@ namespace Telderix.DataCenter
                 // been decoded.
                 this.investRewardActivity.isBuyed = notify.investRewardActivity.isBuyed;
 
-                if (CaltariaUnityEventManager.CheckListener<TimeLimitRecruit>("OnTimeLimitLotteryNotify"))
+                if (CaltariaUnityEventManager.CheckListener("OnSpecificActivityChangeNotify"))
                 {
-                    CaltariaUnityEventManager.Send<TimeLimitRecruit>("OnTimeLimitLotteryNotify", this.timeLimitActivity);
+                    CaltariaUnityEventManager.Send("OnSpecificActivityChangeNotify");
                 }
             }
         }
