@@ -237,6 +237,7 @@ namespace Telderix.DataCenter
             {
                 worshipTimes = notify.used_worship_count;
             }
+            recentRankType = (net.telderix.gecaoshoulie.mgameproto.common.RankType)notify.type;
             // Each rank type keeps its own self entry, list and worshipped-id list. A notification
             // replaces all three for that type only, and the other types keep their cached data.
             switch ((net.telderix.gecaoshoulie.mgameproto.common.RankType)notify.type)
