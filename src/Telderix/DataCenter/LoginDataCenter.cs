@@ -130,6 +130,7 @@ namespace Telderix.DataCenter
         public void PrintServerList()
         {
             StringBuilder builder = new StringBuilder();
+            int index = 0;
             for (int i = 0; i < zoneServerInfoGroups.Count; i++)
             {
                 ZoneSeverInfoGroup zoneSeverInfoGroup = zoneServerInfoGroups[i];
@@ -137,7 +138,7 @@ namespace Telderix.DataCenter
                 {
                     ZoneServerInfoWithStatus t = zoneSeverInfoGroup.zone_server_info[j];
 
-                    builder.AppendFormat("{0}.{1}-{2}-{3} / ", i*j+j, t.zone_id, t.serverIp, t.zone_title);
+                    builder.AppendFormat("{0}.{1}-{2}-{3} / ", index++, t.zone_id, t.serverIp, t.zone_title);
                 }
                 
             }
