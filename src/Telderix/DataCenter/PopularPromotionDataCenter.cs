@@ -65,7 +65,7 @@ namespace Telderix.DataCenter
 					newTimeLimitBufferItemId = notify.shopInfo.items[0].relatedItemId;
 				}
 			}
-			else
+			else if (notify.shopInfo != null)
 			{
 				//计算新增
 				for (int i = 0; i < notify.shopInfo.items.Count; ++i)
