@@ -168,8 +168,6 @@ namespace Telderix.DataCenter
                 if (GecaoshoulieGameManager.InstanceWithNotCreate == null ||
                     GecaoshoulieGameManager.Instance.zoneId == 0)
                 {
-                    int zoneId = GecaoshoulieGameManager.Instance.zoneId;
-                    int userId = GecaoshoulieGameManager.Instance.userId;
                     return;
                 }
 
