@@ -73,7 +73,7 @@ namespace Telderix.ElnolinUsdk
             try
             {
                 SimpleJson.JsonObject jsonObject = (SimpleJson.JsonObject)SimpleJson.SimpleJson.DeserializeObject(jsonStr);
-                string msg = "支付取消！" + ",orderNo=" + jsonStr;
+                string msg = "支付取消！" + ",orderNo=" + jsonObject["orderNo"].ToString();
                 ConstantsDataCenter.UiTipMessageBox4GamePreparation(msg);
 
             }
