@@ -121,9 +121,9 @@ namespace Telderix.FeatureGate.UI
         }
 
         /// <summary>
-        /// isUnion 2 needs all three checks to pass; any other value needs only one. A zero task
-        /// condition always counts as met, and a zero level or VIP condition counts as met once the
-        /// user info is available.
+        /// isUnion 2 needs all three checks to pass; any other value needs only one. With isUnion 2 a
+        /// zero task condition always counts as met, and a zero level or VIP condition counts as met
+        /// once the user info is available; otherwise only set conditions count, unless none is set.
         /// </summary>
         public static FeatureGateState GetFeatureGateState(this TguideinfoFunctionopen4Proto me)
         {
@@ -144,7 +144,11 @@ namespace Telderix.FeatureGate.UI
                 }
             }
             else {
-                if(isPlayerLevelEnough || isMissionFinished || isVipLevelEnough) {
+                bool hasSetCondition = me.openLevelCondition != 0 || me.openMissionCondition > 0 || me.openVipCondition != 0;
+                if(!hasSetCondition
+                    || (me.openLevelCondition != 0 && isPlayerLevelEnough)
+                    || (me.openMissionCondition > 0 && isMissionFinished)
+                    || (me.openVipCondition != 0 && isVipLevelEnough)) {
                     return FeatureGateState.ShowFree;
                 }
                 else {
