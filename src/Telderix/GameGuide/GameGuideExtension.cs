@@ -144,7 +144,7 @@ namespace Telderix.GameGuide
 		}
 		
 		/// <summary>
-		/// triggerRestrictions is not copied, so the clone leaves it at its default.
+		/// Copies the fields ToRunningGuideEntity reads, triggerRestrictions included.
 		/// </summary>
 		public static TguideinfoGuideinfo4Proto CloneMe(this TguideinfoGuideinfo4Proto me)
 		{
@@ -163,6 +163,7 @@ namespace Telderix.GameGuide
 				, guidePriority=me.guidePriority
 				, guideType=me.guideType
 				, dialogPosition=me.dialogPosition
+				, triggerRestrictions=me.triggerRestrictions
 			};
 		}
 		/// <summary>
@@ -248,8 +249,8 @@ namespace Telderix.GameGuide
 		}
 
 		/// <summary>
-		/// Reverse of ToRunningGuideEntity. stepTexts is joined with ',' here although it was split
-		/// on ';', so texts do not round-trip.
+		/// Reverse of ToRunningGuideEntity. stepTexts is joined with ';', the same separator it was
+		/// split on, so texts round-trip.
 		/// </summary>
 		public static TguideinfoGuideinfo4Proto ToGuideConfigProto(this RuningGuideEntity me)
 		{
@@ -262,7 +263,7 @@ namespace Telderix.GameGuide
 				, triggerParam=me.triggerParam
 				, guideType=me.guideTypes.MakeStringListToBeString()
 				, guideStep=me.steps.MakeStringListToBeString()
-				, guideStepTxt=me.stepTexts.MakeStringListToBeString()
+				, guideStepTxt=string.Join(";", me.stepTexts.ToArray())
 				, screenType=me.screenTypes.MakeStringListToBeString()
 				, skipType=me.skipTypes.MakeStringListToBeString()
 				, stopType=me.stopeTypes.MakeStringListToBeString()
