@@ -622,7 +622,7 @@ namespace Telderix.GameGuide
             this.RehandleWaitingTriggerPoints();
 
             // 窗口开启过程中， 缓存下来
-            if (this.windowExcluder.CheckExcludedWindowIfOpen() && GecaoMonoBehaviourSingleton4UnityScene<FeatureGateManager>.Instance.HasActivatingNewFeature())
+            if (this.windowExcluder.CheckExcludedWindowIfOpen() || GecaoMonoBehaviourSingleton4UnityScene<FeatureGateManager>.Instance.HasActivatingNewFeature())
             {
                 this.waitingGuideTriggers.Enqueue(trigger);
 
@@ -877,9 +877,10 @@ namespace Telderix.GameGuide
                     && runData.condition.CheckCondition(runData.trigger, runData.entity)
                         && RegisterRunningGuide(runData.entity, runData.condition, runData.trigger.transform))
                     {
-                        // Casts to PlayGuide without checking; any other GuideObject type would
-                        // throw here.
-                        var logInfo = string.Format("<color=yellow>选中Trigger:{0}\t{1}\t{2}\t{3}</color>", availableGuideRunDatas[i].trigger.triggerId, ((PlayGuide)availableGuideRunDatas[i].condition).config.guideId, ((PlayGuide)availableGuideRunDatas[i].condition).config.guideName, ((PlayGuide)availableGuideRunDatas[i].condition).config.priority);
+                        // The guide name is only available for PlayGuide; other GuideObject types log
+                        // an empty name.
+                        var playGuide = availableGuideRunDatas[i].condition as PlayGuide;
+                        var logInfo = string.Format("<color=yellow>选中Trigger:{0}\t{1}\t{2}\t{3}</color>", availableGuideRunDatas[i].trigger.triggerId, availableGuideRunDatas[i].condition.guideId, playGuide != null ? playGuide.config.guideName : string.Empty, availableGuideRunDatas[i].condition.Priority);
                         if (BLDebug.isLogEnabled)
                         {
                             BLDebug.LogFormat(logInfo);
