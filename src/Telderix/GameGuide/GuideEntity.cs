@@ -23,9 +23,8 @@ namespace Telderix.GameGuide
 
 		public override int GetHashCode()
 		{
-			// The hash comes from the instance, so equal entities can hash differently; hash-based
-			// collections will not match them.
-			return base.GetHashCode();
+			// The hash comes from guideId and stepId, so equal entities hash alike.
+			return unchecked((guideId * 397) ^ stepId);
 		}
 	}
 }
