@@ -1,3 +1,4 @@
+using System.Globalization;
 using com.telderix.gecaoshoulie.model;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using UnityEngine;
@@ -199,8 +200,8 @@ namespace Telderix.Gecaoshoulie
             {
                 return 0;
             }
-            // float.Parse follows the current culture and throws on a value that is not a number.
-            return float.Parse(tfe.valueStr);
+            // float.Parse uses the invariant culture and throws on a value that is not a number.
+            return float.Parse(tfe.valueStr, CultureInfo.InvariantCulture);
         }
         public static float GetGlobalFightParam(GlobalFightParam keyName)
         {
@@ -221,7 +222,7 @@ namespace Telderix.Gecaoshoulie
             {
                 return 0;
             }
-            return float.Parse(tfe.valueStr);
+            return float.Parse(tfe.valueStr, CultureInfo.InvariantCulture);
         }
 
         /// <summary>
