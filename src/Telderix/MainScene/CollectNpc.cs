@@ -43,6 +43,11 @@ namespace Telderix.MainScene
 
         protected override void OnExit(BehaviorData data)
         {
+            if (this.isCollecting)
+            {
+                this.StopCollection();
+            }
+
             MainSceneNpcManager.InstanceWithNotCreate.DestroyNpc(this.collectionNpc.npcId);
         }
 

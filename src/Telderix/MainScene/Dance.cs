@@ -36,7 +36,10 @@ namespace Telderix.MainScene
         }
         protected override void OnExit(BehaviorData data)
         {
-
+            if (this.isDancing)
+            {
+                this.StopDance();
+            }
         }
 
         private void StartDance()
