@@ -59,6 +59,7 @@ namespace Telderix.MainScene
 
             if (player == null)
             {
+                this.isDancing = false;
                 return;
             }
 
