@@ -154,7 +154,7 @@ namespace Telderix.MainScene
         {
             MainSceneNpc npc = FindNpc(id);
             // A second call, or a call for an NPC that was never spawned, does nothing.
-            if(npc.npcSceneInfo != null)
+            if(npc != null && npc.npcSceneInfo != null)
             {
                 string effectObjectName = string.Format("effect_feedback_{0}", npc.npcModel);
                 // A feedback effect is played where the model stood before the model is destroyed,
