@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 using net.telderix.common;
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
@@ -422,11 +423,11 @@ public class MainSceneTaskManager : GecaoMonoBehaviourSingleton4UnityScene<MainS
 		var randomPointSource = randomPointData.Split(',', ';');
 		taskEntity.taskProgressEntity = new MainSceneCollectionTaskProgressEntity() {
 			collectionNpcId = StringUtil.ToInteger(requireParameters[1]),
-			progressTime = float.Parse(requireParameters[2]),
+			progressTime = float.Parse(requireParameters[2], CultureInfo.InvariantCulture),
 			progressContent = taskEntity.rawConfig.scheduleDescription,
 			dialogData = taskEntity.rawConfig.taskDialogue,
-			position = randomPointSource.Length > 1 ? new Vector3(float.Parse(randomPointSource[0]), 0f, float.Parse(randomPointSource[1])) : Vector3.zero,
-			euler = randomPointSource.Length > 2 ? new Vector3(0f, float.Parse(randomPointSource[2]), 0f) : Vector3.zero
+			position = randomPointSource.Length > 1 ? new Vector3(float.Parse(randomPointSource[0], CultureInfo.InvariantCulture), 0f, float.Parse(randomPointSource[1], CultureInfo.InvariantCulture)) : Vector3.zero,
+			euler = randomPointSource.Length > 2 ? new Vector3(0f, float.Parse(randomPointSource[2], CultureInfo.InvariantCulture), 0f) : Vector3.zero
 		};
 	}
 
