@@ -77,7 +77,7 @@ namespace Telderix.Net
             yield return null;
             OnFinishedTaskPush(new TaskPusLatestTaskInfoProtoBufResponse()
             {
-                baseTaskInProgress = { new Task() { taskId = testTaskId, taskCompleteCondition = GetStartTaskCondition(taskId) } },
+                baseTaskInProgress = { new Task() { taskId = taskId, taskCompleteCondition = GetStartTaskCondition(taskId) } },
             });
         }
 
