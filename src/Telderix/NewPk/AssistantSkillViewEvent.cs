@@ -26,6 +26,8 @@ namespace Telderix.NewPk
             switch (evt.type)
             {
                 case AssistantSkillViewEventType.PlayEffect:
+                    if (viewer == null || viewer.character == null)
+                        break;
                     viewer.pkEffectNode.loadPrefabToGameObject(viewer.character.gameObject,
                         evt.effectName, evt.effectName, EffectTag.Normal);
                     break;
