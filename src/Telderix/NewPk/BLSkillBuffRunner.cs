@@ -199,19 +199,19 @@ namespace Telderix.NewPk {
 						if (BLDebug.isLogErrorEnabled) {
 							BLDebug.LogError("" + this + "OnStart|but|TblskillbuffBuff4Proto|isnull|for|" + xiaoguoValue);
 						}
-						// These early returns also skip the BufStartViewEvent and
-						// RoleBuffChangedEvent sends at the end of OnStart.
-						return;
+						// This case and the next skip only the passive; the BufStartViewEvent and
+						// RoleBuffChangedEvent sends at the end of OnStart still happen.
 					}
 					// The passive's effect buff must not itself be a control buff, because
 					// applying it would start another control buff and loop back here without end.
-					if (IsControlDeBuff(buff4Proto)) {
+					else if (IsControlDeBuff(buff4Proto)) {
 						if (BLDebug.isLogErrorEnabled) {
 							BLDebug.LogError("" + this + "OnStart|受控制buff的时候不能触发继续添加受控制buff，否则就死循环了|" + xiaoguoValue);
 						}
-						return;
 					}
-					passive.OnControlledByState();
+					else {
+						passive.OnControlledByState();
+					}
 				}
 			}
 
@@ -224,10 +224,11 @@ namespace Telderix.NewPk {
 
 		/// 每帧的执行此函数
 		public void OnUpdate(float deltaTime) {
-			// OnEnd is called when the end time has passed, but the method does not return, so the
-			// animation and periodic-tick steps below still run in that same frame.
+			// OnEnd is called when the end time has passed, and the method returns, so the
+			// animation and periodic-tick steps below do not run in that same frame.
 			if (buffEndTime < PkLogicManager.GetInstance().logicTime.time) {
 				OnEnd();
+				return;
 			}
 
 			if (receiver.IsShoujiable()) {
@@ -349,10 +350,13 @@ namespace Telderix.NewPk {
 				return true;
 			}
 			if (buffConfig.uniqueId == other.buffConfig.uniqueId) {
-				// A lower priority is not rejected here; it falls through to the value and
+				// A lower priority is rejected here; an equal one falls through to the value and
 				// time-left comparisons.
 				if (buffConfig.uniquePriority > other.buffConfig.uniquePriority) {
 					return true;
+				}
+				if (buffConfig.uniquePriority < other.buffConfig.uniquePriority) {
+					return false;
 				}
 				long compareShuzhi = GetCoverCompareShuzhi();
 				long otherShuzhi = other.GetCoverCompareShuzhi();
@@ -409,8 +413,8 @@ namespace Telderix.NewPk {
 		public abstract BLSkillBuffType GetBLSkillBuffType();
 
 		public override string ToString() {
-			// Both sender and receiver must be non-null here, since their id strings are read.
-			return string.Format("[seq=" + skillSeq + "|" + this.GetContinueTime() + "|"+ this.GetBLSkillBuffType() + ": buffStartTime={0}, buffEndTime={1}, buffId={2}, sender={3}, receiver={4}]", buffStartTime, buffEndTime, buffId, sender.getRoleIdStr(), receiver.getRoleIdStr());
+			// The receiver must be non-null here, since its id string is read; a null sender is shown as null.
+			return string.Format("[seq=" + skillSeq + "|" + this.GetContinueTime() + "|"+ this.GetBLSkillBuffType() + ": buffStartTime={0}, buffEndTime={1}, buffId={2}, sender={3}, receiver={4}]", buffStartTime, buffEndTime, buffId, sender != null ? sender.getRoleIdStr() : "null", receiver.getRoleIdStr());
 		}
 	}
 }
