@@ -78,6 +78,7 @@ namespace Telderix.NewPk.Core
 					if (thisRole.stateMachine.IsRunning ()) {
 						SyncEventSender.SendStopMoveCmd (thisRole);
 					}
+					ProfileSample.EndSample ();
 					return;
 				} else {
 					Vector3 point = AIHelper.GetNextRoleCollecionCenter (thisRole);
