@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace Telderix.NewPk.Core
@@ -49,28 +50,28 @@ namespace Telderix.NewPk.Core
                     var ra = area as RectangleArea;
                     areaTypes[i] = (int)Area.AreaType.Rectangle;
 
-                    centerParamX[i] = ra.offset.ToString();
+                    centerParamX[i] = ra.offset.ToString(CultureInfo.InvariantCulture);
                     centerParamY[i] = "0";
 
-                    sizeParamX[i] = (ra.halfWidth * 2).ToString();
-                    sizeParamY[i] = (ra.haltHeight * 2).ToString();
+                    sizeParamX[i] = (ra.halfWidth * 2).ToString(CultureInfo.InvariantCulture);
+                    sizeParamY[i] = (ra.haltHeight * 2).ToString(CultureInfo.InvariantCulture);
 
-                    forwardParamX[i] = ra.forward.x.ToString();
-                    forwardParamY[i] = ra.forward.y.ToString();
+                    forwardParamX[i] = ra.forward.x.ToString(CultureInfo.InvariantCulture);
+                    forwardParamY[i] = ra.forward.y.ToString(CultureInfo.InvariantCulture);
                 }
                 else if (area is AnnularArea)
                 {
                     var aa = area as AnnularArea;
                     areaTypes[i] = (int)Area.AreaType.Annular;
 
-                    centerParamX[i] = aa.offset.ToString();
-                    centerParamY[i] = (aa.halfAngle * 2).ToString();
+                    centerParamX[i] = aa.offset.ToString(CultureInfo.InvariantCulture);
+                    centerParamY[i] = (aa.halfAngle * 2).ToString(CultureInfo.InvariantCulture);
 
-                    sizeParamX[i] = aa.innerRadius.ToString();
-                    sizeParamY[i] = aa.outerRadius.ToString();
+                    sizeParamX[i] = aa.innerRadius.ToString(CultureInfo.InvariantCulture);
+                    sizeParamY[i] = aa.outerRadius.ToString(CultureInfo.InvariantCulture);
 
-                    forwardParamX[i] = aa.forward.x.ToString();
-                    forwardParamY[i] = aa.forward.y.ToString();
+                    forwardParamX[i] = aa.forward.x.ToString(CultureInfo.InvariantCulture);
+                    forwardParamY[i] = aa.forward.y.ToString(CultureInfo.InvariantCulture);
                 }
             }
 
@@ -112,28 +113,28 @@ namespace Telderix.NewPk.Core
                 {
                     case Area.AreaType.Rectangle:
                         var ra = new RectangleArea();
-                        ra.offset = float.Parse(centerParamX[i]);
-                        ra.halfWidth = float.Parse(sizeParamX[i]) * 0.5f;
-                        ra.haltHeight = float.Parse(sizeParamY[i]) * 0.5f;
+                        ra.offset = float.Parse(centerParamX[i], CultureInfo.InvariantCulture);
+                        ra.halfWidth = float.Parse(sizeParamX[i], CultureInfo.InvariantCulture) * 0.5f;
+                        ra.haltHeight = float.Parse(sizeParamY[i], CultureInfo.InvariantCulture) * 0.5f;
 
                         ra.forward = new Vector2(
-                            float.Parse(forwardParamX[i]),
-                            float.Parse(forwardParamY[i]));
+                            float.Parse(forwardParamX[i], CultureInfo.InvariantCulture),
+                            float.Parse(forwardParamY[i], CultureInfo.InvariantCulture));
                         allAreas.Add(ra);
 
                         break;
                     case Area.AreaType.Annular:
                         var aa = new AnnularArea();
 
-                        aa.offset = float.Parse(centerParamX[i]);
-                        aa.halfAngle = float.Parse(centerParamY[i]) * 0.5f;
+                        aa.offset = float.Parse(centerParamX[i], CultureInfo.InvariantCulture);
+                        aa.halfAngle = float.Parse(centerParamY[i], CultureInfo.InvariantCulture) * 0.5f;
 
-                        aa.innerRadius = float.Parse(sizeParamX[i]);
-                        aa.outerRadius = float.Parse(sizeParamY[i]);
+                        aa.innerRadius = float.Parse(sizeParamX[i], CultureInfo.InvariantCulture);
+                        aa.outerRadius = float.Parse(sizeParamY[i], CultureInfo.InvariantCulture);
 
                         aa.forward = new Vector2(
-                            float.Parse(forwardParamX[i]),
-                            float.Parse(forwardParamY[i]));
+                            float.Parse(forwardParamX[i], CultureInfo.InvariantCulture),
+                            float.Parse(forwardParamY[i], CultureInfo.InvariantCulture));
                         allAreas.Add(aa);
                         break;
                     default:
