@@ -111,13 +111,13 @@ namespace Telderix.NewPk.Core {
                     // Rates are out of 10000. Whether a rate of 10000 always drops depends on
                     // RandomUtils.Range including or excluding its upper bound.
                     var hpRate = RandomUtils.Range(0, 10000, RandomKey.BossBottle);
-                    if (hpRate <= hpBottleDropRates[i]) {
+                    if (hpRate < hpBottleDropRates[i]) {
                         DropHPBottle();
                     }
                 }
                 if (0 < mpBottleDropRates[i]) {
                     var mpRate = RandomUtils.Range(0, 10000, RandomKey.BossBottle);
-                    if (mpRate <= mpBottleDropRates[i]) {
+                    if (mpRate < mpBottleDropRates[i]) {
                         DropMPBottle();
                     }
                 }
