@@ -68,6 +68,7 @@ namespace Telderix.NewPk.Core
             bulletArea.offset = Vector3.zero;
             if (1 == bulletInfo.collisionType)
             {//矩形
+                cachedAnularArea = null;
                 cachedRectangleArea = new RectangleArea();
                 cachedRectangleArea.forward = new Vector2(0, 1);
                 cachedRectangleArea.offset = 0;
@@ -93,10 +94,13 @@ namespace Telderix.NewPk.Core
             maxExistTime = bulletInfo.maxTime;
             isCollisionDel = 0 < bulletInfo.collisionDel;
             isMultiCollision = 0 < bulletInfo.multiCollision;
-            passRectangleArea = new RectangleArea();
+            if (null == passRectangleArea)
+            {
+                passRectangleArea = new RectangleArea();
+                passArea.allAreas.Add(passRectangleArea);
+            }
             passRectangleArea.offset = 0;
             passRectangleArea.forward = new Vector2(0, 1);
-            passArea.allAreas.Add(passRectangleArea);
         }
 
         public void Launch(Vector3 position, Vector3 forward)
