@@ -26,16 +26,16 @@ namespace Telderix.NewPk.Core {
                     var index = 0;
                     for (var i = 0; i < infoPart.Length; i += 6) {
                         Vector3 pos;
-                        // float.Parse uses the current culture and throws on malformed text,
+                        // float.Parse reads invariant-culture numbers and throws on malformed text,
                         // aborting the parse part way with enable already true.
-                        pos.x = float.Parse(infoPart[i]);
-                        pos.y = float.Parse(infoPart[i + 1]);
-                        pos.z = float.Parse(infoPart[i + 2]);
+                        pos.x = float.Parse(infoPart[i], System.Globalization.CultureInfo.InvariantCulture);
+                        pos.y = float.Parse(infoPart[i + 1], System.Globalization.CultureInfo.InvariantCulture);
+                        pos.z = float.Parse(infoPart[i + 2], System.Globalization.CultureInfo.InvariantCulture);
 
                         Vector3 forward;
-                        forward.x = float.Parse(infoPart[i + 3]);
-                        forward.y = float.Parse(infoPart[i + 4]);
-                        forward.z = float.Parse(infoPart[i + 5]);
+                        forward.x = float.Parse(infoPart[i + 3], System.Globalization.CultureInfo.InvariantCulture);
+                        forward.y = float.Parse(infoPart[i + 4], System.Globalization.CultureInfo.InvariantCulture);
+                        forward.z = float.Parse(infoPart[i + 5], System.Globalization.CultureInfo.InvariantCulture);
                         validates[index] = true;
                         positions[index] = pos;
                         forwards[index] = forward;
