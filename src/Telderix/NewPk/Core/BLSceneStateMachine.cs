@@ -23,13 +23,15 @@ namespace Telderix.NewPk.Core {
 			ProfileSample.BeginSample("BLSceneStateMachine.OnUpdate");
 			if (0 < sceneStateSwicth.duration) {
 				if (sceneStateSwicth.duration < sceneStateSwicth.timer) {
+					BLSceneState startState = sceneStateSwicth.startState;
+					BLSceneState endState = sceneStateSwicth.endState;
 					sceneStateSwicth.timer = 0;
 					sceneStateSwicth.duration = 0;
 					if (sceneStateSwicth.callback != null) {
 						sceneStateSwicth.callback();
 					}
-					if (crtSceneState == sceneStateSwicth.startState) {
-						this.ChangeState (sceneStateSwicth.endState);
+					if (sceneStateSwicth.duration == 0 && crtSceneState == startState) {
+						this.ChangeState (endState);
 					}
 				}
 				// The timer advances even on the tick that resets it, so the next timed switch
