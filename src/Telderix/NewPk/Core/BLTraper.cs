@@ -1,5 +1,6 @@
 using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 namespace Telderix.NewPk.Core {
     /// <summary>
@@ -48,25 +49,25 @@ namespace Telderix.NewPk.Core {
                 AreaJsoner.ToObject(_pkObject.stringParams[0], trapArea.allAreas);
                 AreaJsoner.ToObject(_pkObject.stringParams[1], triggerArea.allAreas);
                 Vector3 trapPosition;
-                trapPosition.x = float.Parse(_pkObject.stringParams[2]);
-                trapPosition.y = float.Parse(_pkObject.stringParams[3]);
-                trapPosition.z = float.Parse(_pkObject.stringParams[4]);
+                trapPosition.x = float.Parse(_pkObject.stringParams[2], CultureInfo.InvariantCulture);
+                trapPosition.y = float.Parse(_pkObject.stringParams[3], CultureInfo.InvariantCulture);
+                trapPosition.z = float.Parse(_pkObject.stringParams[4], CultureInfo.InvariantCulture);
                 Vector3 trapForward;
-                trapForward.x = float.Parse(_pkObject.stringParams[5]);
-                trapForward.y = float.Parse(_pkObject.stringParams[6]);
-                trapForward.z = float.Parse(_pkObject.stringParams[7]);
+                trapForward.x = float.Parse(_pkObject.stringParams[5], CultureInfo.InvariantCulture);
+                trapForward.y = float.Parse(_pkObject.stringParams[6], CultureInfo.InvariantCulture);
+                trapForward.z = float.Parse(_pkObject.stringParams[7], CultureInfo.InvariantCulture);
                 trapArea.centerPosition = trapPosition;
                 trapArea.centerForward = trapForward;
-                delayTime = float.Parse(_pkObject.stringParams[8]);
+                delayTime = float.Parse(_pkObject.stringParams[8], CultureInfo.InvariantCulture);
 
                 Vector3 triggerPosition;
-                triggerPosition.x = float.Parse(_pkObject.px);
-                triggerPosition.y = float.Parse(_pkObject.py);
-                triggerPosition.z = float.Parse(_pkObject.pz);
+                triggerPosition.x = float.Parse(_pkObject.px, CultureInfo.InvariantCulture);
+                triggerPosition.y = float.Parse(_pkObject.py, CultureInfo.InvariantCulture);
+                triggerPosition.z = float.Parse(_pkObject.pz, CultureInfo.InvariantCulture);
                 Vector3 triggerForward;
-                triggerForward.x = float.Parse(_pkObject.fx);
-                triggerForward.y = float.Parse(_pkObject.fy);
-                triggerForward.z = float.Parse(_pkObject.fz);
+                triggerForward.x = float.Parse(_pkObject.fx, CultureInfo.InvariantCulture);
+                triggerForward.y = float.Parse(_pkObject.fy, CultureInfo.InvariantCulture);
+                triggerForward.z = float.Parse(_pkObject.fz, CultureInfo.InvariantCulture);
                 triggerArea.centerPosition = triggerPosition;
                 triggerArea.centerForward = triggerForward;
             }
@@ -76,16 +77,16 @@ namespace Telderix.NewPk.Core {
                 damagePercentage = _pkObject.intParams[0];
                 trapArea.allAreas.Clear();
                 AreaJsoner.ToObject(_pkObject.stringParams[0], trapArea.allAreas);
-                interval = float.Parse(_pkObject.stringParams[1]);
-                delayTime = float.Parse(_pkObject.stringParams[2]);
+                interval = float.Parse(_pkObject.stringParams[1], CultureInfo.InvariantCulture);
+                delayTime = float.Parse(_pkObject.stringParams[2], CultureInfo.InvariantCulture);
                 Vector3 triggerPosition;
-                triggerPosition.x = float.Parse(_pkObject.px);
-                triggerPosition.y = float.Parse(_pkObject.py);
-                triggerPosition.z = float.Parse(_pkObject.pz);
+                triggerPosition.x = float.Parse(_pkObject.px, CultureInfo.InvariantCulture);
+                triggerPosition.y = float.Parse(_pkObject.py, CultureInfo.InvariantCulture);
+                triggerPosition.z = float.Parse(_pkObject.pz, CultureInfo.InvariantCulture);
                 Vector3 triggerForward;
-                triggerForward.x = float.Parse(_pkObject.fx);
-                triggerForward.y = float.Parse(_pkObject.fy);
-                triggerForward.z = float.Parse(_pkObject.fz);
+                triggerForward.x = float.Parse(_pkObject.fx, CultureInfo.InvariantCulture);
+                triggerForward.y = float.Parse(_pkObject.fy, CultureInfo.InvariantCulture);
+                triggerForward.z = float.Parse(_pkObject.fz, CultureInfo.InvariantCulture);
                 trapArea.centerPosition = triggerPosition;
                 trapArea.centerForward = triggerForward;
                 // Start the countdown at a full interval so the first firing comes one interval

@@ -133,7 +133,7 @@ namespace Telderix.NewPk.Core
             // The escape target is relative to the position at the time of this call.
             // stringParams[0] is the X offset and stringParams[2] the Z offset; stringParams[1] is
             // not read. Non-numeric text makes float.Parse throw.
-            _escapePosition = GetPosition () + new Vector3 (float.Parse (pkObject.stringParams[0]), 0, float.Parse (pkObject.stringParams[2]));
+            _escapePosition = GetPosition () + new Vector3 (float.Parse (pkObject.stringParams[0], System.Globalization.CultureInfo.InvariantCulture), 0, float.Parse (pkObject.stringParams[2], System.Globalization.CultureInfo.InvariantCulture));
             // While caged the radius is 8 on the SpecialRole layer; OnFreedom shrinks it to the
             // default body radius.
             InitCollisionBody (8);
