@@ -297,6 +297,7 @@ namespace Telderix.NewPk.Core
                     }
 
                     timer = -1f;
+                    return;
                 }
                 timer += deltaTime;
             }
