@@ -161,9 +161,9 @@ namespace Telderix.NewPk.Core {
         }
 
         public bool[] GetBullectActives() {
-            // Unlike the other getters, this one still indexes when lenght is 0. Frames beyond a
-            // track's active list count as inactive.
-            if (lenght < 0) {
+            // Like the other getters, this one returns the current array when lenght is 0. Frames
+            // beyond a track's active list count as inactive.
+            if (lenght <= 0) {
                 return bulletActives;
             }
             var index = (int)Mathf.Min(frameCount - 1, (timer / lenght) * frameCount);
