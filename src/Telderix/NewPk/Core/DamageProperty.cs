@@ -43,9 +43,9 @@ namespace Telderix.NewPk.Core
         /// </summary>
         public static long CalcAttrValueChazhiByJiacheng(long baseValue, long jiachengzhi, long jiachengWanfenbi, long attrMaxValue)
         {
-            // baseValue is folded into the flat term, so r = scaled base + base + jiachengzhi.
-            // Subtracting baseValue below leaves scaled base + jiachengzhi.
-            long r = CalcAttrValueByJiacheng(baseValue, baseValue + jiachengzhi, jiachengWanfenbi);
+            // r = scaled base + jiachengzhi, the new total.
+            // Subtracting baseValue below leaves only the change the bonus makes.
+            long r = CalcAttrValueByJiacheng(baseValue, jiachengzhi, jiachengWanfenbi);
             long r2 = r - baseValue;
             // Zero is the "no cap" marker, so a cap of exactly 0 cannot be expressed.
             if(attrMaxValue != 0)
@@ -75,7 +75,7 @@ namespace Telderix.NewPk.Core
         /// </summary>
         public static float CalcAttrValueChazhiByJiacheng(float baseValue, long jiachengzhi, long jiachengWanfenbi, long attrMaxValue)
         {
-            float r = CalcAttrValueByJiacheng(baseValue, baseValue + jiachengzhi, jiachengWanfenbi);
+            float r = CalcAttrValueByJiacheng(baseValue, jiachengzhi, jiachengWanfenbi);
             float r2 = r - baseValue;
             if (attrMaxValue != 0)
             {
