@@ -294,7 +294,7 @@ namespace Telderix.NewPk.Core {
                 }
 
                 //检测hitPoint是否在crtEdge和tmpEdge的范围内
-                if(crtEbs.IsInBounds(hitPoint)){
+                if(crtEbs.IsInBounds(hitPoint) && tmpEbs.IsInBounds(hitPoint)){
                     //将结果与另外的结果同比,如果距离更近,则赋值
 
                     if(tmpEdge.Contains(startPoint)){
