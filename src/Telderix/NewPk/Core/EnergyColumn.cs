@@ -14,6 +14,7 @@ namespace Telderix.NewPk.Core
         int _bossDam;
         int _playerDam;
         int _interval;
+        int _activeSeq;
 
         public EnergyColumn (RoleCollection roleCollection, int roleId, string name) : base (roleCollection, roleId, name) {
 
@@ -172,6 +173,7 @@ namespace Telderix.NewPk.Core
         public override void OnActive () {
             // Hp is refilled at once, but the column only appears after interval has elapsed.
             hpValue.Reset ();
+            int activeSeq = ++_activeSeq;
             // 延时展示
             LogicTime.GetCurrent ().DelayRunByTime (interval, delegate {
                 // 显示出来
@@ -188,7 +190,7 @@ namespace Telderix.NewPk.Core
                 // 消失时间
                 LogicTime.GetCurrent ().DelayRunByTime (ConfigData.GetInstance().bottleSet.energyBottle_stayTime, delegate {
                     //隐藏
-                    if (this.stateMachine.IsActived()) {
+                    if (activeSeq == _activeSeq && this.stateMachine.IsActived()) {
                         // The IsActived check keeps a column that was already destroyed, whose
                         // Explore has already called RandomShow, from calling it a second time
                         // when the stay time runs out.
