@@ -541,9 +541,9 @@ namespace Telderix.NewPk.Core
             // batch enemies out of the DPS report.
             BatchRoleCollection collection = new BatchRoleCollection(0, characterBatch.batch, 1, RoleCollectionType.Camp02);
             // The trigger type, count and time come from batch data as strings. int.Parse and
-            // float.Parse throw on empty or malformed text, and culture-dependent float parsing
-            // can misread a comma decimal separator.
-            collection.OnInitActivator(new RoleCollectionActivator(collection, (RoleCollectionActiveType)characterBatch.triggerType, int.Parse(characterBatch.nParam), float.Parse(characterBatch.tParam), characterBatch.otherParam));
+            // float.Parse throw on empty or malformed text, and float values are parsed with the
+            // invariant culture.
+            collection.OnInitActivator(new RoleCollectionActivator(collection, (RoleCollectionActiveType)characterBatch.triggerType, int.Parse(characterBatch.nParam), float.Parse(characterBatch.tParam, System.Globalization.CultureInfo.InvariantCulture), characterBatch.otherParam));
             InitRoles(collection, characterDatas);
             pkLogicManager.AddRoleCollection(collection);
         }
@@ -568,9 +568,9 @@ namespace Telderix.NewPk.Core
                     Vector3 pos;
                     // The spawn position comes from string x and z values with y forced to 0, so
                     // every batch enemy starts on the ground plane.
-                    pos.x = float.Parse(entity.px);
+                    pos.x = float.Parse(entity.px, System.Globalization.CultureInfo.InvariantCulture);
                     pos.y = 0;
-                    pos.z = float.Parse(entity.pz);
+                    pos.z = float.Parse(entity.pz, System.Globalization.CultureInfo.InvariantCulture);
                     // npcleixingbiaozhi selects the role class: 1 Monster, 2 BigMonster, 3
                     // SmallBoss, anything else Boss. Role ids are 1-based by position in the
                     // batch.
@@ -689,7 +689,7 @@ namespace Telderix.NewPk.Core
 
                     // ey is a yaw in degrees around the Y axis. Forward is (sin, 0, cos), so 0
                     // faces +Z and 90 faces +X.
-                    float ey = float.Parse(entity.ey) * Mathf.Deg2Rad;
+                    float ey = float.Parse(entity.ey, System.Globalization.CultureInfo.InvariantCulture) * Mathf.Deg2Rad;
                     Vector3 forward;
                     forward.x = Mathf.Sin(ey);
                     forward.y = 0;
@@ -1352,11 +1352,11 @@ namespace Telderix.NewPk.Core
                 {
                     if (GecaoshoulieGameManager.isLowerDevice)
                     {
-                        // On a low-end device the two table flags are combined with XOR, so simple
-                        // effects are used when exactly one of them is 1. For example, force=1 and
-                        // low=0 gives 1, but force=1 and low=1 gives 0. This assumes both flags
+                        // On a low-end device the two table flags are combined with OR, so simple
+                        // effects are used when either of them is 1. For example, force=1 and
+                        // low=0 gives 1, and force=1 and low=1 also gives 1. This assumes both flags
                         // are 0 or 1.
-                        needUseSimpleEffect = (t.forceUseSimplePkEffect ^ t.useSimplePkEffectByLowMobile);
+                        needUseSimpleEffect = (t.forceUseSimplePkEffect | t.useSimplePkEffectByLowMobile);
                     }
                     else
                     {
