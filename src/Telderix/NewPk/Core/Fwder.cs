@@ -132,8 +132,9 @@ namespace Telderix.NewPk.Core {
         /// </summary>
         private void OnFinished() {
             if (this.callback != null) {
-                this.callback();
+                System.Action cb = this.callback;
                 this.callback = null;
+                cb();
             }
         }
 
