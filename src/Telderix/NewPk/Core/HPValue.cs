@@ -182,7 +182,7 @@ namespace Telderix.NewPk.Core
 		public void DecreaseMaxByBuff(long wanfenbi)
 		{
 			_maxValue = (maxValue * 10000/(10000 + wanfenbi));
-			crtValue = (crtValue * 10000/(10000 + wanfenbi));
+			crtValue = System.Math.Max(1L, (crtValue * 10000/(10000 + wanfenbi)));
 		}
 		
 		public float GetNormalizedHp()
