@@ -9,7 +9,7 @@ namespace Telderix.NewPk.Core
 				public class IntVector2
 				{
 								private SecurityInt _x = 0;
-								private SecurityInt _y = 1;
+								private SecurityInt _y = 10000;
 
 								private SecurityFloat fx = 0f;
 								private SecurityFloat fy = 1f;
