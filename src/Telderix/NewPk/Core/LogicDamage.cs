@@ -24,8 +24,10 @@ namespace Telderix.NewPk.Core {
 				if (BLDebug.isLogErrorEnabled) {
 					BLDebug.LogError ("伤害属性信息不存在，诡异");
 				}
-				// This returns before damagedValue and isCritDamaged are written, so the caller
-				// gets whatever values the previous hit left in this shared object.
+				// This returns before the damage is computed, so the shared result is cleared to
+				// no damage and no crit.
+				result.damagedValue = 0;
+				result.isCritDamaged = false;
 				return result;
 			}
 
@@ -461,8 +463,9 @@ namespace Telderix.NewPk.Core {
 			int damageTriggerGroupOrder = 0;
 			//攻击技能一般只有一个有伤害的子弹
 			for (int i = 0; i < skill.skillTriggers.Count; i++) {
-				affectedEventFrameData = skill.skillTriggers [i];
-				if (affectedEventFrameData.effectType == 1) {
+				SkillTrigger candidateTrigger = skill.skillTriggers [i];
+				if (candidateTrigger.effectType == 1) {
+					affectedEventFrameData = candidateTrigger;
 					DamageArea ed = affectedEventFrameData.GetFirstDamageArea ();
 					// The first frame group of the first damage area selects the group order
 					// passed to the damage formula.
