@@ -175,7 +175,7 @@ namespace Telderix.NewPk.Core {
 			if (!PkLogicManager.GetInstance ().stateMachine.IsGameOver ()) {
 				_deltaTime = deltaTime;
 				_frameCount += 1;
-				_time += deltaTime;
+				_time += deltaTime * timeScale;
 			}
 			if (BLDebug.isLog2FileEnable) {
 				BLDebug.Log2File ("_frameCount" + _frameCount + "|_time" + _time + "|deltaTime" + deltaTime);
