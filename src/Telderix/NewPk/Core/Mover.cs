@@ -44,8 +44,8 @@ namespace Telderix.NewPk.Core{
         public static Vector3 MoveIgnoreEnemy(Role role, Vector3 toPoition) {
             Vector2 toPoint2 = toPoition.ToVector2XZ();
             CollisionLayer layerMask = (CollisionLayer)(~(((int)CollisionLayer.BlueRole | (int)CollisionLayer.RedRole) ^ (int)role.CollisionBody.blCollider.layer));
-            // The role's own layer is passed as the mask.
-            Vector2 tmpPoint = PkCollisionManager.GetInstance().MoveRoleVector2(role, toPoint2, role.CollisionBody.blCollider.layer);
+            // The mask without the enemy camp layer is passed.
+            Vector2 tmpPoint = PkCollisionManager.GetInstance().MoveRoleVector2(role, toPoint2, layerMask);
             Vector3 result;
             result.x = tmpPoint.x;
             result.y = 0;
