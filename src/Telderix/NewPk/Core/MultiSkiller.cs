@@ -136,7 +136,7 @@ namespace Telderix.NewPk.Core
 																// RemoveSign above may have cleared signedTarget,
 																// but GetLast does not depend on it.
 																Skill sl = GetLast ();
-																if (sl.isPlaying) {
+																if (sl.isPlaying && signedTarget != null) {
 																				RemoveSign ();
 																}
 												}
