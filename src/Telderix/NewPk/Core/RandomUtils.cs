@@ -102,7 +102,7 @@ namespace Telderix.NewPk.Core
 			if (key != RandomKey.NpcAI && key != RandomKey.Sound && GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null && PkLogicManager.isLog2FileForceEnable)
 			{
 				PkLogicManager.Log2FileForce("RangeFloat(" + min + "," + max + "," + key + ")=" + result.ToString("F5") + "|at|frame=|" + LogicTime.GetCurrent().frameCount + 
-					"|randIndex=" + randomIndexes[key] + "|randomSeedList.Coun=" + randomSeedList.Count);
+					"|randIndex=" + (randomIndexes.ContainsKey(key) ? randomIndexes[key] : 0) + "|randomSeedList.Coun=" + randomSeedList.Count);
 			}
 
 			return result;
@@ -146,7 +146,7 @@ namespace Telderix.NewPk.Core
 			if (key != RandomKey.NpcAI && key != RandomKey.Sound && GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null && PkLogicManager.isLog2FileForceEnable)
 			{
 				PkLogicManager.Log2FileForce("RangeInt(" + min + "," + max + "," + key + ")=" + result + "|at|frame=|" + LogicTime.GetCurrent().frameCount +
-					"|randIndex=" + randomIndexes[key] + "|randomSeedList.Coun=" + randomSeedList.Count);
+					"|randIndex=" + (randomIndexes.ContainsKey(key) ? randomIndexes[key] : 0) + "|randomSeedList.Coun=" + randomSeedList.Count);
 			}
 			return result;
 		}
