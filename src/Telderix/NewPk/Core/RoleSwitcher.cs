@@ -478,7 +478,7 @@ namespace Telderix.NewPk.Core
             int secondId = roleIndexArray[0];
             roleIndexArray[indexNeed] = secondId;
             roleIndexArray[0] = firstId;
-            Role role = roleCollection.GetRoleById(secondId);
+            Role role = roleCollection.GetRoleById(firstId);
             PKViewEventManager.Send<SwitchRoleSuccEvent>(SwitchRoleSuccEvent.NewEvent(role.roleCollection.zoneId, role.roleCollection.collectionId, role.roleId));
         }
 
