@@ -175,7 +175,7 @@ namespace Telderix.NewPk.Core
             float[] fArr = new float[actionFrameArr.Length];
             for (int i = 0; i < actionFrameArr.Length; i++)
             {
-                fArr[i] = float.Parse(actionFrameArr[i]);
+                fArr[i] = float.Parse(actionFrameArr[i], System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return fArr;
