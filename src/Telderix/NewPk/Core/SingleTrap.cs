@@ -141,9 +141,10 @@ namespace Telderix.NewPk.Core
         public void OnStop()
         {
             yujinged = false;
-            // Only the timer is pushed forward and started is not set, so an OnUpdate after this,
-            // if the delay has already passed, can still call OnSubStart.
+            // The timer is pushed forward and started is set, so an OnUpdate after this cannot
+            // call OnSubStart until OnStart runs again.
             timer += (delayTime + duration);
+            started = true;
             if (!stopped)
             {
                 stopped = true;
