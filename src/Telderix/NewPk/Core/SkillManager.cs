@@ -601,7 +601,7 @@ namespace Telderix.NewPk.Core
                 {
                     float crtClipNormalizeTime = this.thisRole.logicAnimator.GetCrtClipNormalizeTime();
                     // 在小技能的后摇阶段才能主动打断
-                    if (crtClipNormalizeTime <= pugong.houyaoNormalizedTime)
+                    if (skill.houyaoNormalizedTime <= crtClipNormalizeTime)
                     {
                         if (this.thisRole.stateMachine.SetTrigger(BLSkillActionStatusIOType.IOTYPE_USE_PUGONG_IN_HOUYAO))
                         {
