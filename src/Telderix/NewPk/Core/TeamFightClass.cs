@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using Telderix.UI;
 using net.telderix.common;
@@ -443,10 +444,10 @@ namespace Telderix.NewPk.Core
             roleCollection.OnInitActivator(new RoleCollectionActivator(roleCollection, RoleCollectionActiveType.OnPKStart, 0, 0, string.Empty));
 
             Hostage hostage = new Hostage(roleCollection, 1, 1, pkObject.goodsModel);
-            // Position and Euler angles are strings; float.Parse uses the current culture and
+            // Position and Euler angles are strings; float.Parse uses the invariant culture and
             // throws on bad text.
-            hostage.SetPosition(new Vector3(float.Parse(pkObject.px), float.Parse(pkObject.py), float.Parse(pkObject.pz)));
-            hostage.SetForward(LogicUtils.EulerAnglesToForward(new Vector3(float.Parse(pkObject.fx), float.Parse(pkObject.fy), float.Parse(pkObject.fz))), false);
+            hostage.SetPosition(new Vector3(float.Parse(pkObject.px, CultureInfo.InvariantCulture), float.Parse(pkObject.py, CultureInfo.InvariantCulture), float.Parse(pkObject.pz, CultureInfo.InvariantCulture)));
+            hostage.SetForward(LogicUtils.EulerAnglesToForward(new Vector3(float.Parse(pkObject.fx, CultureInfo.InvariantCulture), float.Parse(pkObject.fy, CultureInfo.InvariantCulture), float.Parse(pkObject.fz, CultureInfo.InvariantCulture))), false);
             hostage.InitSpeed(pkObject.intParams[2], 0);
             hostage.InitHostage(pkObject);
             roleCollection.AddRole(hostage);
