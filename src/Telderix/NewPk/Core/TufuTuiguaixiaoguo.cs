@@ -38,6 +38,7 @@ namespace Telderix.NewPk.Core
             {
                 tuiguaiDamageArea = thisSkill.GetDamageArea();
             }
+            position = thisRole.GetPosition();
         }
         
         public override void OnUpdate(float deltaTime)
@@ -93,8 +94,8 @@ namespace Telderix.NewPk.Core
         
         void OnTuiguaiUpdate(float deltaTime)
         {
-            // The caster's movement since the last frame. On the first frame position is still
-            // zero or left over from the previous cast, because OnEnter does not reset it.
+            // The caster's movement since the last frame. On the first frame position holds the
+            // caster's position set in OnEnter, so only movement during this cast counts.
             Vector3 dir = thisRole.GetPosition() - position;
 
             var collisionList = DetectRoles();
