@@ -50,6 +50,7 @@ namespace Telderix.NewPk.Core
             _range = thisSkill.GetRange().y;
             _normalizedTime = thisSkill.normalizeTime;//当前技能时间轴播放到的比例，0到1
             center = thisRole.GetPosition();
+            position = thisRole.GetPosition();
         }
 
         public override void OnUpdate(float deltaTime)
@@ -128,8 +129,8 @@ namespace Telderix.NewPk.Core
 
         void OnTuiguaiUpdate(float deltaTime)
         {
-            // position is never set in OnEnter, so the first frame's displacement comes from zero
-            // or from the previous cast's last position.
+            // position is set in OnEnter, so the first frame's displacement is measured from
+            // where the caster stood when the cast began.
             Vector3 dir = thisRole.GetPosition() - position;
 
             var collisionList = DetectRoles();
