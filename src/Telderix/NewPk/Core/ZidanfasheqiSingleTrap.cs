@@ -189,7 +189,11 @@ namespace Telderix.NewPk.Core
                         float distance = offsetVec.magnitude;
                         float rotateAngle = trapBullet.rotateSpeed * deltaTime;
                         trapBullet.traperArea.centerPosition = LogicUtils.RotateForward(offsetVec.normalized, rotateAngle) * distance + paotaiPosition;
-                        trapBullet.traperArea.centerForward = (trapBullet.traperArea.centerPosition - paotaiPosition).normalized;
+                        var moveForward = (trapBullet.traperArea.centerPosition - paotaiPosition).normalized;
+                        if (moveForward != Vector3.zero)
+                        {
+                            trapBullet.traperArea.centerForward = moveForward;
+                        }
                         trapBullet.traperArea.centerPosition += trapBullet.traperArea.centerForward * trapBullet.speed * deltaTime;
                         Vector3 crtAreaCenter = trapBullet.traperArea.centerPosition;
 
@@ -274,7 +278,7 @@ namespace Telderix.NewPk.Core
                 float innerradius = bullet.annularArea.innerRadius;
                 float outerradius = bullet.annularArea.outerRadius;
                 var forward = (crtpos - prepos).ZeroY().normalized;
-                passArea.centerPosition = prepos + forward * (innerradius + distance * 0.5f);
+                passArea.centerPosition = prepos + forward * (distance * 0.5f);
                 passArea.centerForward = forward;
                 passRectangleArea.halfWidth = outerradius;
                 // The rectangle's half-length is half the travel distance, centered midway:
