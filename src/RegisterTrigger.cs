@@ -109,10 +109,10 @@ public class RegisterTrigger : MonoBehaviour {
 			}
 		}else{
 			// Animated doors disable every collider under transRef so the player can pass;
-			// transRef must be set here.
+			// without transRef there is none to disable.
 			st.animRef.Play(st.stateName);	
 			
-			Collider[] collders = st.transRef.GetComponentsInChildren<Collider>();
+			Collider[] collders = st.transRef ? st.transRef.GetComponentsInChildren<Collider>() : new Collider[0];
 			for( int index =0 ; index < collders.Length ; index ++){
 				collders[index].enabled = false;
 			}
@@ -133,8 +133,11 @@ public class RegisterTrigger : MonoBehaviour {
 			return;
 		}
 		
-		// transRef is used before the null test below, so a missing door throws here.
+		// A trigger without a door has nothing to close.
 		Transform door = st.transRef;
+		if (!door) {
+			return;
+		}
 		BoxCollider doorCollider = door.GetComponentInChildren<BoxCollider> ();
 		
 		if (!doorCollider) {

@@ -55,7 +55,7 @@ namespace Telderix.NewPk
 
                         // All child colliders are disabled at once so the door stops blocking
                         // while the animation plays.
-                        var colliders = trigger.transRef.GetComponentsInChildren<Collider>();
+                        var colliders = trigger.transRef ? trigger.transRef.GetComponentsInChildren<Collider>() : new Collider[0];
                         for (int j = 0; j < colliders.Length; j++)
                         {
                             colliders[j].enabled = false;
