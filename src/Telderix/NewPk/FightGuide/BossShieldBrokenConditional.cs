@@ -23,7 +23,7 @@ namespace Telderix.NewPk.FightGuide
                 {
                     var shield = boss.GetShield();
                     // A boss without a valid shield never counts as broken.
-                    if (shield.validate && !shield.IsActive())
+                    if (shield != null && shield.validate && !shield.IsActive())
                     {
                         return BehaviorState.Success;
                     }
