@@ -20,8 +20,8 @@ namespace Telderix.NewPk.FightGuide
             {
                 return BehaviorState.Failure;
             }
-            // Looks up the collection for the most recent wave, not necessarily wave BatchId.
-            RoleCollection roleCollection = PkLogicManager.GetInstance().GetRoleCollectionById(0, birthCount);
+            // Looks up the collection for wave BatchId.
+            RoleCollection roleCollection = PkLogicManager.GetInstance().GetRoleCollectionById(0, batchId);
             if (roleCollection == null)
             {
                 return BehaviorState.Failure;
