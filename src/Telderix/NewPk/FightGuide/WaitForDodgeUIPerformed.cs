@@ -77,10 +77,13 @@ namespace Telderix.NewPk.FightGuide
         /// </summary>
         protected override void OnExit(BehaviorData data)
         {
-            GuideTargetUtility.ClearMask(dodgeTargetIdentity);
-            joystickMoveTargetIdentity.RemoveListener(OnJoystickMove);
-            joystickEndTargetIdentity.RemoveListener(OnJoystickEnd);
-            dodgeTargetIdentity.RemoveListener(OnDodgePerformed);
+            if (joystickMoveTargetIdentity != null && joystickEndTargetIdentity != null && dodgeTargetIdentity != null)
+            {
+                GuideTargetUtility.ClearMask(dodgeTargetIdentity);
+                joystickMoveTargetIdentity.RemoveListener(OnJoystickMove);
+                joystickEndTargetIdentity.RemoveListener(OnJoystickEnd);
+                dodgeTargetIdentity.RemoveListener(OnDodgePerformed);
+            }
 
             CaltariaWinManager.GetWindow<FightGuideWindow>().StopJoystickMovement();
         }
