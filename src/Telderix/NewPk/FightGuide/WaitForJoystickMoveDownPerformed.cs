@@ -48,6 +48,10 @@ namespace Telderix.NewPk.FightGuide
             // the camera at that moment.
             if (needExit)
             {
+                if (joystickMoveTargetIdentity == null)
+                {
+                    return BehaviorState.Success;
+                }
                 BLPKCamera pkCamera = PkViewManager.GetInstance().pkCameraManager.pkCameraComponent;
                 Vector3 targetForward = pkCamera.thisCamera.transform.TransformDirection(new Vector3(vector.x, 0, vector.y));
                 targetForward.y = 0;
@@ -65,8 +69,11 @@ namespace Telderix.NewPk.FightGuide
         {
             // The stored stick value keeps the last push; moving away from down clears the flag
             // again before the next update.
-            GuideTargetUtility.ClearMask(joystickMoveTargetIdentity);
-            joystickMoveTargetIdentity.RemoveListener(OnJoystickMove);
+            if (joystickMoveTargetIdentity != null)
+            {
+                GuideTargetUtility.ClearMask(joystickMoveTargetIdentity);
+                joystickMoveTargetIdentity.RemoveListener(OnJoystickMove);
+            }
 
             CaltariaWinManager.GetWindow<FightGuideWindow>().StopJoystickMovement();
         }
