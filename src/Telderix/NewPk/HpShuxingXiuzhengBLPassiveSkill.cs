@@ -78,7 +78,7 @@ namespace Telderix.NewPk
 			// Returns null while remaining HP is above the first threshold, so no bonus is applied
 			// near full HP.
 			HpShuxingXiuzhengAttrChangeInfo info = GetNextEvent(wanfenbiLeft);
-			if (info == null)
+			if (info == null && _lastEvent == null)
 			{
 				return;
 			}
@@ -110,6 +110,10 @@ namespace Telderix.NewPk
 				}
 			}
 			_lastEvent = info;
+			if (info == null)
+			{
+				return;
+			}
 			if (BLDebug.isLogWarningEnabled)
 			{
 				BLDebug.LogWarning("HP属性修正|被动技能再加上本次修正的属性:" + _lastEvent);
