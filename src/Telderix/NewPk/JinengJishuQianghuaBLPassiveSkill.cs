@@ -67,9 +67,9 @@ namespace Telderix.NewPk
 						totalTimes += skill.callTimes;
 					}
 
-					// Uses N+1 rather than N, and has no main-role check. With N set to 3 the
-					// bonus is returned on casts 4, 8, 12 and so on, otherwise 0.
-					if (totalTimes > 0 && (0 == (totalTimes % (_perTimes + 1))))
+					// The cast after the ones IsNextPowerful reports, and no main-role check. With N
+					// set to 3 the bonus is returned on casts 4, 7, 10 and so on, otherwise 0.
+					if (totalTimes > 1 && (0 == ((totalTimes - 1) % _perTimes)))
 					{
 						return _shanghaiWanfenbi;
 					}
