@@ -20,11 +20,15 @@ namespace Telderix.NewPk
         }
 
         /// <summary>
-        /// Re-snaps the role to the ground. A null viewer throws because there is no guard here.
+        /// Re-snaps the role to the ground. Does nothing when the role has no viewer.
         /// </summary>
         public void OnKuaichuanViewEvent(KuaichuanViewEvent evt)
         {
             var viewer = PkViewManager.GetInstance().GetRoleViewerBy(evt.role);
+            if (viewer == null)
+            {
+                return;
+            }
             viewer.ResetGroundPoint();
         }
     }
