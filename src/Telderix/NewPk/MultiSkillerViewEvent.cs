@@ -23,7 +23,7 @@ namespace Telderix.NewPk {
             if (0 <= evt.index) {
     			var roleViewer = View.PkViewManager.GetInstance().GetCrtRoleViewer();
                 // Only the player's controlled fighter gets its skill icon changed.
-                if (roleViewer.role == evt.role) {
+                if (roleViewer != null && roleViewer.role == evt.role) {
                     View.PkUIManager.GetInstance().pkWindow.SwitchSkillSprite(roleViewer, evt.index);
                 }
             }

@@ -39,7 +39,7 @@ namespace Telderix.NewPk
             View.RoleViewer roleViewer = View.PkViewManager.GetInstance().GetCrtRoleViewer();
             // The camera reacts only to roles in the same collection as the current viewer, so
             // other players' skills do not move this screen.
-            if (roleViewer.role.roleCollection == evt.sender.roleCollection) {
+            if (roleViewer != null && roleViewer.role.roleCollection == evt.sender.roleCollection) {
                 View.RoleViewer crtRoleViewer = View.PkViewManager.GetInstance().GetRoleViewerBy(evt.sender);
                 switch (evt.type) {
                     case SkillCameraViewEventType.Play:
