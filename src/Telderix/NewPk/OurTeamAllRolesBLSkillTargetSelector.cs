@@ -25,7 +25,7 @@ namespace Telderix.NewPk
 			{
 				RoleCollection group = PkLogicManager.GetInstance().GetRoleCollectionByIndex(groupIndex);
 
-				if (IsOtherSide(sender.roleCollection, group))
+				if (!IsOtherSide(sender.roleCollection, group))
 				{
 					int roleCount = group.GetRoleCount();
 					for (int roleIndex = 0; roleIndex < roleCount; roleIndex++)
