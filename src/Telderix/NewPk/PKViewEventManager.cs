@@ -272,15 +272,15 @@ namespace Telderix.NewPk
             {
                 try
                 {
-                    // With a null event the handler is cast to a parameterless Action; a listener
-                    // stored as Action<T> fails this cast and only the exception is logged.
-                    Action action = (Action)caltariaEventHandler;
+                    // With a null event the handler, stored by AddListener<T> as Action<T>, is
+                    // called with null.
+                    Action<T> action = (Action<T>)caltariaEventHandler;
                     if (BLDebug.isLogEnabled)
                     {
                         BLDebug.Log("DispatchEvent|action|" 
                             + caltariaEventHandler.Target + "|" + caltariaEventHandler.Method.Name);
                     }
-                    action();
+                    action(e);
                 }
                 catch (Exception ex)
                 {
