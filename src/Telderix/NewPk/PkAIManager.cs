@@ -112,7 +112,7 @@ namespace Telderix.NewPk
                     }
                     else if (BLDebug.isLogErrorEnabled)
                     {
-                        BLDebug.LogError("解析错误:" + stringPair.value);
+                        BLDebug.LogError("解析错误:" + stringPair.key);
                     }
                 }
             }
