@@ -138,6 +138,10 @@ public class PkDazhaoTexiaoManager
         texiaoDelayTime = tai.camEffectDelay;
         // The dim background is an opaque grey, with the same value in r, g and b.
         color.r = tai.camHeipingHuidu; color.g = tai.camHeipingHuidu; color.b = tai.camHeipingHuidu; color.a = 1f;
+        if (timer >= 0f && heipingCalled)
+        {
+            OnHeipingCallback();
+        }
         crtRoleViewer = roleViewer;
         
         timer = 0;
