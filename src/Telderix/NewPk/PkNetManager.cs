@@ -242,7 +242,8 @@ namespace Telderix.NewPk
                 {
                     this.pureUdpClient.Connect(ipendpoint);
                     //异步操作，接收数据
-                    this.pureUdpClient.BeginReceive(new AsyncCallback(PureUdpReceiveCallback), this);
+                    this.pureUdpClient.BeginReceive(new AsyncCallback(PureUdpReceiveCallback), this.pureUdpClient);
+                    return true;
                 }
                 catch (Exception e)
                 {
@@ -259,7 +260,7 @@ namespace Telderix.NewPk
                 this.kcpUdpSocket.Connect(serverIp, (ushort)serverPort);
 
             }
-            return false;
+            return true;
         }
         private void dealReceivedData(byte[] buf)
         {
@@ -357,18 +358,9 @@ namespace Telderix.NewPk
                 if (this.pureUdpClient != null)
                 {
                     //接收远端主机传过来的数据信息
-                    byte[] bytes = null;
-                    if (mIPEndPoint == null)
-                    {
-                        // While no remote endpoint has been recorded, the data is read with the
-                        // blocking Receive. After that, EndReceive completes the pending async
-                        // read.
-                        bytes = pureUdpClient.Receive(ref mIPEndPoint);
-                    }
-                    else
-                    {
-                        bytes = pureUdpClient.EndReceive(ar, ref mIPEndPoint);
-                    }
+                    // EndReceive completes the pending async read and records the remote
+                    // endpoint.
+                    byte[] bytes = pureUdpClient.EndReceive(ar, ref mIPEndPoint);
                     if (bytes != null)
                     {
                         dealReceivedData(bytes);
