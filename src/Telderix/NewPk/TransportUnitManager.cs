@@ -75,13 +75,13 @@ namespace Telderix.NewPk
 
             var tag = PkTrapViewManager.GetInstance().rankedGameBuffTag;
             var blueGroundPoint = ViewUtils.DetectGroundPoint(this.blueTransportUnit.unitCenter);
-            if (null != tag.chuanSongDongHua1)
+            if (null != tag && null != tag.chuanSongDongHua1)
             {
                 blueHeightOffset = tag.chuanSongDongHua1.transform.position.y - blueGroundPoint.y;
             }
 
             var redGroundPoint = ViewUtils.DetectGroundPoint(this.redTransportUnit.unitCenter);
-            if (null != tag.chuanSongDongHua2)
+            if (null != tag && null != tag.chuanSongDongHua2)
             {
                 redHeightOffset = tag.chuanSongDongHua2.transform.position.y - redGroundPoint.y;
             }
@@ -191,11 +191,17 @@ namespace Telderix.NewPk
                 {
                     bluestopped = true;
                     RoleCollectionViewer viewer = PkViewManager.GetInstance().GetRoleCollectionViewerByType(RoleCollectionType.Camp01);
-                    // When a unit stops, this branch assumes the viewer and its first role exist;
-                    // unlike the moving branch, it has no null checks.
-                    viewer.thisRoleCollection.isPorting = false;
-                    RoleViewer roleViewer = viewer.GetFirstRoleViewer();
-                    roleViewer.ResetGroundPoint();
+                    // When a unit stops, this branch, like the moving branch, skips a missing
+                    // viewer or first role.
+                    if (null != viewer)
+                    {
+                        viewer.thisRoleCollection.isPorting = false;
+                        RoleViewer roleViewer = viewer.GetFirstRoleViewer();
+                        if (null != roleViewer)
+                        {
+                            roleViewer.ResetGroundPoint();
+                        }
+                    }
 
                     var evt01 = RankedGameViewEvent.NewEvent();
                     evt01.type = RankedGameViewEventType.HideEffectBlue;
@@ -250,9 +256,15 @@ namespace Telderix.NewPk
                 {
                     redstopped = true;
                     RoleCollectionViewer viewer = PkViewManager.GetInstance().GetRoleCollectionViewerByType(RoleCollectionType.Camp02);
-                    viewer.thisRoleCollection.isPorting = false;
-                    RoleViewer roleViewer = viewer.GetFirstRoleViewer();
-                    roleViewer.ResetGroundPoint();
+                    if (null != viewer)
+                    {
+                        viewer.thisRoleCollection.isPorting = false;
+                        RoleViewer roleViewer = viewer.GetFirstRoleViewer();
+                        if (null != roleViewer)
+                        {
+                            roleViewer.ResetGroundPoint();
+                        }
+                    }
 
                     var evt01 = RankedGameViewEvent.NewEvent();
                     evt01.type = RankedGameViewEventType.HideEffectRed;
