@@ -286,7 +286,7 @@ namespace Telderix.NewPk.View {
 			//检测并加载是否需要使用助手技能
 			Skill assitantSkill = SelectAssistantSkill(skillManager);
 			if (assitantSkill != null) {
-				selectedSkills.Add(assitantSkill);
+				detectTypeInsideSkills.Add(assitantSkill);
 			}
 			// Skills with the target fully inside their area come first. In-range ones are used
 			// only when there are none.
