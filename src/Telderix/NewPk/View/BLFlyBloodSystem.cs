@@ -581,14 +581,22 @@ namespace Telderix.NewPk.View
             }
 
             /// <summary>
-            /// Iterates only the bottom-pool queue; the queue itself is not cleared here.
+            /// Destroys the labels in both queues and empties them.
             /// </summary>
             public void DestroyAllBlood()
             {
                 foreach (Text text in buffer)
                 {
-                    GameObject.Destroy(text);
+                    if (text != null)
+                        GameObject.Destroy(text.gameObject);
                 }
+                buffer.Clear();
+                foreach (Text text in topTextBuffer)
+                {
+                    if (text != null)
+                        GameObject.Destroy(text.gameObject);
+                }
+                topTextBuffer.Clear();
             }
         }
 
