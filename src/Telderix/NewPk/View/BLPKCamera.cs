@@ -818,12 +818,13 @@ namespace Telderix.NewPk.View
         private void OnPlayerMotionStateChanged()
         {
             // Timers and velocities are cleared on a state change so the new follow style starts
-            // fresh. skilledSmoothVelocity is not cleared here.
+            // fresh.
             followTimer = 0;
             defollowTimer = 0;
             idlingSmoothVelocity = Vector3.zero;
             walkingSmoothVelocity = Vector3.zero;
             skillingSmoothVelocity = Vector3.zero;
+            skilledSmoothVelocity = Vector3.zero;
         }
         /// <summary>
         /// 锚点角色运动状态更新跟随方式
