@@ -23,8 +23,8 @@ namespace Telderix.NewPk.View
 			Mesh mesh = new Mesh();
 			mesh.name = "rectangle";
 			mesh.vertices = original4Vertices;
-			// Two triangles, 0-1-2 and 0-3-2, cover the quad; UV corners follow vertex order.
-			mesh.triangles = new int[]{0, 1, 2, 0, 3, 2};
+			// Two triangles, 0-1-2 and 0-2-3, cover the quad; UV corners follow vertex order.
+			mesh.triangles = new int[]{0, 1, 2, 0, 2, 3};
 			mesh.normals = GetNormarls(original4Vertices);
 			uv = new Vector2[]{new Vector2(1,1),new Vector2(1,0),new Vector2(0,0),new Vector2(0,1)};
 			mesh.uv = uv;
@@ -42,13 +42,12 @@ namespace Telderix.NewPk.View
 			CalRadius();
 			
 			Vector3 circleCenter = CalCircleCenter();
-			innerPoints = CalPoints(circleCenter, original4Points[0], original4Points[3], innerRadius);
-			// A zero angle is treated as a full ring, so the outer arc covers 360 degrees; the
-			// inner arc is built before this change.
+			// A zero angle is treated as a full ring, so both arcs cover 360 degrees.
 			if (relAngle == 0)
 			{
 				relAngle = 360;
 			}
+			innerPoints = CalPoints(circleCenter, original4Points[0], original4Points[3], innerRadius);
 			outerPoints = CalPoints(circleCenter, original4Points[1], original4Points[2], outerRadius);
 			
 			Vector3[] vertices = GetVertices();
