@@ -126,6 +126,10 @@ namespace Telderix.NewPk.View
                         // from the beginning on reuse.
                         cdObj.SetActive(false);
                         cdObj.SetActive(true);
+                        foreach (var ani in cDingEffect.animators)
+                        {
+                            ani.Rebind();
+                        }
                         cDingEffect.timeScale = 1f;
                     }));
             }
@@ -158,6 +162,10 @@ namespace Telderix.NewPk.View
                 GameObject cdObj = cDingEffect.cdObj;
                 cdObj.SetActive(false);
                 cdObj.SetActive(true);
+                foreach (var ani in cDingEffect.animators)
+                {
+                    ani.Rebind();
+                }
                 // For a shorter countdown, the effect plays faster instead. For example, 5 gives a
                 // timeScale of 10 / 5 = 2, so the 10-long effect finishes in 5.
                 cDingEffect.timeScale = effectDuration / duration;
@@ -200,6 +208,7 @@ namespace Telderix.NewPk.View
                         var ani = anis[i];
                         if (ani.gameObject.activeInHierarchy)
                         {
+                            ani.enabled = false;
                             ani.Update(deltaTime * timeScale);
                         }
                     }

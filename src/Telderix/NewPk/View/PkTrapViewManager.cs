@@ -294,6 +294,7 @@ namespace Telderix.NewPk.View
                             Animator animator = trapObject.animators[j];
                             if (animator.gameObject.activeInHierarchy)
                             {
+                                animator.enabled = false;
                                 animator.Update(deltaTime);
                             }
                         }
@@ -533,6 +534,10 @@ namespace Telderix.NewPk.View
                     // Toggling off then on restarts the effect even if it is already visible.
                     trapObject.effectTrans.gameObject.SetActive(false);
                     trapObject.effectTrans.gameObject.SetActive(true);
+                    foreach (var animator in trapObject.animators)
+                    {
+                        animator.Rebind();
+                    }
                 }
             }
         }
