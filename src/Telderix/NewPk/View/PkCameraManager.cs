@@ -132,7 +132,7 @@ namespace Telderix.NewPk.View
         public void hidePlayer()
         {
             UnityEngine.Camera camera = (((UnityEngine.Component) this.mainCamera).GetComponent<UnityEngine.Camera>());
-            camera.cullingMask ^= 1 << UnityEngine.LayerMask.NameToLayer("Player");
+            camera.cullingMask &= ~(1 << UnityEngine.LayerMask.NameToLayer("Player"));
         }
 
         /// <summary>
