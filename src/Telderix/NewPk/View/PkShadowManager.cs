@@ -47,12 +47,20 @@ namespace Telderix.NewPk.View
         }
 
         /// <summary>
-        /// Drops references only; the ShadowMesh GameObject is not destroyed here, and the next
+        /// Destroys the ShadowMesh GameObject and its mesh and drops references; the next
         /// OnStart builds a new one.
         /// </summary>
         public void ClearAll()
         {
             roleViewers.Clear();
+            if (shadowObj != null)
+            {
+                Object.Destroy(shadowObj);
+            }
+            if (mesh != null)
+            {
+                Object.Destroy(mesh);
+            }
             shadowObj = null;
             meshFilter = null;
             meshRenderer = null;
