@@ -30,7 +30,7 @@ public class UnscaledTimeParticleHelper : MonoBehaviour
 				{
 					// restart false continues from the current particle state, advancing by real
 					// frame time.
-					system.Simulate(Time.unscaledDeltaTime, withChildren:true, restart:false);
+					system.Simulate(Time.unscaledDeltaTime, withChildren:false, restart:false);
 				}
 			}
 		}

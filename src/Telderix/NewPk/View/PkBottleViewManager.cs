@@ -220,7 +220,7 @@ namespace Telderix.NewPk.View
                         {
                             // restart = false continues the simulation from its current state, so
                             // each call adds only this frame's scaled time.
-                            ps.Simulate(deltaTime * timeScale, true, false);
+                            ps.Simulate(deltaTime * timeScale, false, false);
                         }
                     }
                 }

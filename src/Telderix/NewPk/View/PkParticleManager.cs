@@ -188,7 +188,7 @@ namespace Telderix.NewPk.View
                     }
                     else
                     {
-                        ps.Simulate(exDeltaTime + deltaTime, true, false);
+                        ps.Simulate(exDeltaTime + deltaTime, false, false);
                         exDeltaTime = 0;
                     }
                 }

@@ -285,7 +285,7 @@ namespace Telderix.NewPk.View
                             {
                                 // Particles and animators are stepped by hand with this frame's
                                 // deltaTime so trap effects keep time with the battle update.
-                                ps.Simulate(deltaTime, true, false);
+                                ps.Simulate(deltaTime, false, false);
                             }
                         }
 
