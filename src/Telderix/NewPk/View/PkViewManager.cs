@@ -507,7 +507,7 @@ namespace Telderix.NewPk.View
                             BLCharacter character = Spawner.GenFenshen(fenshenViewer, role.GetPosition());
                             character.transform.SetParent(roleCollectionGameObject.transform);
                             character.gameObject.SetActive(false);
-                            roleViewer.parent = roleCollectionGameObject;
+                            fenshenViewer.parent = roleCollectionGameObject;
                             roleCollectionViewer.AddRoleViewer(fenshenViewer);
 
                             fenshenViewer.InitPositionAndForward();
@@ -698,8 +698,7 @@ namespace Telderix.NewPk.View
 
         /// <summary>
         /// Called once per frame. deltaTime follows the game time scale, and unscaleDeltaTime does
-        /// not. The ProfileSample begin and end must stay paired. The early return above sits
-        /// before the end call.
+        /// not. The ProfileSample begin and end must stay paired.
         /// </summary>
         public void OnUpdate(float deltaTime, float unscaleDeltaTime)
         {
@@ -711,6 +710,7 @@ namespace Telderix.NewPk.View
                 // the view freezes during that sequence.
                 if ( pkCameraManager.bossCamera.OnUpdate(deltaTime) )
                 {
+                    ProfileSample.EndSample();
                     return;
                 }
             }
