@@ -147,12 +147,12 @@ namespace Telderix.NewPk.View
 		}
 
 		/// <summary>
-		/// Disables the sky box.
+		/// Reports whether the sky box is enabled.
 		/// </summary>
-		/// <returns>Always <c>false</c>.</returns>
+		/// <returns><c>true</c> if the sky box is enabled; otherwise, <c>false</c>.</returns>
 		public bool IsPlaying()
 		{
-			return this.skyBox.enabled = false;
+			return this.skyBox.enabled;
 		}
 
 		/// <summary>
