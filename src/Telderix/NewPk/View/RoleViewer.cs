@@ -179,6 +179,7 @@ namespace Telderix.NewPk.View
                 {
                     Debug.LogError("初始化创建的血条为空，重新创建！|role.name" + role.name+ "|zoneId"+zoneId+ "|playerId"+playerId);
                     hpView = Spawner.InitHpView(character, role.name, role.GetRoleType(), GetElementType(), zoneId, playerId);
+                    this.hpView = hpView;
                     character.hpView = hpView;
                     hpView.BindingRoleViewer(this);
                 }
@@ -278,9 +279,9 @@ namespace Telderix.NewPk.View
                 if (aFightRoleInfoProto != null)
                 {
                     shadowRadius = aFightRoleInfoProto.shadowRadius;
+                    headIcon = aFightRoleInfoProto.headIcon;
+                    shortName = aFightRoleInfoProto.juesemingcheng;
                 }
-                headIcon = aFightRoleInfoProto.headIcon;
-                shortName = aFightRoleInfoProto.juesemingcheng;
                 if (aRoleType == RoleType.BOSS)
                 {
                     FightType aFightType = PkLogicManager.GetInstance().fightClass.GetFightType();
