@@ -67,7 +67,9 @@ namespace Telderix.NewPk.View {
 				character = rootCharacter.AddComponent<BLCharacter>();
 			}
 			// thisModel is the ball itself, while modelInfo is built from the root transform.
-			character.thisModel = go.transform;
+			if (go != null) {
+				character.thisModel = go.transform;
+			}
 			character.pkEffectNode = rootCharacter.GetComponentInChildren<BLPkEffectNode>();
 			character.modelInfo = new ModelInfo(rootCharacter.transform);
 
@@ -182,8 +184,8 @@ namespace Telderix.NewPk.View {
 
 			string effectName = GecaoMonoBehaviourSingleton4UnityGolbal<AssetManager>.Instance.ReplaceEffectNameWithSimple("effect_weijier_skill02");
 			GameObject effectGO = GecaoMonoBehaviourSingleton4UnityGolbal<ResEffectManager>.Instance.Instiantiate(effectName, position, Quaternion.identity, null);
-			effectGO.SetActive(false);
 			if (effectGO) {
+				effectGO.SetActive(false);
 				// Find returns null if the effect has no child named "weijier". Instantiate would
 				// then fail on the next line.
 				Transform weijirTF = effectGO.transform.Find("weijier");
