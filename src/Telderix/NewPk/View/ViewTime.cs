@@ -130,7 +130,7 @@ namespace Telderix.NewPk.View
         private void DoDelay(float deltaTime)
         {
             remove.Clear();
-            for (int i = 0; i < _delayActions.Count; i++)
+            for (int i = 0, count = _delayActions.Count; i < count && i < _delayActions.Count; i++)
             {
                 DelayAction delayAction = _delayActions[i];
                 if (delayAction.time <= 0)
