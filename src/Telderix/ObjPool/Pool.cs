@@ -269,8 +269,7 @@ namespace Telderix.ObjPool
         {
             _autoReleaseTime = 0;
 
-            // The count only gets clamped here; the release below is limited by expiry and not by
-            // this count.
+            // The count gets clamped here; entries beyond expiry are added below up to this count.
             if (toReleaseCount < 0)
             {
                 toReleaseCount = 0;
@@ -287,6 +286,13 @@ namespace Telderix.ObjPool
             List<PoolObjectBase> canReleaseObjects = GetCanReleaseObjects();
            
             List<PoolObjectBase> toReleaseObjects = DefaultReleaseObjectFilter(canReleaseObjects, expireTime);
+            for (int i = 0; i < canReleaseObjects.Count && toReleaseObjects.Count < toReleaseCount; i++)
+            {
+                if (!toReleaseObjects.Contains(canReleaseObjects[i]))
+                {
+                    toReleaseObjects.Add(canReleaseObjects[i]);
+                }
+            }
             if (toReleaseObjects == null || toReleaseObjects.Count <= 0)
             {
                 return;
@@ -338,9 +344,9 @@ namespace Telderix.ObjPool
                 Release();
             }
 
-            // A pool with at most one entry whose last spawn is older than the expire time tells
-            // the caller it may be destroyed.
-            if (_objs.Count <= 1)
+            // A non-resident pool with at most one entry whose last spawn is older than the expire
+            // time tells the caller it may be destroyed.
+            if (!_alwayExist && _objs.Count <= 1)
             {
                 if (_lastUseTime < DateTime.Now.AddSeconds(-_expireTime))//最后也过期
                 {
