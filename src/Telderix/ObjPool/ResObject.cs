@@ -37,7 +37,9 @@ namespace Telderix.ObjPool
         public override void Release()
         {
             // Unloads the asset loaded from the Resources folder instead of destroying it.
-            Resources.UnloadAsset(obj);
+            // Prefabs cannot be unloaded one by one; they are freed by an unused-asset unload.
+            if (!(obj is GameObject) && !(obj is Component))
+                Resources.UnloadAsset(obj);
         }
 
 
