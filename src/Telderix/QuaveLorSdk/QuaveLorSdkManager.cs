@@ -155,7 +155,6 @@ namespace Telderix.QuaveLorSdk
 
             //--否则就在按退出游戏
             string tip = Localization.GetTextByKey("usdkExitGameconfirmMsg");
-            tip = "Are you sure to quit game?";
 
             CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data()
             {
