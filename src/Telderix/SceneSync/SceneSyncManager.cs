@@ -576,7 +576,7 @@ namespace Telderix.SceneSync
         {
             // Echoes of the local player's own messages are dropped, so no avatar is ever created
             // for ourselves.
-            if (sceneSyncData.playerId == UserInfoManager.Instance.GetPlayerId())
+            if (sceneSyncData.playerId == UserInfoManager.Instance.GetPlayerId() && sceneSyncData.zoneId == GecaoshoulieGameManager.Instance.zoneId)
             {
                 return false;
             }
@@ -887,6 +887,10 @@ namespace Telderix.SceneSync
                 }
                 // This runs after the create or update so the entry exists. If CreateCharacter
                 // returned early because no character was made, this lookup has no entry.
+                if (!IsCharacterExist(zonePlayerIdTuple))
+                {
+                    return;
+                }
                 UpdateRoleInformationHeadView(sceneSyncData);
                 UpdateMainSceneController(sceneSyncData);
             }
@@ -970,6 +974,7 @@ namespace Telderix.SceneSync
                 DestroyCharacter(sceneSyncData);
                 CreateCharacter(sceneSyncData);
             }
+            syncCharacter.playerInfo = sceneSyncData.playerShowInfo;
         }
         /// <summary>
         /// 更新RoleInformationHeadView
