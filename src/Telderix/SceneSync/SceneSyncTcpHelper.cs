@@ -51,6 +51,7 @@ namespace Telderix.SceneSync
         private long tryConnectionStep;
         private string cachedIp;
         private int cachedPort;
+        private string connectIp;
         
         /// <summary>
         /// Never reset, so dataIndex keeps rising across reconnects.
@@ -119,7 +120,7 @@ namespace Telderix.SceneSync
                 // The retry delay is measured from the start of this attempt, not from when it
                 // failed.
                 lastTryConnectTime = TimeUtil.currentTimeMillis();
-                socketClient.BeginConnect(ip, port, OnSocketConnectCallback, socketClient);
+                socketClient.BeginConnect(connectIp, port, OnSocketConnectCallback, socketClient);
             }
             catch (Exception e)
             {
@@ -345,6 +346,7 @@ namespace Telderix.SceneSync
             {
                 serverIp = ipV6;
             }
+            connectIp = serverIp;
             socketClient = new Socket(addressFamily, SocketType.Stream, ProtocolType.Tcp);
         }
 
@@ -524,6 +526,14 @@ namespace Telderix.SceneSync
             try
             {
                 tcpClient.BeginReceive(nsReadBuffer, 0, nsReadBuffer.Length, SocketFlags.None, OnReadCallback, tcpClient);
+            }
+            catch (ObjectDisposedException)
+            {
+                if (BLDebug.isLogWarningEnabled)
+                {
+                    BLDebug.LogWarning("socket已被销毁，是正常情况重新连接" + this);
+                }
+                return;
             }
             catch (Exception e)    
             {
