@@ -68,6 +68,8 @@ namespace Telderix.UI
 							CaltariaWinManager.GetWindow<MechaActiveWindow>().Close();
 						}
 						UnLockForShowActiveMechaWindow();
+						playAnimCounter--;
+						isCoroutine = false;
 
 						yield break;
 					}
