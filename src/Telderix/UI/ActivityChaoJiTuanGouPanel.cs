@@ -21,6 +21,7 @@ namespace Telderix.UI
         private Text activityTime;
         private Text activityDesc;
         private UIListBaseByAutoLauout contentList;
+        private Coroutine syncCoroutine;
         
         public ActivityChaoJiTuanGouPanel()
         {
@@ -35,20 +36,25 @@ namespace Telderix.UI
 
         /// <summary>
         /// Listeners are added on enable and removed on disable so a hidden panel gets no events.
-        /// The polling coroutine needs no explicit stop, because Unity stops coroutines when the
-        /// behaviour is disabled.
+        /// The polling coroutine is started on enable and stopped on disable, because Unity keeps
+        /// coroutines running when only the behaviour is disabled.
         /// </summary>
         private void OnEnable()
         {
             CaltariaUnityEventManager.AddListener("OnSpecificActivityChangeNotify", OnActivityUpdate);
             CaltariaUnityEventManager.AddListener<DataNotifyUpdateChargeInfoChanged>("OnDataNotifyUpdateChargeInfoChanged", OnChargeInfoChanged);
-            StartCoroutine(SyncActivityInfoRegularly());
+            syncCoroutine = StartCoroutine(SyncActivityInfoRegularly());
         }
 
         private void OnDisable()
         {
             CaltariaUnityEventManager.RemoveListener("OnSpecificActivityChangeNotify", OnActivityUpdate);
             CaltariaUnityEventManager.RemoveListener<DataNotifyUpdateChargeInfoChanged>("OnDataNotifyUpdateChargeInfoChanged", OnChargeInfoChanged);
+            if (syncCoroutine != null)
+            {
+                StopCoroutine(syncCoroutine);
+                syncCoroutine = null;
+            }
         }
 
         public override void SetContent(object data)
