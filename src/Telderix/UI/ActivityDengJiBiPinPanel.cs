@@ -227,6 +227,8 @@ namespace Telderix.UI
       private Image rankNumImg;
 
       private bool isInited;
+      private Vector2 rankNumBgPos;
+      private Vector3 rankNumBgScale;
 
       private void InitElement()
       {
@@ -239,6 +241,11 @@ namespace Telderix.UI
             rankBgImg = transform.GetChildComponent<Image>("Content/RankBg");
             rankNumBgImg = transform.GetChildComponent<Image>("Content/RankNumBg");
             rankNumImg = transform.GetChildComponent<Image>("Content/RankNum/");
+            if (rankNumBgImg != null)
+            {
+               rankNumBgPos = rankNumBgImg.rectTransform.anchoredPosition;
+               rankNumBgScale = rankNumBgImg.rectTransform.localScale;
+            }
             isInited = true;
          }
       }
@@ -285,12 +292,16 @@ namespace Telderix.UI
                rankBgImg.sprite = SpriteManager.GetSprite(imgName[data.rankUp], SpriteModule.ZhanLiChongCi);
                rankNumBgImg.sprite = SpriteManager.GetSprite("ui_leaderboardbiaoshi_" + data.rankUp, SpriteModule.Leaderboard);
                rankNumBgImg.SetNativeSize();
-               // The rank-1 badge is moved and scaled, and this is never undone for other rows.
-               // Recycled cells that later show rank 2 or 3 keep that position and scale.
+               // The rank-1 badge is moved and scaled; other ranks use the original position and scale.
                if (data.rankUp == 1)
                {
                   rankNumBgImg.rectTransform.anchoredPosition = new Vector2(-260, -8);
                   rankNumBgImg.rectTransform.localScale = Vector3.one * 0.9f;
+               }
+               else
+               {
+                  rankNumBgImg.rectTransform.anchoredPosition = rankNumBgPos;
+                  rankNumBgImg.rectTransform.localScale = rankNumBgScale;
                }
                rankNumImg.sprite = SpriteManager.GetSprite("ui_leaderboard_" + data.rankUp, SpriteModule.Leaderboard);
                rankNumImg.SetNativeSize();
