@@ -504,6 +504,7 @@ namespace Telderix.UI
 				graphic.orangeFx.Stop();
 				outline.effectColor = Color.black;
 			}
+			srcColor = outline.effectColor;
 			srcColor.a = 0.5f;
 			outline.effectColor = srcColor;
 		}
