@@ -36,6 +36,7 @@ namespace Telderix.UI
 
         private ScrollRect mScrollRect;
         private RectTransform cardsRoot;
+        private bool rankSeasonRequested;
 
         private Button leftArrow;
         /// <summary>
@@ -116,6 +117,7 @@ namespace Telderix.UI
 
             // No window is opened here either; only the season-info request is sent, and
             // ShowRankingSeasonWindow opens the ranking window when OnPlayerInfoChanged fires.
+            rankSeasonRequested = true;
             GecaoMonoBehaviourSingleton4UnityGolbal<RankingSeasonManager>.Instance.RankingSeasonGetRankingSeasonInfo();
         }
 
@@ -126,8 +128,12 @@ namespace Telderix.UI
         /// </summary>
         private void ShowRankingSeasonWindow()
         {
-            // Bound to OnPlayerInfoChanged, so it runs on every player info change while this
-            // window is registered, not only after a ranking request.
+            // Bound to OnPlayerInfoChanged; it opens the window only once after a ranking request.
+            if (!rankSeasonRequested)
+            {
+                return;
+            }
+            rankSeasonRequested = false;
             CaltariaWinManager.Show<RankingSeasonWindow>(null);
         }
         #endregion
