@@ -77,6 +77,27 @@ namespace Game.Tests
 				Assert.EndsWith("40", game.TextAt(Arena + "Left/RoleInfo/Rank"));
 			}
 		}
+
+		[Fact]
+		public void AReachedPointsRewardOffersItsClaimAndOnceClaimedShowsItTaken()
+		{
+			using (Game game = new Game(seed => seed.Replace("\"maxPoint\": 0", "\"maxPoint\": 60")))
+			{
+				game.Click("UIRoot/Windows/MainWindow/Root/Module/Competitive");
+				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card1");
+				Assert.True(game.Until(() => (game.TextAt(Arena + "Left/RoleInfo/Rank") ?? "").EndsWith("50")));
+				game.Click(Arena + "Right/Menu/IntegralBtn");
+				// 60 points reach the rewards for 10 and 50 points, not the one for 100.
+				const string rows = "UIRoot/Windows/ArenaIntegralRewardWindow/Content/List/Mask/Root/";
+				Assert.True(game.Until(() => game.Player.Find(rows + "1/Content/OP/Get") != null));
+				Assert.NotNull(game.Player.Find(rows + "0/Content/OP/Get"));
+				Assert.Null(game.Player.Find(rows + "1/Content/OP/Reached"));
+				game.Click(rows + "1/Content/OP/Get");
+				Assert.True(game.Until(() => game.Player.Find(rows + "1/Content/OP/Reached") != null));
+				Assert.Null(game.Player.Find(rows + "1/Content/OP/Get"));
+				Assert.Equal(50, game.Request<ArenaPickUpPointRewardProtoBufRequest>().pickUpAwardId);
+			}
+		}
 		[Fact]
 		public void AChallengeLostReportsTheRivalAsTheWinnerAndTheLossWindowShows()
 		{

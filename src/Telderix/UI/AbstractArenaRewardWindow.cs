@@ -54,8 +54,8 @@ namespace Telderix.UI
 			var targetEntity = cachedDatas.Find((entity) => pickUpRewardId == entity.id);
 			if (targetEntity != null)
 			{
-				// Reached is the claimable state, so the claimed cell is set back to Reached here
-				// rather than to HasBeenPickUp.
+				// Reached is the claimed state (Get is the claimable one), so the claimed cell is
+				// set to Reached here.
 				targetEntity.state = ArenaRewardState.Reached;
 				rewardListUIList.RefreshContent();
 				// Scrolling again after the state change keeps the view on the first cell that is

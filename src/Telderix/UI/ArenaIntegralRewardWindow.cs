@@ -48,7 +48,7 @@ namespace Telderix.UI
 					type = ArenaRewardType.Point,
 					reach = arenaRewardPoints[i].integral,
 					rewardId = arenaRewardPoints[i].rewardid,
-					state = maxPoint < arenaRewardPoints[i].integral  ? ArenaRewardState.NotReached : (pickUpRewardIds.Contains(arenaRewardPoints[i].integral) ? ArenaRewardState.HasBeenPickUp : ArenaRewardState.Reached)
+					state = maxPoint < arenaRewardPoints[i].integral  ? ArenaRewardState.Unreached : (pickUpRewardIds.Contains(arenaRewardPoints[i].integral) ? ArenaRewardState.Reached : ArenaRewardState.Get)
 				};
 				cachedDatas.Add(entity);
 			}

@@ -25,8 +25,6 @@ namespace Telderix.UI
 		/// </summary>
 		Unreached = 0,
 		Get,
-		Reached,
-		NotReached = Unreached,
-		HasBeenPickUp
+		Reached
 	}
 }

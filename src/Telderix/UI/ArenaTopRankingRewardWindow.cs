@@ -48,7 +48,7 @@ namespace Telderix.UI
 					type = ArenaRewardType.Ranking,
 					reach = arenaRewardPoints[i].ranktop,
 					rewardId = arenaRewardPoints[i].rewardid,
-					state = maxRanking > arenaRewardPoints[i].ranktop ? ArenaRewardState.NotReached : (pickUpRewardIds.Contains(arenaRewardPoints[i].id) ? ArenaRewardState.HasBeenPickUp : ArenaRewardState.Reached),
+					state = maxRanking > arenaRewardPoints[i].ranktop ? ArenaRewardState.Unreached : (pickUpRewardIds.Contains(arenaRewardPoints[i].id) ? ArenaRewardState.Reached : ArenaRewardState.Get),
 				};
 				cachedDatas.Add(entity);
 			}
