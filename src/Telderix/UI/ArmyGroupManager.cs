@@ -354,11 +354,12 @@ namespace Telderix.UI
             /* 预处理 */
             GroupDetailEntity instance = GroupDataCache;
             // Changes the cached entity in place before listeners are told about it.
+            bool wasDisbanding = instance.isDisbanding;
             instance.isDisbanding = true;
             instance.disbandTime = resp.disbandTime;
 
             ////若之前已被撤销而现在被第二次解散：保留原被撤销时间，但也需要显示倒计时
-            if(GroupDataCache.withDrawDisbandTime > 0 && !GroupDataCache.isDisbanding)
+            if(GroupDataCache.withDrawDisbandTime > 0 && !wasDisbanding)
             {
                 // The table interval is multiplied by 1000 to match the server time and withdraw
                 // time used in milliseconds. leftTime is divided by 1000 again for display.
