@@ -113,6 +113,17 @@ namespace DG.Tweening
 			return n;
 		}
 
+		/// <summary>Stops the tweens of this target for good (complete first sends them to their end); gives how many.</summary>
+		public static int DOKill(this Component target, bool complete = false)
+		{
+			int n = 0;
+			foreach (Tween t in TweenManager.Snapshot())
+			{
+				if (t.active && ReferenceEquals(t.target, target)) { t.Kill(complete); n++; }
+			}
+			return n;
+		}
+
 		/// <summary>Sends the tweens of this target to their end (OnComplete fires); gives how many.</summary>
 		public static int DOComplete(this Component target, bool withCallbacks = false)
 		{

@@ -70,9 +70,9 @@ namespace Telderix.UI
                 string dWords = AssistantUtil.GetDailyRandomWords(assistantId);
                 
                 
-                // Pauses any greeting tween still typing for the previous helper before the text
+                // Kills any greeting tween still typing for the previous helper before the text
                 // is cleared and restarted.
-                dailyText.DOPause();
+                dailyText.DOKill();
                 dailyTextRoot.gameObject.SetActiveEfficiently(true);
                 dailyText.text = string.Empty;
                 
