@@ -81,7 +81,7 @@ namespace Telderix.UI
                 assistantInfo = AssistantManager.Instance.GetInitialAssistantInfo(cellData.assistantId);
             }
             string attributeString = GetAttributeString(assistantInfo);
-            int startUpMaterialItemId = AssistantUtil.GetStarUpMaterialItemId(this.cellData.assistantId, this.cellData.starSlot);
+            int startUpMaterialItemId = AssistantUtil.GetStarUpMaterialItemId(this.cellData.assistantId, assistantInfo.starLevel);
 
             this.bgImage.sprite = SpriteManager.GetSprite("ui_icon_gezi", SpriteModule.ObjectIcon);
             this.effectTextExt.SetText(attributeString);
@@ -127,7 +127,7 @@ namespace Telderix.UI
                 assistantInfo = AssistantManager.Instance.GetInitialAssistantInfo(cellData.assistantId);
             }
             string attributeString = GetAttributeString(assistantInfo);
-            int startUpMaterialItemId = AssistantUtil.GetStarUpMaterialItemId(this.cellData.assistantId, this.cellData.starSlot);
+            int startUpMaterialItemId = AssistantUtil.GetStarUpMaterialItemId(this.cellData.assistantId, assistantInfo.starLevel);
 
             this.bgImage.sprite = SpriteManager.GetSprite("ui_icon_gezi", SpriteModule.ObjectIcon);
             this.iconImage.sprite = PackageUtil.GetIconOfBackpackItem(startUpMaterialItemId);
