@@ -58,6 +58,7 @@ namespace Telderix.UI
 
 		public void SetHp(float normalizedHp, long hp)
 		{
+			bool hpChanged = this.hpImage.transform.localScale.x != normalizedHp;
 			base.SetFillAmountThroughScale(this.hpImage, normalizedHp);
 			this.number.text = string.Empty + hp;
 			bool activeSelf = this.bgImage.gameObject.activeSelf;
@@ -67,7 +68,10 @@ namespace Telderix.UI
 				this.mdImage.gameObject.SetActiveEfficiently(true);
 				this.hpImage.gameObject.SetActiveEfficiently(true);
 			}
-			this.initModify = false;
+			if (hpChanged)
+			{
+				this.initModify = false;
+			}
 		}
 
 		public override bool IsEmpty()
