@@ -88,6 +88,7 @@ namespace Telderix.UI
 
         public override void SetHp(float normalizedHp)
         {
+            float previousHp = this.hpImage.rectTransform.localScale.x;
             this.SetFillAmountThroughScale(this.hpImage, normalizedHp);
             if (!this.bgImage.gameObject.activeSelf)
             {
@@ -96,9 +97,12 @@ namespace Telderix.UI
                 this.hpImage.gameObject.SetActiveEfficiently(true);
             }
 
-            // Clearing this flag on every call means the delayed bar's step is recomputed on each
-            // update that drains it.
-            this.initModify = false;
+            // Clearing this flag only when the live bar changes means the delayed bar's step is
+            // recomputed once per change of HP.
+            if (this.hpImage.rectTransform.localScale.x != previousHp)
+            {
+                this.initModify = false;
+            }
         }
 
         /// <summary>
