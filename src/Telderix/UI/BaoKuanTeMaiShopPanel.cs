@@ -75,6 +75,7 @@ namespace Telderix.UI
         {
             Data shopList = (Data)data;
             currentGoodsList = shopList.shopList;
+            PageIndex = mPageIndex;
             // slotIndex is 1-based, and 0 or less keeps the current page. For example, slotIndex 5
             // gives (5-1)/4 = page 1.
             if (shopList.slotIndex > 0)
