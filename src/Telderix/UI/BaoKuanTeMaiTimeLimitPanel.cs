@@ -126,8 +126,9 @@ namespace Telderix.UI
                 buttonsGroup.SetActive(false);
             }
 
-            // When no time-limit info exists, overMillSeconds keeps its value from the previous
-            // content.
+            // When no time-limit info exists, the countdown is turned off for this content.
+            overMillSeconds = 0;
+            leftSeconds = 0;
             TimeLimitBufferInfo timeLimitInfo = PopularPromotionManager.Instance.GetTimeLimitBufferInfo();
             if (timeLimitInfo != null)
             {
@@ -201,11 +202,10 @@ namespace Telderix.UI
         {
             if (overMillSeconds > 0)
             {
-                // The long difference is cast to int before the division by 1000, so a gap above
-                // int range in milliseconds (about 24.8 days) wraps around. Once the time has
+                // The long difference is divided by 1000 before the cast to int. Once the time has
                 // passed the result goes negative and the text stops updating, leaving the last
                 // value shown.
-                int mSeconds = (int)(overMillSeconds - TimeUtil.serverTime) / 1000;
+                int mSeconds = (int)((overMillSeconds - TimeUtil.serverTime) / 1000);
                 if (mSeconds > -1 && mSeconds != leftSeconds)
                 {
                     leftSeconds = mSeconds;
