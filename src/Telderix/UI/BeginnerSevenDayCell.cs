@@ -95,7 +95,7 @@ namespace Telderix.UI
                 CaltariaWinManager.Show<BuyDialog>(new BuyDialog.Data()
                 {
                     CloseAfterBuy = true,
-                    Content = Localization.GetTextFormatEx("nin_shi_fou_hua_fei_bu_qian", '[' + UIMappings.GetCurrencyHead(CurrencyType.Diamond) + ']', tcost.value),
+                    Content = Localization.GetTextFormatEx("nin_shi_fou_hua_fei_bu_qian", '[' + UIMappings.GetCurrencyHead(tcost.key) + ']', tcost.value),
                     BtnContent = Localization.GetTextByKey("bu_qian"),
                     Amount = tcost.value,
                     CurrencyType = tcost.key,

@@ -100,12 +100,12 @@ namespace Telderix.UI
             }
             else if( state == 4 )
             { 
-                // The cost's currency type goes to the purchase, but the dialog text always shows
-                // the diamond head icon next to the amount.
+                // The cost's currency type goes to the purchase, and the dialog text names it next
+                // to the amount.
                 KeyValue<CurrencyType, int> data = ActivityManager.Instance.GetSevenDayAppendSignCost(day);
                 CaltariaWinManager.Show<BuyDialog>(new BuyDialog.Data() {    
                     CloseAfterBuy = true,
-                    Content = Localization.GetTextFormatEx("nin_shi_fou_hua_fei_bu_qian", '[' + UIMappings.GetCurrencyHead(CurrencyType.Diamond) + ']', data.value),
+                    Content = Localization.GetTextFormatEx("nin_shi_fou_hua_fei_bu_qian", '[' + UIMappings.GetCurrencyHead(data.key) + ']', data.value),
                     BtnContent = Localization.GetTextByKey("bu_qian"),
                     Amount = data.value,
                     CurrencyType = data.key,
