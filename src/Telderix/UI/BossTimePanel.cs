@@ -108,12 +108,12 @@ namespace Telderix.UI
         public void HideUI()
         {
             gameObject.SetActive(false);
-            // cachedObjs is never cleared here, so a second ShowUI appends to it and earlier
-            // entries are reactivated again on each hide.
+            // cachedObjs is cleared after restoring, so each ShowUI starts with a fresh list.
             for(int i = 0; i < cachedObjs.Count; i++)
             {
                 cachedObjs[i].SetActive(true);
             }
+            cachedObjs.Clear();
         }
 
         private void ChangeBgAlpha(float value)
@@ -156,17 +156,17 @@ namespace Telderix.UI
             nameImageAnimator.Update(deltaTime * (animationClipLenght / duration));
 
             // Fade in: alpha rises from 0 to 1 over the first fadeTime seconds. A fadeTime of 0
-            // makes this divide by zero.
+            // shows full alpha at once.
             if (timer <= fadeTime)
             {
-                alpha = timer / fadeTime;
+                alpha = fadeTime > 0f ? timer / fadeTime : 1f;
                 ChangeBgAlpha(alpha);
             }
             // Fade out: alpha falls from 1 to 0 over the last fadeTime seconds; past duration it
             // goes negative, which shows as transparent.
             if (duration - fadeTime <= timer)
             {
-                alpha = (duration - timer) / fadeTime;
+                alpha = fadeTime > 0f ? (duration - timer) / fadeTime : 0f;
                 ChangeBgAlpha(alpha);
             }
             timer += deltaTime;
