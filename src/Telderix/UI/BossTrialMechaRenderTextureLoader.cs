@@ -13,9 +13,9 @@ namespace Telderix.UI
 		protected override UnityEngine.GameObject OnInstantiate3DModel(string resourceName)
 		{
 			var oModelId = StringUtil.ToInteger(resourceName);
-			// The transform is read before the null check, so the shown code relies on
-			// LoadShowModel returning an object.
-			var model = UIMappings.LoadShowModel(oModelId).transform;
+			// The transform is read only when LoadShowModel returned an object.
+			var loadedModel = UIMappings.LoadShowModel(oModelId);
+			var model = loadedModel ? loadedModel.transform : null;
 			if (model)
 			{
 				var tmodelActionreqinfo4Proto =
