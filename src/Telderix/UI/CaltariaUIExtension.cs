@@ -56,13 +56,21 @@ namespace Telderix.UI
         /// </summary>
         public static void FadeInGameChildObjects(this UIWindow me)
         {
-            // Finds CanvasGroups at all depths, not only the direct children faded out above, and
-            // also any on the window itself.
-            CanvasGroup[] canvasGroups = me.transform.GetComponentsInChildren<CanvasGroup>();
-            for (int i = 0; i < canvasGroups.Length; i++)
+            // Restores only the direct children faded out above, skipping the same ones.
+            for (int i = 0; i < me.transform.childCount; i++)
             {
-                canvasGroups[i].DOFade(1, 0.4f);
-                canvasGroups[i].blocksRaycasts = true;
+                Transform child = me.transform.GetChild(i);
+                if (child.GetComponent<Camera>() != null || child.GetComponent<JoystickController>() != null || child.name == "RotatePanel")
+                {
+                    continue;
+                }
+                CanvasGroup canvasGroup = child.GetComponent<CanvasGroup>();
+                if (canvasGroup == null)
+                {
+                    continue;
+                }
+                canvasGroup.DOFade(1, 0.4f);
+                canvasGroup.blocksRaycasts = true;
             }
         }
 
