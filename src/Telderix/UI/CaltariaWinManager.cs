@@ -355,7 +355,7 @@ namespace Telderix.UI
             }
 
             //2检查位于Windows节点下的窗体
-            for (int i = 0; i < Instance.windowsNode.childCount; i++)
+            for (int i = Instance.windowsNode.childCount - 1; i >= 0; i--)
             {
                 var windowNode = Instance.windowsNode.GetChild(i);
                 if (windowNode.name.Contains(prefabName))
@@ -805,12 +805,16 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Only the stack head fades, and only if it is a FullScreenWindow. An empty stack gives
-        /// whatever GetWindow returns for that name.
+        /// Only the stack head fades, and only if it is a FullScreenWindow. An empty stack fades
+        /// nothing.
         /// </summary>
         public void RequestWindowFadeOut()
         {
             var winName = winOpenStack.GetStackHeadWindowName();
+            if (string.IsNullOrEmpty(winName))
+            {
+                return;
+            }
 
             var win = GetWindow(winName) as FullScreenWindow;
             if (null != win)
@@ -861,7 +865,10 @@ namespace Telderix.UI
                     }
 
                     // Shows the LoadingWindow could be null if it failed to load.
-                    loadingWin.Close();
+                    if (null != loadingWin)
+                    {
+                        loadingWin.Close();
+                    }
 
                     var conf = TuiWindowinfo4ProtoArrayCsvHelper.GetById(winType.Name);
                     if (null != conf)
@@ -897,7 +904,10 @@ namespace Telderix.UI
                     Telderix.NewPk.View.PkCameraManager.GetInstance().mainCamera.enabled = false;
                 }
 
-                loadingWin.Close();
+                if (null != loadingWin)
+                {
+                    loadingWin.Close();
+                }
                 GecaoshoulieGameManager.JumpTo(jumpString);
             });
         }

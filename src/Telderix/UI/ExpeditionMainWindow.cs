@@ -105,7 +105,10 @@ namespace Telderix.UI
             GecaoMonoBehaviourSingleton4UnityGolbal<ExpeditionManager>.Instance.GetExpeditionLevelInfo(
             delegate(IExtensible obj)
             {
-                loadingWin.Close();
+                if (loadingWin != null)
+                {
+                    loadingWin.Close();
+                }
                 CaltariaWinManager.Show<ExpeditionMainWindow>();
             });
         }
