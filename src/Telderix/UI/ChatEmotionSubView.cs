@@ -96,6 +96,10 @@ namespace Telderix.UI
 			{
 				yield return null;
 			}
+			if (this.iconImage == null)
+			{
+				yield break;
+			}
 			this.iconImage.gameObject.SetActive(false);
 			yield break;
 		}
