@@ -428,8 +428,8 @@ namespace Telderix.UI
 
         /// <summary>
         /// Shows the unlock hint on failure. If the equipment tab is visible, it is re-selected so
-        /// the mask returns to it. This recursion ends because the equipment check reaches here
-        /// again only while equipment is locked and visible.
+        /// the mask returns to it. The equipment check itself never re-selects, so this recursion
+        /// ends after one level.
         /// </summary>
         bool MoudleIsUnLock(int modeId)
         {
@@ -438,7 +438,7 @@ namespace Telderix.UI
             if (!canOpen)
             {
                 GamePlayerInfoManager.Instance.ShowUnlockCondition(modeId);
-                if (equipTab != null && equipTab.IsShow)
+                if (modeId != 12 && equipTab != null && equipTab.IsShow)
                 {
                     this.UpdateUI(CommanderTabType.Equipment);
                 }
