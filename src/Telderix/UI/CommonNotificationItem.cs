@@ -104,6 +104,7 @@ namespace Telderix.UI
                 {
                     notify = null;
                     // notify is cleared first so OnDestroy does not write an expired notice back.
+                    if (timeOut != null) timeOut(this);
                     Destroy(gameObject);
                 }
             }
