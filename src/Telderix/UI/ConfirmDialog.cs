@@ -162,13 +162,14 @@ namespace Telderix.UI
         /// </summary>
         private void OnCloseBtnClicked()
         {
-            // Close runs before the callback, so OnClosed has already cleared the other callbacks
-            // but not closeAction, which is cleared here after one call.
+            // Close runs before the callback and OnClosed clears every callback, so closeAction is
+            // taken first and called once.
+            UnityAction action = closeAction;
             Close();
             //实现一次性
-            if (closeAction != null)
+            if (action != null)
             {
-                closeAction();
+                action();
                 closeAction = null;
             }
             
@@ -193,11 +194,12 @@ namespace Telderix.UI
 
         /// <summary>
         /// Callbacks are dropped on close so a later open never fires handlers left from an earlier
-        /// caller; closeAction is not cleared here.
+        /// caller; closeAction is cleared here too.
         /// </summary>
         protected override void OnClosed()
         {
             getContentHandler = null;
+            closeAction = null;
             confirmAction = null;
             cancelAction = null;
             onAdditionalToggled = null;
