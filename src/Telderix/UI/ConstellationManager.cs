@@ -258,10 +258,9 @@ namespace Telderix.UI
                                 if (mechaInfo.starLevel >= poleStar)
                                 {
                                     count += 1;
-                                    // Counting stops once the required number is reached, so count
-                                    // never exceeds totalCount and the equality test below holds.
-                                    // With totalCount 0 the break never fires, so count can go
-                                    // above 0 and reach stays false even though progress is 1.
+                                    // Counting stops once the required number is reached. With
+                                    // totalCount 0 the break never fires, so count can go above 0,
+                                    // which the greater-or-equal test below still treats as reached.
                                     if (count == totalCount)
                                     {
                                         break;
@@ -272,7 +271,7 @@ namespace Telderix.UI
                             int starNumber = ((poleStar - 1)%5) + 1;
                             desc = Localization.GetTextFormatEx("huo_de_ge_se_xing_ji_jia", totalCount, strQuality,
                                     starNumber);
-                            isReach = count == totalCount;
+                            isReach = count >= totalCount;
                             progress = ((totalCount <= 0) ? 1f : ((float)count/(float)totalCount));
                             progress = Mathf.Clamp01(progress);
                         }
@@ -355,9 +354,13 @@ namespace Telderix.UI
         /// </summary>
         public string GetPveAndChapterLevelTitle(int levelId)
         {
-            // Both config lookups are dereferenced without null checks, so the level id and its
-            // chapter must exist.
+            // A missing level config gives an empty title. The chapter lookup is dereferenced
+            // without a null check, so a found level's chapter must exist.
             var levelConfig = TpveMaplevel4ProtoArrayCsvHelper.GetById(levelId);
+            if (levelConfig == null)
+            {
+                return string.Empty;
+            }
             string levelTitle = levelConfig.levelTitle;
 
             var chaptherConfig = TpveChapterlevel4ProtoArrayCsvHelper.GetById(levelConfig.chapterId);
