@@ -268,10 +268,10 @@ namespace Telderix.UI
             }
             else
             {
-                // With maxNumber left at -1 this clamps any increment to -1.
-                if (num >= counterData.maxNumber)
+                // numberMax is maxNumber, or the stack limit when maxNumber is -1, as in Max.
+                if (num >= numberMax)
                 {
-                    num = counterData.maxNumber;
+                    num = numberMax;
                 }
                 // Owned count caps Sell and Use only when it is above zero.
                 if (num >= counterData.prop.itemCount && (counterData.prop.itemCount > 0))
@@ -298,9 +298,9 @@ namespace Telderix.UI
             }
             else
             {
-                // Sell and Use start from maxNumber, so -1 stays -1 unless the owned count is
-                // positive and lower.
-                num = counterData.maxNumber;
+                // Sell and Use start from maxNumber, or numberMax when it is -1, then drop to the
+                // owned count when it is positive and lower.
+                num = counterData.maxNumber == -1 ? numberMax : counterData.maxNumber;
                 if (num >= counterData.prop.itemCount && (counterData.prop.itemCount > 0))
                 {
                     num = counterData.prop.itemCount;
@@ -318,8 +318,8 @@ namespace Telderix.UI
 
             num = StringUtil.toInt(input.text, 0);
 
-            // Stops at 1, but a value of 0 still goes down to -1.
-            if (num == 1)
+            // Stops at 1; a value of 0 or an empty field is left as it is.
+            if (num <= 1)
                 return;
 
             input.text = (--num).ToString();
