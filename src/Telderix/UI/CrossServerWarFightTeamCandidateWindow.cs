@@ -148,7 +148,10 @@ namespace Telderix.UI
             teamPanelData.mechaIdAvatar = UserInfoManager.Instance.GetMainMechaId();
             teamPanelData.playerLevel = UserInfoManager.Instance.GetPlayLevel();
             teamPanelData.playerName = UserInfoManager.Instance.GetNickName();
-            teamPanelData.totalFightValue = HeroGrowManager.Instance.GetTotalFightValue(teamPanelData.teamInfo.mechaId);
+            if (teamPanelData.teamInfo != null)
+            {
+                teamPanelData.totalFightValue = HeroGrowManager.Instance.GetTotalFightValue(teamPanelData.teamInfo.mechaId);
+            }
 
             myTeamPanel.SetContent(teamPanelData);
 
