@@ -113,6 +113,8 @@ namespace Telderix.UI
             else
             {
                 fightValueText.text = "0";
+                specialResourceImage.gameObject.SetActiveEfficiently(false);
+                resourceInfoText.text = string.Empty;
                 //隊伍不存在，無機甲。不啟動機甲圖示
                 for (int i = 0; i < mechaCells.Count; i++)
                 {
