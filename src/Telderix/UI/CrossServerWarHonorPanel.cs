@@ -176,12 +176,12 @@ namespace Telderix.UI
                          .GetCrossServerWarBossInfo();
             // This check indexes bossPlayer[0] only after Count > 0 short-circuits; when the local
             // player holds the first rank they are told to wait for the bonus instead of fighting.
-            if (bossInfo.bossPlayer.Count > 0 && bossInfo.bossPlayer[0].zoneId == GecaoMonoBehaviourSingleton4UnityGolbal<net.telderix.common.GecaoshoulieGameManager>.Instance.zoneId && bossInfo.bossPlayer[0].playerId == GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayerId())
+            if (bossInfo != null && bossInfo.bossPlayer.Count > 0 && bossInfo.bossPlayer[0].zoneId == GecaoMonoBehaviourSingleton4UnityGolbal<net.telderix.common.GecaoshoulieGameManager>.Instance.zoneId && bossInfo.bossPlayer[0].playerId == GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayerId())
             {
                 Toast.ShowTip(Localization.GetTextByKey("you_are_lawman_just_wait_for_bonus"));
                 return;
             }
-            if (bossInfo.bossPlayer.Count <= 0)
+            if (bossInfo == null || bossInfo.bossPlayer.Count <= 0)
             {
                 Toast.ShowTip(Localization.GetTextByKey("wu_yu_zhou_zhi_fa_guan"));
                 return;
@@ -190,7 +190,7 @@ namespace Telderix.UI
             var myVipInfo = GecaoMonoBehaviourSingleton4UnityGolbal<VipManager>.Instance.GetMyVipConfig();
             // Same remaining-count rule as the label: VIP challengeNum minus pveTimes, blocked at
             // zero or below.
-            var restTimes = myVipInfo.challengeNum - warPlayerInfo.pveTimes;
+            var restTimes = (myVipInfo != null && warPlayerInfo != null) ? myVipInfo.challengeNum - warPlayerInfo.pveTimes : 0;
             if (restTimes <= 0)
             {
                 Toast.ShowTip(Localization.GetTextByKey("tiao_zhan_ci_shu_bu_zu"));
