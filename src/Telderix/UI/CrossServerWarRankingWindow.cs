@@ -55,11 +55,13 @@ namespace Telderix.UI
             // An empty ranking shows the warning instead of the list.
             if (rankInfoList.Count > 0)
             {
+                rankRecycleList.gameObject.SetActiveEfficiently(true);
                 rankRecycleList.SetContent(rankInfoList);
                 emptyRoot.gameObject.SetActiveEfficiently(false);
             }
             else
             {
+                rankRecycleList.gameObject.SetActiveEfficiently(false);
                 emptyRoot.gameObject.SetActiveEfficiently(true);
             }
             return this;
