@@ -271,9 +271,8 @@ namespace Telderix.UI
             if (config != null)
             {
                // Converts days to milliseconds, e.g. 2 days gives 2*60*60*24*1000 = 172800000. The
-               // multiplication is done before widening to long, so it overflows past about 24
-               // days.
-               return config.activityIntervalTime *60 *60 *24 * 1000;
+               // multiplication is done in long arithmetic.
+               return (long)config.activityIntervalTime *60 *60 *24 * 1000;
             }
 
             if (BLDebug.isLogErrorEnabled)
@@ -291,7 +290,7 @@ namespace Telderix.UI
 
             if (config != null)
             {
-                return config.activityContinueTime * 60 * 60 * 24 * 1000;
+                return (long)config.activityContinueTime * 60 * 60 * 24 * 1000;
             }
 
             if (BLDebug.isLogErrorEnabled)
