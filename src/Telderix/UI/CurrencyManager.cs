@@ -85,7 +85,7 @@ namespace Telderix.UI
 					return consumptionGoodsInfo.expeditionPoint;
 
 				case CurrencyType.SkillPoint:
-					return consumptionGoodsInfo.skillPoint;
+					return GetLatestSkillPoint();
 			}
 
 			// Types not listed above are looked up by id in moneyItems and read as 0 when absent.
