@@ -29,17 +29,7 @@ namespace Telderix.UI
             for (int i = 0; i < me.transform.childCount; i++)
             {
                 Transform child = me.transform.GetChild(i);
-                // Cameras, the joystick and "RotatePanel" stay visible and keep taking input while
-                // everything else fades.
-                if (child.GetComponent<Camera>() != null)
-                {
-                    continue;
-                }
-                if (child.GetComponent<JoystickController>() != null)
-                {
-                    continue;
-                }
-                if (child.name == "RotatePanel")
+                if (StaysVisible(child))
                 {
                     continue;
                 }
@@ -52,6 +42,15 @@ namespace Telderix.UI
         }
 
         /// <summary>
+        /// Cameras, the joystick and "RotatePanel" stay visible and keep taking input while
+        /// everything else fades.
+        /// </summary>
+        static bool StaysVisible(Transform child)
+        {
+            return child.GetComponent<Camera>() != null || child.GetComponent<JoystickController>() != null || child.name == "RotatePanel";
+        }
+
+        /// <summary>
         /// 显示主显示窗体的子对象
         /// </summary>
         public static void FadeInGameChildObjects(this UIWindow me)
@@ -60,7 +59,7 @@ namespace Telderix.UI
             for (int i = 0; i < me.transform.childCount; i++)
             {
                 Transform child = me.transform.GetChild(i);
-                if (child.GetComponent<Camera>() != null || child.GetComponent<JoystickController>() != null || child.name == "RotatePanel")
+                if (StaysVisible(child))
                 {
                     continue;
                 }

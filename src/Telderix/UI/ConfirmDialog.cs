@@ -170,7 +170,6 @@ namespace Telderix.UI
             if (action != null)
             {
                 action();
-                closeAction = null;
             }
             
         }
