@@ -45,9 +45,9 @@ namespace Telderix.UI{
             // A reward id of 0 means no reward. In that case the icon is hidden and a text is
             // shown instead.
             if(entity.rewardId != 0) {
-                moneyTypeIconImage.gameObject.SetActive(true);
+                moneyTypeIconImage.gameObject.SetActive(false);
                 // The text is cleared first. If the reward contains no currency, the amount stays
-                // blank while the icon still shows its old sprite.
+                // blank and the icon stays hidden.
                 extraRewardText.text = string.Empty;
                 var rewardInfos = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetRewardInfos(entity.rewardId);
                 var moneyTypeIds = CurrencyUtil.GetMoneyIdsList();
@@ -57,6 +57,7 @@ namespace Telderix.UI{
                     for(int r = 0; r < rewardInfos.Count; r++) {
                         if(rewardInfos[r].itemId == moneyTypeIds[i]) {
                             moneyTypeIconImage.sprite = UIMappings.GetMoneySmallIcon((CurrencyType)rewardInfos[r].itemId);
+                            moneyTypeIconImage.gameObject.SetActive(true);
                             extraRewardText.text = rewardInfos[r].itemCount.ToString();
                             break;
                         }
