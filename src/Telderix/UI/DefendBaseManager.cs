@@ -368,7 +368,7 @@ namespace Telderix.UI
                 entity.everyStepTime = BaseLadderInfoCache.everyStepTime;
                 entity.mopUpStartTime = BaseLadderInfoCache.mopUpStartTime;
                 entity.mopUpFinishStep = BaseLadderInfoCache.mopUpFinishStep;
-                entity.mopUpLeftTime = BaseLadderInfoCache.mopUpFinishStep;
+                entity.mopUpLeftTime = (int) GetSweepLeftTime();
                 if (BaseLadderInfoCache.mopUpStatus == 1)
                 {
                     // The left time is in milliseconds and everyStepTime in seconds, so dividing
