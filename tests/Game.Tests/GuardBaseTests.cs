@@ -39,5 +39,22 @@ namespace Game.Tests
 				Assert.True(s.Shows(Windows + "DefendWinWindow/ContinueBtn"));
 			}
 		}
+
+		[Fact]
+		public void TheRankButtonShowsTheRankAndTheRewardBracketItFallsIn()
+		{
+			using (PlayerSession s = new PlayerSession())
+			{
+				s.Click(Windows + "MainWindow/Root/Module/Battle");
+				s.Until(() => s.Shows(Windows + "BattleWindow/UIGrid/Mask/Root/Card1"));
+				s.Click(Windows + "BattleWindow/UIGrid/Mask/Root/Card1");
+				Assert.True(s.Player.Wait("Floor 1"));
+				s.Click(Windows + "DefendBaseWindow/Content/RankButton");
+				const string info = Windows + "CommonRuleWindow/Content/Mask/Root/CurrentRankInfo/";
+				s.Until(() => s.Text(info + "CurrentRank/Value") == "3");
+				// Rank 3 lies in the bracket of ranks 2 to 10 (data/config TguardbaseGuardbaserank, rewardId 150003).
+				Assert.Equal("Ranks 2-10 reward", s.Text(info + "CurrentRewardText"));
+			}
+		}
 	}
 }

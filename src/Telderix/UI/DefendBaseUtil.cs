@@ -113,10 +113,10 @@ namespace Telderix.UI
             List<TguardbaseGuardbaserank4Proto> configs = TguardbaseGuardbaserank4ProtoArrayCsvHelper.GetList();
             foreach (var config in configs)
             {
-                // rankUp is the numerically larger bound, so a rank matches when it lies between
-                // rankDown and rankUp inclusive. Note that these are stored into start and end in
-                // the opposite order.
-                if (rank >= config.rankDown && rank <= config.rankUp)
+                // rankUp is the numerically smaller bound (the top rank), so a rank matches when it
+                // lies between rankUp and rankDown inclusive. These are stored into start and end in
+                // the same order.
+                if (rank >= config.rankUp && rank <= config.rankDown)
                 {
                     return new RuleRankGiftEntity()
                     {
