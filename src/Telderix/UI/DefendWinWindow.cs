@@ -93,6 +93,7 @@ namespace Telderix.UI
                 moneyText.text = string.Format("+{0}", GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetCurrencyItemCount(CurrencyType.Gold, rewardEntities));
 
                 flowLayout.SetContent(rewardEntities);
+                flowLayout.enabled = true;
 
                 //获取主角UI展示
                 if (GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null)
