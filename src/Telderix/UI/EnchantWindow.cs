@@ -161,13 +161,17 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// selectedIndex has to be a valid slot by this point. It starts at -1 and is only set when
+        /// selectedIndex may still be -1 here, in which case no slot is touched. It starts at -1 and is only set when
         /// the opening data matched a slot.
         /// </summary>
         protected override void OnClosed()
         {
             targetLevel = 0;
 
+            if (selectedIndex < 0)
+            {
+                return;
+            }
             var cell = enchantCrystalCellSlots[selectedIndex];
             for (var i = 0; i < cell.starImages.Length; i++)
             {
@@ -180,6 +184,7 @@ namespace Telderix.UI
             if (data != null)
             {
                 winData = (EnchantWindow.Data)data;
+                selectedIndex = -1;
                 var mecha = HeroGrowManager.Instance.GetActiveMecha(winData.mechaId);
 
                 // Six slots are assumed here, matching both the slot children and the column count
@@ -218,15 +223,18 @@ namespace Telderix.UI
                         UIExtensions.GreyOutAllImages(cell.button.GetComponent<RectTransform>());
                     }
 
-                    if (winData.selectedCrystalId == crystalMaterialId)
+                    if (hasCrystal && winData.selectedCrystalId == crystalMaterialId)
                     {
                         selectedIndex = i;
                     }
                 }
 
-                // When no mounted crystal matched selectedCrystalId, selectedIndex is still -1 at
-                // this call.
-                SetSelectedCrystal(selectedIndex);
+                // When no mounted crystal matched selectedCrystalId, selectedIndex is still -1 and
+                // no crystal is selected.
+                if (selectedIndex >= 0)
+                {
+                    SetSelectedCrystal(selectedIndex);
+                }
                 this.FillGrid();
                 materialUIGrid.SetPosition(Vector2.zero);
             }
@@ -442,10 +450,10 @@ namespace Telderix.UI
             CalculateCrystalUpdateCostValue(crystalInfo, clampTargetLevel, nextInfo, enchanInfos, maxLevel, out diamond, out gold);
 
             var cell = enchantCrystalCellSlots[this.selectedIndex];
-            // Stars between the current level and the previous preview level are reset before the
+            // Stars above the current level are reset before the
             // new preview is drawn. This keeps stars previewed by a larger material selection from
             // staying lit after materials are removed.
-            for (var index = this.targetLevel - 1; index > crystalInfo.enchantLevel - 1; index--)
+            for (var index = maxLevel - 1; index > crystalInfo.enchantLevel - 1; index--)
             {
                 cell.starImages[index].GetChildComponent<Image>(0).enabled = false;
                 cell.alphaTweens[index].Stop();
