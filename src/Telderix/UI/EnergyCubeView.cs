@@ -368,6 +368,7 @@ namespace Telderix.UI
         {
             CaltariaUnityEventManager.RemoveListener(RewardEvent.OnRewardSystemInfoChanged, OnReceivedRewardSystemInfo);
             CaltariaUnityEventManager.RemoveListener(RewardEvent.OnBuyEnergyCubeSuccess, OnBuyEnergyCubeSuccess);
+            isPlaying = false;
         }
 
         float clickableFactoryCoutdown;
@@ -493,6 +494,10 @@ namespace Telderix.UI
         IEnumerator DelayUpdatePosition(RectTransform follower, RectTransform target)
         {
             yield return null;
+            if (this == null)
+            {
+                yield break;
+            }
             follower.SetCenterAtTargetCenter(target);
         }
 
@@ -570,6 +575,10 @@ namespace Telderix.UI
                 rapidAnimationCountDown -= Time.deltaTime;
                 yield return null;
             }
+            if (this == null)
+            {
+                yield break;
+            }
             MakingState = CubeMakingState.Making;
         }
 
@@ -610,6 +619,10 @@ namespace Telderix.UI
 
         void BuyEnergyCube()
         {
+            if (cubeData == null)
+            {
+                return;
+            }
             buyDialog = CaltariaWinManager.Show<RewardHallCubeBuyDialog>(null) as RewardHallCubeBuyDialog;
             SetBuyDialog();
         }

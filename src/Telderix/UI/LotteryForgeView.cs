@@ -189,6 +189,10 @@ namespace Telderix.UI
         private IEnumerator DelayShowCountdownText()
         {
             yield return new WaitForSeconds(1f);
+            if (this == null)
+            {
+                yield break;
+            }
             countdownText.gameObject.SetActive(true);
         }
 
