@@ -414,7 +414,10 @@ namespace Telderix.UI
 
         void OnClickedShowEquipOnBody()
         {
-            curEquip = null;
+            if (GetEquipedListWithMainSameOrder().Count > 0)
+            {
+                curEquip = null;
+            }
             OnShowEquipOnBody();
         }
 
@@ -471,7 +474,10 @@ namespace Telderix.UI
 
         void OnClickedShowEquipInPackage()
         {
-            curEquip = null;
+            if (GetEquipOnPackageList().Count > 0)
+            {
+                curEquip = null;
+            }
             OnShowEquipInPackage();
         }
 
