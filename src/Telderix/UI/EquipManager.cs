@@ -32,6 +32,8 @@ namespace Telderix.UI
 
         private EquipmentType selectedEquipmentType = EquipmentType.None;
 
+        private bool aggregateExpStone = true;
+
         private Telderix.DataCenter.EquipmentDataCenter dataCenter
         {
             get { return DataCenterManager.Instance.GetEquipmentDataCenter(); }
@@ -91,6 +93,7 @@ namespace Telderix.UI
         public void SetFilterType(EquipmentType type, bool resetPage, bool isAggregateExpStone)
         {
             selectedEquipmentType = type;
+            aggregateExpStone = isAggregateExpStone;
 
             var filterList = GetFilterList(isAggregateExpStone);
 
@@ -134,10 +137,9 @@ namespace Telderix.UI
         {
             get
             {
-                // The pager always reads the list with exp stones merged. Whatever
-                // isAggregateExpStone was given to SetFilterType only affects pageCount, so the
-                // page count and the page contents can disagree.
-                var filterList = GetFilterList(true);
+                // The pager reads the list with the same isAggregateExpStone that was given to
+                // SetFilterType, so the page count and the page contents agree.
+                var filterList = GetFilterList(aggregateExpStone);
 
                 var start = PageSize*curPage;
                 var end = start + PageSize;
@@ -158,7 +160,7 @@ namespace Telderix.UI
         {
             get
             {
-                var filterList = GetFilterList(true);
+                var filterList = GetFilterList(aggregateExpStone);
 
                 // curPage is advanced before the bounds check and is not restored when null is
                 // returned. The next call keeps stepping from the advanced page.
@@ -186,7 +188,7 @@ namespace Telderix.UI
         {
             get
             {
-                var filterList = GetFilterList(true);
+                var filterList = GetFilterList(aggregateExpStone);
 
                 // curPage is decremented before the check and stays negative after a null return.
                 var start = PageSize*--curPage;
@@ -1026,9 +1028,9 @@ namespace Telderix.UI
         {
             var totalExp = 0;
 
-            // Adds the maxExp of rows 1 to level-1, which is the exp accumulated to reach level.
-            // For example, level 3 sums rows 1 and 2, and level 1 or less gives 0.
-            for (var i = 1; i <= level - 1; i++)
+            // Adds the maxExp of rows 2 to level, which is the exp accumulated to reach level.
+            // For example, level 3 sums rows 2 and 3, and level 1 or less gives 0.
+            for (var i = 2; i <= level; i++)
             {
                 TequipEquipuplevel4Proto upEquip = TequipEquipuplevel4ProtoArrayCsvHelper.GetById(i);
                 if (upEquip == null)
@@ -1229,7 +1231,7 @@ namespace Telderix.UI
                 }
             });
             // Sorts ascending by quality, then grade, then level, so the weakest copy comes first.
-            // Equal elements return 1.
+            // Equal elements return 0.
             stand.Sort((a, b) =>
             {
                 if (EquipmentUtil.GetQualityOfEquipment(a.equipId) < EquipmentUtil.GetQualityOfEquipment(b.equipId))
@@ -1245,6 +1247,11 @@ namespace Telderix.UI
                     a.grade == b.grade && a.level < b.level)
                 {
                     return -1;
+                }
+                if (EquipmentUtil.GetQualityOfEquipment(a.equipId) == EquipmentUtil.GetQualityOfEquipment(b.equipId) &&
+                    a.grade == b.grade && a.level == b.level)
+                {
+                    return 0;
                 }
                 return 1;
             });
