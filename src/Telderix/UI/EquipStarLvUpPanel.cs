@@ -224,6 +224,8 @@ namespace Telderix.UI
         public override void RefreshContent()
         {
             EquipmentInfo curEquip = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.GetEquipedEquipment((EquipmentType)selSlotType);
+            if (curEquip == null)
+                return;
             MechaEquipSlotInfo slot = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.GetLocalSlotInfo(EquipmentUtil.GetSlotTypeOfEquipment(curEquip));
             SelectStarSlot(slot, curEquip, selSlotType);
         }
@@ -401,10 +403,10 @@ namespace Telderix.UI
             
             // 星级属性
             EquipStarLvUpInfo info = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.GetStarLevelInfo(equip, slot.starLevel);
-            for (int i = 0; i < info.attribute.Length; i++)
+            for (int i = 0; i < attrs.Length; i++)
             {
                 KeyValuePair<CaltariaTextExt, CaltariaTextExt> attr = attrs[i];
-                KeyValuePair<MechaAttributeType, long> starAttr = info.attribute[i];
+                KeyValuePair<MechaAttributeType, long> starAttr = i < info.attribute.Length ? info.attribute[i] : default(KeyValuePair<MechaAttributeType, long>);
                 // Only attributes with a positive value are shown. The other rows are hidden.
                 bool hasVal = i < info.attribute.Length && starAttr.Value > 0;
                 attr.Key.gameObject.SetActiveEfficiently(hasVal);
@@ -676,6 +678,8 @@ namespace Telderix.UI
             if (newSelectedSlotType == selSlotType)
                 return;
             EquipmentInfo curEquip = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.GetEquipedEquipment((EquipmentType)newSelectedSlotType);
+            if (curEquip == null)
+                return;
             MechaEquipSlotInfo slot = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.GetLocalSlotInfo(EquipmentUtil.GetSlotTypeOfEquipment(curEquip));
             SelectStarSlot(slot, curEquip, newSelectedSlotType);
         }
