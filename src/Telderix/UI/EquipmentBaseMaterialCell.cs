@@ -202,6 +202,7 @@ namespace Telderix.UI
             this.bgImage.sprite = SpriteManager.GetSprite("ui_icon_zhuangbei_di", SpriteModule.ObjectIcon);
 
             equipInfo = null;
+            selectedState = false;
 
             // Turning off the raycast target makes an empty cell unclickable.
             materialRepeatButtonEmpty4Raycast.raycastTarget = false;
