@@ -94,6 +94,7 @@ namespace Telderix.UI
             // listener.
             if (EquipmentUtil.GetSlotTypeOfEquipment(equipInfo) == EquipmentType.Stone)
             {
+                button.onClick.RemoveAllListeners();
                 return;
             }
 
