@@ -150,9 +150,9 @@ namespace Telderix.UI
             {
                 sel = value;
 
-                // Only toggle the object when its state differs; activeInHierarchy is also false
-                // when a parent is hidden.
-                if (selMask.gameObject.activeInHierarchy != value)
+                // Only toggle the object when its own state differs; activeSelf ignores whether a
+                // parent is hidden.
+                if (selMask.gameObject.activeSelf != value)
                     selMask.gameObject.SetActive(value);
             }
             get
