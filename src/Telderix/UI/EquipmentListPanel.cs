@@ -229,9 +229,10 @@ namespace Telderix.UI
 
         private void SetPage()
         {
-            // curPage indexes the indicator children, so it must be below the child count built in
-            // SetTotalPageCount.
-            Transform nextPageTrans = pageLayout.transform.GetChild(GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.curPage);
+            // curPage indexes the indicator children built in SetTotalPageCount; pages past the
+            // last indicator keep the mask on the last one.
+            int pageIndex = Mathf.Min(GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.curPage, pageLayout.transform.childCount - 1);
+            Transform nextPageTrans = pageLayout.transform.GetChild(pageIndex);
             pageSelMask.SetParent(nextPageTrans);
             pageSelMask.localScale = Vector3.one;
             pageSelMask.anchoredPosition = Vector2.zero;
