@@ -18,6 +18,7 @@ namespace Telderix.UI
         private RectTransform template;
         private RectTransform mRect;
         private Image lineImage;
+        private List<GameObject> clones = new List<GameObject>();
 
         /// <summary>
         /// kv is read when isSuit is false and suitAttrs when it is true. count is the number of
@@ -75,13 +76,23 @@ namespace Telderix.UI
 
             float t = size.y;
 
+            for (int i = 0; i < clones.Count; i++)
+            {
+                if (clones[i] != null)
+                {
+                    Destroy(clones[i]);
+                }
+            }
+            clones.Clear();
+
             // Rows stack downward one template height apart. With a 40-unit template and 3 rows
             // they sit at y = -40 and -80, and the total height is 120.
             for (int i = 1; i < len; i++)
             {
-                // Clones are never removed, so filling the same cell twice adds a second set of
+                // Clones from an earlier fill are removed above, so each fill has one set of
                 // rows under the same parent.
                 var k = Instantiate(template.gameObject).GetComponent<RectTransform>();
+                clones.Add(k.gameObject);
                 k.name = (parent.childCount - 1).ToString();
                 k.SetParent(parent);
                 k.localScale = Vector3.one;
@@ -117,6 +128,7 @@ namespace Telderix.UI
                     // A set bonus counts as reached when the owned count is at or above its
                     // requirement: 2 owned meets needNum 2 but not 3.
                     bool f = data.count >= b;
+                    r.FindChild("ActiveInfo").gameObject.SetActive(true);
                     Image img = r.GetChildComponent<Image>("ActiveInfo/Active");
                     img.enabled = f;
 
