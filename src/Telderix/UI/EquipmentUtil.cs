@@ -1123,11 +1123,10 @@ namespace Telderix.UI
             PropQuality aQuality = (PropQuality)aConfig.quality;
             PropQuality bQuality = (PropQuality)bConfig.quality;
 
-            // In this order stones sort highest quality first and after all other gear, the
-            // reverse of the stone-first order.
+            // In this order stones sort lowest quality first and after all other gear.
             if (aType == EquipmentType.Stone && bType == EquipmentType.Stone)
             {
-                return -aQuality.CompareTo(bQuality);
+                return aQuality.CompareTo(bQuality);
             }
 
             if (GetSlotTypeOfEquipment(a) == EquipmentType.Stone)
