@@ -111,10 +111,10 @@ namespace Telderix.UI
             if (EquipmentUtil.HasStarLevelOfEquipment(slotInfo))
             {
                 var starEffectedProps = EquipCalculator.GetEquipStarStats(info, false);
-                // Sized by the star stats but filled by index over the base props, so each row
-                // lines up with the base row of the same attribute; a star stat missing from that
-                // list keeps a default pair.
-                var starProps = new KeyValuePair<MechaAttributeType, long>[starEffectedProps.Count];
+                // Sized to cover both the star stats and the base props, and filled by index over
+                // the base props, so each row lines up with the base row of the same attribute; a
+                // star stat missing from that list keeps a default pair.
+                var starProps = new KeyValuePair<MechaAttributeType, long>[Mathf.Max(starEffectedProps.Count, info.propInfos.Count)];
                 for (int i = 0; i < info.propInfos.Count; i++)
                 {
                     var propType = info.propInfos[i].attrType;
