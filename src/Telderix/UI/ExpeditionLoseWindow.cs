@@ -42,7 +42,7 @@ namespace Telderix.UI
 			if (trans != null)
 			{
 				// mechaCells stays null when MechasPanel is absent, and SetInnerContent then
-				// throws on its Length.
+				// fills no cells.
 				mechaCells = trans.GetComponentsInChildren<Mecha4ExpeditionCell>();
 			}
 		}
@@ -73,7 +73,7 @@ namespace Telderix.UI
 				// this cast throws.
 				ExpeditionFightReportProtoBufResponse fightData = (ExpeditionFightReportProtoBufResponse)data;
 
-				for (int i = 0; i < this.mechaCells.Length; i++){
+				for (int i = 0; this.mechaCells != null && i < this.mechaCells.Length; i++){
 					// Cells beyond the reported team size are hidden, so a report with fewer
 					// members than cells leaves the trailing cells inactive.
 					if (i < fightData.mecha4Fights.Count) {
@@ -100,7 +100,7 @@ namespace Telderix.UI
 				// Without a report the team is read from the current fight view; only the first
 				// three cells can be filled, any further cells are hidden.
 				RoleCollectionViewer roleCollectionViewer = PkViewManager.GetInstance().GetCrtRoleCollectionViewer();
-				for (int i = 0; i < this.mechaCells.Length; i++)
+				for (int i = 0; this.mechaCells != null && i < this.mechaCells.Length; i++)
 				{
 					RoleViewer roleViewer = null;
 					if (i == 0)

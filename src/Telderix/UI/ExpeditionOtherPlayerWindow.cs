@@ -98,7 +98,7 @@ namespace Telderix.UI
 
 			// Shown cells take the defenders in order and leftover cells are hidden. A defender
 			// beyond the cell count is neither shown nor added to the fight total.
-			for (int i = 0; i < this.mechaCells.Length; i++) {
+			for (int i = 0; this.mechaCells != null && i < this.mechaCells.Length; i++) {
 
 				var cell = this.mechaCells [i];
 

@@ -66,7 +66,7 @@ namespace Telderix.UI
 			var myMechas = rep.mecha4Fights;
 			var mechaDisplayCount = myMechas.Count;
 
-			for (int i = 0; i < this.mechaCells.Length; i++) {
+			for (int i = 0; this.mechaCells != null && i < this.mechaCells.Length; i++) {
 
 				var cell = this.mechaCells [i];
 
