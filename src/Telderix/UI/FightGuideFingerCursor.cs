@@ -59,6 +59,7 @@ namespace Telderix.UI
 			}
 			var fakeRectTran = fakeJoystick.GetComponent<RectTransform>();
 			var limit = fakeRectTran.GetChild (0).GetComponent<RectTransform> ();
+			StopJoystickMovement ();
 			// The knob moves from the centre to half the pad height along direction over 1 second
 			// and restarts forever, until StopJoystickMovement is called.
 			joystickTween = limit.DOAnchorPos(fakeRectTran.sizeDelta.y / 2 * direction, 1f)
@@ -88,6 +89,7 @@ namespace Telderix.UI
 			for (int i = fakeDocker.childCount - 1; i >= 0; i--) {
 				Destroy (fakeDocker.GetChild(i).gameObject);
 			}
+			StopJoystickMovement ();
 			fakeJoystick = null;
 		}
 
