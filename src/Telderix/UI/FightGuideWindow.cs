@@ -38,6 +38,7 @@ namespace Telderix.UI
         private ButtonSimple skipButton;
         private GameObject skipTipNode;
         private FightGuideBgView bgView;
+        private Tweener delayClickTween;
 
         protected override void InitUI()
         {
@@ -166,7 +167,11 @@ namespace Telderix.UI
         {
             // An empty tween used as a timer: after delayClickTime seconds only OnComplete does
             // any work.
-            DOTween.To(() => 0f, value => { }, 1f, delayClickTime).OnComplete(() =>
+            if (delayClickTween != null)
+            {
+                delayClickTween.Kill();
+            }
+            delayClickTween = DOTween.To(() => 0f, value => { }, 1f, delayClickTime).OnComplete(() =>
             {
                 // The null check covers a window destroyed before the timer runs out.
                 if (bgView != null)
