@@ -65,9 +65,12 @@ namespace Telderix.UI
         void Update()
         {
             var delta = Time.unscaledTime - timer;
-            // A frame past duration sets no fill. It only starts the next task or stops.
+            // A frame past duration sets the final fill, then starts the next task or stops.
             if(delta > duration)
             {
+                var endAmount = cure.Evaluate(duration);
+                img.fillAmount = endAmount;
+                this.onFrame.Invoke(endAmount);
                 if(taskes.Count == 0)
                 {
                   Stop();
