@@ -77,11 +77,15 @@ namespace Telderix.UI
 			typeText.transform.parent.gameObject.SetActive (isSingle);
 
 
-			// Greying is applied but never undone here, so a reused cell that was locked stays
-			// grey.
+			// Locked entries are greyed; unlocked entries get the default image material back,
+			// so a reused cell does not stay grey.
 			if (data.isLock) {
 				rectTransform.GreyOutAllImages ();
-			} 
+			} else {
+				foreach (var image in rectTransform.GetComponentsInChildren<Image> (true)) {
+					image.material = null;
+				}
+			}
 
 			switch (data.type) {
 			case "pvelevelmap":
