@@ -50,9 +50,8 @@ namespace Telderix.UI
 		{
 			// Every live FoeCell gets this event. Only the cell whose rival matches both zoneId
 			// and playerId, and which is visible, opens the team picker, so a single accept opens
-			// a single window. This reads foeEntity, so an event that arrives before SetContent
-			// has run would dereference null.
-			if (data.zoneId != foeEntity.zoneId || data.playerId != foeEntity.playerId || !isActiveAndEnabled)
+			// a single window. A cell that has not yet received SetContent ignores the event.
+			if (foeEntity == null || data.zoneId != foeEntity.zoneId || data.playerId != foeEntity.playerId || !isActiveAndEnabled)
 			{
 				return;
 			}
@@ -60,11 +59,10 @@ namespace Telderix.UI
 			MechaShowWindow window = CaltariaWinManager.GetWindow<MechaShowWindow>();
 			window.Open();
 			window.InitDisaplayMechaList(attackMechaIds, MechaShowWindow.DisplayMode.SelectTeam);
-			// The callback runs later, after a team is picked, and reads foeEntity at that point.
-			// If the cell has been given a new entity in the meantime, the raid targets that newer
-			// rival.
+			// The callback runs later, after a team is picked, and uses the rival ids carried by
+			// the accepted event, so the raid targets that rival even if the cell has been reused.
 			window.RunForSelectMechaTeam(new FightTypeInfo { fightType = FightType.STAR_CRAFT_PLUNDER }, attackMechaIds.ToArray(), team => {
-				GecaoMonoBehaviourSingleton4UnityGolbal<StarCraftManager>.Instance.StarCraftPlunderStartFight(foeEntity.zoneId, foeEntity.playerId, team.ToList());
+				GecaoMonoBehaviourSingleton4UnityGolbal<StarCraftManager>.Instance.StarCraftPlunderStartFight(data.zoneId, data.playerId, team.ToList());
 			});
 		}
 			
