@@ -64,8 +64,10 @@ namespace Telderix.UI
 			MechaShowWindow window = CaltariaWinManager.GetWindow<MechaShowWindow>();
 			window.Open();
 			window.InitDisaplayMechaList(attackMechaIds, MechaShowWindow.DisplayMode.SelectTeam);
+			var targetZoneId = meatEntity.ownner.zoneId;
+			var targetPlayerId = meatEntity.ownner.playerId;
 			window.RunForSelectMechaTeam(new FightTypeInfo { fightType = FightType.STAR_CRAFT_PLUNDER }, attackMechaIds.ToArray(), team => {
-				GecaoMonoBehaviourSingleton4UnityGolbal<StarCraftManager>.Instance.StarCraftPlunderStartFight(meatEntity.ownner.zoneId, meatEntity.ownner.playerId, team.ToList());
+				GecaoMonoBehaviourSingleton4UnityGolbal<StarCraftManager>.Instance.StarCraftPlunderStartFight(targetZoneId, targetPlayerId, team.ToList());
 			});
 		}
 		
@@ -94,10 +96,9 @@ namespace Telderix.UI
 				string colorString = myTotalFightValue.GetRecommondForceColorString(meatEntity.ownner.fightValue, out difficultyString);
 				challengeDifficultyText.SetText(string.Format("<color={0}>({1})</color>", colorString, difficultyString));
 			}
-			else
+			else if (challengeDifficultyText != null)
 			{
-				// The else branch is also reached when challengeDifficultyText is null, and
-				// SetText on null would throw here.
+				// When challengeDifficultyText is null, there is nothing to clear.
 				challengeDifficultyText.SetText(string.Empty);
 			}
 			UpdateMechaArray();			
