@@ -168,7 +168,10 @@ namespace Telderix.UI
 	        FriendManager FM = FriendManager.Instance;
 
             var infos = FM.GetRecentChatList().ToArray();
-            // AddRange is given the whole recent list each time; OnClosed clears it again.
+            // The list is cleared, with the mask kept under it, before the whole recent list is added.
+            objectSel.SetParent(objectList.GetComponent<RectTransform>());
+            objectList.Clear();
+            curObjectId = -1;
             objectList.AddRange(infos);
 
             objectSel.gameObject.SetActive(infos.Length > 0);
@@ -359,6 +362,12 @@ namespace Telderix.UI
                 {
                     msgList.SetContent(new List<FriendMessage> { message });
                     curObjectId = objCell.friendId;
+                    objectSel.gameObject.SetActive(true);
+                    objectSel.SetParent(objCell.GetComponent<RectTransform>());
+                    objectSel.Normalize();
+                    objectSel.SetAsFirstSibling();
+                    FM.ClearNewMsgCountByFriendId(curObjectId);
+                    objCell.HideNewMsgTip();
                 }
                 else
                 {
