@@ -144,7 +144,10 @@ namespace Telderix.UI
         {
             // The friendship change redraws only the matching gift cell.
             var item = grid.Find((FriendGiftCell c) => c.id == id);
-            item.SetContent(id);
+            if (item != null)
+            {
+                item.SetContent(id);
+            }
         }
 
         void OnGiftSendResult(int id)
