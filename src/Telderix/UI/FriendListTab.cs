@@ -108,6 +108,7 @@ namespace Telderix.UI
             cachedFriendInfos.AddRange(friends);
             grid.Clear();
             grid.SetContent(cachedFriendInfos);
+            friendCount.text = String.Format("{0}/{1}", friends.Count, FriendUtil.GetMaxFriendNum());
             recordTip.enabled = FriendManager.Instance.ApplyingFriends.Count > 0; 
 
             var win = CaltariaWinManager.GetWindow<FriendAddRecordDialog>();
