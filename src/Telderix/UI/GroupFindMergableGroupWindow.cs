@@ -172,14 +172,17 @@ public class GroupFindMergableGroupWindow : Dialog{
 	
 	void OnClickedSearchButton()
 	{
+		string filter = groupSearchInputField.text;
+		if(filter == Localization.GetTextByKey("armyGroup_groupNameTip"))
+			filter = string.Empty;
 		// 先取消选中项
-		if(groupSearchInputField.text != string.Empty)
+		if(filter != string.Empty)
 		{
 			 // Writes the field, not the property, so no refresh runs now; the reply handler
 			 // selects the first result of the new list.
 			 selectedGroupId = 0;
 		}
-		GecaoMonoBehaviourSingleton4UnityGolbal<ArmyGroupManager>.Instance.ArmyGroupGetArmyGroupListForMerge(groupSearchInputField.text);
+		GecaoMonoBehaviourSingleton4UnityGolbal<ArmyGroupManager>.Instance.ArmyGroupGetArmyGroupListForMerge(filter);
 	}
 }
 }
