@@ -44,6 +44,7 @@ namespace Telderix.UI
         public void HideDarkBg()
         {
             // Hides at once with no tween.
+            bgImage.DOKill();
             bgImage.color = new Color(1, 1, 1, 0f);
         }
 
