@@ -143,7 +143,7 @@ namespace Telderix.UI
         /// </summary>
         void FollowTarget()
         {
-            if (sourceTrigger != null || hostWin.isSimulationMode)
+            if (sourceTrigger != null)
             {
                 var canvas = sourceTrigger.GetComponentInParent<Canvas>();
                 if (canvas != null)
