@@ -232,7 +232,7 @@ namespace Telderix.UI
                                 closableCountDown = Mathf.Max(closableCountDown, closableWaitTime);
 
                                 //需要等待
-                                GecaoMonoBehaviourSingleton4UnityGolbal<GameGuideManager>.Instance.StartCoroutine(DelayShowGuideUI(parentWin.GetRemainingWindowAnimationTime()));
+                                GecaoMonoBehaviourSingleton4UnityGolbal<GameGuideManager>.Instance.StartCoroutine(DelayShowGuideUI(waitTime));
                                 return this;
                             }
                         }
