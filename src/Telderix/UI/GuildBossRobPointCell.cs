@@ -100,16 +100,21 @@ namespace Telderix.UI
     }
 
     /// <summary>
-    /// Restarts the countdown with a new end time and enables the button at once, even on the local
-    /// player's row, whatever the new countdown shows.
+    /// Restarts the countdown with a new end time and enables the button only once the new countdown
+    /// has ended, even on the local player's row.
     /// </summary>
     public void SetTimer(long timer)
     {
         bool isEnd = false;
-        btn.SetEnable(true);
+        if (this.interval != null)
+        {
+            GameObject.DestroyImmediate(this.interval);
+            this.interval = null;
+        }
         this.remainderTime = timer;
         var stamp = this.remainderTime;
         btnTxt.text = TimeUtil.GetCountDownTimeToEndtime(this.remainderTime, out isEnd);
+        btn.SetEnable(isEnd);
         // If the new time has already passed, the label keeps the countdown text rather than the
         // rob label that SetContent would show.
         if (!isEnd)
