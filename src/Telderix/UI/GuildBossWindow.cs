@@ -270,6 +270,8 @@ namespace Telderix.UI
                     // Ticks once per second over leftTime; the tick stops itself once the
                     // countdown reports its end, and the completion callback clears the point
                     // messages and the message box.
+                    if (interval)
+                        Destroy(interval);
                     interval = RealTimeInterval.Create(
                         base.gameObject,
                         () =>
@@ -394,12 +396,14 @@ namespace Telderix.UI
                 leftOneDayTime += 3;
                 // Fires first after the computed wait and then repeats every 24 hours,
                 // re-requesting boss detail only while the activity is still marked unavailable.
+                if (this.nextRequestInterval)
+                    Destroy(this.nextRequestInterval);
                 this.nextRequestInterval = RealTimeInterval.Create(
                         base.gameObject,
                         () => { },
                         () =>
                         {
-                            Destroy(interval);
+                            Destroy(nextRequestInterval);
                             if (IsActivityNotAvailable)
                             {
                                 GecaoMonoBehaviourSingleton4UnityGolbal<GuildBossManager>.Instance.ArmyBossGetArmyBossRaidDetail();
@@ -427,6 +431,8 @@ namespace Telderix.UI
                 // defeated text once the boss health reaches zero.
                 if (!isSurvivalEnd)
                 {
+                    if (this.survivalInterval)
+                        Destroy(this.survivalInterval);
                     this.survivalInterval = RealTimeInterval.Create(
                         base.gameObject,
                         () =>
@@ -708,7 +714,7 @@ namespace Telderix.UI
 
                 // Any earlier countdown is stopped first so two timers never write the same label.
                 if (this.challengeInterval)
-                    this.challengeInterval.Stop();
+                    Destroy(this.challengeInterval);
 
                 this.challengeInterval = RealTimeInterval.Create(base.gameObject,
                             () =>
@@ -749,7 +755,7 @@ namespace Telderix.UI
                 long leftTime = robCd;
 
                 if (this.robInterval)
-                    this.robInterval.Stop();
+                    Destroy(this.robInterval);
 
                 this.robInterval = RealTimeInterval.Create(base.gameObject,
                             () =>
