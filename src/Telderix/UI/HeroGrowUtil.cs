@@ -1057,15 +1057,18 @@ namespace Telderix.UI {
 			var ret = new List<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo>();
 			ret.AddRange(targetAttributeInfos);
 			// This sorts a copy by the configured sortOrder, and the input list stays untouched.
-			// If either type lacks config, the comparer returns -1 whichever way round it is
-			// called, so such items land in no fixed place.
+			// Types that lack config sort after the configured ones and compare equal to each
+			// other.
 			ret.Sort((net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo a, net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeInfo b) => {
 				var cfgA = TcommMechaattribute4ProtoArrayCsvHelper.GetById((int)a.attrType);
 				var cfgB = TcommMechaattribute4ProtoArrayCsvHelper.GetById((int)b.attrType);
 				if (null != cfgA && null != cfgB) {
 					return cfgA.sortOrder.CompareTo(cfgB.sortOrder);
 				}
-				return -1;
+				if (null == cfgA && null == cfgB) {
+					return 0;
+				}
+				return null == cfgA ? 1 : -1;
 			});
 			return ret;
 		}
