@@ -75,7 +75,7 @@ namespace Telderix.UI
             textRankingObject = tran.GetChildComponent<Transform>("Content/TextRanking");
 
             //子控件点击
-            tran.GetComponent<ButtonSimple>().AppendClick(() => GetComponentInParent<LeaderboardWindow>().ShowCommanderBody(info.union_id, RankType.LEGION_LEVEL));
+            tran.GetComponent<ButtonSimple>().AppendClick(() => { if (info != null) GetComponentInParent<LeaderboardWindow>().ShowCommanderBody(info.union_id, RankType.LEGION_LEVEL); });
             // The Item2 and Item3 titles are fixed labels, so they are set once here rather than
             // on every refresh.
             SetLocaliztion();
