@@ -127,13 +127,13 @@ namespace Telderix.UI
 		}
 		/// <summary>
 		/// The player's own entry is checked first because selfRole is held apart from the roles
-		/// list. This reads selfRole.player_id, so selfRole must be set.
+		/// list; without selfRole only the roles list is searched.
 		/// </summary>
 		private WorshipInfoEntity GetRoleEntity(DataNotifyRankingGetRankListByTypeChanged rankData,int playerId)
 		{
 			WorshipInfoEntity entity = new WorshipInfoEntity();
 			net.telderix.gecaoshoulie.mgameproto.ranking.RoleRankInfo role = null;
-			if(rankData.selfRole.player_id == playerId)
+			if(rankData.selfRole != null && rankData.selfRole.player_id == playerId)
 			{
 				role = rankData.selfRole;
 			}
@@ -153,7 +153,7 @@ namespace Telderix.UI
 
 			// Arena entries wrap the role inside an ArenaRankInfo, so the player id is compared
 			// one level down.
-			if(rankData.selfArena.role.player_id == playerId)
+			if(rankData.selfArena != null && rankData.selfArena.role.player_id == playerId)
 			{
 				role = rankData.selfArena.role;
 			}
@@ -214,6 +214,11 @@ namespace Telderix.UI
 			int nPlayerId = GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.playerInfo.playerId;
 			RankType pType = dataCenter.GetRecentRankType();
 			DataNotifyRankingGetRankListByTypeChanged dataFun = GetRankDataByType(pType);
+			if(pType == RankType.LEGION_LEVEL)
+			{
+				UnionRankInfo selfUnion = dataFun.selfUnion;
+				return (selfUnion != null && selfUnion.union_leader_id == nPlayerId) ? selfUnion.union_leader_worship : 0;
+			}
 			WorshipInfoEntity tmp = GetWorshipEnitity(dataFun,nPlayerId);
 			return tmp.worshipCount;
 		}
