@@ -208,6 +208,7 @@ namespace Telderix.UI
             {
                 // Slots beyond the available entries are hidden, up to the fixed count of three.
                 nodes[i].viewNode.SetActive(false);
+                nodes[i].empty.enabled = true;
             }
 
             if (!renderTextureLoader)
