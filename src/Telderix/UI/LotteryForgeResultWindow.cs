@@ -162,7 +162,7 @@ namespace Telderix.UI
         {
             vipDiscount.gameObject.SetActive(false);
             var bkpBag = PackageManager.Instance.GetProp(forgeConfig.replaceItemId);
-            if (bkpBag.itemCount > 0)
+            if (bkpBag.itemCount > 0 && bkpBag.itemCount >= forgeConfig.replaceItemNum)
             {
 
                 retryMoneyIcon.sprite = PackageUtil.GetIconOfBackpackItem(bkpBag.itemId);

@@ -222,7 +222,7 @@ namespace Telderix.UI
             BackPackItemInfo itemInfo = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(forgeConfig.replaceItemId);
             // Owned replacement items take priority over currency. The text shows owned/required,
             // e.g. 3/1 with the owned count coloured.
-            if (itemInfo.itemCount > 0)
+            if (itemInfo.itemCount > 0 && itemInfo.itemCount >= forgeConfig.replaceItemNum)
             {
                 moneyIconImage.sprite = PackageUtil.GetIconOfBackpackItem(itemInfo.itemId);
                 priceText.text = string.Format("<color={2}>{0}</color>/{1}", itemInfo.itemCount, forgeConfig.replaceItemNum, ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_MAN_ZU));
