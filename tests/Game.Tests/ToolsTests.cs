@@ -52,6 +52,8 @@ namespace Game.Tests
 				// The seeds' player lacks the ten-draw's diamonds: the server refuses it.
 				s.Click(junior + "Recruit10Times/Button");
 				s.Until(() => s.Received(TProto_Cmd.LOTTERY_JUNIORLOTTERYOFTEN));
+				s.Until(() => s.Text(Windows + "PanelDialog/Modal/Panel/Content") == "Recruiting failed");
+				s.Click(Windows + "PanelDialog/Modal/Panel/OK");
 				s.Click(junior + "Recruit1Times/Button");
 				const string drawn = Windows + "LotteryRecruitResultWindow/RewardList/Five/0/";
 				s.Until(() => s.Text(drawn + "Count") == "1000");

@@ -94,10 +94,11 @@ namespace Telderix.UI
 
         void OnGetLotteryForgeFail()
         {
-            // Failure sets isGetReward too, so the animation wait ends the same way as after a
-            // result, but then shows the failure dialog instead.
+            // Failure sets isGetReward too, but no drawing animation runs for it, so the failure
+            // dialog is shown straight away.
             isFail = true;
             isGetReward = true;
+            ShowRecruitFail();
         }
 
 		void OnGetEquipmentLotteryResult(LotteryEvents.OnGetForgeLotteryResultData data) {

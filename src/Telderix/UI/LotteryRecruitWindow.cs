@@ -149,12 +149,13 @@ namespace Telderix.UI
 
         private void OnGetLotteryRecruitFail()
         {
-            // Only marks the failure; the fail dialog appears only when a drawing animation is
-            // running and ends. The next draw's result clears the flag.
+            // No drawing animation runs for a failure, so the fail dialog is shown straight away.
+            // The next draw's result clears the flag.
             isFail = true;
             // 服务器的回调直接拒绝了，这里剩下两种情况  1：道具不足   2：钻石不足
             // 检测是否退出的回调
             isGetReward = true;
+            ShowRecruitFail();
         }
 
         // 显示抽卡动画
