@@ -162,10 +162,10 @@ namespace Telderix.UI
                         {
                             // 有道具，则显示道具
                             BackPackItemInfo prop = PackageManager.Instance.GetProp(recruitConfig.itemId);
-                            // Any held item switches the cost display to items, even when fewer
-                            // than itemNum are held. The count is shown over the amount needed,
+                            // Holding at least itemNum items switches the cost display to items.
+                            // The count is shown over the amount needed,
                             // for example 2/1.
-                            if (prop.itemCount > 0)
+                            if (prop.itemCount > 0 && prop.itemCount >= recruitConfig.itemNum)
                             {
                                 retryMoneyIcon.sprite = PackageUtil.GetIconOfBackpackItem(prop.itemId);
                                 retryMoneyCost.text =
