@@ -655,6 +655,10 @@ namespace Telderix.UI
 				{
 					// The list is read when the timeout fires, not when it was scheduled. If the
 					// list was emptied in the meantime, index 0 would not exist.
+					if (nextDroppedPacks.Count == 0)
+					{
+						return;
+					}
 					List<RewardEntity> rewardInfos = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetRewardInfos(nextDroppedPacks[0]);
 					nextDroppedPacks.RemoveAt(0);
 					RewardWindow rewardWindow = CaltariaWinManager.Show<RewardWindow>(rewardInfos);
