@@ -49,13 +49,14 @@ namespace Telderix.UI
 			// Only y follows the dock; x keeps the tip's own position.
 			Vector3 p = d.dockTransform.position;
 			Vector3 p2 = tipRoot.position;
+			float panelCenterY = tran.position.y;
 			p2.y = p.y;
 			tipRoot.position = p2;
 			float halfHeightOfTipRoot = tipRoot.sizeDelta.y/2f;
 			p2 = tipRoot.localPosition;
 			// Above the panel's own centre the tip drops by half its height plus half a cell;
 			// otherwise it rises by half a cell (cellHeight 100 gives +50).
-			p2.y = p.y > tran.position.y ? 
+			p2.y = p.y > panelCenterY ? 
 								p2.y - halfHeightOfTipRoot - d.cellHeight*.5f :
 								p2.y + d.cellHeight - d.cellHeight*.5f;
 			tipRoot.localPosition = p2;
