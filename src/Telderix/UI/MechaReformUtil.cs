@@ -555,7 +555,7 @@ namespace Telderix.UI
             TroleadvancedReformadvanced4Proto info2 = TroleadvancedReformadvanced4ProtoArrayCsvHelper.GetById(reformLv);
             // A big stage change always shows the popup; a sub-stage change shows it only when the
             // explore config enables upgradePopup.
-            if (info1.orderId != info2.orderId)
+            if (info1 == null || info1.orderId != info2.orderId)
             {
                 return true;
             }
@@ -666,7 +666,7 @@ namespace Telderix.UI
 
             attrsDic = szA;
             attrsPercentDic = szB;
-            stageName1 = info1.orderName;
+            stageName1 = info1 != null ? info1.orderName : string.Empty;
             stageName2 = info2.orderName;
         }
 
