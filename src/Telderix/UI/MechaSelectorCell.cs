@@ -66,6 +66,7 @@ namespace Telderix.UI
         private MechaShowWindow mechaShowWindow;
         private Telderix.UI.RedPoint.MechaItemRedPoint redPoint;
         private GameObject freeTipsObj;
+        private MechaShowWindow.DisplayMode lastDisplayMode;
 
         protected override void Init()
         {
@@ -234,13 +235,13 @@ namespace Telderix.UI
                     immuneEntity != null && elementType == immuneEntity.type ||
                     excludedEntity.Contains(mecha.mechaId));
 
-                // The immune tip takes priority: the excluded text is written only when there is
-                // no immune entity at all.
+                // The immune tip takes priority: the excluded text is written only when the
+                // immune tip does not apply.
                 if (immuneEntity != null && elementType == immuneEntity.type)
                 {
                     extraInfo.text.text = immuneEntity.MechaTip;
                 }
-                if (excludedEntity.Contains(mecha.mechaId) && immuneEntity==null)
+                if (excludedEntity.Contains(mecha.mechaId) && (immuneEntity==null || elementType != immuneEntity.type))
                 {
                     MechaShowWindow.ExcludeMechaInfo info =
                         excludedEntity.GetExcludeMechaInfo(mecha.mechaId);
@@ -260,12 +261,29 @@ namespace Telderix.UI
                 additionalImage.enabled = checkedIcon.gameObject.activeInHierarchy ||
                                            extraInfo.bg.gameObject.activeInHierarchy;
 
+                lastDisplayMode = displayMode;
                 redPoint.SetMechaId(displayMode, data.mecha.mechaId);
             }
             catch (System.Exception ex)
             {
                 Debug.LogError(string.Format("MechaSelectorCell|SetContent出错"));
                 Debug.LogException(ex);
+            }
+        }
+
+        private void OnEnable()
+        {
+            if (redPoint != null && mecha != null)
+            {
+                redPoint.SetMechaId(lastDisplayMode, mecha.mechaId);
+            }
+        }
+
+        private void OnDisable()
+        {
+            if (redPoint != null)
+            {
+                Disable();
             }
         }
 
