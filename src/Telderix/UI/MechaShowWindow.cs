@@ -1205,6 +1205,8 @@ namespace Telderix.UI
 			excludedMechas = new ExcludedMechasEntity();
 			immuneEntity = null;
 			displayMode = DisplayMode.MechaDetail;
+			baseInfoView.SetCrystalLevelVisable(true);
+			baseInfoView.SetFightValueVisable(true);
 			consumptionView.Hide ();
 			bodySelectionView.Hide ();
 			teamSelectionView.Hide ();
@@ -1220,6 +1222,8 @@ namespace Telderix.UI
 			immuneEntity = null;
 			displayMode = DisplayMode.SelectBody;
 			onConfirmSelectedCommanderBody = onSelectedCommanderBody;
+			baseInfoView.SetCrystalLevelVisable(true);
+			baseInfoView.SetFightValueVisable(true);
 			HideCurrencyBar ();
 			coreInfoView.Hide ();
 			consumptionView.Hide ();
@@ -1749,7 +1753,8 @@ namespace Telderix.UI
 
 		/// <summary>
 		/// For an active mecha with enough material for star-up, it jumps to the mecha page.
-		/// Otherwise it opens the material finder with the count still needed for activation.
+		/// Otherwise it opens the material finder with the count still needed for star-up when
+		/// active, or for activation when not.
 		/// </summary>
 		private void OnFinder ()
 		{
@@ -1764,8 +1769,9 @@ namespace Telderix.UI
 				string jumpPointCode = FixedJumpPointUtil.GetMechaShowForActiveMaterialJumpCode();
 				GecaoshoulieGameManager.JumpTo(string.Format(jumpPointCode, selectedMechaId));
 			} else {
-				// Can be zero or negative when the player already owns enough for activation.
-				int neededItemCount = materialRequiredCountForActivating - packItemInfo.itemCount;
+				// For an inactive mecha, can be zero or negative when the player already owns
+				// enough for activation.
+				int neededItemCount = (isActive ? itemCountRequiredForStarUp : materialRequiredCountForActivating) - packItemInfo.itemCount;
 				string jumpPointCode = FixedJumpPointUtil.GetMechaShowMaterialFinderPVEFightReopenBottomWindowJumpCode();
 				PackageUtil.JumpToLocationForOfBackpackItem(packItemInfo, neededItemCount, jumpPointCode);
 			}
