@@ -145,6 +145,7 @@ namespace Telderix.UI
             var occupyTimes = GecaoMonoBehaviourSingleton4UnityGolbal<UnlimitedMineManager>.Instance.GetMyOccupyTimes();
             var currencyType = UnlimitedMineUtil.GetOccupyConsumeCurrencyType(minePointData.mineAreaId);
             var currencyNumber = UnlimitedMineUtil.GetOccupyConsumeCurrencyNumber(minePointData.mineAreaId, occupyTimes);
+            currencyImage.enabled = true;
             // The cost is tinted by TextColorUtil according to the currency type and amount, then
             // wrapped in a rich-text color tag.
             costTextExt.SetText(string.Format(
@@ -175,8 +176,8 @@ namespace Telderix.UI
         {
             windowTitleTextExt.SetText(string.Empty);
 
-            // ClearContent hides the currency icon, but SetInnerContent only assigns its sprite
-            // and never enables it again.
+            // ClearContent hides the currency icon, and SetContentByMinePointInfo enables it
+            // again once point info is available.
             currencyImage.enabled = false;
             costTextExt.SetText(string.Empty);
 
