@@ -186,6 +186,7 @@ namespace Telderix.UI
 
         private void ResetNotificationItem(NotificationItem notificationItem)
         {
+            notificationItem.rectTransform.DOKill();
             notificationItem.Hide();
             notificationItem.rectTransform.SetParent(rectTransform);
         }
