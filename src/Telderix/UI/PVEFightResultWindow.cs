@@ -212,6 +212,10 @@ namespace Telderix.UI
 				// below is still turned off.
 				if (GecaoMonoBehaviourSingleton4UnityScene<CaltariaWinManager>.Instance.IsWindowOpend(typeof(YouLoseWindow).Name))
 				{
+					if (GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null)
+					{
+						GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate.pkViewManager.pkCameraManager.pkCameraComponent.gameObject.SetActive(false);
+					}
 					return this;
 				}
 				// The result is filled only once per opening. OnOpened clears the flag, so a
@@ -219,6 +223,10 @@ namespace Telderix.UI
 				// more click handlers.
 				if (isShowResult)
 				{
+					if (GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null)
+					{
+						GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate.pkViewManager.pkCameraManager.pkCameraComponent.gameObject.SetActive(false);
+					}
 					return this;
 				}
 				isShowResult = true;
