@@ -38,14 +38,14 @@ namespace Telderix.UI {
                 }
                 // Sizing always reads the gqsb sprite, even when the boss effect is the one shown.
                 gqsbTrans.LoadSpriteAnimationFx();
-                var sizeDelta = gqsbTrans.GetComponentInChildren<Image>().sprite.rect;
+                var sizeDelta = gqsbTrans.GetComponentInChildren<Image>(true).sprite.rect;
                 //普通关卡游标缩小一半
                 if(dockCell.LevelType==MapLevelType.Common){
                     // Common levels use half the sprite width for both sides; example: width 200
                     // gives 100x100.
                     gqsbTrans.rectTransform.sizeDelta = new Vector2((float)sizeDelta.size.x *0.5f,(float)sizeDelta.size.x *0.5f);
                 } else{
-                    gqsbTrans.rectTransform.sizeDelta = gqsbTrans.GetComponentInChildren<Image>().sprite.rect.size;
+                    gqsbTrans.rectTransform.sizeDelta = gqsbTrans.GetComponentInChildren<Image>(true).sprite.rect.size;
                 }
                 tran.position = dockCell.arrowDockTransform.position;
             }
