@@ -112,8 +112,7 @@ namespace Telderix.UI
             if (levelInfo != null && mapConfig != null) {
                 var netLevelInfo = GecaoMonoBehaviourSingleton4UnityGolbal<PVEManager>.Instance.GetPveLevelInfo(levelInfo.levelId);
                 if (netLevelInfo != null) {
-                    // Redraws through SetContent with fresh server data, which again appends a
-                    // click handler.
+                    // Redraws through SetContent with fresh server data.
                     SetContent(new object[]{mapConfig,netLevelInfo});
                 }
             }
@@ -202,7 +201,8 @@ namespace Telderix.UI
 
 
             levelButton.EnableUISelectable();
-            // AppendClick adds on each call; every redraw adds another handler to the button.
+            // AppendClick adds on each call, so earlier handlers are cleared first.
+            levelButton.onClick.RemoveAllListeners();
             levelButton.AppendClick(()=>{
 
                 var mapWindow = this.GetComponentInParent<PVEMapWindow>();
@@ -214,7 +214,7 @@ namespace Telderix.UI
                 starHostTransform.gameObject.SetActive(true);
                 // The obstacle follows the reward item cell, which was activated or hidden just
                 // above.
-                obstacleTransform.gameObject.SetActive(mayGetMechaMaterialCell.gameObject.activeInHierarchy);
+                obstacleTransform.gameObject.SetActive(mayGetMechaMaterialCell.gameObject.activeSelf);
                 for(int i=0;i<3;i++){
                     // Stars lit one per entry in pkSuccSeqs; example: 2 entries light stars 0 and
                     // 1 and grey star 2.
