@@ -224,9 +224,6 @@ namespace Telderix.UI
                 // fight still goes ahead even when the team is too weak.
                 if (commanderLevel4Proto != null)
                 {
-                    // This clears url on the shared config record itself, so every later reader of
-                    // that record sees it empty.
-                    commanderLevel4Proto.url = String.Empty;
                     if (!String.IsNullOrEmpty(commanderLevel4Proto.urlPve))
                     {
                         CaltariaWinManager.Show<PVEFightCapacityWarningWindow>(new PVEFightCapacityWarningWindow.Data()
