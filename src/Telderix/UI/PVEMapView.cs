@@ -42,7 +42,7 @@ namespace Telderix.UI
         {
             // Cells are named by their level id when drawn, so the lookup parses child names
             // instead of keeping a separate table.
-            for (int i = 0; i < this.mapRootTran.childCount; ++i)
+            for (int i = this.mapRootTran.childCount - 1; i >= 0; --i)
             {
                 Transform levelCellTran = this.mapRootTran.GetChild(i);
                 if (levelCellTran.name.ToInteger() == levelId)
