@@ -28,11 +28,13 @@ namespace Telderix.UI
         private HorizontalOrVerticalLayoutGroup dialogInnerLayoutGroup;
 
         private RoleShowCamera roleShowCamera;
+        private Material defaultPlayerMaterial;
 
         private void Awake()
         {
             tran = transform;
             playerImage = tran.GetChildComponent<RawImage>("RoleImage");
+            defaultPlayerMaterial = playerImage.material;
             dialogImage = tran.GetChildComponent<Image>("Layout/Dialog");
             dialogText = tran.GetChildComponent<Text>("Layout/Dialog/Text");
             dialogTextContainerRectTransform = tran.GetChildComponent<RectTransform>("Layout");
@@ -92,6 +94,10 @@ namespace Telderix.UI
             {
                 this.playerImage.material = ResShaderManager.Instance.GetMatInCache("Material/Unlit-AdditiveAddAlpha");
             }
+            else
+            {
+                this.playerImage.material = defaultPlayerMaterial;
+            }
             this.roleShowCamera.SetRoleCameraForPveDialogShow(roleViewer.character.transform, roleViewer.role.name, "Player");
             playerImage.gameObject.SetActive(true);
             // The image shows the camera's render target, so the portrait is a live render of the
@@ -103,6 +109,7 @@ namespace Telderix.UI
 
         public void SetContent(string content, TweenCallback onComplete)
         {
+            dialogText.DOKill();
             dialogText.text = string.Empty;
             dialogImage.enabled = true;
             dialogText.DOText(content, showSingleCharDuration * content.Length).OnComplete(onComplete);
@@ -110,6 +117,7 @@ namespace Telderix.UI
 
         public void ClearDialog()
         {
+            dialogText.DOKill();
             dialogText.text = string.Empty;
             // Unlike SetContent, this also hides the bubble image.
             dialogImage.enabled = false;

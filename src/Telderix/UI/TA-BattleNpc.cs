@@ -197,6 +197,7 @@ namespace Telderix.UI
 
         public void ClearDialog()
         {
+            dialogText.DOKill();
             dialogText.text = string.Empty;
         }
 
@@ -275,6 +276,7 @@ namespace Telderix.UI
                 activedNpcView = npcDict[id];
             }
 
+            dialogText.DOKill();
             dialogText.text = string.Empty;
             // Typing time grows with length, e.g. 0.05 per character over 40 characters takes 2
             // seconds.
