@@ -332,7 +332,7 @@ namespace Telderix.UI
                     SetContent(new PVECommonSweepMainWindow.Data() {
                         levelId = levelId,
                         itemId = jumpDict["itemId"].ToString().ToInteger(),
-                        requiredCount = jumpDict["requiredCount"].ToString().ToInteger(),
+                        requiredCount = jumpDict.ContainsKey("requiredCount") ? jumpDict["requiredCount"].ToString().ToInteger() : 0,
                     });
                 } else {
                     SetContent(new PVECommonSweepMainWindow.Data() { levelId = levelId });

@@ -226,7 +226,9 @@ namespace Telderix.UI
                 int levelId = StringUtil.ToInteger(jumpDict["level"].ToString());
                 if (jumpDict.ContainsKey("itemId")) {
                     var drawItem = StringUtil.ToInteger(jumpDict["itemId"].ToString());
-                    var requiredCount = StringUtil.ToInteger(jumpDict["requiredCount"].ToString());
+                    var requiredCount = jumpDict.ContainsKey("requiredCount")
+                        ? StringUtil.ToInteger(jumpDict["requiredCount"].ToString())
+                        : 0;
                     
                     SetContent(new Data {levelId = levelId, itemId = drawItem,requiredCount = requiredCount});
                 }
