@@ -109,7 +109,7 @@ namespace Telderix.UI
 
         /// <summary>
         /// When nothing is passed and the combinable list is empty, winData keeps its previous
-        /// value. If it was never set, the list rebuild that follows dereferences null.
+        /// value. If it was never set, the selection UI is not refreshed.
         /// </summary>
         protected override UIWindow SetInnerContent(object dataObj)
         {
@@ -129,7 +129,10 @@ namespace Telderix.UI
             }
             
             UpdateCompoundableItemList(compoundableItems);
-            UpdateSelectedUI();
+            if (winData != null)
+            {
+                UpdateSelectedUI();
+            }
             return this;
         }
 
@@ -243,14 +246,15 @@ namespace Telderix.UI
                 // 合成物品需求数量
                 int requiredItemCount = PackageUtil.GetCompoundTargetRequiredCount(this.winData.id);
 
-                // Sources needed for one more result, rounded down. Example: 3 sources to 1
-                // result, going from 2 to 3 results, needs 3*3/1=9. With 3 sources to 2 results,
-                // going to 1 result gives 1*3/2=1.
-                int requiredItemCountId = (produceCount + 1) * requiredItemCount / resultItemCount;
+                // Sources needed for the next whole batch. Example: 3 sources to 1
+                // result, going from 2 to 3 results, needs 3*3=9. With 3 sources to 2 results,
+                // going up from 0 results needs 1 batch, so 3 sources for 2 results.
+                int nextBatchCount = produceCount / resultItemCount + 1;
+                int requiredItemCountId = nextBatchCount * requiredItemCount;
                 BackPackItemInfo sourceBackPackItemInfo = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(this.winData.id);
                 if (sourceBackPackItemInfo.itemCount >= requiredItemCountId)
                 {
-                    produceCount++;
+                    produceCount = nextBatchCount * resultItemCount;
                 }
             }
 
