@@ -191,6 +191,13 @@ namespace Telderix.UI
                     Debug.LogError("CompareTwoBackPackItemInfos|otherItem找不到配置|id=" + otherItem.itemId);
                     return true;
                 }
+                else if (mineCfg == null && otherCfg == null)
+                {
+                    if (mineItem.itemId != otherItem.itemId)
+                        return mineItem.itemId < otherItem.itemId;
+                    else
+                        return mineItem.itemCount > otherItem.itemCount;
+                }
                 else
                 {
                     if (mineCfg.itemType != otherCfg.itemType)
