@@ -479,9 +479,8 @@ namespace Telderix.UI
 
         private void SetPage()
         {
-            // Assumes a dot exists for curPage; a page past the dot limit would fail the GetChild
-            // lookup.
-            Transform parent = pageLayout.transform.GetChild(PackageManager.Instance.curPage);
+            // A page past the dot limit is marked on the last dot.
+            Transform parent = pageLayout.transform.GetChild(Mathf.Min(PackageManager.Instance.curPage, pageLayout.transform.childCount - 1));
             pageSelectedMaskRoot.SetParent(parent);
             pageSelectedMaskRoot.localScale = Vector3.one;
             pageSelectedMaskRoot.anchoredPosition = Vector2.zero;
