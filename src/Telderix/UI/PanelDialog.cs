@@ -132,7 +132,7 @@ namespace Telderix.UI
             noText.text = realdata.NoLocal == string.Empty ? Localization.GetTextByKey("qu_xiao") : Localization.GetTextByKey(realdata.NoLocal);
             // When the lookup returns the key itself, the key has no translation, so the button
             // gets a literal caption instead of showing the raw key.
-            if ("que_ding".Equals(Localization.GetTextByKey("que_ding")))
+            if (realdata.YesLocal == string.Empty && "que_ding".Equals(Localization.GetTextByKey("que_ding")))
             {
                 yesText.text = "确 定";
                 if (string.Empty.Length < 1)
@@ -141,7 +141,7 @@ namespace Telderix.UI
                 }
 
             }
-            if ("qu_xiao".Equals(Localization.GetTextByKey("qu_xiao")))
+            if (realdata.NoLocal == string.Empty && "qu_xiao".Equals(Localization.GetTextByKey("qu_xiao")))
             {
                 noText.text = "取 消";
             }
@@ -160,8 +160,10 @@ namespace Telderix.UI
             onNo = realdata.OnNo;
             onClosed = realdata.OnClosed;
 
-            // The line count comes from the cached layout generator, taken after the new text is
-            // set but before the new font size is applied below.
+            contentText.fontSize = realdata.fontSize;
+            // The line count comes from the cached layout generator, repopulated with the new
+            // text and font size at the current width.
+            contentText.cachedTextGeneratorForLayout.GetPreferredHeight(contentText.text, contentText.GetGenerationSettings(new Vector2(contentText.rectTransform.rect.width, 0f)));
             int lengths = contentText.cachedTextGeneratorForLayout.lines.Count;
             // A single line is centred; wrapped text is left-aligned so the lines start at the
             // same edge.
@@ -174,7 +176,6 @@ namespace Telderix.UI
                 contentText.alignment = TextAnchor.MiddleLeft;
             }
 
-            contentText.fontSize = realdata.fontSize;
             return this;
         }
 
