@@ -192,7 +192,7 @@ namespace Telderix.UI
             var data = TcommActivereward4ProtoArrayCsvHelper.GetList();
             var info = UserInfoManager.Instance.GetPlayerActivityInfo();
             // Reachable boxes are claimed; otherwise a preview of the box's reward is shown.
-            if (data[index].needActiveValue <= info.totalRewardCount)
+            if (null != info && data[index].needActiveValue <= info.totalRewardCount)
             {
                 UserInfoManager.Instance.HeroGrowPickUpActivityGiftProtoBufRequest(data[index].boxRewardId);
             }
