@@ -86,10 +86,10 @@ namespace Telderix.UI
 
 		private void OnAcceptedRequestFight(StarCraftEvents.OnAcceptedRequestFightData data)
 		{
-			// logEntity is read before the visibility check, so this throws if the event arrives
-			// before SetContent has run. Only a visible row for the matching opponent opens the
+			// A row that has not yet received SetContent ignores the event. Only a visible row
+			// for the matching opponent opens the
 			// team picker.
-			if (data.zoneId != logEntity.otherPlayer.zoneId || data.playerId != logEntity.otherPlayer.playerId || !isActiveAndEnabled)
+			if (logEntity == null || data.zoneId != logEntity.otherPlayer.zoneId || data.playerId != logEntity.otherPlayer.playerId || !isActiveAndEnabled)
 			{
 				return;
 			}
@@ -98,7 +98,7 @@ namespace Telderix.UI
 			window.Open();
 			window.InitDisaplayMechaList(attackMechaIds, MechaShowWindow.DisplayMode.SelectTeam);
 			window.RunForSelectMechaTeam(new FightTypeInfo { fightType = FightType.STAR_CRAFT_PLUNDER }, attackMechaIds.ToArray(), team => {
-				GecaoMonoBehaviourSingleton4UnityGolbal<StarCraftManager>.Instance.StarCraftPlunderStartFight(logEntity.otherPlayer.zoneId, logEntity.otherPlayer.playerId, team.ToList());
+				GecaoMonoBehaviourSingleton4UnityGolbal<StarCraftManager>.Instance.StarCraftPlunderStartFight(data.zoneId, data.playerId, team.ToList());
 			});
 		}
 
