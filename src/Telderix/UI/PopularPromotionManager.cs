@@ -295,9 +295,9 @@ namespace Telderix.UI
 
             int playLevel = UserInfoManager.Instance.GetPlayLevel();
 
-            // Candidates come only from the slot ids in the daily, weekly and lifelong bought
-            // records, not from the whole slot table. A slot id that appears in more than one
-            // record is visited once per appearance and can be added to the result more than once.
+            // Candidates come only from the slot ids in the daily, weekly and lifelong records,
+            // where the server lists each slot on sale, bought or not. Each slot id is visited once.
+            boughtShopSlotList = boughtShopSlotList.Distinct().ToList();
             for (int i = 0; i < boughtShopSlotList.Count; i++)
             {
                 TpopularpromotionShopslot4Proto proto = TpopularpromotionShopslot4ProtoArrayCsvHelper.GetById(boughtShopSlotList[i]);
