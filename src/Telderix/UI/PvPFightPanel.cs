@@ -113,6 +113,7 @@ namespace Telderix.UI
             {
                 RoleViewer role1 = rcv.GetFirstRoleViewer();
                 if(role1 != null) {
+                    jingjiVsRole1Trans.gameObject.SetActive(true);
                     // Star level maps to quality in groups of five: stars 1 to 5 give 1, 6 to 10
                     // give 2, 11 give 3.
                     jingjiVsRole1iconBGImage.sprite = UIMappings.QualityToIconBgForFight((Quality)((role1.starLevel - 1) / 5 + 1));
@@ -121,14 +122,15 @@ namespace Telderix.UI
                     jingjiVsRole1typeIconExImage.sprite = UIMappings.ElementTypeToIcon2(role1.GetEnergyType());
                     jingjiVsRole1BloodImage.fillAmount = role1.GetNoramlizedHp();
                 }else{
-                    // A slot with no role is hidden but never shown again here, so it stays hidden
-                    // even if a later call finds a role for it.
+                    // A slot with no role is hidden; it is shown again when a later call finds a
+                    // role for it.
                     jingjiVsRole1Trans.gameObject.SetActive(false);
                 }
 
 
                 RoleViewer role2 = rcv.GetSecondRoleViewer();
                 if(role2 != null) {
+                    jingjiVsRole2Trans.gameObject.SetActive(true);
                     jingjiVsRole2iconBGImage.sprite = UIMappings.QualityToIconBgForFight((Quality)((role2.starLevel - 1) / 5 + 1));
                     jingjiVsRole2iconImage.sprite = SpriteManager.GetSprite(role2.headIcon, SpriteModule.MechaHead);
                     jingjiVsRole2typeIconImage.sprite = UIMappings.ElementTypeToIcon2(role2.GetElementType());
@@ -141,6 +143,7 @@ namespace Telderix.UI
 
                 RoleViewer role3 = rcv.GetThirdRoleViewer();
                 if(role3 != null){
+                    jingjiVsRole3Trans.gameObject.SetActive(true);
                     jingjiVsRole3iconBGImage.sprite = UIMappings.QualityToIconBgForFight((Quality)((role3.starLevel - 1) / 5 + 1));
                     jingjiVsRole3iconImage.sprite = SpriteManager.GetSprite(role3.headIcon, SpriteModule.MechaHead);
                     jingjiVsRole3typeIconImage.sprite = UIMappings.ElementTypeToIcon2(role3.GetElementType());
@@ -160,10 +163,12 @@ namespace Telderix.UI
             {
                 RoleViewer role1 = rcv.GetFirstRoleViewer();
                 if(role1 != null) {
-                    // The material is set once on death; nothing here sets it back, so a reused
-                    // slot stays grey after a switch.
+                    // The material is set once on death and set back when a living role occupies
+                    // the slot.
                     if(role1.IsRoleDead() && jingjiVsRole1iconImage.material != greyScale) {
                          jingjiVsRole1iconImage.material = greyScale;
+                    }else if(!role1.IsRoleDead() && jingjiVsRole1iconImage.material == greyScale) {
+                         jingjiVsRole1iconImage.material = null;
                     }
                     // The health fill is refreshed every frame from the role's normalised health,
                     // which is expected to lie between 0 and 1.
@@ -174,6 +179,8 @@ namespace Telderix.UI
                 if(role2 != null) {
                     if(role2.IsRoleDead() && jingjiVsRole2iconImage.material != greyScale) {
                         jingjiVsRole2iconImage.material = greyScale;
+                    }else if(!role2.IsRoleDead() && jingjiVsRole2iconImage.material == greyScale) {
+                        jingjiVsRole2iconImage.material = null;
                     }
                     jingjiVsRole2BloodImage.fillAmount = role2.GetNoramlizedHp();
                 }
@@ -182,6 +189,8 @@ namespace Telderix.UI
                 if(role3 != null){
                     if(role3.IsRoleDead() && jingjiVsRole3iconImage.material != greyScale) {
                         jingjiVsRole3iconImage.material = greyScale;
+                    }else if(!role3.IsRoleDead() && jingjiVsRole3iconImage.material == greyScale) {
+                        jingjiVsRole3iconImage.material = null;
                     }
                     jingjiVsRole3BloodImage.fillAmount = role3.GetNoramlizedHp();
                 }else{
