@@ -38,12 +38,12 @@ namespace Telderix.UI
             purgatotyRaidOutline = tran.GetChildComponent<Outline>("Menu/Toggle_Purgatoty/Label");
 
             resourceRaidListPanel = tran.GetChildComponent<RaidListPanel>("ResourceRaidListPanel");
-            // The delegate value is copied at this point, so a raidChanged assigned after InitUI
-            // never reaches the list panels.
-            resourceRaidListPanel.raidChanged = raidChanged;
+            // The list panels call through to raidChanged when invoked, so a raidChanged assigned
+            // after InitUI still reaches the owner.
+            resourceRaidListPanel.raidChanged = id => { if (raidChanged != null) raidChanged(id); };
 
             purgatotyRaidListPanel = tran.GetChildComponent<SubRaidListPanel>("PurgatotyRaidListPanel");
-            purgatotyRaidListPanel.raidChanged = raidChanged;
+            purgatotyRaidListPanel.raidChanged = id => { if (raidChanged != null) raidChanged(id); };
         }
 
         public override void SetContent(object data = null)
@@ -118,12 +118,12 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Toggle event handler; unlike SetContent it fills the list without checking for an empty
-        /// config list.
+        /// Toggle event handler; like SetContent it leaves the list hidden when the config list is
+        /// empty.
         /// </summary>
         private void OnResourceRaidToggle(Boolean isOn)
         {
-            if (isOn == true)
+            if (isOn == true && GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Instance.ResourceRaidConfigs.Count > 0)
             {
                 resourceRaidListPanel.Show();
                 resourceRaidListPanel.SetContent(GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Instance.ResourceRaidConfigs);
