@@ -221,9 +221,8 @@ namespace Telderix.UI
                     ItemCellTip.Attach(matQuality, info.requireProp.Key);
                 }
 
-                // The power check is strictly greater, so power exactly equal to the requirement
-                // leaves the button disabled, even though the text colour treats it as met.
-                lvBtn.SetEnable(info.requireFightVal < GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetFightValue() && isEnough);
+                // The power check accepts power equal to the requirement, matching the text colour.
+                lvBtn.SetEnable(info.requireFightVal <= GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetFightValue() && isEnough);
             }
         }
 
