@@ -277,9 +277,6 @@ namespace Telderix.UI
                 return;
             }
             pkTimeCdText.OnUpdate4RankingGmae(delayTime);
-            // Set to false after the first update, so energy add and remove effects play only on
-            // later frames. The first SetEnergyPercent pass sets the cells without animation.
-            once = false;
 
             if (collectionViewer != null)
             {
@@ -331,6 +328,9 @@ namespace Telderix.UI
                     // The trail never drops below current health, so it settles exactly on it.
                     vs01BloodCdImage.fillAmount = Mathf.Max(vs01BloodImage.fillAmount, vs01BloodCdImage.fillAmount - hpcdSpeed * deltaTime);
                     SetEnergyPercent(firstViewer.GetNormalizedMP());
+                    // Set to false after the first update, so energy add and remove effects play only on
+                    // later frames. The first SetEnergyPercent pass sets the cells without animation.
+                    once = false;
                     vs01HdImage.fillAmount = firstViewer.GetNormalizedHD();
                     effectStates4Vs01.OnUpdate(deltaTime);
                 }
@@ -473,9 +473,8 @@ namespace Telderix.UI
         {
             waitTime = 40f;
             fightReady.SetActive(true);
-            // This first text divides by 1000, while later ticks show whole seconds. So the first
-            // frame shows a different number than the ticks that follow.
-            fightReadyText.text = Localization.GetTextByKey("deng_dai_qi_ta_wan_jia") + "：" + waitTime / 1000 + "s";
+            // This first text shows the full wait time in seconds, like the ticks that follow.
+            fightReadyText.text = Localization.GetTextByKey("deng_dai_qi_ta_wan_jia") + "：" + waitTime + "s";
             TimeCountForUi count = fightReadyText.gameObject.GetComponent<TimeCountForUi>();
             count.Init(waitTime, () =>
             {
