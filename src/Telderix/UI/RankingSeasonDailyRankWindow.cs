@@ -63,6 +63,7 @@ namespace Telderix.UI
             if (rank == null || rank.Count == 0)
             {
                 selfRank.gameObject.SetActive(false);
+                noRankTipsObj.SetActive(false);
                 emptyTipsObj.SetActive(true);
             }
             else
