@@ -242,6 +242,10 @@ namespace Telderix.UI
 
         private void SetContent()
         {
+            if (danList == null)
+            {
+                return;
+            }
             GetShowDan();
             SetDanInfo();
         }
