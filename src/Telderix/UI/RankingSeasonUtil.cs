@@ -65,7 +65,7 @@ namespace Telderix.UI
         //判断赛季是否开始
         public static bool IsRankingSeasonStart(int startDate)
         {
-            System.DateTime tmp = TimeUtil.Jan1st1970.AddMilliseconds(TimeUtil.serverTime);
+            System.DateTime tmp = TimeUtil.Jan1st1970.AddMilliseconds(TimeUtil.serverTime).ToLocalTime();
             // Packing as yyyymmdd keeps integer order equal to date order. The start day itself
             // counts as started.
             int tmp_date = tmp.Year * 10000 + tmp.Month * 100 + tmp.Day;
@@ -77,7 +77,7 @@ namespace Telderix.UI
         //判断赛季是否完结
         public static bool IsRankingSeasonEnd(int endDate)
         {
-            System.DateTime tmp = TimeUtil.Jan1st1970.AddMilliseconds(TimeUtil.serverTime);
+            System.DateTime tmp = TimeUtil.Jan1st1970.AddMilliseconds(TimeUtil.serverTime).ToLocalTime();
             int tmp_date = tmp.Year * 10000 + tmp.Month * 100 + tmp.Day;
             if (tmp_date > endDate)
                 return true;
@@ -103,7 +103,7 @@ namespace Telderix.UI
             var oldDanConfig = GetDanRewardProtoByScore(oldRank);
             var newDanConfig = GetDanRewardProtoByScore(newRank);
             // Only a change of tier counts. Score changes inside one tier return 0.
-            if (oldDanConfig.id != newDanConfig.id)
+            if ((oldDanConfig == null) != (newDanConfig == null) || (oldDanConfig != null && oldDanConfig.id != newDanConfig.id))
             {
                 return oldRank < newRank ? 1 : -1;
             }
