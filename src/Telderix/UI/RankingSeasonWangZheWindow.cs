@@ -55,10 +55,11 @@ namespace Telderix.UI
             GecaoMonoBehaviourSingleton4UnityGolbal<RankingSeasonManager>.Instance.GetWangZheRankInfo(out rankInfoList, out selfRankInfo);
             rankList.Clear();
             // With an empty or null list the whole board is treated as empty: the own row is
-            // hidden and noRankTipsObj is left in whatever state it had before.
+            // hidden and noRankTipsObj is hidden as well.
             if(rankInfoList == null || rankInfoList.Count == 0)
             {
                 selfRank.gameObject.SetActive(false);
+                noRankTipsObj.SetActive(false);
                 emptyTipsObj.SetActive(true);
             }
             else
