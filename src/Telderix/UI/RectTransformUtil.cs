@@ -106,9 +106,14 @@ namespace Telderix.UI
 
         private static Camera GetCamera(RectTransform rectTransform)
         {
-            // Overlay canvases have no worldCamera, so Camera.main is used. A RectTransform with
-            // no parent Canvas throws here.
-            return rectTransform.GetComponentInParent<Canvas>().worldCamera ?? Camera.main;
+            // Overlay canvases use no camera; others fall back to Camera.main when worldCamera is
+            // unset. A RectTransform with no parent Canvas throws here.
+            Canvas canvas = rectTransform.GetComponentInParent<Canvas>();
+            if (canvas.rootCanvas.renderMode == RenderMode.ScreenSpaceOverlay)
+            {
+                return null;
+            }
+            return canvas.worldCamera ?? Camera.main;
         }
 
         private static Vector2 GetCenterInScreen(RectTransform rectTransform)

@@ -29,6 +29,17 @@ namespace UnityEngine
 			}
 			set { worldCameraValue = value; }
 		}
+		/// <summary>The Canvas nearest the root, among this one and the Canvases above it.</summary>
+		public Canvas rootCanvas
+		{
+			get
+			{
+				Canvas root = this;
+				for (Transform parent = transform.parent; parent != null; parent = parent.parent)
+					if (parent.GetComponent<Canvas>() != null) root = parent.GetComponent<Canvas>();
+				return root;
+			}
+		}
 		public int sortingOrder { get; set; }
 		public float scaleFactor { get; set; } = 1f;
 	}
