@@ -1109,7 +1109,7 @@ namespace Telderix.UI.RedPoint
                 {
                     SubRaidConfig subRaidConfig = GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Instance.FindSubRaidConfig(subRaidIds[i]);
                     //判断重要程序，否则会让界面lua程序发生错误，显示不出入口按钮，这种情况非常危险！
-                    if (subRaidConfig != null && GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Instance.IsRaidFeatureOpen(subRaidConfig.belongRaidConfig.raidType) && subRaidConfig.belongRaidConfig.raidType != RaidType.PurgatotyRaid)
+                    if (subRaidConfig != null && subRaidConfig.belongRaidConfig != null && GecaoMonoBehaviourSingleton4UnityGolbal<TeamRaidManager>.Instance.IsRaidFeatureOpen(subRaidConfig.belongRaidConfig.raidType) && subRaidConfig.belongRaidConfig.raidType != RaidType.PurgatotyRaid)
                     {
                         return true;
                     }
