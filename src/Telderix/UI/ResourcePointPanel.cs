@@ -39,7 +39,7 @@ namespace Telderix.UI
                 // The harvest icon shows only on the player's own point, and only when the stored
                 // rutile is more than a sixth of the production rate. For example, at a rate of
                 // 600 the stored total must exceed 100.
-                return entity.pointState == StarCraftPointState.MyLigeance && entity.totalRutile > entity.rutileProductionRate / 6;
+                return entity != null && entity.pointState == StarCraftPointState.MyLigeance && entity.totalRutile > entity.rutileProductionRate / 6;
             }
         }
 
@@ -228,6 +228,10 @@ namespace Telderix.UI
 
         private void OnClickedResourcePoint()
         {
+            if (entity == null)
+            {
+                return;
+            }
             switch (entity.pointState)
             {
                 case StarCraftPointState.LevelNotEnough:
