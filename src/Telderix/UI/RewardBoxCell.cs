@@ -58,6 +58,7 @@ namespace Telderix.UI
 				// any reply.
 				this.animSrpite.Stop();
 				this.checkedIconImage.gameObject.SetActive(true);
+				this.isPicked = true;
 			}
 		}
 
@@ -85,6 +86,10 @@ namespace Telderix.UI
 			if (this.isCanGetReward && !isPicked)
 			{
 				animSrpite.Play();
+			}
+			else
+			{
+				animSrpite.Stop();
 			}
 		}
 		
