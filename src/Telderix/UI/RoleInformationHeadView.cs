@@ -241,6 +241,13 @@ namespace Telderix.UI {
             int titleId = GecaoMonoBehaviourSingleton4UnityGolbal<TitleManager>.Instance.GetMountTitleId();
             if (titleId > 0) {
                 TitleItem titleInfo = GecaoMonoBehaviourSingleton4UnityGolbal<TitleManager>.Instance.GetTitleInfoById(titleId);
+                if (titleInfo == null) {
+                    titleImage.gameObject.SetActiveEfficiently(false);
+                    if (BLDebug.isLogErrorEnabled) {
+                        BLDebug.LogError(titleId);
+                    }
+                    return;
+                }
                 titleImage.gameObject.SetActiveEfficiently(true);
                 titleImage.sprite = SpriteManager.GetSprite(TitleUtil.GetResource(titleInfo.titleId), SpriteModule.CommanderTitle);
                 if (titleImage.sprite != null && titleAdapter != null) {
