@@ -41,10 +41,10 @@ namespace Telderix.UI
 
         private void OnLongPressed()
         {
-            float dtTime = TimeUtil.currentTimeMillis() - lastOperationTimeStamp;
+            float dtTime = Time.realtimeSinceStartup * 1000f - lastOperationTimeStamp;
             if (dtTime > max_wait_time_for_show_id)
             {
-                lastOperationTimeStamp = TimeUtil.currentTimeMillis();
+                lastOperationTimeStamp = Time.realtimeSinceStartup * 1000f;
                 CaltariaWinManager.Show<PanelDialog>(new PanelDialog.Data()
                 {
                     Mode = PanelDialog.Mode.Ok,
