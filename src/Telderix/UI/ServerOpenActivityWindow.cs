@@ -275,8 +275,8 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Orders rewards by receive status, higher values first, then by ascending id; it never
-        /// returns 0, not even for an item compared with itself.
+        /// Orders rewards by receive status, higher values first, then by ascending id; it
+        /// returns 0 only for equal ids.
         /// </summary>
         private int Sort(ServerOpenActivityCellData a, ServerOpenActivityCellData b)
         {
@@ -285,7 +285,7 @@ namespace Telderix.UI
             var statusB = info.GetReceiveStatus(b.id);
             if (statusA == statusB)
             {
-                return a.id < b.id ? -1 : 1;
+                return a.id < b.id ? -1 : (a.id > b.id ? 1 : 0);
             }
             return statusA > statusB ? -1 : 1;
         }

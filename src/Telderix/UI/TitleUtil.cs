@@ -120,10 +120,9 @@ namespace Telderix.UI {
                 long timeB = TitleManager.Instance.GetActiveTime(b.titleId);
                 // An active time above zero counts as active; zero or less counts as inactive.
                 if (timeA > 0 && timeB > 0) {
-                    // Equal ids return 1, not 0, so this never reports two items as equal.
-                    return b.titleId > a.titleId ? -1 : 1;
+                    return b.titleId > a.titleId ? -1 : (b.titleId < a.titleId ? 1 : 0);
                 } else if (timeA <= 0 && timeB <= 0) {
-                    return b.titleId > a.titleId ? -1 : 1;
+                    return b.titleId > a.titleId ? -1 : (b.titleId < a.titleId ? 1 : 0);
                 } else {
                     // Exactly one side is active here, and the active one goes first.
                     return timeA > 0 ? -1 : 1;
