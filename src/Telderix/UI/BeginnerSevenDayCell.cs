@@ -41,13 +41,20 @@ namespace Telderix.UI
             BeginnerSevenDaySignWindow.SevenDaySignData data = (BeginnerSevenDaySignWindow.SevenDaySignData)args[0];
             rewardList.Clear();
             rewardList.AddRange(data.rewardList.ToArray());
-            day = data.rewardStatus.day;
-            // Status is cached because OnSign acts on the value from the last SetContent, not a
-            // fresh lookup.
-            state = data.rewardStatus.isReceived;
+            day = data.day;
             // The day image is looked up by the day number as the sprite name, e.g. day 5 loads
             // sprite "5".
             currentDayImage.sprite = SpriteManager.GetSprite(day.ToString(), SpriteModule.Common);
+            if (data.rewardStatus == null)
+            {
+                state = 0;
+                getBtn.SetActive(false);
+                getedIcon.SetActive(false);
+                return;
+            }
+            // Status is cached because OnSign acts on the value from the last SetContent, not a
+            // fresh lookup.
+            state = data.rewardStatus.isReceived;
 
             switch (data.rewardStatus.isReceived)
             {

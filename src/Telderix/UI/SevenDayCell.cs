@@ -59,12 +59,20 @@ namespace Telderix.UI
             // before.
             rewardList.Clear();
             rewardList.AddRange(data.rewardList.ToArray());
+            day = data.day;
+            currentDayImage.sprite = SpriteManager.GetSprite(day.ToString(), SpriteModule.Common);
 
-            day = data.rewardStatus.day;
+            if( data.rewardStatus == null )
+            {
+                state = 0;
+                getBtn.SetActive(false);
+                getedIcon.SetActive(false);
+                return;
+            }
+
             // The status is stored so that OnSign acts on the state shown when the cell was last
             // bound.
             state = data.rewardStatus.isReceived;
-            currentDayImage.sprite = SpriteManager.GetSprite(day.ToString(), SpriteModule.Common);
             
             switch( data.rewardStatus.isReceived )
             { 
