@@ -45,7 +45,7 @@ namespace Telderix.UI
 		{
 			var signMonthRewardData = (SignMonthRewardData)args [0];
 			// SetContent resets the signed mark. The caller sets the Signed property afterwards.
-			signed.enabled = false;
+			Signed = false;
 			// The double-reward badge is hidden when requireVipLv is 99 or higher.
 			vipDiscount.transform.parent.gameObject.SetActive(signMonthRewardData.requireVipLv < 99);
 			vipDiscount.text = Localization.GetTextFormatEx("shuang_bei", signMonthRewardData.requireVipLv);
