@@ -60,11 +60,19 @@ namespace Telderix.UI
                     {
                         content.gameObject.SetActive(false);
                     }
+                    tipText.gameObject.SetActive(true);
                     tipText.SetLocalizationEx("hen_yi_han_nin_tiao_zhan_shi_bai_le");
                     okBtnButton.gameObject.SetActive(false);
+                    reChallangeBtn.gameObject.SetActive(true);
                 }
                 else
                 {
+                    Transform content = tran.FindChild("Content");
+                    if (content != null)
+                    {
+                        content.gameObject.SetActive(true);
+                    }
+                    okBtnButton.gameObject.SetActive(true);
                     tipText.gameObject.SetActive(false);
                     // The medal text is whatever data.ToString() returns.
                     medalText.text = data.ToString();
