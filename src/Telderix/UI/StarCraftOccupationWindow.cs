@@ -109,8 +109,7 @@ namespace Telderix.UI
                     nodeEntity = StarCraftManager.Instance.GetResourcePoint(index);
                     // Swap cost is shown whether or not the point has an occupier.
                     UpdateCurrencyUIState();
-                    // With no occupier the info fields are cleared, and the occupy and change
-                    // buttons would then dereference a null ownner.
+                    // With no occupier the info fields are cleared.
                     if (nodeEntity.ownner != null) // 被玩家占领
                     {
                         medalIconImage.gameObject.SetActive(true);
@@ -203,6 +202,11 @@ namespace Telderix.UI
             medalText.text = string.Empty;
             rutileText.text = string.Empty;
             challengeDiffcultyText.SetText(string.Empty);
+            rutileOutputText.text = string.Empty;
+            for (int i = 0; i < mechaCells.Count; i++)
+            {
+                mechaCells[i].gameObject.SetActive(false);
+            }
         }
 
         private void SetLocalization()
@@ -228,6 +232,10 @@ namespace Telderix.UI
         {
             // Only asks the server; the team picker opens in OnAcceptedRequestFight once the
             // request is accepted.
+            if (nodeEntity.ownner == null)
+            {
+                return;
+            }
             StarCraftManager.Instance.StarCraftCheckCapturePlayer(nodeEntity.ownner.zoneId, nodeEntity.ownner.playerId, nodeEntity.index); // 发出占领玩家的请求
         }
 
