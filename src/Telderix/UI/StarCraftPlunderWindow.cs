@@ -242,7 +242,7 @@ namespace Telderix.UI
                 Content = content,
                 BtnContent = Localization.GetTextByKey("gou_mai"),
                 Amount = num,
-                CurrencyType = CurrencyType.Diamond,
+                CurrencyType = currencyType,
                 OnBought = () =>
                 {
                     restBuyCount = StarCraftManager.Instance.RestBuyPlunderNum;
