@@ -146,14 +146,14 @@ namespace Telderix.UI
         /// </summary>
         private void StartStation()
         {
+            selectedTimeCell = null;
             for (int i = 0; i < timeOptionCells.Length; i++)
             {
                 StationTimeOptionCell timeCell = timeOptionCells[i];
                 if (timeCell.gameObject.activeSelf && timeCell.Selected)
                 {
-                    // selectedTimeCell is never cleared, so after one successful pick a later
-                    // click with nothing selected still reuses the old cell instead of showing the
-                    // tip.
+                    // selectedTimeCell is cleared on each click, so a later click with nothing
+                    // selected shows the tip instead of reusing an old cell.
                     selectedTimeCell = timeCell;
                     break;
                 }
