@@ -120,10 +120,10 @@ namespace Telderix.UI
                 Destroy(interval);
             }
             // The same callback is passed twice, so each tick and the end refresh the countdown
-            // and reward. The run length is the remaining whole seconds, ticking every 0.1 s.
+            // and reward. The run length is the remaining seconds rounded up, ticking every 0.1 s.
             interval = RealTimeInterval.Create(
                 gameObject, UpdateStationState, UpdateStationState, 
-                GetFinishCountDown(), 0.1f);
+                Math.Max(0L, stationedLevelInfo.stationFinishTime - TimeUtil.serverTime + 999) / 1000, 0.1f);
             interval.Lanuch();
         }
 
