@@ -61,9 +61,10 @@ namespace Telderix.UI
                     int hour = pveConfig.garrisonTime[i] / 3600;
                     this.toggles[i].GetChildComponent<Text>("Label").text = hour + Localization.GetTextByKey("common_shijian_xiaoshi");
                 }
-                // Setting isOn fires the handler only when the value changes, so if the third
-                // toggle is already on, stationTime keeps its current value.
+                // Setting isOn fires the handler only when the value changes, so stationTime is
+                // also set directly here.
                 this.toggles[2].isOn = true;// default select 8 hour option;
+                stationTime = pveConfig.garrisonTime[2];
             }
 
 
