@@ -121,8 +121,8 @@ namespace Telderix.UI
                 // Elapsed milliseconds are counted from the last reward calculation, or from the
                 // station start when no calculation has been made yet (lastCalcTime of 0).
                 long passTime = stationInfo.lastCalcTime == 0
-                    ? TimeUtil.serverTime - stationInfo.stationedStartTime
-                    : TimeUtil.serverTime - stationInfo.lastCalcTime;
+                    ? System.Math.Min(TimeUtil.serverTime, stationInfo.stationFinishTime) - stationInfo.stationedStartTime
+                    : System.Math.Min(TimeUtil.serverTime, stationInfo.stationFinishTime) - stationInfo.lastCalcTime;
                 // Once the last calculation reaches the finish time there is nothing more to
                 // claim, and the texts keep their previous values.
                 if (stationInfo.lastCalcTime >= stationInfo.stationFinishTime)
