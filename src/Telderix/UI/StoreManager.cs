@@ -232,8 +232,12 @@ namespace Telderix.UI
             // costs expendDiamond4, and any count of 8 or more stays at expendDiamond9.
             int progressInOneDay = shopInfo.refreshCountToday;
             // Read directly rather than through GetNormalShopConfig, so a missing config row is
-            // not logged before its fields are read here.
+            // not logged; it gives a price of 0.
             TshopShop4Proto shopConfig = TshopShop4ProtoArrayCsvHelper.GetById(shopType);
+            if (shopConfig == null)
+            {
+                return 0;
+            }
             switch (progressInOneDay)
             {
                 case 0:
