@@ -65,6 +65,10 @@ namespace Telderix.UI
             this.wavesRectTransform.anchoredPosition = Vector2.zero;
             // With the reference cleared, the next Activate builds a fresh wave loop instead of
             // resuming.
+            if (this.wavesTweener != null)
+            {
+                this.wavesTweener.Kill();
+            }
             this.wavesTweener = null;
         }
 
