@@ -61,6 +61,10 @@ namespace Telderix.UI
         /// -1 never equals a positive wave count, so the first valid wave is always drawn.
         /// </summary>
         private int lastCur4FightProgress = -1;
+        /// <summary>
+        /// Bumped on every energy bottle tip, so only the latest tip's timer closes the banner.
+        /// </summary>
+        private int energyBottleTipVersion = 0;
 
         public override void InitUI()
         {
@@ -272,10 +276,9 @@ namespace Telderix.UI
             // The background is reset to full alpha because FadeClose faded it to 0 last time.
             warningTipsBg.color = new Color(0, 0, 0, 1);
             RectTransform rt = warningTipsBg.GetComponent<RectTransform>();
-            // Width is taken from the font size before the new size is set, so it uses the
-            // previous tip's size. For example 10 characters at a previous size of 20 gives
-            // 10*(20+2)=220 px.
-            rt.sizeDelta = new Vector2(text.Length * (warningTipsText.fontSize + 2), 35);
+            // Width is taken from the new tip's font size. For example 10 characters at a size
+            // of 20 gives 10*(20+2)=220 px.
+            rt.sizeDelta = new Vector2(text.Length * (fontSize + 2), 35);
             warningTipsText.fontSize = fontSize;
             warningTipsText.color = color;
             warningTips.gameObject.SetActive(true);
@@ -294,17 +297,28 @@ namespace Telderix.UI
         public void ShowTipInColor4EnergyBottle(string text, int stayTime, Color color, int fontSize = 30)
         {
             warningTipsText4EnergyBottle.text = text;
+            warningTipsText4EnergyBottle.DOKill();
+            warningTipsBg4EnergyBottle.DOKill();
             warningTipsBg4EnergyBottle.color = new Color(0, 0, 0, 1);
             RectTransform rt = warningTipsBg4EnergyBottle.GetComponent<RectTransform>();
-            // Sized from the generic banner's font size, not this banner's own.
-            rt.sizeDelta = new Vector2(text.Length * (warningTipsText.fontSize + 2), 35);
+            // Sized from this banner's own new font size.
+            rt.sizeDelta = new Vector2(text.Length * (fontSize + 2), 35);
             warningTipsText4EnergyBottle.fontSize = fontSize;
             warningTipsText4EnergyBottle.color = color;
             warningTips4EnergyBottle.gameObject.SetActive(true);
+            int tipVersion = ++energyBottleTipVersion;
             PkLogicManager.GetInstance().logicTime.DelayRunByTime(stayTime, () =>
             {
+                if (tipVersion != energyBottleTipVersion)
+                {
+                    return;
+                }
                 FadeClose(warningTips4EnergyBottle.gameObject, 1.5f, Ease.InCubic, () =>
                 {
+                    if (tipVersion != energyBottleTipVersion)
+                    {
+                        return;
+                    }
                     warningTipsText4EnergyBottle.text = string.Empty;
                     warningTips4EnergyBottle.gameObject.SetActive(false);
                 });
@@ -326,8 +340,8 @@ namespace Telderix.UI
                 if (idx > 0 && idx <= 2)
                 {
                     lableStr = text.Substring(0, idx + 1);
-                    // Replace removes every copy of the prefix from the text, not only the first.
-                    contentText = text.Replace(lableStr, string.Empty);
+                    // Only the leading prefix is cut off; the rest of the text is kept as is.
+                    contentText = text.Substring(idx + 1);
                 }
             }
             else if (text.Contains("：") == true)
@@ -336,7 +350,7 @@ namespace Telderix.UI
                 if (idx > 0 && idx <= 2)
                 {
                     lableStr = text.Substring(0, idx + 1);
-                    contentText = text.Replace(lableStr, string.Empty);
+                    contentText = text.Substring(idx + 1);
                 }
             }
 
@@ -353,6 +367,8 @@ namespace Telderix.UI
 
             warningTipsTextStartFight.text = contentText;
             warningTipsTextStartFight.fontSize = fontSize;
+            warningTipsTextStartFight.color = new Color(warningTipsTextStartFight.color.r, warningTipsTextStartFight.color.g, warningTipsTextStartFight.color.b, 1f);
+            warningTipsStartFightLabel.color = new Color(warningTipsStartFightLabel.color.r, warningTipsStartFightLabel.color.g, warningTipsStartFightLabel.color.b, 1f);
             warningTipsStartFight.gameObject.SetActiveEfficiently(true);
             PkLogicManager.GetInstance().logicTime.DelayRunByTime(stayTime, () =>
             {
@@ -468,9 +484,8 @@ namespace Telderix.UI
                     jintiHud.gameObject.SetActive(true);
                 }
 
-                // The first draw is always green whatever the HP. Refresh colours it only after
-                // the value changes.
-                jintiHudText.FormatText("team_jinti", new object[] { ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV), p.GetCrtHp(), p.GetMaxHp() });
+                // The first draw uses the same colour bands as Refresh for the current HP.
+                jintiHudText.FormatText("team_jinti", new object[] { p.GetNoramlizedHp() >= 0.6f ? ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV) : (p.GetNoramlizedHp() >= 0.2f ? "yellow" : "red"), p.GetCrtHp(), p.GetMaxHp() });
 
                 lastValue4Hud = p.GetNoramlizedHp();
             }
@@ -517,7 +532,7 @@ namespace Telderix.UI
                     jintiHud.gameObject.SetActive(true);
                 }
 
-                jintiHudText.FormatText("team_hostage", new object[] { ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV), p.GetCrtHp(), p.GetMaxHp() });
+                jintiHudText.FormatText("team_hostage", new object[] { p.GetNoramlizedHp() >= 0.6f ? ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV) : (p.GetNoramlizedHp() >= 0.2f ? "yellow" : "red"), p.GetCrtHp(), p.GetMaxHp() });
 
                 lastValue4Hud = p.GetNoramlizedHp();
             }
@@ -565,7 +580,7 @@ namespace Telderix.UI
                     jintiHud.gameObject.SetActive(true);
                 }
 
-                jintiHudText.FormatText("team_nengliangshuijin", new object[] { ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV), p.GetCrtHp(), p.GetMaxHp() });
+                jintiHudText.FormatText("team_nengliangshuijin", new object[] { p.GetNoramlizedHp() >= 0.6f ? ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV) : (p.GetNoramlizedHp() >= 0.2f ? "yellow" : "red"), p.GetCrtHp(), p.GetMaxHp() });
 
                 lastValue4Hud = p.GetNoramlizedHp();
             }
@@ -602,11 +617,11 @@ namespace Telderix.UI
 
         // 等待其他玩家准备界面倒数计数意
         public void InitFightReady() {
-            // waitTime is in seconds for TimeCountForUi, but the first label divides it by 1000
-            // and shows 0.04s until the first tick updates it.
+            // waitTime is in seconds for TimeCountForUi, and the first label shows it in whole
+            // seconds until the first tick updates it.
             waitTime = 40.0f;
             fightReady.SetActive(true);
-            fightReadyText.text = Localization.GetTextByKey("deng_dai_qi_ta_wan_jia") + "：" + (waitTime / 1000).ToString() + "s";
+            fightReadyText.text = Localization.GetTextByKey("deng_dai_qi_ta_wan_jia") + "：" + ((int)waitTime).ToString() + "s";
             var count = fightReadyText.gameObject.GetComponent<TimeCountForUi>();
             count.Init(waitTime, () =>
             {
@@ -621,7 +636,7 @@ namespace Telderix.UI
         public void InitBossFightReady() {
             fightReady.gameObject.SetActive(true);
             waitTime = 40.0f;
-            fightReadyText.text = Localization.GetTextByKey("deng_dai_qi_ta_wan_jia") + "：" + (waitTime / 1000).ToString() + "s";
+            fightReadyText.text = Localization.GetTextByKey("deng_dai_qi_ta_wan_jia") + "：" + ((int)waitTime).ToString() + "s";
 
             var count = fightReadyText.gameObject.GetComponent<TimeCountForUi>();
             count.Init(waitTime, () =>
