@@ -1423,7 +1423,7 @@ namespace Telderix.UI
 
         public void ReadyOrStartBattle() {
             TeamInfo teamInfo = GetCurrentTeamInfo();
-            int fellowsCount = teamInfo.fellowZonePair.Count;
+            int fellowsCount = GetTeamFellowsCount(teamInfo);
             // A lone captain (count 1) or a full team starts at once. Only a partly filled team,
             // for example 2 of 3, is asked to confirm.
             bool fellowNotEnough = fellowsCount > 1 && fellowsCount < teamMaxSize;
