@@ -42,7 +42,7 @@ namespace Telderix.UI
         public override void SetContent(params object[] args)
         {
             entity = (TeamWonEntity)args[0];
-            addFriendBtnButton.gameObject.SetActive(entity.isFriend);
+            addFriendBtnButton.gameObject.SetActive(!entity.isFriend);
             avatarImage.sprite = entity.avatar;
             levelText.text = entity.playerLevel.ToString();
             groupNameText.text = entity.groupName;

@@ -62,6 +62,7 @@ namespace Telderix.UI
                         playerName = fighter.fellowNickName,
                         avatar = SpriteManager.GetSprite(fighter.fellowIcon, SpriteModule.MechaHead),
                         groupName = fighter.legionName,
+                        isFriend = FriendManager.Instance.IsFriendOrIsRequestedPlayer(fighter.fellowId) || TeamRaidManager.Instance.IsMe(fighter.fellowId, fighter.zoneId),
                         rewards = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetRewardInfos(msg.raidResult[i].droppedPack),
                     };
                     fighterCells[i].SetContent(entity);
