@@ -200,13 +200,14 @@ namespace Telderix.UI
             var raidId = TeamRaidManager.Instance.selectedRaidId;
             if (TeamRaidManager.Instance.IsTeamingAt(raidId))
             {
-                // Assumes the matching panel already exists; if raid info arrives before any panel
-                // was created this dereferences null.
-                teamingPanel.UpdateRaidInfo();
+                // The matching panel may not exist yet when raid info arrives; it is then skipped.
+                if (teamingPanel != null)
+                    teamingPanel.UpdateRaidInfo();
             }
             else
             {
-                teamListPanel.UpdateRaidInfo();
+                if (teamListPanel != null)
+                    teamListPanel.UpdateRaidInfo();
             }
         }
 
