@@ -55,7 +55,7 @@ namespace Telderix.UI
 
             teammates = transform.FindChild("PlayersTop");
             teammateTopCells = new TeammateTopCell[teammates.childCount];
-            for (int i = 0; i < teammateCells.Length; i++)
+            for (int i = 0; i < teammateTopCells.Length; i++)
             {
                 teammateTopCells[i] = teammates.GetChildComponent<TeammateTopCell>(i);
             }
