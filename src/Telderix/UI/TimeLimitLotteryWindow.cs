@@ -736,7 +736,10 @@ namespace Telderix.UI
             }
 
             canClick = true;
-            chestNumDelay = 0.5f;
+            if (chestNumDelay <= 0)
+            {
+                chestNumDelay = 0.5f;
+            }
             // More than one reward is shown as a ten-draw result.
             RecruitTime recruitTime = rewards.Count > 1 ? RecruitTime.Ten : RecruitTime.One;
             CaltariaWinManager.Show<LotteryRecruitResultWindow>(new LotteryRecruitResultWindow.Data()
