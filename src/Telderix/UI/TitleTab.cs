@@ -161,13 +161,24 @@ namespace Telderix.UI
             // If the previous selection is absent from this category, the first entry is selected
             // instead.
             index = index == -1 ? 0 : index;
-            // With an empty category nothing is selected and currentTitleItem keeps the previous
-            // title, whose countdown keeps updating.
+            // With an empty category nothing is selected, the previous title is dropped and the
+            // switch button is disabled.
             if (infos.Length > 0)
             {
                 SetContent(infos[index]);
                 listSel.SetParent(list.Cells[index].GetComponent<RectTransform>());
                 listSel.Normalize();
+            }
+            else
+            {
+                currentTitleItem = null;
+                selId = 0;
+                btn3.SetEnable(false);
+                timeLimit.text = string.Empty;
+                condition.text = string.Empty;
+                propQuality.gameObject.SetActive(false);
+                icon.enabled = false;
+                grid.Clear();
             }
             list.SetPosition(0);
         }
@@ -218,6 +229,7 @@ namespace Telderix.UI
             currentTitleItem = info;
             selId = info.titleId;
             icon.sprite = SpriteManager.GetSprite(TitleUtil.GetResource(info.titleId), SpriteModule.CommanderTitle);
+            icon.enabled = true;
             icon.SetNativeSize();
 
             condition.text = TitleUtil.GetAchieveTxt(info.titleId);
