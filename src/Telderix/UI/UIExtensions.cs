@@ -275,7 +275,7 @@ namespace Telderix.UI
 		{
 			cell.gameObject.SetActive(false);
 			Transform trans_Content = cell.transform.parent;
-			for (int i = 1; i < trans_Content.childCount - 1; i++)
+			for (int i = trans_Content.childCount - 2; i >= 1; i--)
 			{
 				int currentChildNo = i + 1;
 				UnityEngine.Object.DestroyImmediate(trans_Content.GetChild(currentChildNo).gameObject);
@@ -295,11 +295,11 @@ namespace Telderix.UI
 				{
 					for (int k = 0; k < colsPerPage; k++)
 					{
-						// t picks the child slot for row i, page j and column k, while data is
-						// handed out in visit order through cellCount. Slots past the data get
-						// null content, so all fixedRows*pageCount*colsPerPage slots exist.
+						// t picks the data for row i, page j and column k, while the child slot
+						// follows grid order. Slots past the data get null content, so all
+						// fixedRows*pageCount*colsPerPage slots exist.
 						int t = i * colsPerPage + k + j * pageSize;//数据序列
-						int currentChildNo = t + 1;
+						int currentChildNo = i * pageCount * colsPerPage + j * colsPerPage + k + 1;
 						UICell clone = null;
 						if (currentChildNo > cloneCellCount)
 						{
@@ -312,9 +312,9 @@ namespace Telderix.UI
 						}
 						clone.gameObject.SetActive(true);
 						clone.transform.SetParent(trans_Content, false);
-						if (cellCount < listData.Count)
+						if (t < listData.Count)
 						{
-							clone.SetContent(listData[cellCount]);
+							clone.SetContent(listData[t]);
 							++cellCount;
 						}
 						else
