@@ -19,6 +19,7 @@ public class UIFlowInOut : MonoBehaviour {
     private void OnEnable()
     {
         // Park far below so the panel stays hidden during the delay before its height is read.
+        rectTransform.DOKill();
         rectTransform.anchoredPosition = new Vector2(0, -1000);
         StartCoroutine(FlowIn());
     }
