@@ -16,6 +16,7 @@ namespace Telderix.UI
 			var canvasGroup = GetComponent<CanvasGroup>();
 			// Endless yoyo between from and to on unscaled time, so it keeps running while
 			// Time.timeScale is 0. It needs a CanvasGroup on the same object.
+			canvasGroup.DOKill();
 			canvasGroup.DOFade(to, duration).SetEase(easeType).SetUpdate(true).SetLoops(-1, LoopType.Yoyo).ChangeStartValue(from).ChangeEndValue(to);
 		}
 
