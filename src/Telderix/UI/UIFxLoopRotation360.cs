@@ -17,9 +17,9 @@ namespace Telderix.UI
 		[ContextMenu("Play")]
 		public void Play()
 		{
-			// Pauses any tween already on this transform before a new one starts.
-			transform.DOPause();
-			transform.localPosition = from;
+			// Kills any tween already on this transform before a new one starts.
+			transform.DOKill();
+			transform.localEulerAngles = from;
 			// FastBeyond360 makes the 0 to 360 target a full turn rather than no rotation. Restart
 			// loops repeat it every duration seconds.
 			var tweener = transform.DOLocalRotate(to, duration, RotateMode.FastBeyond360);
@@ -30,7 +30,7 @@ namespace Telderix.UI
 		[ContextMenu("Stop")]
 		public void Stop()
 		{
-			transform.localPosition = from;
+			transform.localEulerAngles = from;
 			transform.DOPause();
 		}
 	}
