@@ -18,6 +18,10 @@ namespace Telderix.UI
 			transform.localScale = from;
 			var tweener = transform.DOScale(to, duration);
 			tweener.SetLoops(-1, LoopType.Yoyo);
+			if (!autoPlay)
+			{
+				tweener.Pause();
+			}
 		}
 
 		/// <summary>
@@ -35,6 +39,11 @@ namespace Telderix.UI
 		private void Disable()
 		{
 			Stop();
+		}
+
+		private void OnDisable()
+		{
+			Disable();
 		}
 
 		[ContextMenu("Play")]
