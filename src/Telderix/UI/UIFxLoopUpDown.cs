@@ -27,6 +27,7 @@ namespace Telderix.UI
 		[ContextMenu("Play")]
 		public void Play()
 		{
+			transform.DOKill();
 			transform.localPosition = from;
 			// Bobs on unscaled time. With the defaults, y moves between 43 and 33, 10 units each
 			// way, 0.4 s per leg. Each enable with autoPlay starts again from the from position.
