@@ -32,6 +32,11 @@ namespace Telderix.UI
 			Stop();
 		}
 
+		private void OnDisable()
+		{
+			Disable();
+		}
+
 		[ContextMenu("Play")]
 		public void Play()
 		{
