@@ -23,7 +23,7 @@ namespace Telderix.UI
 
 		private void OnDisable()
 		{
-			transform.DOPause();
+			transform.DOKill();
 		}
 
 		private void ClearContent()
