@@ -74,7 +74,7 @@ namespace Telderix.UI
                 color.a = alphaCurve[alphaCurve.length-1].value;
                 g.color = color;
 
-                var rect = g.GetComponent<RectTransform>();
+                var rect = this.rect;
                 var position = rect.anchoredPosition;
                 position.y = positionCurve[positionCurve.length-1].value;
                 rect.anchoredPosition = position;
@@ -99,7 +99,7 @@ namespace Telderix.UI
             var a = alphaCurve.Evaluate(p);
             var v = positionCurve.Evaluate(p);
 
-            // Only this object's own position moves here, while Launch and Stop set the children's
+            // Only this object's own position moves here and in Stop, while Launch sets the children's
             // positions.
             var position = rect.anchoredPosition;
             position.y = v;
