@@ -157,12 +157,13 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Only the first segment decides which scene must be active; later segments are assumed to
-        /// live in that same scene.
+        /// Only the first non-empty segment decides which scene must be active; later segments are
+        /// assumed to live in that same scene.
         /// </summary>
         private void CheckDependentScene(List<string> jumpStrings)
         {
-            var firstJumpName = jumpStrings.Count > 0 ? jumpStrings[0].Split('|')[0] : string.Empty;
+            string firstJump = jumpStrings.Find(s => !string.IsNullOrEmpty(s));
+            var firstJumpName = firstJump != null ? firstJump.Split('|')[0] : string.Empty;
             TuiWindowinfo4Proto info = TuiWindowinfo4ProtoArrayCsvHelper.GetList().Find((TuiWindowinfo4Proto c) => c.jumpName == firstJumpName || c.windowName == firstJumpName);
             if (info != null)
             {
