@@ -27,9 +27,13 @@ namespace Telderix.UI
 
         void Start()
         {
-            // Read in Start rather than Awake. Until then maskSize is 0, so an Add made earlier
-            // enables scrolling for any non-empty content.
+            // Read in Start rather than Awake. Until then maskSize is 0, so scrolling is checked
+            // again here for cells added before Start.
             maskSize = mask.rect.width;
+            if (Cells.Count > 0)
+            {
+                scrollRect.enabled = root.sizeDelta.x > maskSize;
+            }
         }
 
         public override UICell Add(params object[] args)

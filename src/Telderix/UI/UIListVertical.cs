@@ -31,6 +31,10 @@ namespace Telderix.UI
             {
                 maskSize = mask.rect.height;
             }
+            if (Cells.Count > 0)
+            {
+                UpdateContentSize();
+            }
         }
 
         /// <summary>
