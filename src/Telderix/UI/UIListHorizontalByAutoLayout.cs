@@ -52,7 +52,7 @@ namespace Telderix.UI
             // Assumes equal cell widths and ignores padding. For example, 5 cells 100 wide with
             // spacing 10 give 540, and minus a 300 mask the cap is 240.
             float limited = cellWidth * Cells.Count + layout.spacing * (Cells.Count - 1) - maskSize;
-            x = Mathf.Clamp(x, 0, limited);
+            x = Mathf.Clamp(x, 0, Mathf.Max(0f, limited));
             root.anchoredPosition = new Vector2(x * sign, 0);
         }
 		
