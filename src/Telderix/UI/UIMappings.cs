@@ -1877,10 +1877,10 @@ namespace Telderix.UI
         {
             MD5CryptoServiceProvider md5CryptoServiceProvider = new MD5CryptoServiceProvider();
             // The hex string covers hash bytes 4 through 11, which is 16 hex digits once the
-            // dashes are removed. Encoding.Default depends on the platform, so the same string can
-            // hash differently on different devices.
+            // dashes are removed. The string is encoded as UTF-8, so the same string hashes the
+            // same on every device.
             string md5str = BitConverter.ToString(
-                md5CryptoServiceProvider.ComputeHash(Encoding.Default.GetBytes(str)), 4, 8);
+                md5CryptoServiceProvider.ComputeHash(Encoding.UTF8.GetBytes(str)), 4, 8);
             md5str = md5str.Replace("-", string.Empty);
             return md5str;
         }
