@@ -64,8 +64,8 @@ namespace Telderix.UI
 
             pageLayout.Sort();
 
-            // curPage is used directly as a child index, so it must be below the child count.
-            Transform t = pageLayout.transform.GetChild(curPage);
+            // curPage is limited to the last shown indicator before it is used as a child index.
+            Transform t = pageLayout.transform.GetChild(Mathf.Clamp(curPage, 0, Mathf.Min(totalPages, tran.childCount) - 1));
             pageSelMask.SetParent(t, false);
         }
     }
