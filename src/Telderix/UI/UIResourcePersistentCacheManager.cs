@@ -17,6 +17,7 @@ namespace Telderix.UI
         
         public void AddObjectForPersistence(Object target)
         {
+            CheckIfBecomeNull();
             // Names act as keys: null, and any object whose name is already cached, are ignored
             // rather than added or replaced.
             if (target != null && !IsContainThisResource(target.name))
@@ -43,6 +44,7 @@ namespace Telderix.UI
         {
             // Collects the matches first and removes them afterwards, so the list is not changed
             // while it is scanned. Every entry with that name is removed.
+            CheckIfBecomeNull();
             var cachesThatMustBeRemove = new List<Object>();
             for (int i = 0; i < caches.Count; i++)
             {
@@ -60,6 +62,7 @@ namespace Telderix.UI
         /// </summary>
         public Object GetCache(string objectName)
         {
+            CheckIfBecomeNull();
             long t1 = net.telderix.utils.TimeUtil.currentTimeMillis();
             for (int i = 0; i < caches.Count; i++)
             {
