@@ -85,18 +85,19 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Cancelling needs confirmation; the request uses this cell's player id read when confirm
-        /// is pressed, so the data current at that moment is used.
+        /// Cancelling needs confirmation; the request uses this cell's player id read when cancel
+        /// is clicked, so a later rebind of this cell does not change it.
         /// </summary>
         void OnClickedCancelButton()
         {
+            var playerId = cellData.playerInfo.playerId;
             ConfirmDialog.Data dialogData = new ConfirmDialog.Data();
             dialogData.text = "cancel_friencd_accelerate_warnning".GetTextByKey();
             ConfirmDialog confirmDialog = CaltariaWinManager.Show<ConfirmDialog>(dialogData);
             confirmDialog.confirmAction = (btn) =>
             {
                 confirmDialog.Close();
-                UnlimitedMineManager.Instance.MineCancelFriend(cellData.playerInfo.playerId);
+                UnlimitedMineManager.Instance.MineCancelFriend(playerId);
             };
         }
 

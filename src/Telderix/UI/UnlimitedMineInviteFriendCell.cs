@@ -85,13 +85,14 @@ namespace Telderix.UI
             var isInvite = UnlimitedMineManager.Instance.IsInviteFriend(cellData.friendId);
             if (isInvite)
             {
+                var friendId = cellData.friendId;
                 ConfirmDialog.Data dialogData = new ConfirmDialog.Data();
                 dialogData.text = "cancel_friencd_accelerate_warnning".GetTextByKey();
                 ConfirmDialog confirmDialog = CaltariaWinManager.Show<ConfirmDialog>(dialogData);
                 confirmDialog.confirmAction = (btn) =>
                 {
                     confirmDialog.Close();
-                    UnlimitedMineManager.Instance.MineCancelFriend(cellData.friendId);
+                    UnlimitedMineManager.Instance.MineCancelFriend(friendId);
                 };
             }
             else
