@@ -595,8 +595,13 @@ namespace Telderix.UI
         public bool IsMinePointExhausted(int mineAreaId, int minePointId)
         {
             MinePoint minePointInfo = GetMinePointInfo(mineAreaId, minePointId);
-            // This reads minePosition on the result of GetMinePointInfo without a null check. The
-            // area and point must already be in the data center's area list when this is called.
+            // A point missing from the data center's area list, for example after a closed event
+            // cleared the cache, is treated as unavailable.
+            if (minePointInfo == null)
+            {
+                return true;
+            }
+
             for (int i = 0; i < minePointInfo.minePosition.Count; i++)
             {
                 MinePosition minePosition = minePointInfo.minePosition[i];
