@@ -66,7 +66,7 @@ namespace Telderix.UI
                     noticeText.text = updateNotice.updateTxt;
                     // Moves the scroll content back to the top only for a notice record; string
                     // text keeps the current scroll position.
-                    scrollRect.content.position = Vector3.zero;
+                    scrollRect.verticalNormalizedPosition = 1f;
                 }
                 else if (data is string)
                 {
