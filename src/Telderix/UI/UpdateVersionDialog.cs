@@ -150,12 +150,13 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// isBigVersionExist is set to true here but never set back to false, so once one list
-        /// holds a required version, every later call also counts as required.
+        /// isBigVersionExist is reset on each call and set to true when any version in the
+        /// given list is required.
         /// </summary>
         private void CountVersion(List<VersionInfo> versions)
         {
             long fileLength = 0;
+            isBigVersionExist = false;
             for (int i = 0; i < versions.Count; i++)
             {
                 VersionInfo version = versions[i];
