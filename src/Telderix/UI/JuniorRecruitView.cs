@@ -189,7 +189,7 @@ namespace Telderix.UI
 				
 				BackPackItemInfo itemInfo = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(recruitConfig.itemId);
 				// Held recruit items are used before the first-buy or normal currency price.
-				if (itemInfo.itemCount > 0)
+				if (itemInfo.itemCount > 0 && itemInfo.itemCount >= recruitConfig.itemNum)
 				{
 					moneyIcon1TimeImage.sprite = PackageUtil.GetIconOfBackpackItem(itemInfo.itemId);
 					costValue1TimeText.text = string.Format("<color={2}>{0}</color>/{1}", itemInfo.itemCount, recruitConfig.itemNum, ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_MAN_ZU));

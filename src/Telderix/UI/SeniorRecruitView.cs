@@ -166,7 +166,7 @@ namespace Telderix.UI
                 BackPackItemInfo item = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(recruitConfig.itemId);
                 // A draw item in the backpack is spent before any currency, and it shows as owned
                 // count over the count needed.
-                if (item.itemCount > 0)
+                if (item.itemCount > 0 && item.itemCount >= recruitConfig.itemNum)
                 {
                     moneyIcon1TimesImage.sprite = PackageUtil.GetIconOfBackpackItem(item.itemId);
                     costValue1TimesText.text = string.Format("<color={2}>{0}</color>/{1}", item.itemCount, recruitConfig.itemNum, ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_MAN_ZU));

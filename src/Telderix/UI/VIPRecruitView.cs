@@ -85,7 +85,7 @@ namespace Telderix.UI
             /// 优先选择道具扣除
             BackPackItemInfo item = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(recruitConfig.itemId);
             // The draw item is spent before currency, in the same way as the senior view.
-            if (item.itemCount > 0)
+            if (item.itemCount > 0 && item.itemCount >= recruitConfig.itemNum)
             {
                 moneyIconImage.sprite = PackageUtil.GetIconOfBackpackItem(item.itemId);
                 costValueText.text = string.Format("<color={2}>{0}</color>/{1}", item.itemCount, recruitConfig.itemNum, ColorSet.ToHtmlString(CaltariaTextColor.XIAO_HAO_SHU_LIANG_MAN_ZU));
