@@ -65,9 +65,13 @@ namespace Telderix.UI
         void Update()
         {
             var delta = Time.unscaledTime - timer;
-            // A frame past duration changes no size. It only starts the next task or stops.
+            // A frame past duration applies the final width, then starts the next task or stops.
             if(delta > duration)
             {
+                var end = target.sizeDelta;
+                end.x = cure.Evaluate(duration);
+                target.sizeDelta = end;
+                this.onFrame.Invoke(end);
                 if(taskes.Count == 0)
                 {
                   Stop();
