@@ -64,8 +64,8 @@ namespace Telderix.UI
 
             DroppedPack pack = mData.droppedPack;
             List<RewardEntity> rewards = PackageManager.Instance.GetRewardInfos(pack);
-            // Assumes at most eight rewards; a ninth would index past rewardCells.
-            for (int i = 0; i < rewards.Count; i++)
+            // Shows at most eight rewards, the number of cell slots.
+            for (int i = 0; i < Math.Min(rewards.Count, rewardCells.Length); i++)
             {
                 rewardCells[i].SetContent(rewards[i]);
                 rewardCells[i].gameObject.SetActive(true);

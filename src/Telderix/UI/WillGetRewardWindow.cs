@@ -92,8 +92,8 @@ namespace Telderix.UI
                 flowLayout.SpacingY = 30;
             }
 
-            // Assumes no more than eight rewards, the number of cell slots.
-            for (int i = 0; i < rewards.Count; i++)
+            // Shows at most eight rewards, the number of cell slots.
+            for (int i = 0; i < Math.Min(rewards.Count, rewardCells.Length); i++)
             {
                 rewardCells[i].SetContent(rewards[i]);
                 rewardCells[i].gameObject.SetActive(true);
