@@ -336,7 +336,7 @@ namespace Telderix.UI
 
         private void OnActivityUpdate()
         {
-            SetContent(null);
+            RefreshContent();
         }
         #endregion
 
