@@ -12,7 +12,7 @@ public class TimeHelper{
 	public static string TimeNow
 	{
 		get{
-			return (System.DateTime.Now - oriTime).TotalMilliseconds.ToString();
+			return ((long)(System.DateTime.Now - oriTime).TotalMilliseconds).ToString();
 		}
 	}
 }
