@@ -110,10 +110,8 @@ public class DragTween : UIListBase,IDragHandler, IEndDragHandler
                     child.localPosition = new Vector3(m_lastItemPos.x, child.localPosition.y, 0);
                     m_lastItemPos.x += m_itemWidth;
                     m_firstItemPos.x += m_itemWidth;
-                    if (m_updateItem != null)
+                    if (m_updateItem != null && m_curShowEndIndex + 1 < m_listMaxLength)
                     {
-                        // The callback can receive m_listMaxLength here and -1 in the other
-                        // branch, and can run twice for one index. It must accept both cases.
                         m_updateItem(child, m_curShowEndIndex + 1);
                     }
                     m_curShowStartIndex++;
@@ -146,7 +144,7 @@ public class DragTween : UIListBase,IDragHandler, IEndDragHandler
                     m_firstItemPos.x -= m_itemWidth;
                     m_lastItemPos.x -= m_itemWidth;
                     child.localPosition = new Vector3(m_firstItemPos.x, child.localPosition.y, 0);
-                    if (m_updateItem != null)
+                    if (m_updateItem != null && m_curShowStartIndex - 1 >= 0)
                     {
                         m_updateItem(child, m_curShowStartIndex - 1);
                     }

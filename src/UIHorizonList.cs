@@ -153,7 +153,7 @@ public class UIHorizonList : UIListBase
         }
         else if (m_curSbVal > v)
         {//向上滑
-            movedDis = (itemAreaSum.x + 1 * GetComponent<RectTransform>().sizeDelta.x) * v;
+            movedDis = (itemAreaSum.x - 1 * GetComponent<RectTransform>().sizeDelta.x) * v;
             m_curShowStartIndex = (int)movedDis / m_itemWidth;
             m_curShowEndIndex = m_curShowStartIndex + m_fixedColCount - 1;
             m_firstItemPos.x = (m_curShowStartIndex + 1) * m_itemWidth - m_itemWidth / 2;
@@ -287,7 +287,7 @@ public class UIHorizonList : UIListBase
 
                     m_firstItemPos.x += m_itemWidth;
 
-                    if (m_updateItem != null)
+                    if (m_updateItem != null && m_curShowEndIndex + 1 < m_listMaxLength)
                     {
 
                         m_updateItem(item, m_curShowEndIndex + 1);
@@ -334,7 +334,7 @@ public class UIHorizonList : UIListBase
 
                     item.localPosition = new Vector2(m_firstItemPos.x, item.localPosition.y);
 
-                    if (m_updateItem != null)
+                    if (m_updateItem != null && m_curShowStartIndex - 1 >= 0)
                     {
                         m_updateItem(item, m_curShowStartIndex - 1);
                     }
