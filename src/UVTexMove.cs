@@ -52,7 +52,7 @@ public class UVTexMove : MonoBehaviour
         isStart = false;
         if (thisRender != null)
         {
-            thisRender.enabled = true;
+            thisRender.enabled = false;
         }
     }
 
@@ -85,7 +85,7 @@ public class UVTexMove : MonoBehaviour
                 // - 1 - 1 = 1.
                 int yIndex = rows - 1 - Mathf.FloorToInt(curIndex / lines) % rows;
 
-                mainMat.SetTextureOffset("_MainTex", new Vector2(xIndex, yIndex));
+                mainMat.SetTextureOffset("_MainTex", new Vector2((float)xIndex / lines, (float)yIndex / rows));
 
                 if (curIndex >= totalIndex)
                 {
@@ -101,7 +101,7 @@ public class UVTexMove : MonoBehaviour
                     int xIndex = curIndex % lines;
                     int yIndex = rows - 1 - Mathf.FloorToInt(curIndex / lines) % rows;
 
-                    mainMat.SetTextureOffset("_MainTex", new Vector2(xIndex, yIndex));
+                    mainMat.SetTextureOffset("_MainTex", new Vector2((float)xIndex / lines, (float)yIndex / rows));
                 }
                 else
                 {
