@@ -27,7 +27,15 @@ namespace net.telderix.common
             }
             // Clearing the cache lets the next Instance access search for or build a new component
             // instead of returning a destroyed one.
-            _instance = null;
+            if (ReferenceEquals(_instance, this))
+            {
+                _instance = null;
+            }
+        }
+
+        static GecaoMonoBehaviourSingleton4UnityGolbal()
+        {
+            Application.quitting += () => applicationIsQuitting = true;
         }
         protected virtual void Init()
         {
@@ -82,8 +90,8 @@ namespace net.telderix.common
         {
             get
             {
-                // This flag is only ever read in the code shown, so this branch never runs unless
-                // something else sets it.
+                // This flag is set when the application quits, so no new instance is built during
+                // shutdown.
                 if (applicationIsQuitting)
                 {
                     if (BLDebug.isLogWarningEnabled)

@@ -25,7 +25,10 @@ namespace net.telderix.common
 				Debug.LogError("GMBS4UnityScene当前场景在销毁出错：" + typeof(T)+"|ex="+e);
 				Debug.LogException(e);
 			}
-			_instance = null;
+			if (ReferenceEquals(_instance, this))
+			{
+				_instance = null;
+			}
 		}
 
 		protected virtual void Init(){
