@@ -1273,11 +1273,12 @@ namespace net.telderix.common
             {
                 Debug.LogError("ShowLogicScene2  出错 " + e);
                 LoadWhenEception(null);
+                enterSceneDone = true;
                 yield break;
             }
             // Waits every frame for the module to report that its scene has loaded. If
-            // ShowLogicScene2 left no current logic scene, this throws.
-            while (!currentLogicScene.IsSceneLoadDone())
+            // ShowLogicScene2 left no current logic scene, the wait is skipped.
+            while (currentLogicScene != null && !currentLogicScene.IsSceneLoadDone())
             {
                 yield return new WaitForEndOfFrame();
             }
@@ -2417,7 +2418,9 @@ namespace net.telderix.common
                     if (!unitySceneName.Equals(ussn))
                     {
                         needShowLogicSceneInfo = new LogicSceneShowParam4GM(gmt,
-                unitySceneName, logicSceneName, showParam, addToHistory, showLoadingScene,sceneInfoM.additionalSceneName1,sceneInfoM.additionalSceneName2);
+                unitySceneName, logicSceneName, showParam, addToHistory, showLoadingScene,
+                sceneInfoM != null ? sceneInfoM.additionalSceneName1 : string.Empty,
+                sceneInfoM != null ? sceneInfoM.additionalSceneName2 : string.Empty);
 
                         // Login, Splash and Loading are loaded directly with no Loading scene in
                         // between. Every other scene goes through EnterLoading, which loads the
@@ -2464,7 +2467,9 @@ namespace net.telderix.common
 
                     //添加历史记录
                     LogicSceneShowParam4GM history = new LogicSceneShowParam4GM(gmt,
-                unitySceneName, logicSceneName, showParam, true, showLoadingScene, sceneInfoM.additionalSceneName1, sceneInfoM.additionalSceneName2);
+                unitySceneName, logicSceneName, showParam, true, showLoadingScene,
+                sceneInfoM != null ? sceneInfoM.additionalSceneName1 : string.Empty,
+                sceneInfoM != null ? sceneInfoM.additionalSceneName2 : string.Empty);
 
                     history.showResult = rs;
                     // The same logic scene is never stored twice in a row. The history keeps at
@@ -2524,8 +2529,8 @@ namespace net.telderix.common
                 //get unity3d scene name from logic sceneName
                 string unitySceneName = gm.getUnityScenebyLogicSceneName(logicSceneName, showParam);
                 // This looks up the scene table by Unity scene name, while showLogicScene looks it
-                // up by logic scene name. A missing row is only logged here, and sceneInfoM is
-                // dereferenced a few lines below.
+                // up by logic scene name. A missing row is only logged here, and the additional
+                // scene names then default to empty.
                 var sceneInfoM = TcommLogicsceneinfo4ProtoArrayCsvHelper.GetBy(s => s.unitySceneName == unitySceneName);
                 if (sceneInfoM == null)
                 {
@@ -2564,7 +2569,9 @@ namespace net.telderix.common
 
                     //添加历史记录
                     LogicSceneShowParam4GM history = new LogicSceneShowParam4GM(gmt,
-                unitySceneName, logicSceneName, showParam, true, showLoadingScene, sceneInfoM.additionalSceneName1, sceneInfoM.additionalSceneName2);
+                unitySceneName, logicSceneName, showParam, true, showLoadingScene,
+                sceneInfoM != null ? sceneInfoM.additionalSceneName1 : string.Empty,
+                sceneInfoM != null ? sceneInfoM.additionalSceneName2 : string.Empty);
 
                     history.showResult = rs;
                     if (logicSceneShowParamHistory.Count == 0 || logicSceneShowParamHistory[logicSceneShowParamHistory.Count - 1].logicSceneName != history.logicSceneName)
