@@ -31,11 +31,13 @@ namespace net.telderix.common
                     // The Java class name comes from className: "CaltariaLocalUtil" becomes
                     // "net.telderix.u3dnative.CaltariaLocalUtil4Android". A new proxy object is
                     // created on every call.
-                    AndroidJavaObject androidJavaObj = new AndroidJavaObject("net.telderix.u3dnative." + className + "4Android");
-                    // The static Java method receives the argument JSON as one string and must
-                    // return a JSON string.
-                    string resultJsonStr = androidJavaObj.CallStatic<string>(methodName, argsJson);
-                    return resultJsonStr;
+                    using (AndroidJavaObject androidJavaObj = new AndroidJavaObject("net.telderix.u3dnative." + className + "4Android"))
+                    {
+                        // The static Java method receives the argument JSON as one string and must
+                        // return a JSON string.
+                        string resultJsonStr = androidJavaObj.CallStatic<string>(methodName, argsJson);
+                        return resultJsonStr;
+                    }
                 } 
                   
             }
