@@ -30,12 +30,15 @@ public class Table : MonoBehaviour {
 		rt.anchorMax = new Vector2(0,1);
 		rt.anchoredPosition = lastPos;
 		this.cellCount ++;
+		this.curCellIndex ++;
 
 		return true;
 	}
 
 	public void NewRow(){
 		this.rowCount++;
+		this.curRowIndex++;
+		this.curCellIndex = 0;
 	}
 }
 }
