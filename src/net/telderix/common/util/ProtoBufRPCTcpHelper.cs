@@ -177,8 +177,12 @@ namespace net.telderix.common.util
 						{
 							if (respList.Count > 0)
 							{
-								RespPair respPair = respList[0];
-								respList.RemoveAt(0);
+								RespPair respPair;
+								lock (respList)
+								{
+									respPair = respList[0];
+									respList.RemoveAt(0);
+								}
 								try
 								{
 									long tt1 = net.telderix.utils.TimeUtil.currentTimeMillis();
@@ -271,6 +275,7 @@ namespace net.telderix.common.util
 				{
 					if (BLDebug.isLogErrorEnabled) BLDebug.LogError("NewReConnectServer 发起连接出错了！" + this);
 					if (BLDebug.isLogExceptionEnabled) BLDebug.LogException(e);
+					lastNetErrorTime = net.telderix.utils.TimeUtil.currentTimeMillis();
 				}
 			}
 			private void TryNewReconnectServer()
@@ -797,8 +802,11 @@ namespace net.telderix.common.util
 								respPair.dataNotifyPairs = dataNotifyPairs;
 								respPair.responseObj = responseObj;
 								// This runs on the socket callback thread while Update drains the
-								// same list on the main thread; the list is shared without a lock.
-								respList.Add(respPair);
+								// same list on the main thread; the list is shared under a lock.
+								lock (respList)
+								{
+									respList.Add(respPair);
+								}
 								ProtoBufRPCUtil.SetReceivedTime(gpdu.reqSeq);
 								long t9 = net.telderix.utils.TimeUtil.currentTimeMillis();
 								if (BLDebug.isLog2FileEnable)
