@@ -31,13 +31,16 @@ namespace Telderix.UI
         {
             WWW www = new WWW(url);
             yield return www;
+            string error = www.error;
+            byte[] bytes = www.bytes;
+            www.Dispose();
             // A newer address set while this one was loading wins.
-            if (!string.IsNullOrEmpty(www.error) || url != imageUrl)
+            if (!string.IsNullOrEmpty(error) || url != imageUrl)
             {
                 yield break;
             }
             Texture2D texture = new Texture2D(2, 2);
-            if (!texture.LoadImage(www.bytes))
+            if (!texture.LoadImage(bytes))
             {
                 yield break;
             }

@@ -30,7 +30,7 @@ namespace net.telderix.common.util
             System.Action<byte[]> loadSuccCallBack,
             System.Action<string> failCallBack)
         {
-            // At most three requests are made for one call, and a completed request ends the loop
+            // At most three requests are made for one call, and a successful request ends the loop
             // with yield break.
             int retryCount = 0;
             while (retryCount < 3)
@@ -40,7 +40,7 @@ namespace net.telderix.common.util
 
                 yield return www;
 
-                if (www.isDone)
+                if (www.isDone && string.IsNullOrEmpty(www.error))
                 {
                     byte[] bs = www.bytes;
 
@@ -51,6 +51,7 @@ namespace net.telderix.common.util
                         loadSuccCallBack(bs);
                     }
 
+                    www.Dispose();
                     yield break;
                 }
                 else
@@ -104,7 +105,7 @@ namespace net.telderix.common.util
                     // callback throws, the download is repeated on the next attempt, so callbacks
                     // can run more than once.
                     bool succDeal = false;
-                    if (www.isDone)
+                    if (www.isDone && string.IsNullOrEmpty(www.error))
                     {
                         byte[] bs = www.bytes;
 
@@ -160,6 +161,7 @@ namespace net.telderix.common.util
                     }
 
 
+                    www.Dispose();
                     www = null;
 
                     if (succDeal)
