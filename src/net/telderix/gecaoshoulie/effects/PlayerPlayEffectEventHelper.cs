@@ -86,7 +86,7 @@ namespace net.telderix.gecaoshoulie.effects
 
             // For example, "effect_hit_spark" gives "Prefabs4ModelEffects/Hit/effect_hit_spark", a
             // path relative to a Resources folder.
-            return (str + "/" + effectName);
+            return ((str.EndsWith("/") ? str : str + "/") + effectName);
         }
     }
 }
