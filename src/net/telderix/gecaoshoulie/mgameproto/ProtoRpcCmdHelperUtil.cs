@@ -23,21 +23,24 @@ namespace net.telderix.gecaoshoulie.mgameproto
         /// those helpers.
         /// </summary>
         static Dictionary<TProto_Cmd, ProtoRpcCmdHelper> protoRpcCmdHelperMap = null;
+        static readonly object protoRpcCmdHelperLock = new object();
         /// <summary>
         /// Builds both the map and the helper array on the first call, then returns the same map on
-        /// every later call. The null check is the only guard, so the first caller pays the full
-        /// cost of building every helper.
+        /// every later call. The build runs under a lock, so the first caller pays the full
+        /// cost of building every helper while other callers wait.
         /// </summary>
         static Dictionary<TProto_Cmd, ProtoRpcCmdHelper> getMap()
         {
-            if (protoRpcCmdHelperMap == null)
+            lock (protoRpcCmdHelperLock)
+            {
+            if (protoRpcCmdHelperMap == null || protoRpcCmdHelperArr == null)
             {
                 
                 // The set keeps one entry per helper instance for the array built at the end. Each
                 // block creates a fresh instance, so the set ends up with one entry per block.
                 HashSet<ProtoRpcCmdHelper> protoRpcCmdHelperSet = new HashSet<ProtoRpcCmdHelper>();
-                // The map is assigned before any helper fills it. The null check above therefore
-                // passes from this point on, even while registration below is still running.
+                // The map is assigned before any helper fills it. The array check above is what
+                // marks a finished build, so an unfinished one is built again.
                 protoRpcCmdHelperMap = new Dictionary<TProto_Cmd, ProtoRpcCmdHelper>();
                       
                 {
@@ -268,6 +271,7 @@ namespace net.telderix.gecaoshoulie.mgameproto
                 protoRpcCmdHelperSet.CopyTo(protoRpcCmdHelperArr);
             }
             return protoRpcCmdHelperMap;
+            }
         }
         
         /// <summary>
