@@ -27,9 +27,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static void loadBytesOnAndroidOrIOS()
         {
         	// The WWW load on phones may finish later, so GetById and the others return the
-        	// fallback path until this callback sets localArray. This path only fills localArray,
-        	// not localDic, so lookups scan the list.
-        	loadProtobufBytes(obj => localArray = obj, msg => BLDebug.LogError("JalvovexConf4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg));
+        	// fallback path until this callback sets localArray. This path only fills localArray
+        	// and empties localDic, so lookups scan the list.
+        	loadProtobufBytes(obj => { localArray = obj; if(localDic != null) { localDic.Clear(); } }, msg => BLDebug.LogError("JalvovexConf4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg));
         }
         
         public static void syncServerConfig(JalvovexConf4ProtoArray arr)
