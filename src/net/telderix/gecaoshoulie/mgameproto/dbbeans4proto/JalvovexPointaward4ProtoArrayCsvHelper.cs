@@ -32,7 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
 		    // On mobile the load finishes through a callback, so localArray stays null until the
 		    // callback runs. Lookups before that see an empty table.
-		    loadProtobufBytes(obj => { localArray = obj; },
+		    loadProtobufBytes(obj => { localArray = obj; localDic = null; },
 			        msg => { BLDebug.LogError("JalvovexPointaward4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg); });
         }
 
