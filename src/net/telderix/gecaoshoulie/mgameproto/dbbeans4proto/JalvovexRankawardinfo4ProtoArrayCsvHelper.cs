@@ -222,8 +222,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 			var	result = new JalvovexRankawardinfo4Proto();
 
-			// Field-by-field copy of exactly these five fields.
+			// Field-by-field copy of exactly these seven fields.
 			result.added_time_long = src.added_time_long;
+			result.del_flag = src.del_flag;
+			result.lastupdated_time_long = src.lastupdated_time_long;
 			result.id = src.id;
 			result.rankup = src.rankup;
 			result.rankdown = src.rankdown;
