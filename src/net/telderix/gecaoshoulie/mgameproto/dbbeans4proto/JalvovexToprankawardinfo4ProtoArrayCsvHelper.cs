@@ -195,7 +195,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		}
 
 		/// <summary>
-		/// Copies the four fields one by one; any field added to the proto must also be copied
+		/// Copies the six fields one by one; any field added to the proto must also be copied
 		/// here.
 		/// </summary>
 		public static JalvovexToprankawardinfo4Proto CloneJalvovexToprankawardinfo4Proto(JalvovexToprankawardinfo4Proto src){
@@ -207,6 +207,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 			dest.id = src.id; 
 			dest.ranktop = src.ranktop; 
 			dest.rewardid = src.rewardid; 
+			dest.del_flag = src.del_flag; 
+			dest.lastupdated_time_long = src.lastupdated_time_long; 
 
 			return dest;
 		}
