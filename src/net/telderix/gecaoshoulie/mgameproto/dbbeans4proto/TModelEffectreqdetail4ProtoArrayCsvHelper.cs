@@ -19,12 +19,16 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         //在安卓、ios上，只能从二进制proto文件流反序列化为对象,且前提是在研发环境中已经生成过该文件了
         public static void loadBytesOnAndroidOrIOS()
         {
-            // Only localArray is replaced. localDic still holds the index from the last server
-            // sync, and GetById consults it first.
+            // localArray is replaced and the index from the last server sync is cleared, so
+            // GetById scans the newly loaded table.
             loadProtobufBytes(
                 (TmodelEffectreqdetail4ProtoArray obj) =>
                 {
                     localArray = obj;
+                    if (localDic != null)
+                    {
+                        localDic.Clear();
+                    }
                 },
                 (string msg) =>
                 {
