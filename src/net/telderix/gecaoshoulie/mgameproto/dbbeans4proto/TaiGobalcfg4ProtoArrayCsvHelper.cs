@@ -226,6 +226,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             {
                 added_time_long = src.added_time_long,
 
+                del_flag = src.del_flag,
+
+                lastupdated_time_long = src.lastupdated_time_long,
+
                 id = src.id,
 
                 confDesc = src.confDesc,
