@@ -27,6 +27,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 			// empty fallback table.
 			loadProtobufBytes(delegate(TassistantBaptizecost4ProtoArray obj) {
 				localArray=obj;
+				localDic=null;
 			}, delegate(string msg) {
 				BLDebug.LogError("TassistantBaptizecost4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 			});
