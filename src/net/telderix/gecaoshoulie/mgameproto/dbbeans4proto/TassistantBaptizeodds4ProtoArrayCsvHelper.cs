@@ -50,8 +50,9 @@ public static void loadBytesOnAndroidOrIOS()
 {
 	TassistantBaptizeodds4ProtoArrayCsvHelper.loadProtobufBytes(
 		(TassistantBaptizeodds4ProtoArray obj) => {
-			// Only localArray is set here. localDic keeps whatever syncServerConfig last built.
+			// localArray is replaced and localDic is dropped, so lookups scan this array.
 			localArray = obj;
+			localDic = null;
 		},
 		(string msg) =>{
 			BLDebug.LogError("TassistantBaptizeodds4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
