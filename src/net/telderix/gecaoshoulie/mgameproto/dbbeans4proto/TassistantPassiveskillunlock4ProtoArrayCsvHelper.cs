@@ -263,6 +263,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 skillSlot = src.skillSlot,
                 assisLevel = src.assisLevel,
                 assisStar = src.assisStar,
+                lastupdated_time_long = src.lastupdated_time_long,
+                del_flag = src.del_flag,
             };
             return newObj;
         }
