@@ -33,6 +33,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes((obj) =>
             {
                 localArray = obj;
+                if (localDic != null)
+                {
+                    localDic.Clear();
+                }
             },
             (msg) =>
             {
