@@ -208,6 +208,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             TbasetaskBasetasktype4Proto dest = new TbasetaskBasetasktype4Proto()
                 {
 					added_time_long = src.added_time_long,
+					lastupdated_time_long = src.lastupdated_time_long,
+					del_flag = src.del_flag,
 					taskTypeId = src.taskTypeId, //任务类型ID
 					taskTypeDescribe = src.taskTypeDescribe, //任务类型说明
 					completeConditionDescribe = src.completeConditionDescribe, //任务完成条件说明
