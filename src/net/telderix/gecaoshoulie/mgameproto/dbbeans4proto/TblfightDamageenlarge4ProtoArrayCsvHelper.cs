@@ -23,6 +23,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		private static HashSet<int> notExistIdList = new HashSet<int>();		public static void loadBytesOnAndroidOrIOS()
 		{
 			loadProtobufBytes(delegate(TblfightDamageenlarge4ProtoArray obj){				localArray = obj;
+				localDic = null;
 			},delegate(string msg){				BLDebug.LogError("TblfightDamageenlarge4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 			});
 		}
