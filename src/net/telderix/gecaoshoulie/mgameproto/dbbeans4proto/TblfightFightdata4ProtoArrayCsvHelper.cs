@@ -13,9 +13,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         static HashSet<int> notExistIdList=new HashSet<int>();
         public static void loadBytesOnAndroidOrIOS()
         {
-            // This sets only localArray and leaves localDic untouched, so GetById keeps using the
-            // linear scan until syncServerConfig builds the index.
-            loadProtobufBytes(obj => {localArray=obj;}, msg => {BLDebug.LogError("TblfightFightdata4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);});
+            // This sets localArray and drops localDic, so GetById uses the linear scan until
+            // syncServerConfig builds the index again.
+            loadProtobufBytes(obj => {localArray=obj; localDic=null;}, msg => {BLDebug.LogError("TblfightFightdata4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);});
         }
         /// <summary>
         /// 同步服务器配置
