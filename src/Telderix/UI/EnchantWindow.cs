@@ -161,8 +161,8 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// selectedIndex may still be -1 here, in which case no slot is touched. It starts at -1 and is only set when
-        /// the opening data matched a slot.
+        /// selectedIndex may still be -1 here, in which case no slot is touched. It starts at -1
+        /// and is only set when the opening data matched a slot.
         /// </summary>
         protected override void OnClosed()
         {
@@ -450,9 +450,9 @@ namespace Telderix.UI
             CalculateCrystalUpdateCostValue(crystalInfo, clampTargetLevel, nextInfo, enchanInfos, maxLevel, out diamond, out gold);
 
             var cell = enchantCrystalCellSlots[this.selectedIndex];
-            // Stars above the current level are reset before the
-            // new preview is drawn. This keeps stars previewed by a larger material selection from
-            // staying lit after materials are removed.
+            // Stars above the current level are reset before the new preview is drawn. This keeps
+            // stars previewed by a larger material selection from staying lit after materials are
+            // removed.
             for (var index = maxLevel - 1; index > crystalInfo.enchantLevel - 1; index--)
             {
                 cell.starImages[index].GetChildComponent<Image>(0).enabled = false;

@@ -82,9 +82,7 @@ namespace Telderix.UI
 			if (data.isLock) {
 				rectTransform.GreyOutAllImages ();
 			} else {
-				foreach (var image in rectTransform.GetComponentsInChildren<Image> (true)) {
-					image.material = null;
-				}
+				rectTransform.ColorInAllImages ();
 			}
 
 			switch (data.type) {

@@ -87,8 +87,7 @@ namespace Telderix.UI
 		private void OnAcceptedRequestFight(StarCraftEvents.OnAcceptedRequestFightData data)
 		{
 			// A row that has not yet received SetContent ignores the event. Only a visible row
-			// for the matching opponent opens the
-			// team picker.
+			// for the matching opponent opens the team picker.
 			if (logEntity == null || data.zoneId != logEntity.otherPlayer.zoneId || data.playerId != logEntity.otherPlayer.playerId || !isActiveAndEnabled)
 			{
 				return;

@@ -17,15 +17,14 @@ namespace Telderix.UI
         
         public void AddObjectForPersistence(Object target)
         {
+            // Unity objects that have been destroyed compare equal to null, so this drops
+            // entries whose assets were unloaded since they were cached.
             CheckIfBecomeNull();
             // Names act as keys: null, and any object whose name is already cached, are ignored
             // rather than added or replaced.
             if (target != null && !IsContainThisResource(target.name))
             {
                 caches.Add(target);
-                // Unity objects that have been destroyed compare equal to null, so this drops
-                // entries whose assets were unloaded since they were cached.
-                CheckIfBecomeNull();
             }
         }
 
