@@ -21,6 +21,9 @@ public class TblskillBulletinfo4ProtoArrayCsvHelper{
 	public static void loadBytesOnAndroidOrIOS(){
 		loadProtobufBytes (delegate(TblskillBulletinfo4ProtoArray obj) {
 			localArray = obj;
+			if (localDic != null) {
+				localDic.Clear ();
+			}
 		},delegate(string msg) {
 			BLDebug.LogError("TblskillBulletinfo4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 		});
