@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 obj =>
                     {
                         localArray = obj;
+                        localDic = null;
                     },
                 msg =>
                     {
