@@ -161,13 +161,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static bool ExistsTblskillTargetselect4ProtoById(TblskillTargetselect4ProtoArray tcpa, int idTmp)
         {
             TblskillTargetselect4Proto tcp = getTblskillTargetselect4Proto(tcpa, (item) => { return item != null && item.id == idTmp; });
-            // The same -1000 fallback applies here, so this returns true for any id whenever a
-            // -1000 entry is present.
+            bool found = tcp != null;
+            // The same -1000 fallback runs here, but only a row with the requested id counts as
+            // existing.
             if (tcp == null)
             {
                 tcp = getTblskillTargetselect4Proto(tcpa, (item) => { return item != null && item.id == -1000; });
             }
-            return tcp != null;
+            return found;
 
         }
 
