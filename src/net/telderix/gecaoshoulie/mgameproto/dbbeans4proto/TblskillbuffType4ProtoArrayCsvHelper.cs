@@ -39,9 +39,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             loadProtobufBytes((TblskillbuffType4ProtoArray obj) =>
             {
-                // Swaps the table only. An earlier server index in localDic is kept and may no
-                // longer match the table.
+                // Swaps the table and drops any earlier server index, so lookups scan the new
+                // table.
                 localArray = obj;
+                localDic = null;
             }, (string msg) =>
             {
                 BLDebug.LogError("TblskillbuffType4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
