@@ -219,9 +219,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                                                           }
                                                       );
             }
-            // This is also true when only the -1000 fallback row exists, so ExistsById can report
-            // true for an id that no row carries.
-            return first == null ? false : true;
+            // Only a row that carries the requested id counts; the -1000 fallback row alone does
+            // not.
+            return first == null ? false : first.channelId == channelIdTmp;
         }
 
 
