@@ -23,7 +23,11 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             loadProtobufBytes((obj) =>
             {
-                localArray = obj;
+                // Bundled bytes never replace a table already synced from the server.
+                if (localDic == null)
+                {
+                    localArray = obj;
+                }
 
             }, (msg) =>
             {
