@@ -26,9 +26,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     {
       loadProtobufBytes(
         (TcommMechaattribute4ProtoArray obj)=>{
-          // Only the array is cached here; localDic is not rebuilt, so GetById searches this table
-          // by scanning.
+          // Only the array is cached here; localDic is dropped rather than rebuilt, so GetById
+          // searches this table by scanning.
           localArray = obj;
+          localDic = null;
         },
         (string msg)=>{
           BLDebug.LogError("TcommMechaattribute4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);
