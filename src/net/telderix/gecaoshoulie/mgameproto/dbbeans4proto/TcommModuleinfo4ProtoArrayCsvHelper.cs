@@ -157,14 +157,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 		public static bool ExistsTcommModuleinfo4ProtoById(TcommModuleinfo4ProtoArray tcpa, int idTmp)
 		{
-			// Because of the same default fallback, this reports true for an unknown id whenever
-			// the -1000 row is present.
+			// The same default fallback runs here, but only a row matching the requested id counts
+			// as existing.
 			TcommModuleinfo4Proto found = getTcommModuleinfo4Proto(tcpa, tcp => tcp != null && tcp.id == idTmp);
 			if (found == null)
 			{
 				found = getTcommModuleinfo4Proto(tcpa, tcp => tcp != null && tcp.id == DefaultId);
 			}
-			return found != null;
+			return found != null && found.id == idTmp;
 		}
 
 		public static TcommModuleinfo4Proto getTcommModuleinfo4Proto(TcommModuleinfo4ProtoArray tcpa, Func<TcommModuleinfo4Proto, bool> compareFunc)
