@@ -184,6 +184,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			// immutable.
 			return new TcommSchedulejobconfig4Proto{
 												  added_time_long=     src.added_time_long,
+												  lastupdated_time_long=     src.lastupdated_time_long,
+												  del_flag =     src.del_flag,
 												  id       =     src.id,
 												  scheduleJobClass =     src.scheduleJobClass,
 												  scheduleJobDescribtion =     src.scheduleJobDescribtion,
