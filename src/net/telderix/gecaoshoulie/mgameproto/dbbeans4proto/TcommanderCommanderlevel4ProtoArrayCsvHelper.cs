@@ -34,9 +34,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		public static void loadBytesOnAndroidOrIOS() {
 			loadProtobufBytes(
 			(TcommanderCommanderlevel4ProtoArray obj) => {
-				// Only the array is set here and the key dictionary is left as it was, so GetById
-				// scans the list or hits a stale dictionary until syncServerConfig runs.
+				// Only the array is set here and the key dictionary is emptied, so GetById
+				// scans the list until syncServerConfig runs.
 				localArray = obj;
+				if (localDic != null) {
+					localDic.Clear ();
+				}
 			}
 			, 
 			(string msg)=>{
