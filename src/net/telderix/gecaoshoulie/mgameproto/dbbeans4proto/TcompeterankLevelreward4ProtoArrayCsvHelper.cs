@@ -27,7 +27,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         public static void loadBytesOnAndroidOrIOS()
         {
-            loadProtobufBytes(delegate(TcompeterankLevelreward4ProtoArray obj) { localArray = obj; },
+            loadProtobufBytes(delegate(TcompeterankLevelreward4ProtoArray obj) { localArray = obj; if (localDic != null) { localDic.Clear(); } },
                 delegate(string msg) { BLDebug.LogError("TcompeterankLevelreward4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg); });
         }
         /// <summary>
