@@ -37,10 +37,11 @@ public class TcompoundCompound4ProtoArrayCsvHelper
 	 */
 	public static void loadBytesOnAndroidOrIOS()
 	{
-		// The success callback only sets localArray and leaves localDic untouched, so GetById
-		// keeps scanning the list until syncServerConfig fills the dictionary.
+		// The success callback sets localArray and drops localDic, so GetById scans the list
+		// until syncServerConfig fills the dictionary again.
 		loadProtobufBytes (delegate(TcompoundCompound4ProtoArray obj) {
 			TcompoundCompound4ProtoArrayCsvHelper.localArray = obj;
+			TcompoundCompound4ProtoArrayCsvHelper.localDic = null;
 		},delegate(string msg) {
 			BLDebug.LogError ("TcompoundCompound4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 		});
