@@ -24,6 +24,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			loadProtobufBytes(
 				(TconstellationConstellationlevel4ProtoArray obj) =>
 				{
+					if (obj != localArray)
+					{
+						localDic = null;
+					}
 					localArray = obj;
 				},
 				(string msg) =>
