@@ -214,6 +214,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             tcp.outputTime = src.outputTime;
             tcp.totalTime = src.totalTime;
             tcp.finalRewardCoefficient = src.finalRewardCoefficient;
+            tcp.lastupdated_time_long = src.lastupdated_time_long;
+            tcp.del_flag = src.del_flag;
                         return tcp;
         }
 
