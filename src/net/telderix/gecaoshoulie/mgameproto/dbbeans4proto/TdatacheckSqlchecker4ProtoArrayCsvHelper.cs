@@ -15,8 +15,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 	    public static void loadBytesOnAndroidOrIOS(){
 	    	loadProtobufBytes((obj)=>{
-	    		// Only the array is cached here. The id dictionary is left untouched.
-	    		localArray = obj;
+	    		// The array is cached only while no server table is synced, so the id
+	    		// dictionary never indexes another table.
+	    		if(localDic==null)
+	    			localArray = obj;
 	         },
 		    (msg)=>{
 		    	BLDebug.LogError("TdatacheckSqlchecker4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);
