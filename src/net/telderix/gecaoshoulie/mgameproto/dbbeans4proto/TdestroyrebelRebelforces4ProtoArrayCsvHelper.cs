@@ -120,8 +120,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// <returns></returns>
         public static bool ExistsBy(Func<TdestroyrebelRebelforces4Proto, bool> compareFunc)
         {
-            // No default-row fallback, so this can be false while ExistsById is true for a similar
-            // lookup.
+            // No default-row fallback. Like ExistsById, it is true only for a real matching row.
             return getTdestroyrebelRebelforces4Proto(loadTdestroyrebelRebelforces4ProtoArrayFromCsvFile(), compareFunc) != null;
         }
         #endregion
@@ -214,9 +213,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                     }
                 );
             }
-            // Returns true for any id whenever a -1000 default row exists, so this does not prove
-            // the exact id is configured.
-            return tp != null;
+            // Only a row whose id equals the requested id counts. The -1000 default row found by
+            // the fallback does not make an unknown id exist.
+            return tp != null && tp.rebelForcesId == rebelForcesIdTmp;
         }
 
         /// <summary>
