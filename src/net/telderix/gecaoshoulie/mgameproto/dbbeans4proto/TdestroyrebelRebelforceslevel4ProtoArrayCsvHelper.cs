@@ -14,7 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		private static HashSet<int> notExistIdList = new HashSet<int>();
 		
 		public static void loadBytesOnAndroidOrIOS(){
-			loadProtobufBytes (obj => { localArray =  obj; }, msg => { BLDebug.LogError("TdestroyrebelRebelforceslevel4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg); });
+			loadProtobufBytes (obj => { localArray =  obj; if (localDic != null) localDic.Clear(); }, msg => { BLDebug.LogError("TdestroyrebelRebelforceslevel4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg); });
 		}
 		
 		public static void syncServerConfig(TdestroyrebelRebelforceslevel4ProtoArray arr)
