@@ -139,9 +139,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 });
             }
 
-            // True whenever the default entry with id -1000 exists, even if idTmp itself is
-            // absent.
-            return obj != null;
+            // True only when the entry found carries idTmp itself; the default entry with id
+            // -1000 does not count for another id.
+            return obj != null && obj.id == idTmp;
         }
 
         public static TdiscountsgiftbagTdiscountsgiftbag4Proto getTdiscountsgiftbagTdiscountsgiftbag4Proto(TdiscountsgiftbagTdiscountsgiftbag4ProtoArray tcpa, Func<TdiscountsgiftbagTdiscountsgiftbag4Proto, bool> compareFunc)
