@@ -37,6 +37,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			loadProtobufBytes(
 				(obj)=>{
 					 localArray = obj;
+					 if (localDic != null)
+					 {
+						 localDic.Clear();
+					 }
 				},
 				(msg)=>{
 					BLDebug.LogError("TdropDrop4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
