@@ -241,6 +241,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			return new TdungeonrecoveryDungeonrecovery4Proto
                    {
                         added_time_long = src.added_time_long
+                   , lastupdated_time_long = src.lastupdated_time_long
+                   , del_flag = src.del_flag
                    , recoveryId=src.recoveryId
                    , recoveryDesc=src.recoveryDesc
                    , hpBottleCountMin=src.hpBottleCountMin
