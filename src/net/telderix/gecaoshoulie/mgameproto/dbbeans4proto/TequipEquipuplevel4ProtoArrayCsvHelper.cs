@@ -31,9 +31,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             loadProtobufBytes(delegate (TequipEquipuplevel4ProtoArray obj)
             {
-                // This only replaces the array; localDic keeps whatever an earlier server sync put
-                // in it.
-                localArray = obj;
+                // Once a server sync has built localDic, the synced table is kept so the array and
+                // the dictionary stay the same data.
+                if (localDic == null)
+                {
+                    localArray = obj;
+                }
             }, delegate (string msg)
             {
                 BLDebug.LogError("TequipEquipuplevel4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
