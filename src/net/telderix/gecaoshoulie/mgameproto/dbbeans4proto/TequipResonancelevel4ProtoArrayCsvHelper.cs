@@ -211,6 +211,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		   }
 		   TequipResonancelevel4Proto obj = new TequipResonancelevel4Proto();
 		   obj.added_time_long = src.added_time_long;
+		   obj.del_flag = src.del_flag;
+		   obj.lastupdated_time_long = src.lastupdated_time_long;
 		 //等级
 		 obj.resonanceLevel = src.resonanceLevel;
 		 //条件类型
