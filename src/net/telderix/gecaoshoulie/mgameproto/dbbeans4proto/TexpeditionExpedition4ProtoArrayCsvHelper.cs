@@ -139,8 +139,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 					return tcp != null && tcp.id == -1000;
 				});
 			}
-			// Returns true whenever a -1000 default entry exists, even if idTmp itself is absent.
-			return tcp_ != null;
+			// Returns true only when an entry with idTmp itself exists; the -1000 default does
+			// not count.
+			return tcp_ != null && tcp_.id == idTmp;
 		}
 
 		/// <summary>
