@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes(delegate (TexpeditionExpeditionsweep4ProtoArray obj)
             {
                 localArray = obj;
+                localDic = null;
             }, delegate (string msg)
             {
                 BLDebug.LogError("TexpeditionExpeditionsweep4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
