@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes(delegate (TfccolorFccolor4ProtoArray obj)
             {
                 localArray = obj;
+                localDic = null;
             }, delegate (string msg)
             {
                 BLDebug.LogError("TfccolorFccolor4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
