@@ -99,8 +99,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             TfriendFrienddegree4ProtoArray tcpa=loadTfriendFrienddegree4ProtoArrayFromCsvFile();
 //			查找结果
             TfriendFrienddegree4Proto tcp=getTfriendFrienddegree4Proto(tcpa,compareFunc);
-            // This is the same as tcp != null, and it ignores the id -1000 fallback used by
-            // ExistsById.
+            // This is the same as tcp != null, and unlike GetById it applies no id -1000 fallback.
             if (tcp == null) {
                 return false;
             }
@@ -166,8 +165,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
    						return true;
    					return false;
    				});
-            // Because of this fallback, the result is true for any id whenever an entry with id
-            // -1000 exists, so it does not show whether idTmp itself is present.
+            // An entry found by this fallback is not counted, so the result shows whether idTmp
+            // itself is present.
             if(obj==null){
                  obj=getTfriendFrienddegree4Proto(tcpa,(TfriendFrienddegree4Proto tcp)=>{
    					if(tcp!=null && tcp.id==-1000)
@@ -175,7 +174,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
    					return false;
    				});
             }
-			return obj!=null;
+			return obj!=null && obj.id==idTmp;
 		}
 
         public static TfriendFrienddegree4Proto getTfriendFrienddegree4Proto(TfriendFrienddegree4ProtoArray tcpa,Func<TfriendFrienddegree4Proto,bool> compareFunc){
