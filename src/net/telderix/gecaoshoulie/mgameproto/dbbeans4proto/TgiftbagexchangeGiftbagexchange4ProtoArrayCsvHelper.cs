@@ -32,6 +32,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             loadProtobufBytes(delegate(TgiftbagexchangeGiftbagexchange4ProtoArray obj) {
                 localArray = obj;
+                localDic = null;
             },delegate(string msg) {
                 BLDebug.LogError("TgiftbagexchangeGiftbagexchange4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
             });
