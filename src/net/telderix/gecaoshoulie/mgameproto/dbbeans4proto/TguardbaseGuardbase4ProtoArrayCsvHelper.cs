@@ -19,9 +19,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		/// </summary>
 		public static void loadBytesOnAndroidOrIOS(){
 			loadProtobufBytes (new Action<TguardbaseGuardbase4ProtoArray> ((obj) => {
-				// This only replaces the array. localDic is left untouched, so GetById may still
-				// answer from a dictionary built by an earlier server sync.
+				// This replaces the array and drops the dictionary, so GetById scans the same
+				// array the other lookups read.
 				localArray = obj;
+				localDic = null;
 			}), new Action<string> ((msg) => {
 				BLDebug.LogError("TguardbaseGuardbase4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 			}));
