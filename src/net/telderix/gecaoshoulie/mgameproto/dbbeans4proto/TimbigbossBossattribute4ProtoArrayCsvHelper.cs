@@ -208,8 +208,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				return tcpmtmp != null && tcpmtmp.id == idTmp;
 			});
 
-			// Because of this fallback, the result is true for any id whenever a -1000 entry
-			// exists. It only shows that some entry can be returned.
+			// This fallback mirrors the lookup, but the result counts only an entry whose id
+			// matches idTmp, so a -1000 default does not make a missing id exist.
 			if (tcp == null)
 			{
 				tcp = getTimbigbossBossattribute4Proto(tcpa, (TimbigbossBossattribute4Proto tcpmtmp) =>
@@ -218,7 +218,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				});
 			}
 
-			return tcp != null;
+			return tcp != null && tcp.id == idTmp;
 		}
 
 		/// <summary>
