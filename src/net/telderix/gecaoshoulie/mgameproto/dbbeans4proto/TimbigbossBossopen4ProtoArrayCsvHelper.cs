@@ -204,7 +204,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				return tcpmtmp != null && tcpmtmp.id == idTmp;
 			});
 
-			// With a -1000 entry present, this returns true for every id.
+			// A -1000 entry found by the fallback does not count as the requested id.
 			if (tcp == null)
 			{
 				tcp = getTimbigbossBossopen4Proto(tcpa, (TimbigbossBossopen4Proto tcpmtmp) =>
@@ -213,7 +213,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				});
 			}
 
-			return tcp != null;
+			return tcp != null && tcp.id == idTmp;
 		}
 
 		/// <summary>
@@ -282,6 +282,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			TimbigbossBossopen4Proto ret = new TimbigbossBossopen4Proto
 			{
 				added_time_long = src.added_time_long,
+				lastupdated_time_long = src.lastupdated_time_long,
+				del_flag = src.del_flag,
 				id = src.id,
 				bossOpenTime = src.bossOpenTime,
 				openBossLibrary = src.openBossLibrary,
