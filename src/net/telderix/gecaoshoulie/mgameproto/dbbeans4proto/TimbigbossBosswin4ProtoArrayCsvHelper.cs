@@ -104,13 +104,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			TimbigbossBosswin4Proto tcp = getTimbigbossBosswin4Proto(tcpa, (ttcp)=>{
 				return ttcp != null && ttcp.id == idTmp;
 			});
-			//if tcp is null ,return default
+			// A -1000 default found by this fallback does not count as idTmp.
 			if(tcp == null){
 				tcp = getTimbigbossBosswin4Proto(tcpa, (ttcp)=>{
 					return ttcp != null && ttcp.id == -1000;
 				});
 			}
-			return tcp != null;
+			return tcp != null && tcp.id == idTmp;
 		}
 		public static TimbigbossBosswin4Proto getTimbigbossBosswin4Proto(TimbigbossBosswin4ProtoArray tcpa, Func<TimbigbossBosswin4Proto, Boolean> compareFunc){
 			// Null array, null item list or null predicate all yield null rather than throwing.
