@@ -101,7 +101,7 @@ public class TinvestrewardInvestreward4ProtoArrayCsvHelper
 	/// <returns><c>true</c>, 存在, <c>false</c> 不存在.</returns>
 	/// <param name="idTmp">Entity identifier.</param>
 	public static bool ExistsById(int idTmp){
-		// This is true for every id once an id -1000 entry exists.
+		// This is true only when an entry with idTmp exists.
 		return ExistsTinvestrewardInvestreward4ProtoById(loadTinvestrewardInvestreward4ProtoArrayFromCsvFile(),idTmp);
 	}
 	/// <summary>
@@ -187,7 +187,7 @@ public class TinvestrewardInvestreward4ProtoArrayCsvHelper
 				return tcp!=null && tcp.id==-1000;
 			});
 		}
-		return tinvestrewardInvestreward4ProtoObj!=null;
+		return tinvestrewardInvestreward4ProtoObj!=null && tinvestrewardInvestreward4ProtoObj.id==idTmp;
 	}
 
 	/// <summary>
