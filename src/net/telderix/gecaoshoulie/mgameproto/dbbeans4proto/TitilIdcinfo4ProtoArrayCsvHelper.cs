@@ -195,6 +195,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			// Shallow copy; strings are shared with src.
 			TitilIdcinfo4Proto newTitilIdcinfo4Proto = new TitilIdcinfo4Proto ();
 			newTitilIdcinfo4Proto.added_time_long = src.added_time_long;
+			newTitilIdcinfo4Proto.lastupdated_time_long = src.lastupdated_time_long;
+			newTitilIdcinfo4Proto.del_flag = src.del_flag;
 			newTitilIdcinfo4Proto.idcId = src.idcId;
 			newTitilIdcinfo4Proto.idcName = src.idcName;
 			newTitilIdcinfo4Proto.idcTitle = src.idcTitle;
