@@ -21,16 +21,17 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private static Dictionary<string,TitilProcessinfo4Proto> localDic = null;
         private static HashSet<string> notExistIdList = new HashSet<string>();
         /// <summary>
-        /// The success callback replaces localArray but leaves localDic untouched, so GetById
-        /// answers from the linear scan until syncServerConfig builds the dictionary. On mobile the
-        /// load is asynchronous, so lookups made before the callback runs see the earlier cache or
-        /// a fresh empty table.
+        /// The success callback replaces localArray and drops localDic, so GetById answers from
+        /// the linear scan until syncServerConfig builds the dictionary. On mobile the load is
+        /// asynchronous, so lookups made before the callback runs see the earlier cache or a fresh
+        /// empty table.
         /// </summary>
         public static void loadBytesOnAndroidOrIOS()
         {
             loadProtobufBytes((TitilProcessinfo4ProtoArray obj) =>
                 {
                     localArray = obj;
+                    localDic = null;
                 },
                 (string msg) =>
                 {
@@ -93,8 +94,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
         public static bool ExistsById(string cIdTmp)
         {
-            // This returns true for any id whenever the table holds an entry with cId "null",
-            // because of the fallback in ExistsTitilProcessinfo4ProtoById.
+            // This returns true only when the table holds an entry whose cId matches the given id.
             return ExistsTitilProcessinfo4ProtoById(loadTitilProcessinfo4ProtoArrayFromCsvFile(), cIdTmp);
         }
         public static bool ExistsBy(Func<TitilProcessinfo4Proto, bool> compareFunc)
@@ -179,8 +179,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 return tcp != null && tcp.cId == cIdTmp;
 
             });
-            // The same "null" fallback applies here, so a missing id still counts as existing when
-            // that row is present.
+            // The same "null" fallback lookup runs here, but only an entry whose cId matches the
+            // given id counts as existing.
             if (eachT == null)
             {
                 eachT = getTitilProcessinfo4Proto(tcpa, (tcp) =>
@@ -189,7 +189,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
                 });
             }
-            return eachT != null;
+            return eachT != null && eachT.cId == cIdTmp;
         }
 
 
