@@ -211,9 +211,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                     return (tcp != null && tcp.id == -1000);
                 });
             }
-            // Because of the -1000 fallback this returns true for any id whenever the default
-            // entry exists, not only for ids actually present.
-            return tlegionAnswer == null ? false : true;
+            // The -1000 fallback entry does not count; only ids actually present return true.
+            return (tlegionAnswer == null || tlegionAnswer.id != idTmp) ? false : true;
         }
 
         /// <summary>
