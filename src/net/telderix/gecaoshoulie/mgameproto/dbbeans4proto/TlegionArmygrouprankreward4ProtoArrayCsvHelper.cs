@@ -29,9 +29,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	{
 		loadProtobufBytes((TlegionArmygrouprankreward4ProtoArray obj) =>
 		{
-			// Only the array is replaced. localDic is left as it was, so GetById keeps using any
-			// earlier synced dictionary.
+			// The array is replaced and the dictionary is dropped, so GetById scans the new table.
 			localArray = obj;
+			localDic = null;
 		}, (string msg) =>
 		{
 			BLDebug.LogError("TlegionArmygrouprankreward4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
@@ -87,7 +87,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		// The dictionary path is used only once syncServerConfig has filled localDic. After
 		// loadBytesOnAndroidOrIOS alone, localDic stays null and every lookup goes through the
 		// linear scan below. If loadBytesOnAndroidOrIOS replaces localArray after a sync, localDic
-		// still holds the synced entries and is answered first.
+		// is dropped and lookups go through the linear scan again.
 		if (localArray != null && localDic != null && localDic.Count > 0)
 		{
 			TlegionArmygrouprankreward4Proto data = null;
