@@ -35,6 +35,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             TlegionBasetable4ProtoArrayCsvHelper.loadProtobufBytes((TlegionBasetable4ProtoArray obj) =>
             {
                 localArray = obj;
+                if (localDic != null)
+                {
+                    localDic.Clear();
+                }
             }, (string msg) =>
             {
                 BLDebug.LogError("TlegionBasetable4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
