@@ -31,6 +31,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             TlegionBosslevel4ProtoArrayCsvHelper.loadProtobufBytes((TlegionBosslevel4ProtoArray obj) =>
             {
                 localArray = obj;
+                localDic = null;
             }, (string msg) =>
             {
                 BLDebug.LogError("TlegionBosslevel4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
