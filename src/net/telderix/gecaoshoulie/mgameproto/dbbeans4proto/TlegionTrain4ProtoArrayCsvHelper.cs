@@ -189,14 +189,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			TlegionTrain4Proto tcp = getTlegionTrain4Proto (tcpa, ((TlegionTrain4Proto tcpTmp) => {
 				return tcpTmp!=null && tcpTmp.id == idTmp;
 			}));
-			// Because of the -1000 fallback, this returns true for any id whenever the default row
-			// exists.
+			// The -1000 fallback row counts as a match only when it is the id asked for.
 			if (tcp == null) {
 				tcp = getTlegionTrain4Proto (tcpa, ((TlegionTrain4Proto tcpTmp) => {
 					return tcpTmp!=null && tcpTmp.id == -1000;
 				}));
 			}
-			return tcp != null;
+			return tcp != null && tcp.id == idTmp;
 		}
 		
 		/// <summary>
