@@ -206,6 +206,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			// src.
 			return new TlightTmodelintask4Proto () {
 				added_time_long = src.added_time_long,
+				del_flag = src.del_flag,
+				lastupdated_time_long = src.lastupdated_time_long,
 				 id=src.id,
 				 modelName=src.modelName,
 				 modelPosition=src.modelPosition,
