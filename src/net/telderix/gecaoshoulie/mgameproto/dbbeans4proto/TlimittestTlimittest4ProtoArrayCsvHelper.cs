@@ -28,6 +28,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes((TlimittestTlimittest4ProtoArray obj) => 
             {
                 localArray = obj;
+                if (localDic != null)
+                {
+                    localDic.Clear();
+                }
             },(string msg) =>
             {
                 BLDebug.LogError("TlimittestTlimittest4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
