@@ -28,6 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes((TloadingLoading4ProtoArray obj) => 
             {
                 localArray = obj;
+                localDic = null;
             },(string msg) =>
             {
                 BLDebug.LogError("TloadingLoading4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
