@@ -231,6 +231,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 , resource = src.resource
                 , conditions = src.conditions
                 , guideId =  src.guideId
+                , del_flag = src.del_flag
+                , lastupdated_time_long = src.lastupdated_time_long
 
             };
         }
