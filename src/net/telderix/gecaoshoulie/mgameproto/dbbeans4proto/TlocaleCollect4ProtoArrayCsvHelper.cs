@@ -163,9 +163,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 					return tcp != null && tcp.id == -1000;
 				});
 			}
-			// Because of the -1000 fallback, this is true for any id whenever the table holds a
-			// -1000 record. It is false only when neither record exists.
-			return tlocaleCollect4ProtoTmp != null;
+			// The -1000 fallback record counts only when it carries the requested id, so this is
+			// true only when a record with that id exists.
+			return tlocaleCollect4ProtoTmp != null && tlocaleCollect4ProtoTmp.id == idTmp;
 		}
 		
 		//按比较函数，获取第一条
