@@ -160,9 +160,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 					return tcp != null && tcp.id == -1000;
 				});
 			}
-			// With a -1000 record present this is true for every id. It is false only when both
-			// the id and the default are missing.
-			return tlocalePlot4ProtoTmp != null;
+			// This is true only when a record with the requested id itself is present.
+			return tlocalePlot4ProtoTmp != null && tlocalePlot4ProtoTmp.id == idTmp;
 		}
 		
 		//按比较函数，获取第一条
