@@ -30,8 +30,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         private static HashSet<int> notExistIdList = new HashSet<int>();
 
         /// <summary>
-        /// Stores the decoded table in localArray but leaves localDic untouched, so after this load
-        /// GetById still takes the linear scan until syncServerConfig builds the dictionary.
+        /// Stores the decoded table in localArray and empties localDic, so after this load
+        /// GetById takes the linear scan until syncServerConfig builds the dictionary.
         /// </summary>
         public static void loadBytesOnAndroidOrIOS()
         {
@@ -40,6 +40,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 (TlotteryRecruitequipmentodds4ProtoArray obj) =>
                 {
                     localArray = obj;
+                    if (localDic != null)
+                    {
+                        localDic.Clear();
+                    }
                 }
                 ,
                 (string msg) =>
