@@ -34,6 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes((obj) =>
             {
                 localArray = obj;
+                localDic = null;
             }, (msg) =>
             {
                 BLDebug.LogError("TmineAbilityattenuation4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
