@@ -217,6 +217,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			}
 			TmineIntimacyplus4Proto dst = new TmineIntimacyplus4Proto();
 			dst.added_time_long = src.added_time_long;
+			dst.del_flag = src.del_flag;
+			dst.lastupdated_time_long = src.lastupdated_time_long;
 			dst.id = src.id;
 			dst.intimacyLowerLimit = src.intimacyLowerLimit;
 			dst.intimacyUpperLimit = src.intimacyUpperLimit;
