@@ -34,6 +34,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			// localDic is never built on this path.
 			TmineMinebasics4ProtoArrayCsvHelper.loadProtobufBytes((TmineMinebasics4ProtoArray obj)=>{
 				localArray=obj;
+				if(localDic!=null){
+					localDic.Clear();
+				}
 			},(string msg)=>{
 				BLDebug.LogError("TmineMinebasics4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);
 			});
