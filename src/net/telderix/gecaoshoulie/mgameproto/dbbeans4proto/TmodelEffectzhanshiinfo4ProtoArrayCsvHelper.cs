@@ -39,6 +39,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 (TmodelEffectzhanshiinfo4ProtoArray obj) =>
                 {
                     localArray = obj;
+                    localDic = null;
                 },
                 (string msg) =>
                 {
