@@ -210,6 +210,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 			}
 			TmusicMusic4Proto dest = new TmusicMusic4Proto () {
 				added_time_long = src.added_time_long,
+				del_flag = src.del_flag,
+				lastupdated_time_long = src.lastupdated_time_long,
 				id = src.id, useType = src.useType, fightMapName = src.fightMapName, mapChineseName = src.mapChineseName, musicName = src.musicName, loopPlay = src.loopPlay, initialSoundVolume = src.initialSoundVolume, };
 			return dest;
 		}
