@@ -179,6 +179,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             return src == null ? null : new ToperateactivityActivitiesschedule4Proto
             {
                 added_time_long = src.added_time_long,
+                lastupdated_time_long = src.lastupdated_time_long,
+                del_flag = src.del_flag,
                 activitySeq = src.activitySeq,
                 zoneId = src.zoneId,
                 activityTypeId = src.activityTypeId,
