@@ -158,8 +158,8 @@ public class ToperateactivityCodepack4ProtoArrayCsvHelper {
             pab = ToperateactivityCodepack4ProtoArrayCsvHelper.getToperateactivityCodepack4Proto(tcpa,
             (tcp) => { return tcp != null && tcp.codePackId == -1000; });//此处查询条件不要修改，默认给一个对象避免该方法给空值而导致客户端崩溃
         }
-        // Because of the -1000 fallback, this returns true for any id whenever a -1000 row exists.
-        return pab!=null;
+        // The -1000 fallback row counts only when it is the row that was asked for.
+        return pab!=null && pab.codePackId == codePackIdTmp;
     }
 
      public static ToperateactivityCodepack4Proto getToperateactivityCodepack4Proto( ToperateactivityCodepack4ProtoArray tcpa, System.Func<ToperateactivityCodepack4Proto, bool> compareFunc) {
