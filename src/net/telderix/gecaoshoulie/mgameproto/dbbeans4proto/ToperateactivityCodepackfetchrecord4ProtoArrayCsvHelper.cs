@@ -20,10 +20,11 @@ public class ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper {
     /// 本地安卓手机或ios加载字节编译文件
     /// </summary>
     public static void loadBytesOnAndroidOrIOS() {
-        // The success callback replaces localArray without rebuilding localDic, so GetById may
-        // still serve records from the last sync.
+        // The success callback replaces localArray and drops localDic, so GetById reads the
+        // newly loaded records.
         ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper.loadProtobufBytes((obj) => {
             ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper.localArray = obj;
+            ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper.localDic = null;
         }, (msg) => {
             BLDebug.LogError("ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
         });
@@ -155,9 +156,8 @@ public class ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper {
             pab = ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper.getToperateactivityCodepackfetchrecord4Proto(tcpa,
             (tcp) => { return tcp != null && tcp.id == -1000; });//此处查询条件不要修改，默认给一个对象避免该方法给空值而导致客户端崩溃
         }
-        // With a -1000 record present, this reports true for every id, including ones that do not
-        // exist.
-        return pab!=null;
+        // The -1000 fallback record counts only when its own id is the one asked for.
+        return pab!=null && pab.id == idTmp;
     }
 
      public static ToperateactivityCodepackfetchrecord4Proto getToperateactivityCodepackfetchrecord4Proto( ToperateactivityCodepackfetchrecord4ProtoArray tcpa, System.Func<ToperateactivityCodepackfetchrecord4Proto, bool> compareFunc) {
