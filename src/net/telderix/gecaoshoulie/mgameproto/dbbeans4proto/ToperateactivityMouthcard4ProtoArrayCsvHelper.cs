@@ -30,7 +30,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 		//=========================== 本地缓存 end ===============//
 		public static void loadBytesOnAndroidOrIOS() {
 			loadProtobufBytes (obj => {
-				localArray=obj;
+				if(localDic==null){
+					localArray=obj;
+				}
 			}, msg => {
 				BLDebug.LogError("ToperateactivityMouthcard4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);
 			});
