@@ -26,10 +26,11 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
         /// 读取ProtoBufBytes文件同步放到数据源
         /// </summary>
         public static void loadBytesOnAndroidOrIOS() {
-            // The loaded array replaces localArray but localDic is not rebuilt here, so a
-            // dictionary from an earlier sync keeps serving GetById.
+            // The loaded array replaces localArray and any dictionary from an earlier sync is
+            // dropped, so GetById scans the loaded array.
             loadProtobufBytes(delegate(ToperateactivityNewserverintegral4ProtoArray obj) {
                 localArray = obj;
+                localDic = null;
             }, delegate(String msg) {
                 BLDebug.LogError("ToperateactivityNewserverintegral4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
             });
