@@ -201,6 +201,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			ToutputpreviewOutputpreview4Proto m2i = new ToutputpreviewOutputpreview4Proto()
 			{
 				added_time_long = src.added_time_long,
+				lastupdated_time_long = src.lastupdated_time_long,
+				del_flag = src.del_flag,
 				id = src.id,
 				functionName = src.functionName,
 			    functionTxt = src.functionTxt,
