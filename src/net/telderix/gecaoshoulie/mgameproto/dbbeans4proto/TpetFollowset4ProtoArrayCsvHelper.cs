@@ -29,6 +29,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             // asynchronously, so localArray stays null until then.
             loadProtobufBytes(obj => {
                 localArray = obj;
+                localDic = null;
             }, msg => {
                 BLDebug.LogError("TpetFollowset4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
             });
