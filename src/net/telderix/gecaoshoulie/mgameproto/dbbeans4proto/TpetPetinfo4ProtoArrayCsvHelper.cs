@@ -174,15 +174,15 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
             if (item == null)
             {
-                // Because of the -1000 fallback this returns true for any id whenever a default
-                // entry exists.
+                // The -1000 default entry is looked up here, but it counts as a match only when
+                // that id itself was asked for.
                 item = getTpetPetinfo4Proto(tcpa, (TpetPetinfo4Proto tcp) =>
                 {
                     return tcp != null && tcp.petId == -1000;
                 });
 
             }
-            return item != null;
+            return item != null && item.petId == petIdTmp;
         }
         
         /// <summary>
