@@ -22,9 +22,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		
 		//加载PB二进制数据成功后的回调
 		static  Action<TprotoSyncdata4ProtoArray> loadSuccCallBack=(TprotoSyncdata4ProtoArray obj)=>{
-			// Replaces the whole table, but the id dictionary is left as it was, so GetById can
-			// still answer from entries a later server sync filled in.
+			// Replaces the whole table and empties the id dictionary, so GetById answers from
+			// the new table.
 			localArray = obj;
+			if(null!=localDic)
+			{
+				localDic.Clear();
+			}
 		};
 		
 		//加载PB二进制数据失败后的回调
