@@ -180,9 +180,8 @@ public class TpveMaplevel4ProtoArrayCsvHelper{
 		if(tPicrowInfoCsv==null){
 			tPicrowInfoCsv=getTpveMaplevel4Proto(tcpa,(TpveMaplevel4Proto tcp)=>{return tcp!=null&&tcp.levelId==-1000;});
 		}
-		// Returns true for an unknown id whenever a -1000 default record exists, so this only
-		// reports false when neither the id nor the default is present.
-		return	tPicrowInfoCsv!=null;
+		// A -1000 default record found by the fallback does not count as the id existing.
+		return	tPicrowInfoCsv!=null&&tPicrowInfoCsv.levelId==levelIdTmp;
 	}
 
 	/// <summary>
