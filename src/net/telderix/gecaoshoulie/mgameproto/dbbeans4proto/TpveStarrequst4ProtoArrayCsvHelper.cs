@@ -21,6 +21,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes((obj) =>
             {
                 localArray = obj;
+                localDic = null;
             }, (msg) =>
             {
                 // 直接用CSV文件
