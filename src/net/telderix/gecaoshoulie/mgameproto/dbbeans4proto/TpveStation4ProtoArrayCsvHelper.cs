@@ -13,14 +13,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     public class TpveStation4ProtoArrayCsvHelper
     {
         /// <summary>
-        /// Phone-only bytes load. Success replaces the shared array; failure only logs and leaves
-        /// the cache as it was.
+        /// Phone-only bytes load. Success replaces the shared array unless server config has been
+        /// synced; failure only logs and leaves the cache as it was.
         /// </summary>
         public static void loadBytesOnAndroidOrIOS()
         {
             loadProtobufBytes((obj) =>
             {
-                localArray = obj;
+                if (localDic == null) localArray = obj;
             }, (msg) =>
             {
                 // 直接用CSV文件
