@@ -182,8 +182,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
 
         /// <summary>
-        /// Returns true for an unknown id whenever a -1000 entry is present, because it applies the
-        /// same fallback as getTrankedgameEnergypackage4ProtobyId.
+        /// Returns true only when an item with the given id is present; the -1000 fallback entry
+        /// used by getTrankedgameEnergypackage4ProtobyId does not count as a match.
         /// </summary>
         public static bool ExistsTrankedgameEnergypackage4ProtoById(TrankedgameEnergypackage4ProtoArray tcpa, int idTmp)
         {
@@ -192,7 +192,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             {
                 my = getTrankedgameEnergypackage4Proto(tcpa, (tcp) => { return tcp != null && tcp.id == -1000; });
             }
-            return my != null;
+            return my != null && my.id == idTmp;
         }
 
 
