@@ -186,6 +186,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
             TrankedgameTrapbulletgroup4Proto tmpDest = new TrankedgameTrapbulletgroup4Proto();
             tmpDest.added_time_long = src.added_time_long;
+            tmpDest.lastupdated_time_long = src.lastupdated_time_long;
+            tmpDest.del_flag = src.del_flag;
             tmpDest.id = src.id;
             tmpDest.bulletids.AddRange(src.bulletids);
             tmpDest.bulletpositionxs.AddRange(src.bulletpositionxs);
