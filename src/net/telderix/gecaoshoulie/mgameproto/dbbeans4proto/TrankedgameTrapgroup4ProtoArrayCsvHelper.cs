@@ -24,6 +24,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 // The id index is not rebuilt here, so GetById uses the linear scan for this
                 // table.
                 localArray = obj;
+                localDic = null;
             }, (string msg) => {
                 BLDebug.LogError("TrankedgameTrapgroup4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
             });
