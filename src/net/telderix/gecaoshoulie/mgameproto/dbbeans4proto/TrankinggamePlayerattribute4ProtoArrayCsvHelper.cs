@@ -26,8 +26,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
             loadProtobufBytes((obj) =>
             {
-                // Only the array is stored here. The id dictionary is not rebuilt.
+                // Only the array is stored here. The id dictionary is dropped, not rebuilt.
                 localArray = obj;
+                localDic = null;
 
             }, (msg) =>
             {
@@ -81,7 +82,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static TrankinggamePlayerattribute4Proto GetById(int idTmp)
         {
             // The dictionary is filled only by syncServerConfig. A table set through
-            // loadBytesOnAndroidOrIOS leaves it null or stale, so lookups then fall through to the
+            // loadBytesOnAndroidOrIOS leaves it null, so lookups then fall through to the
             // linear scan below.
             if (localArray != null && localDic != null && localDic.Count > 0)
             {
