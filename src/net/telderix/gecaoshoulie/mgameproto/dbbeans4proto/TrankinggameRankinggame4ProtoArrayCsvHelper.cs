@@ -247,6 +247,8 @@ public class TrankinggameRankinggame4ProtoArrayCsvHelper
         return new TrankinggameRankinggame4Proto()
 		{
 		added_time_long=src.added_time_long,
+		lastupdated_time_long=src.lastupdated_time_long,
+		del_flag=src.del_flag,
 		id=src.id,
 		gameSeasonContinueTime=src.gameSeasonContinueTime,
 		gameSeasonIntervalTime=src.gameSeasonIntervalTime,
