@@ -127,8 +127,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
     /// <returns><c>true</c>, if by id was existsed, <c>false</c> otherwise.</returns>
     /// <param name="id">Id.</param>
     public static bool ExistsById(int audioIdTmp){
-	// This is also true for an unknown audioId whenever the default entry with audioId -1000
-	// exists.
+	// This is true only when an entry with this exact audioId exists.
 	return ExistsTresGameaudio4ProtoById(loadTresGameaudio4ProtoArrayFromCsvFile(),audioIdTmp);
     }
     /// <summary>
@@ -212,7 +211,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 					   return (tcp2 != null && tcp2.audioId == -1000);
 				});
 	}
-	return tcp != null;
+	return tcp != null && tcp.audioId == audioIdTmp;
     }
     /// <summary>
     /// 对象数组根据匹配委托方法查询出匹配的第一个对象
