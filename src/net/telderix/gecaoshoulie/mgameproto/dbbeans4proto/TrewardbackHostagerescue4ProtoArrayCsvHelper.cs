@@ -33,7 +33,11 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             // table.
             loadProtobufBytes((TrewardbackHostagerescue4ProtoArray obj) =>
            {
-               localArray = obj;
+               // A table already synced from the server is kept.
+               if (localDic == null)
+               {
+                   localArray = obj;
+               }
            }, (string msg) =>
            {
                BLDebug.LogError("TrewardbackHostagerescue4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
