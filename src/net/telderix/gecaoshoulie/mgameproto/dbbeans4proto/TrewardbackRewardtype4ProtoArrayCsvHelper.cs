@@ -29,11 +29,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static void loadBytesOnAndroidOrIOS()
         {
             // The callback may run later than this call returns, so localArray can still be null
-            // right after it. Only localArray is set here, not localDic, so GetById keeps to the
-            // linear search for tables loaded this way.
+            // right after it. The callback sets localArray and drops localDic, so GetById keeps to
+            // the linear search for tables loaded this way.
             TrewardbackRewardtype4ProtoArrayCsvHelper.loadProtobufBytes(delegate (TrewardbackRewardtype4ProtoArray obj)
             {
                 TrewardbackRewardtype4ProtoArrayCsvHelper.localArray = obj;
+                TrewardbackRewardtype4ProtoArrayCsvHelper.localDic = null;
             }, delegate (string msg)
             {
                 BLDebug.LogError("TrewardbackRewardtype4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
