@@ -35,9 +35,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             loadProtobufBytes((TrewardsystemOnlinereward4ProtoArray obj) =>
             {
-                // The loaded array replaces localArray but leaves localDic untouched, so GetById
+                // The loaded array replaces localArray and drops localDic, so GetById
                 // falls back to scanning this array.
                 localArray = obj;
+                localDic = null;
             }, (string msg) =>
             {
                 BLDebug.LogError("TrewardsystemOnlinereward4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
