@@ -17,10 +17,11 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	/// 分平台的加载方法
 	/// </summary>
 	public static void loadBytesOnAndroidOrIOS(){
-		// The success callback replaces only the array, never the id map. After this call GetById
-		// falls through to the linear scan until syncServerConfig fills the map.
+		// The success callback replaces the array and drops the id map, so GetById uses the
+		// linear scan until syncServerConfig fills the map again.
 		loadProtobufBytes((TrobotBattlecontrol4ProtoArray obj)=>{
 			localArray = obj;
+			localDic = null;
 		}, (string msg)=>{
 			BLDebug.LogError("TrobotBattlecontrol4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 		}); 
