@@ -17,10 +17,11 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	/// 分平台的加载方法
 	/// </summary>
 	public static void loadBytesOnAndroidOrIOS(){
-		// Only the array is replaced. The chassisId map stays stale or null until syncServerConfig
-		// runs.
+		// The array is replaced and the chassisId map dropped, so GetById scans the array until
+		// syncServerConfig fills the map again.
 		loadProtobufBytes((TrobotHole4ProtoArray obj)=>{
 			localArray = obj;
+			localDic = null;
 		}, (string msg)=>{
 			BLDebug.LogError("TrobotHole4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 		}); 
