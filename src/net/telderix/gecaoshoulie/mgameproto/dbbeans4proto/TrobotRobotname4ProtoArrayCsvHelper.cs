@@ -25,8 +25,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 			loadProtobufBytes(
                 (TrobotRobotname4ProtoArray obj) => {
-					// On success the array replaces localArray but localDic is left unchanged.
+					// On success the array replaces localArray and localDic is dropped.
 					localArray = obj;                   
+					localDic = null;
                 },
                 (string msg) => {                    
                     BLDebug.LogError("TrobotRobotname4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
@@ -63,8 +64,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		
 		public static TrobotRobotname4Proto GetById(int idTmp){
 			// The dictionary is used only after syncServerConfig has filled it.
-			// loadBytesOnAndroidOrIOS sets localArray alone, so lookups then take the linear scan
-			// below.
+			// loadBytesOnAndroidOrIOS sets localArray and drops the dictionary, so lookups then
+			// take the linear scan below.
 			if(localArray != null && localDic != null && localDic.Count > 0){
 				TrobotRobotname4Proto obj = null;
 				// A dictionary miss does not return null. It falls through to the scan, which can
