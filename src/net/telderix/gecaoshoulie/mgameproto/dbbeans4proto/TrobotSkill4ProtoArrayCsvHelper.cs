@@ -27,9 +27,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             loadProtobufBytes(delegate (TrobotSkill4ProtoArray obj)
             {
-                // Only sets localArray; localDic is left as it is, so an index from an earlier
-                // server sync is still read first by GetById.
+                // Sets localArray and drops any index from an earlier server sync, so GetById
+                // reads the newly loaded table.
                 localArray = obj;
+                localDic = null;
             }, delegate (string msg)
             {
                 BLDebug.LogError("TrobotSkill4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
@@ -213,8 +214,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 return tcp != null && tcp.skillId == skillIdTmp;
             });
 
-            // Because of the -1000 fallback this returns true for any id whenever a default entry
-            // exists, not only when the exact id is present.
+            // The -1000 fallback entry does not count as a match, so this returns true only when
+            // the exact id is present.
             if (TrobotSkill4Proto == null)
             {
                 TrobotSkill4Proto = getTrobotSkill4Proto(tcpa, delegate(TrobotSkill4Proto tcp)
@@ -223,7 +224,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 });
             }
 
-            return TrobotSkill4Proto != null;
+            return TrobotSkill4Proto != null && TrobotSkill4Proto.skillId == skillIdTmp;
 		}
 
 
