@@ -273,6 +273,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     		TrobotStarup4Proto obj = new TrobotStarup4Proto();
             // Only the value fields listed are copied into the new object.
             obj.added_time_long = src.added_time_long;
+            obj.del_flag = src.del_flag;
+            obj.lastupdated_time_long = src.lastupdated_time_long;
         	obj.star = src.star;
         	obj.itemId = src.itemId;
         	obj.itemNum = src.itemNum;
