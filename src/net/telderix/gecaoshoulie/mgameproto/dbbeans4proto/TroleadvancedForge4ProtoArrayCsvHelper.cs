@@ -176,6 +176,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 				return null;
 			return new TroleadvancedForge4Proto {
 				added_time_long = src.added_time_long,
+				del_flag = src.del_flag,
+				lastupdated_time_long = src.lastupdated_time_long,
 				id = src.id,
 				forgeType = src.forgeType,
 				times = src.times,
