@@ -210,6 +210,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             TroleadvancedRolepassive4Proto clone = new TroleadvancedRolepassive4Proto
             {
                 added_time_long = src.added_time_long,
+                del_flag = src.del_flag,
+                lastupdated_time_long = src.lastupdated_time_long,
                 id = src.id,
                 roleId = src.roleId,
                 juesemingcheng = src.juesemingcheng,
