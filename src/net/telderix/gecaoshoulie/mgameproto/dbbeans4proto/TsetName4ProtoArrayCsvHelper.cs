@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes((obj) =>
             {
                 localArray = obj;
+                localDic = null;
             }, (msg) =>
             {
                 BLDebug.LogError("TsetName4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
