@@ -27,6 +27,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		public static void loadBytesOnAndroidOrIOS(){
 			loadProtobufBytes(obj=>{
 				localArray = obj;
+				localDic = null;
 			},msg=>{
 				BLDebug.LogError("TshopItembox4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);
 			});
