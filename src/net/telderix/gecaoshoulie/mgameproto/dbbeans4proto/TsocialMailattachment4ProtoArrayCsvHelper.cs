@@ -205,6 +205,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             target.emailId = src.emailId;
             target.contains = src.contains;
             target.containsAmount = src.containsAmount;
+            target.lastupdated_time_long = src.lastupdated_time_long;
+            target.del_flag = src.del_flag;
 		return target;
         }
         //save 字节文件
