@@ -23,9 +23,9 @@ public class TsystemnoticeSystemnotice4ProtoArrayCsvHelper
 		loadProtobufBytes(
 			//成功回调
 			(TsystemnoticeSystemnotice4ProtoArray obj)=>{
-				// Only the array cache is replaced; the id dictionary used by GetById is left
-				// unchanged.
+				// The array cache is replaced and the id dictionary used by GetById is dropped.
 				localArray = obj;
+				localDic = null;
 			},
 			//失败回调
 			(string msg)=> {
@@ -101,7 +101,7 @@ public class TsystemnoticeSystemnotice4ProtoArrayCsvHelper
 	/// <returns><c>true</c>, if tsystemnotice system notice4 proto by id exists, <c>false</c> otherwise.</returns>
 	/// <param name="noticeIdTmp">Notice identifier.</param>
 	public static bool ExistsById(int noticeIdTmp){
-		// True whenever the table holds a -1000 entry, even for ids that are not present.
+		// True only when an entry with the requested id is present.
 		return ExistsTsystemnoticeSystemnotice4ProtoById(loadTsystemnoticeSystemnotice4ProtoArrayFromCsvFile(), noticeIdTmp);
 	}
 
@@ -185,14 +185,13 @@ public class TsystemnoticeSystemnotice4ProtoArrayCsvHelper
 		TsystemnoticeSystemnotice4Proto output = getTsystemnoticeSystemnotice4Proto(tcpa,tcp=>{
 			return (tcp!=null&&tcp.noticeId==noticeIdTmp);
 		});
-		// The -1000 default counts as a match here, so any id reports true whenever the table has
-		// a default entry.
+		// The -1000 default is not counted as a match for other ids.
 		if (output == null) {
 			output = getTsystemnoticeSystemnotice4Proto (tcpa, tcp => {
 				return (tcp != null && tcp.noticeId == -1000);
 			});
 		}
-		return output!=null;
+		return output!=null&&output.noticeId==noticeIdTmp;
 	}
 
 	/// <summary>
