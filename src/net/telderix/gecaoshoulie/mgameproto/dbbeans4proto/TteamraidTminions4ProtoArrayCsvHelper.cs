@@ -202,14 +202,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			TteamraidTminions4Proto tteamraidTminions4Proto = getTteamraidTminions4Proto(tcpa, delegate(TteamraidTminions4Proto tcp) {
 				return tcp != null && tcp.id == idTmp;
 			});
-			// The same fallback applies here, so this returns true for any id whenever a -1000
-			// entry exists.
+			// The same fallback applies here, but only an entry with the requested id counts as
+			// existing.
 			if(tteamraidTminions4Proto == null){
 				tteamraidTminions4Proto = getTteamraidTminions4Proto(tcpa, delegate(TteamraidTminions4Proto tcp) {
 					return tcp != null && tcp.id == -1000;
 				});
 			}
-			return tteamraidTminions4Proto != null;
+			return tteamraidTminions4Proto != null && tteamraidTminions4Proto.id == idTmp;
 		}
 
 		/// <summary>
