@@ -151,7 +151,7 @@ public class TtestcupWorldcup4ProtoArrayCsvHelper
                 return tcpTmp != null && tcpTmp.id == -1000;
             });
         }
-        return tcp != null;
+        return tcp != null && tcp.id == idTmp;
     }
     //找指定匹配行
     public static TtestcupWorldcup4Proto getTtestcupWorldcup4Proto(TtestcupWorldcup4ProtoArray tcpa, Func<TtestcupWorldcup4Proto, bool> compareFunc)
