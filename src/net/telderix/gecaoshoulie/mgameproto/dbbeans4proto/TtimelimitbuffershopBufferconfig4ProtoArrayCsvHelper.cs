@@ -23,7 +23,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		{
 			loadProtobufBytes(delegate (TtimelimitbuffershopBufferconfig4ProtoArray obj)
 			{
-				localArray = obj;
+				if (localDic == null)
+				{
+					localArray = obj;
+				}
 			}, delegate (string msg)
 			{
 				BLDebug.LogError("TtimelimitbuffershopBufferconfig4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
