@@ -20,12 +20,16 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// </summary>
 		static HashSet<int> notExistIdList = new HashSet<int>();
 		/// <summary>
-		/// Callback for the phone binary load. It replaces the cached array but leaves localDic
-		/// unchanged, so GetById uses the linear search until syncServerConfig runs.
+		/// Callback for the phone binary load. It replaces the cached array and empties localDic,
+		/// so GetById uses the linear search until syncServerConfig runs.
 		/// </summary>
 		static Action<TtimelimitdiscountTimelimitdiscount4ProtoArray> loadSuccessfullAction = (TtimelimitdiscountTimelimitdiscount4ProtoArray obj)=> 
 				{
 					localArray = obj;
+					if(localDic != null)
+					{
+						localDic.Clear();
+					}
 				};
 				
 		static Action<string> loadFaildAction = (string msg)=> 
