@@ -210,7 +210,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
                 return false;
                 }
             });
-            // With a -1000 entry present this is true for every id.
+            bool existsTmp = objTmp != null;
+            // The -1000 default entry below does not count as the id existing.
             if(objTmp==null){
                 objTmp = getTtransformTrial4Proto(tcpa, delegate(TtransformTrial4Proto tcp) {
                     if(tcp != null && tcp.id == -1000){
@@ -220,7 +221,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
                     }
                 });
             }
-            return objTmp==null? false:true;
+            return existsTmp;
         }
 
 
