@@ -33,6 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
             // can still be null just after it.
             loadProtobufBytes(delegate (TtransformerChipmixinfo4ProtoArray obj) {
                 localArray = obj;
+                localDic = null;
             }, delegate (string msg) {
                 BLDebug.LogError("TtransformerChipmixinfo4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
             });
