@@ -12,7 +12,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 {
     /// <summary>
     /// Static cache for crystal attribute rows. localArray is the source every lookup reads, and
-    /// localDic is only an id index filled by syncServerConfig, so the two can hold different data.
+    /// localDic is only an id index filled by syncServerConfig and dropped when bytes are loaded,
+    /// so it always indexes the current localArray.
     /// </summary>
     public class TtransformerCrystalpropinfo4ProtoArrayCsvHelper
     {
@@ -30,9 +31,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             loadProtobufBytes(
                 (TtransformerCrystalpropinfo4ProtoArray obj) =>
                 {
-                    // This sets only localArray. localDic stays as it was, so GetById keeps
-                    // scanning the list until a sync rebuilds the index.
+                    // This sets localArray and drops localDic, so GetById scans the list until a
+                    // sync rebuilds the index.
                     localArray = obj;
+                    localDic = null;
                 },
                 (string msg) =>
                 {
