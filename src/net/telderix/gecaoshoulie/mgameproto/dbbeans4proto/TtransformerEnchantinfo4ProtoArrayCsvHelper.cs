@@ -229,6 +229,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			// Every copied field is a value, so the clone shares nothing with src.
 			TtransformerEnchantinfo4Proto itemObj = new TtransformerEnchantinfo4Proto();
 			itemObj.added_time_long = src.added_time_long;
+			itemObj.lastupdated_time_long = src.lastupdated_time_long;
+			itemObj.del_flag = src.del_flag;
 			itemObj.addMagicId = src.addMagicId;
 			itemObj.exp = src.exp;
 			itemObj.expendMoney = src.expendMoney;
