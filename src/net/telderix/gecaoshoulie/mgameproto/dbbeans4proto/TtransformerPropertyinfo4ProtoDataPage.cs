@@ -1,8 +1,8 @@
 /*
  * Holds one page of a paged result: a reference to a TtransformerPropertyinfo4ProtoArray plus the
- * total count, page size and page number. protobuf-net sets the three int members by their tags.
- * Any fields it does not recognise go into the extension object, so decoding and then encoding
- * again keeps them.
+ * total count, page size and page number. protobuf-net sets the array and the three int members by
+ * their tags. Any fields it does not recognise go into the extension object, so decoding and then
+ * encoding again keeps them.
  */
 using System;
 using ProtoBuf;
