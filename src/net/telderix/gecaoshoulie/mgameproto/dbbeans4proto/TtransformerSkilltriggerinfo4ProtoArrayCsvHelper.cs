@@ -26,6 +26,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			loadProtobufBytes(delegate(TtransformerSkilltriggerinfo4ProtoArray obj)
 			{
 				localArray = obj;
+				localDic = null;
 			},delegate(string msg)
 			{
 				BLDebug.LogError("TtransformerSkilltriggerinfo4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:"+msg);
@@ -104,7 +105,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 		public static  bool ExistsBy(System.Func<TtransformerSkilltriggerinfo4Proto, bool> compareFunc)
 		{
-			// This has no -1000 fallback, so it is stricter than ExistsById.
+			// This has no -1000 fallback.
 			return getTtransformerSkilltriggerinfo4Proto(loadTtransformerSkilltriggerinfo4ProtoArrayFromCsvFile(),compareFunc) != null;
 		}
 
@@ -177,8 +178,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				obj = getTtransformerSkilltriggerinfo4Proto(tcpa,(TtransformerSkilltriggerinfo4Proto tcp)=> { return tcp!= null && tcp.id == -1000; });
 			}
 
-			// This is true for every id once the table contains a -1000 row.
-			return obj != null;
+			// This is true only when a row with the requested id exists.
+			return obj != null && obj.id == idTmp;
 		}
 
 		public static TtransformerSkilltriggerinfo4Proto getTtransformerSkilltriggerinfo4Proto(TtransformerSkilltriggerinfo4ProtoArray tcpa,System.Func<TtransformerSkilltriggerinfo4Proto, bool> compareFunc)
