@@ -18,7 +18,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
     /// must check it before reading its items.
     /// </summary>
     private global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformerSkilltriggerinfo4ProtoArray _ttransformerSkilltriggerinfoArray = null;
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ttransformerSkilltriggerinfoArray", DataFormat = global::ProtoBuf.DataFormat.ZigZag)]
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"ttransformerSkilltriggerinfoArray", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public global::net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TtransformerSkilltriggerinfo4ProtoArray ttransformerSkilltriggerinfoArray
     {
