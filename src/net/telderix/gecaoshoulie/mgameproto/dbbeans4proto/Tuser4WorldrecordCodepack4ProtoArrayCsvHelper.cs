@@ -198,14 +198,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			Tuser4WorldrecordCodepack4Proto ret = getTuser4WorldrecordCodepack4Proto(tcpa,delegate(Tuser4WorldrecordCodepack4Proto tcp){
 				return tcp != null && tcp.codePackId == codePackIdTmp;
 			});
-			// Because of this fallback, an unknown id still counts as existing whenever the -1000
-			// row is present.
+			// The -1000 row may be found by this fallback, but only an exact id match counts as
+			// existing.
 			if (ret == null) {
 				ret = getTuser4WorldrecordCodepack4Proto(tcpa,delegate(Tuser4WorldrecordCodepack4Proto tcp){
 					return tcp != null && tcp.codePackId == -1000;
 				});
 			}
-			return ret != null;
+			return ret != null && ret.codePackId == codePackIdTmp;
 		}
 		
 		/// <summary>
