@@ -15,11 +15,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	/// </summary>
 	public class Tuser4WorldrecordIospaylog4ProtoArrayCsvHelper{
 		/// <summary>
-		/// Only replaces the array; the receiptlogId index built by syncServerConfig is left as it
-		/// was.
+		/// Replaces the array and empties the receiptlogId index built by syncServerConfig.
 		/// </summary>
 		private static Action<Tuser4WorldrecordIospaylog4ProtoArray> loadBytesOnAndroidOrIOSSucccb = delegate(Tuser4WorldrecordIospaylog4ProtoArray obj) {
 			localArray=obj;
+			if (localDic != null) {
+				localDic.Clear ();
+			}
 		};
 		private static Action<string> loadBytesOnAndroidOrIOSFailcb = (string msg) => {
 			BLDebug.LogError ("Tuser4WorldrecordIospaylog4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
