@@ -28,9 +28,10 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             loadProtobufBytes(delegate (Tuser4WorldrecordQuavelororder4ProtoArray obj)
             {
-                // Assigns only the array and leaves localDic unchanged, so GetById keeps using any
-                // dictionary from an earlier sync.
+                // Assigns the array and drops any dictionary from an earlier sync, so GetById scans
+                // the loaded array.
                 localArray = obj;
+                localDic = null;
             }, delegate (string msg)
             {
                 BLDebug.LogError("Tuser4WorldrecordQuavelororder4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
@@ -71,8 +72,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         // 根据ID获取对象，如果对象不存在则返回null
         public static Tuser4WorldrecordQuavelororder4Proto GetById(int idTmp)
         {
-            // The dictionary is filled only by syncServerConfig; after loading from bytes it stays
-            // null or stale, so lookups fall through to the linear scan below.
+            // The dictionary is filled only by syncServerConfig; loading from bytes drops it, so
+            // lookups then fall through to the linear scan below.
             if (localArray != null && localDic != null && localDic.Count > 0)
             {
                 Tuser4WorldrecordQuavelororder4Proto result = null;
