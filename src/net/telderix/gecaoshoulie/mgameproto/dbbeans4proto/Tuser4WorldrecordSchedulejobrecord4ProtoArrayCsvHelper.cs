@@ -208,7 +208,9 @@ public class Tuser4WorldrecordSchedulejobrecord4ProtoArrayCsvHelper
 			        jobParam = src.jobParam,
 			        planExcuteTime = src.planExcuteTime,
 			        actualExcuteTime = src.actualExcuteTime,
-			        isSuccess = src.isSuccess
+			        isSuccess = src.isSuccess,
+			        del_flag = src.del_flag,
+			        lastupdated_time_long = src.lastupdated_time_long
 		};
 	}
     /// <summary>
