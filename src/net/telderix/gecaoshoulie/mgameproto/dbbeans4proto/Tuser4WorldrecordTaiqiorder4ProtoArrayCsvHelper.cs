@@ -21,11 +21,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
         public static void loadBytesOnAndroidOrIOS()
         {
-            // localArray is only replaced when loading succeeds; on failure the earlier cached
-            // table, if any, stays in use.
+            // localArray is only replaced when loading succeeds and no server table has been
+            // synced; otherwise the earlier cached table, if any, stays in use.
             loadProtobufBytes((tsg4p) =>
             {
-                localArray = tsg4p;
+                if (localDic == null)
+                {
+                    localArray = tsg4p;
+                }
             }, (msg) =>
             {
                 BLDebug.LogError("Tuser4WorldrecordTaiqiorder4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
