@@ -186,7 +186,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				return null;
 			}
 			return new TwebadminGamezonehaltcontrol4Proto() {
-				added_time_long = src.added_time_long, recordId = src.recordId, zoneId = src.zoneId, startTime = src.startTime, endTime = src.endTime
+				added_time_long = src.added_time_long, lastupdated_time_long = src.lastupdated_time_long, del_flag = src.del_flag, recordId = src.recordId, zoneId = src.zoneId, startTime = src.startTime, endTime = src.endTime
 			};
 		}
 		
