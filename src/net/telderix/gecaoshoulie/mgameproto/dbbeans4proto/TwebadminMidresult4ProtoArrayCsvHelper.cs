@@ -179,10 +179,12 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			if (src == null) {
 				return null;
 			}
-			// Shallow copy of the three fields; a field added to the proto must be added here or
+			// Shallow copy of the five fields; a field added to the proto must be added here or
 			// clones will drop it.
 			TwebadminMidresult4Proto dest = new TwebadminMidresult4Proto ();
 			dest.added_time_long=src.added_time_long;
+		dest.lastupdated_time_long=src.lastupdated_time_long;
+		dest.del_flag=src.del_flag;
 		dest.tableName=src.tableName;
 		dest.tableSql=src.tableSql;
 			return dest;
