@@ -238,6 +238,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             return new TwebadminStartupactivityschedule4Proto()
             {
 	        added_time_long = src.added_time_long,
+	        del_flag = src.del_flag,
+	        lastupdated_time_long = src.lastupdated_time_long,
 	        activitySeq = src.activitySeq,
 	        zoneId = src.zoneId,
 	        activityIcon = src.activityIcon,
