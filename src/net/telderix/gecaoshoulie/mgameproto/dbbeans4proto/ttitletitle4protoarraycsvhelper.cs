@@ -207,13 +207,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		{
 			//default 
 			TtitleTitle4Proto tmpTtitleTitle4Proto = getTtitleTitle4Proto(tcpa, tcp => tcp != null && tcp.titleId == titleIdTmp);
-			// Because of this fallback the method returns true for any id whenever a -1000 row
-			// exists.
+			// The fallback may pick the -1000 row, so the result also checks that the found
+			// row's titleId matches the requested id.
 			if (tmpTtitleTitle4Proto == null) {
 				tmpTtitleTitle4Proto = getTtitleTitle4Proto(tcpa, tcp => tcp != null && tcp.titleId == -1000);
 			}
 
-			return tmpTtitleTitle4Proto != null;
+			return tmpTtitleTitle4Proto != null && tmpTtitleTitle4Proto.titleId == titleIdTmp;
 		}
 
 		/// <summary>
