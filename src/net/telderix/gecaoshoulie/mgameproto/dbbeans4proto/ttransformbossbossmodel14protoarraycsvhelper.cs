@@ -203,12 +203,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		{
 			//default 
 			TtransformBossbossmodel14Proto tmpTtransformBossbossmodel14Proto = getTtransformBossbossmodel14Proto(tcpa, tcp => tcp != null && tcp.id == idTmp);
-			// With a -1000 row present this is true for every id, including ids not in the table.
+			// The -1000 row is looked up as well, but only a row whose id equals idTmp counts as
+			// existing.
 			if (tmpTtransformBossbossmodel14Proto == null) {
 				tmpTtransformBossbossmodel14Proto = getTtransformBossbossmodel14Proto(tcpa, tcp => tcp != null && tcp.id == -1000);
 			}
 
-			return tmpTtransformBossbossmodel14Proto != null;
+			return tmpTtransformBossbossmodel14Proto != null && tmpTtransformBossbossmodel14Proto.id == idTmp;
 		}
 
 		/// <summary>
