@@ -2,8 +2,8 @@
  * Per-day boss-mode state for a player: the dayStamp, challenges used against the total,
  * punishment count and end time, a validateCode string, teamId, freeDoubleGetTimes and
  * lastUpdatedTime. Ints and longs start at 0 and the string at empty, so a fresh or partly filled
- * record reads as zero or empty rather than null. teamId (tag 6) and lastUpdatedTime (tag 99) are
- * the tagged members.
+ * record reads as zero or empty rather than null. Every property is a tagged member, with teamId at
+ * tag 6 and lastUpdatedTime at tag 99.
  */
 using System;
 using System.ComponentModel;
