@@ -98,7 +98,6 @@ namespace Game.Tests
 				Assert.Equal(50, game.Request<ArenaPickUpPointRewardProtoBufRequest>().pickUpAwardId);
 			}
 		}
-
 		[Fact]
 		public void AChallengeLostReportsTheRivalAsTheWinnerAndTheLossWindowShows()
 		{

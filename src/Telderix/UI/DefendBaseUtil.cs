@@ -113,9 +113,9 @@ namespace Telderix.UI
             List<TguardbaseGuardbaserank4Proto> configs = TguardbaseGuardbaserank4ProtoArrayCsvHelper.GetList();
             foreach (var config in configs)
             {
-                // rankUp is the numerically smaller bound (the top rank), so a rank matches when it
-                // lies between rankUp and rankDown inclusive. These are stored into start and end in
-                // the same order.
+                // rankUp is the numerically smaller bound (the top rank), so a rank matches when
+                // it lies between rankUp and rankDown inclusive. These are stored into start and
+                // end in the same order.
                 if (rank >= config.rankUp && rank <= config.rankDown)
                 {
                     return new RuleRankGiftEntity()

@@ -168,7 +168,8 @@ namespace Telderix.UI
 	        FriendManager FM = FriendManager.Instance;
 
             var infos = FM.GetRecentChatList().ToArray();
-            // The list is cleared, with the mask kept under it, before the whole recent list is added.
+            // The list is cleared, with the mask kept under it, before the whole recent list is
+            // added.
             objectSel.SetParent(objectList.GetComponent<RectTransform>());
             objectList.Clear();
             curObjectId = -1;

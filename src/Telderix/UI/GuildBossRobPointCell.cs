@@ -100,8 +100,8 @@ namespace Telderix.UI
     }
 
     /// <summary>
-    /// Restarts the countdown with a new end time and enables the button only once the new countdown
-    /// has ended, even on the local player's row.
+    /// Restarts the countdown with a new end time and enables the button only once the new
+    /// countdown has ended, even on the local player's row.
     /// </summary>
     public void SetTimer(long timer)
     {

@@ -296,7 +296,8 @@ namespace Telderix.UI
             int playLevel = UserInfoManager.Instance.GetPlayLevel();
 
             // Candidates come only from the slot ids in the daily, weekly and lifelong records,
-            // where the server lists each slot on sale, bought or not. Each slot id is visited once.
+            // where the server lists each slot on sale, bought or not. Each slot id is visited
+            // once.
             boughtShopSlotList = boughtShopSlotList.Distinct().ToList();
             for (int i = 0; i < boughtShopSlotList.Count; i++)
             {

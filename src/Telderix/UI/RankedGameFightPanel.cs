@@ -328,8 +328,9 @@ namespace Telderix.UI
                     // The trail never drops below current health, so it settles exactly on it.
                     vs01BloodCdImage.fillAmount = Mathf.Max(vs01BloodImage.fillAmount, vs01BloodCdImage.fillAmount - hpcdSpeed * deltaTime);
                     SetEnergyPercent(firstViewer.GetNormalizedMP());
-                    // Set to false after the first update, so energy add and remove effects play only on
-                    // later frames. The first SetEnergyPercent pass sets the cells without animation.
+                    // Set to false after the first update, so energy add and remove effects play
+                    // only on later frames. The first SetEnergyPercent pass sets the cells without
+                    // animation.
                     once = false;
                     vs01HdImage.fillAmount = firstViewer.GetNormalizedHD();
                     effectStates4Vs01.OnUpdate(deltaTime);

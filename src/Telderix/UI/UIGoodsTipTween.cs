@@ -99,8 +99,8 @@ namespace Telderix.UI
             var a = alphaCurve.Evaluate(p);
             var v = positionCurve.Evaluate(p);
 
-            // Only this object's own position moves here and in Stop, while Launch sets the children's
-            // positions.
+            // Only this object's own position moves here and in Stop, while Launch sets the
+            // children's positions.
             var position = rect.anchoredPosition;
             position.y = v;
             rect.anchoredPosition = position;

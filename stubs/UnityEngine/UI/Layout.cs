@@ -36,7 +36,10 @@ namespace UnityEngine
 			{
 				Canvas root = this;
 				for (Transform parent = transform.parent; parent != null; parent = parent.parent)
-					if (parent.GetComponent<Canvas>() != null) root = parent.GetComponent<Canvas>();
+				{
+					Canvas canvas = parent.GetComponent<Canvas>();
+					if (canvas != null) root = canvas;
+				}
 				return root;
 			}
 		}
