@@ -1,7 +1,7 @@
 /*
  * One leaderboard entry, used by the daily, season and world replies both for list items and for
- * the caller's own row. Player id, zone id, player name, level, mecha id and zone name are
- * protobuf fields, and the object also holds rank and num values.
+ * the caller's own row. Player id, zone id, player name, rank, level, mecha id, num and zone name
+ * are protobuf fields.
  */
 using System;
 using System.ComponentModel;
