@@ -249,9 +249,6 @@ namespace net.telderix.gecaoshoulie.modules.login
                                 showSceneHomeParam.logined_zone_servers.Add(tempZoneServerWithStatus);
                             }
                         }
-                        // This assignment replaces the list filled by the loop above with the full
-                        // server list.
-                        showSceneHomeParam.logined_zone_servers = res.loginedResult.all_zone_servers;
                     }
                     GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.showChooseZoneServerLogicScene(showSceneParam);
 
