@@ -35,7 +35,7 @@ namespace net.telderix.gecaoshoulie.modules.pve
 			string prefabName = "ui_window_pk_pve";
 			// The prefab path is the directory plus the name, giving
 			// "forClient/ui/pve/ui_window_pk_pve".
-			PrefabUtils.loadPrefabToGameObject(this.getUnityUIPrefabDir() + prefabName, UGUIUtil.getCanvasGameObject().transform, true);
+			this.uiRootWindow = PrefabUtils.loadPrefabToGameObject(this.getUnityUIPrefabDir() + prefabName, UGUIUtil.getCanvasGameObject().transform, true);
 		}
 
 		public override LogicSceneShowResult showSceneInternal(PVEMainSceneLogicSceneShowParam showParam)

@@ -78,8 +78,6 @@ namespace net.telderix.gecaoshoulie.modules.pve.abstracts
 		public virtual void onHideNotify()
 		{
 			BLDebug.Log(this + ".onHideNotify");
-			// Nothing in the shown code assigns uiRootWindow, so this branch runs only if a
-			// subclass sets it.
 			if (this.uiRootWindow != null)
 			{
 				UnityEngine.Object.Destroy(this.uiRootWindow);
