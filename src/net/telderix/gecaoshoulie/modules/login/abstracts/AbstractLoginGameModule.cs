@@ -119,6 +119,7 @@ namespace net.telderix.gecaoshoulie.modules.login.abstracts
 
             if (LS_SELECTZONESERVER.Equals(logicSceneName))
 			{
+				onHiddenLogicScene (logicSceneName, showParam);
 				LogicScene scene = new LoginSelectZoneServerLogicScene ();
 				ret = scene.showScene (showParam);
 				if (ret != null && ret.showResult) 

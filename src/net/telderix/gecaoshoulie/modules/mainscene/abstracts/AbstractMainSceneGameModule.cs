@@ -63,11 +63,11 @@ namespace net.telderix.gecaoshoulie.modules.mainscene.abstracts
             LogicSceneShowResult result = null;
             if (LS_ROLESELECT.Equals(logicSceneName))
             {
+                this.onHiddenLogicScene(logicSceneName, showParam);
                 LogicScene scene = new MainSceneRoleSelectLogicScene();
                 result = scene.showScene(showParam);
                 if (result.showResult)
                 {
-                    // Replaces the map entry without hiding the scene stored there before.
                     this.showedSceneMap[logicSceneName] = scene;
                     GecaoshoulieGameManager.Instance.currentLogicScene = scene;
                     GecaoshoulieGameManager.Instance.currentLogicSceneShowParam = showParam;

@@ -56,6 +56,7 @@ namespace net.telderix.gecaoshoulie.modules.pve.abstracts
 			LogicSceneShowResult result = null;
 			if (AbstractPVEGameModule.LS_MAINSCENE.Equals(logicSceneName))
 			{
+				this.onHiddenLogicScene(logicSceneName, showParam);
 				// A new scene object is built on each show, so no state carries over from an
 				// earlier show.
 				LogicScene logicScene = new PVEMainSceneLogicScene();

@@ -46,11 +46,12 @@ namespace net.telderix.gecaoshoulie.modules.starcraft.abstracts {
 
 		/// <summary>
 		/// Each call builds a new scene and loads its UI again. A previously stored scene under the
-		/// same name is replaced without being hidden, so its window stays alive.
+		/// same name is hidden first, then replaced.
 		/// </summary>
 		public virtual LogicSceneShowResult showLogicScene(string logicSceneName, LogicSceneShowParam showParam) {
 			LogicSceneShowResult result = null;
 			if(LS_MAINSCENE.Equals(logicSceneName)) {
+				onHiddenLogicScene(logicSceneName, showParam);
 				LogicScene newLS = new StarCraftMainSceneLogicScene();
 				result = newLS.showScene(showParam);
 				if(result != null && result.showResult) {
