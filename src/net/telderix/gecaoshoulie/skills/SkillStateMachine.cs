@@ -267,11 +267,19 @@ namespace net.telderix.gecaoshoulie.skills
 								}
 								return false;
 						}
-						// Enter and exit actions are not run here; only the state and its
-						// timestamps change.
+						// The exit action runs before the state and its timestamps change; the
+						// enter action runs after.
+						Action act = null;
+						String key = this._currentState + "|2|" + to;
+						if (this.onExitActionMap.TryGetValue (key, out act) && act != null) {
+								act ();
+						}
 						this._prevState = this._currentState;
 						this._currentStateEnteredTime = Time.time;
 						this._currentState = to;
+						if (this.onEnterActionMap.TryGetValue (key, out act) && act != null) {
+								act ();
+						}
 						return true;
 				}
 
