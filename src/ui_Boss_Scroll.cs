@@ -21,6 +21,9 @@ public class ui_Boss_Scroll : UIListBase, IEndDragHandler, IBeginDragHandler {
     }
     void Test() {
         DecideSelect();
+        if (m_itemParent.childCount == 0) {
+            return;
+        }
         // selected is a child index in m_itemParent, not a data index; the item's name is parsed
         // as the id passed to the focus callback.
         Transform item = m_itemParent.GetChild(selected);
@@ -74,7 +77,7 @@ public class ui_Boss_Scroll : UIListBase, IEndDragHandler, IBeginDragHandler {
             m_listMaxLength = maxLength;
             m_updateItem = updateItem;
             // The first build sizes content to (length - 1) rows plus one view height; a reset
-            // uses length rows, one row taller.
+            // uses the same size.
             UpdateListArea(new Vector2(m_itemWidth, (m_listMaxLength - 1) * m_itemHeight + m_showArea.y));
             InitData(maxLength, updateItem);
             InitFirst = false;
@@ -85,7 +88,8 @@ public class ui_Boss_Scroll : UIListBase, IEndDragHandler, IBeginDragHandler {
                 }
                 m_listMaxLength = maxLength;
                 m_updateItem = updateItem;
-                UpdateListArea(new Vector2(m_itemWidth, m_listMaxLength * m_itemHeight + m_showArea.y));
+                UpdateListArea(new Vector2(m_itemWidth, (m_listMaxLength - 1) * m_itemHeight + m_showArea.y));
+                lastTrans = null;
                 InitData(maxLength, updateItem);
             } else {
 
@@ -202,7 +206,7 @@ public class ui_Boss_Scroll : UIListBase, IEndDragHandler, IBeginDragHandler {
             m_firstItemPos.y += m_itemHeight;
             m_lastItemPos.y -= m_itemHeight;
         }
-        m_itemParent.localPosition = new Vector3(m_itemParent.localPosition.x, (parentSize.x - GetComponent<RectTransform>().sizeDelta.x) * v, 0);
+        m_itemParent.localPosition = new Vector3(m_itemParent.localPosition.x, (parentSize.y - GetComponent<RectTransform>().sizeDelta.y) * v, 0);
         bool isDown = false;
         if (m_curSbVal >= v) {
             isDown = true;
@@ -333,6 +337,9 @@ public class ui_Boss_Scroll : UIListBase, IEndDragHandler, IBeginDragHandler {
             }
         }
         // With no children, selected keeps its old value, which may be -1.
+        if (m_itemParent.childCount == 0) {
+            return;
+        }
         Transform seletedItem = m_itemParent.GetChild(selected);
         seletedItem.FindChild("Selected").gameObject.SetActive(true);
     }
