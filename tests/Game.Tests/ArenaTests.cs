@@ -98,6 +98,7 @@ namespace Game.Tests
 				Assert.Equal(50, game.Request<ArenaPickUpPointRewardProtoBufRequest>().pickUpAwardId);
 			}
 		}
+
 		[Fact]
 		public void AChallengeLostReportsTheRivalAsTheWinnerAndTheLossWindowShows()
 		{

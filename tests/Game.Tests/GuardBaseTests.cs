@@ -52,7 +52,8 @@ namespace Game.Tests
 				s.Click(Windows + "DefendBaseWindow/Content/RankButton");
 				const string info = Windows + "CommonRuleWindow/Content/Mask/Root/CurrentRankInfo/";
 				s.Until(() => s.Text(info + "CurrentRank/Value") == "3");
-				// Rank 3 lies in the bracket of ranks 2 to 10 (data/config TguardbaseGuardbaserank, rewardId 150003).
+				// Rank 3 lies in the bracket of ranks 2 to 10 (data/config TguardbaseGuardbaserank,
+				// rewardId 150003).
 				Assert.Equal("Ranks 2-10 reward", s.Text(info + "CurrentRewardText"));
 			}
 		}

@@ -278,7 +278,7 @@ namespace Telderix.UI
             var bStatus = data.GetReceiveStatus(b.id);
             if (aStatus == bStatus)
             {
-                return a.id < b.id ? -1 : (a.id > b.id ? 1 : 0);
+                return a.id.CompareTo(b.id);
             }
             else
             {

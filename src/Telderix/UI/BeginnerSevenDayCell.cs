@@ -45,18 +45,11 @@ namespace Telderix.UI
             // The day image is looked up by the day number as the sprite name, e.g. day 5 loads
             // sprite "5".
             currentDayImage.sprite = SpriteManager.GetSprite(day.ToString(), SpriteModule.Common);
-            if (data.rewardStatus == null)
-            {
-                state = 0;
-                getBtn.SetActive(false);
-                getedIcon.SetActive(false);
-                return;
-            }
             // Status is cached because OnSign acts on the value from the last SetContent, not a
-            // fresh lookup.
-            state = data.rewardStatus.isReceived;
+            // fresh lookup. A day without a status counts as 0 and shows neither button nor mark.
+            state = data.rewardStatus == null ? 0 : data.rewardStatus.isReceived;
 
-            switch (data.rewardStatus.isReceived)
+            switch (state)
             {
                 //可领取
                 case 2:

@@ -158,8 +158,9 @@ namespace Telderix.UI
                             break;
 
                         // Converting resets the rapid timer and starts the coroutine on the global
-                        // manager rather than on this view. That coroutine always sets the state
-                        // back to Making once the timer runs out.
+                        // manager rather than on this view. That coroutine sets the state back to
+                        // Making once the timer runs out, unless the view has been destroyed by
+                        // then.
                         case CubeMakingState.Converting:
                             rapidAnimationCountDown = rapidAnimationDuration;
                             //启动一个协程执行完这个流程后改变动画为正常生产动画

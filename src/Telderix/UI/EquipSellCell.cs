@@ -108,8 +108,7 @@ namespace Telderix.UI
 			this.serverId = 0;
 
 			button.interactable = false;
-			selectedState = false;
-			selectedMaskImage.gameObject.SetActive(false);
+			Selection = false;
 			levelText.enabled = false;
 
 	        if (redPointImage != null)

@@ -408,7 +408,7 @@ namespace Telderix.UI
                 KeyValuePair<CaltariaTextExt, CaltariaTextExt> attr = attrs[i];
                 KeyValuePair<MechaAttributeType, long> starAttr = i < info.attribute.Length ? info.attribute[i] : default(KeyValuePair<MechaAttributeType, long>);
                 // Only attributes with a positive value are shown. The other rows are hidden.
-                bool hasVal = i < info.attribute.Length && starAttr.Value > 0;
+                bool hasVal = starAttr.Value > 0;
                 attr.Key.gameObject.SetActiveEfficiently(hasVal);
                 attr.Value.gameObject.SetActiveEfficiently(hasVal);
                 if (hasVal)

@@ -172,6 +172,7 @@ namespace Telderix.UI
             // added.
             objectSel.SetParent(objectList.GetComponent<RectTransform>());
             objectList.Clear();
+            // With no partners, -1 makes sending and recording show the "pick a partner" toast.
             curObjectId = -1;
             objectList.AddRange(infos);
 
@@ -180,12 +181,6 @@ namespace Telderix.UI
             if (infos.Length > 0)
             {
                 SwitchObject(defaultSelId);
-            }
-            else
-            {
-                // With no partners, -1 makes sending and recording show the "pick a partner"
-                // toast.
-                curObjectId = -1;
             }
         }
 

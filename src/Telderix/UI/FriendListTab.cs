@@ -102,14 +102,7 @@ namespace Telderix.UI
         //回复加好友申请
         void OnFriendAddResult(FriendShipInfo4ClientInfo entity)
         {
-            FriendManager m_FriendManager = FriendManager.Instance;
-            List<FriendShipInfo4ClientInfo> friends = m_FriendManager.Friends;
-            cachedFriendInfos.Clear();
-            cachedFriendInfos.AddRange(friends);
-            grid.Clear();
-            grid.SetContent(cachedFriendInfos);
-            friendCount.text = String.Format("{0}/{1}", friends.Count, FriendUtil.GetMaxFriendNum());
-            recordTip.enabled = FriendManager.Instance.ApplyingFriends.Count > 0; 
+            SetContentByRealData();
 
             var win = CaltariaWinManager.GetWindow<FriendAddRecordDialog>();
             if (win.IsOpened()) {

@@ -694,7 +694,7 @@ namespace Telderix.UI
             // or lower id.
             propList.Sort((a, b) =>
             {
-                return a.itemId < b.itemId ? -1 : (a.itemId > b.itemId ? 1 : 0);
+                return a.itemId.CompareTo(b.itemId);
             });
 
             // This takes the lowest-id item above pieceId that converts from coreId. The default
@@ -722,7 +722,7 @@ namespace Telderix.UI
             var propList = TbackpackItemparam4ProtoArrayCsvHelper.GetList();
             propList.Sort((a, b) =>
             {
-                return a.itemId < b.itemId ? -1 : (a.itemId > b.itemId ? 1 : 0);
+                return a.itemId.CompareTo(b.itemId);
             });
 
             // FindLastIndex over the ascending list gives the highest-id matching item that is

@@ -208,14 +208,11 @@ namespace Telderix.UI
 			if (data != null)
 			{
 				PVEreportResultPKProtoBufResponse response = (PVEreportResultPKProtoBufResponse)data;
-				// If the lose window is already open, the win result is not drawn. The camera
-				// below is still turned off.
+				// If the lose window is already open, the win result is not drawn. The camera is
+				// still turned off.
 				if (GecaoMonoBehaviourSingleton4UnityScene<CaltariaWinManager>.Instance.IsWindowOpend(typeof(YouLoseWindow).Name))
 				{
-					if (GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null)
-					{
-						GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate.pkViewManager.pkCameraManager.pkCameraComponent.gameObject.SetActive(false);
-					}
+					HideFightCamera();
 					return this;
 				}
 				// The result is filled only once per opening. OnOpened clears the flag, so a
@@ -223,10 +220,7 @@ namespace Telderix.UI
 				// more click handlers.
 				if (isShowResult)
 				{
-					if (GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null)
-					{
-						GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate.pkViewManager.pkCameraManager.pkCameraComponent.gameObject.SetActive(false);
-					}
+					HideFightCamera();
 					return this;
 				}
 				isShowResult = true;
@@ -445,13 +439,18 @@ namespace Telderix.UI
 					}
 				}
 			}
-			// Runs on every call, including when data is null or the result was skipped, so the
-			// fight camera is always turned off while this window is up.
+			// The early returns above do the same, so the fight camera is always turned off while
+			// this window is up.
+			HideFightCamera();
+			return this;
+		}
+
+		private static void HideFightCamera()
+		{
 			if (GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate != null)
 			{
 				GecaoMonoBehaviourSingleton4UnityScene<PkSceneManager>.InstanceWithNotCreate.pkViewManager.pkCameraManager.pkCameraComponent.gameObject.SetActive(false);
 			}
-			return this;
 		}
 
 		public override void RefreshContent()

@@ -45,7 +45,7 @@ namespace Telderix.UI {
                     // gives 100x100.
                     gqsbTrans.rectTransform.sizeDelta = new Vector2((float)sizeDelta.size.x *0.5f,(float)sizeDelta.size.x *0.5f);
                 } else{
-                    gqsbTrans.rectTransform.sizeDelta = gqsbTrans.GetComponentInChildren<Image>(true).sprite.rect.size;
+                    gqsbTrans.rectTransform.sizeDelta = sizeDelta.size;
                 }
                 tran.position = dockCell.arrowDockTransform.position;
             }

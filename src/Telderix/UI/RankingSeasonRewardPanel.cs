@@ -93,11 +93,7 @@ namespace Telderix.UI
         {
             if (isHide)
             {
-                // danList is null until SetContent(object) has run, and GetShowDan walks the list.
-                if (danList != null)
-                {
-                    SetContent();
-                }
+                SetContent();
                 mAnimation.Play("RightShow");
             }
             else
@@ -242,6 +238,7 @@ namespace Telderix.UI
 
         private void SetContent()
         {
+            // danList is null until SetContent(object) has run, and GetShowDan walks the list.
             if (danList == null)
             {
                 return;

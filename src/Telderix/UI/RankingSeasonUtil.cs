@@ -65,7 +65,7 @@ namespace Telderix.UI
         //判断赛季是否开始
         public static bool IsRankingSeasonStart(int startDate)
         {
-            System.DateTime tmp = TimeUtil.Jan1st1970.AddMilliseconds(TimeUtil.serverTime).ToLocalTime();
+            System.DateTime tmp = TimeUtil.ConvertJavaMillisecondsToDateTime(TimeUtil.serverTime);
             // Packing as yyyymmdd keeps integer order equal to date order. The start day itself
             // counts as started.
             int tmp_date = tmp.Year * 10000 + tmp.Month * 100 + tmp.Day;
@@ -77,7 +77,7 @@ namespace Telderix.UI
         //判断赛季是否完结
         public static bool IsRankingSeasonEnd(int endDate)
         {
-            System.DateTime tmp = TimeUtil.Jan1st1970.AddMilliseconds(TimeUtil.serverTime).ToLocalTime();
+            System.DateTime tmp = TimeUtil.ConvertJavaMillisecondsToDateTime(TimeUtil.serverTime);
             int tmp_date = tmp.Year * 10000 + tmp.Month * 100 + tmp.Day;
             if (tmp_date > endDate)
                 return true;
@@ -87,7 +87,7 @@ namespace Telderix.UI
             {
                 // On the end date itself, the season ends once local time reaches the daily close
                 // time.
-                double curSecond = tmp.ToLocalTime().TimeOfDay.TotalSeconds;
+                double curSecond = tmp.TimeOfDay.TotalSeconds;
                 string startTime, vendTime;
                 GetAvailableTime(out startTime, out vendTime);
                 System.DateTime tmp2 = System.Convert.ToDateTime(vendTime);
@@ -103,7 +103,7 @@ namespace Telderix.UI
             var oldDanConfig = GetDanRewardProtoByScore(oldRank);
             var newDanConfig = GetDanRewardProtoByScore(newRank);
             // Only a change of tier counts. Score changes inside one tier return 0.
-            if ((oldDanConfig == null) != (newDanConfig == null) || (oldDanConfig != null && oldDanConfig.id != newDanConfig.id))
+            if (oldDanConfig?.id != newDanConfig?.id)
             {
                 return oldRank < newRank ? 1 : -1;
             }

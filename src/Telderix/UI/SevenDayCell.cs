@@ -62,19 +62,11 @@ namespace Telderix.UI
             day = data.day;
             currentDayImage.sprite = SpriteManager.GetSprite(day.ToString(), SpriteModule.Common);
 
-            if( data.rewardStatus == null )
-            {
-                state = 0;
-                getBtn.SetActive(false);
-                getedIcon.SetActive(false);
-                return;
-            }
-
             // The status is stored so that OnSign acts on the state shown when the cell was last
-            // bound.
-            state = data.rewardStatus.isReceived;
+            // bound; a day without a status counts as 0 and shows neither button nor mark.
+            state = data.rewardStatus == null ? 0 : data.rewardStatus.isReceived;
             
-            switch( data.rewardStatus.isReceived )
+            switch( state )
             { 
                 case 2:
                     getBtn.SetActive(true);

@@ -118,11 +118,11 @@ namespace Telderix.UI
         {
             if (stationInfo != null)
             {
-                // Elapsed milliseconds are counted from the last reward calculation, or from the
-                // station start when no calculation has been made yet (lastCalcTime of 0).
-                long passTime = stationInfo.lastCalcTime == 0
-                    ? System.Math.Min(TimeUtil.serverTime, stationInfo.stationFinishTime) - stationInfo.stationedStartTime
-                    : System.Math.Min(TimeUtil.serverTime, stationInfo.stationFinishTime) - stationInfo.lastCalcTime;
+                // Elapsed milliseconds, capped at the finish time, are counted from the last reward
+                // calculation, or from the station start when none has been made yet (lastCalcTime
+                // of 0).
+                long passTime = System.Math.Min(TimeUtil.serverTime, stationInfo.stationFinishTime)
+                    - (stationInfo.lastCalcTime == 0 ? stationInfo.stationedStartTime : stationInfo.lastCalcTime);
                 // Once the last calculation reaches the finish time there is nothing more to
                 // claim, and the texts keep their previous values.
                 if (stationInfo.lastCalcTime >= stationInfo.stationFinishTime)

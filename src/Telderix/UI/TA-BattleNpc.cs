@@ -280,8 +280,7 @@ namespace Telderix.UI
                 activedNpcView = npcDict[id];
             }
 
-            dialogText.DOKill();
-            dialogText.text = string.Empty;
+            ClearDialog();
             // Typing time grows with length, e.g. 0.05 per character over 40 characters takes 2
             // seconds.
             dialogText.DOText(content, showSingleCharDuration * content.Length).OnComplete(onComplete);

@@ -473,6 +473,15 @@ namespace Telderix.UI
             }
         }
 
+        /// <summary>
+        /// The colour bands that the HUD refreshes use: green from 0.6 of full HP, yellow from 0.2,
+        /// red below.
+        /// </summary>
+        private static string HudHpColor(float hp)
+        {
+            return hp >= 0.6f ? ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV) : (hp >= 0.2f ? "yellow" : "red");
+        }
+
         // 晶体Hud
         public void InitJintiHud()
         {
@@ -485,7 +494,7 @@ namespace Telderix.UI
                 }
 
                 // The first draw uses the same colour bands as Refresh for the current HP.
-                jintiHudText.FormatText("team_jinti", new object[] { p.GetNoramlizedHp() >= 0.6f ? ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV) : (p.GetNoramlizedHp() >= 0.2f ? "yellow" : "red"), p.GetCrtHp(), p.GetMaxHp() });
+                jintiHudText.FormatText("team_jinti", new object[] { HudHpColor(p.GetNoramlizedHp()), p.GetCrtHp(), p.GetMaxHp() });
 
                 lastValue4Hud = p.GetNoramlizedHp();
             }
@@ -532,7 +541,7 @@ namespace Telderix.UI
                     jintiHud.gameObject.SetActive(true);
                 }
 
-                jintiHudText.FormatText("team_hostage", new object[] { p.GetNoramlizedHp() >= 0.6f ? ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV) : (p.GetNoramlizedHp() >= 0.2f ? "yellow" : "red"), p.GetCrtHp(), p.GetMaxHp() });
+                jintiHudText.FormatText("team_hostage", new object[] { HudHpColor(p.GetNoramlizedHp()), p.GetCrtHp(), p.GetMaxHp() });
 
                 lastValue4Hud = p.GetNoramlizedHp();
             }
@@ -580,7 +589,7 @@ namespace Telderix.UI
                     jintiHud.gameObject.SetActive(true);
                 }
 
-                jintiHudText.FormatText("team_nengliangshuijin", new object[] { p.GetNoramlizedHp() >= 0.6f ? ColorSet.ToHtmlString(CaltariaTextColor.PIN_ZHI_LV) : (p.GetNoramlizedHp() >= 0.2f ? "yellow" : "red"), p.GetCrtHp(), p.GetMaxHp() });
+                jintiHudText.FormatText("team_nengliangshuijin", new object[] { HudHpColor(p.GetNoramlizedHp()), p.GetCrtHp(), p.GetMaxHp() });
 
                 lastValue4Hud = p.GetNoramlizedHp();
             }

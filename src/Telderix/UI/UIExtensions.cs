@@ -288,7 +288,6 @@ namespace Telderix.UI
 			// items give pageSize 6, 2 pages and constraintCount 6. Max keeps it at 1 when the
 			// list is empty.
 			glg.constraintCount = Mathf.Max(1, pageCount * colsPerPage);
-			int cellCount = 0;//当前克隆出来的cell数量
 			for (int i = 0; i < fixedRows; i++)
 			{
 				for (int j = 0; j < pageCount; j++)
@@ -315,7 +314,6 @@ namespace Telderix.UI
 						if (t < listData.Count)
 						{
 							clone.SetContent(listData[t]);
-							++cellCount;
 						}
 						else
 						{

@@ -36,14 +36,9 @@ namespace Telderix.UI
 			}
 		}
 
-		private void Disable()
-		{
-			Stop();
-		}
-
 		private void OnDisable()
 		{
-			Disable();
+			Stop();
 		}
 
 		[ContextMenu("Play")]

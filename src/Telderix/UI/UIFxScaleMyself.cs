@@ -27,14 +27,9 @@ namespace Telderix.UI
 			}
 		}
 
-		private void Disable()
-		{
-			Stop();
-		}
-
 		private void OnDisable()
 		{
-			Disable();
+			Stop();
 		}
 
 		[ContextMenu("Play")]

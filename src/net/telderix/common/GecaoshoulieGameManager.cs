@@ -2419,8 +2419,8 @@ namespace net.telderix.common
                     {
                         needShowLogicSceneInfo = new LogicSceneShowParam4GM(gmt,
                 unitySceneName, logicSceneName, showParam, addToHistory, showLoadingScene,
-                sceneInfoM != null ? sceneInfoM.additionalSceneName1 : string.Empty,
-                sceneInfoM != null ? sceneInfoM.additionalSceneName2 : string.Empty);
+                sceneInfoM?.additionalSceneName1,
+                sceneInfoM?.additionalSceneName2);
 
                         // Login, Splash and Loading are loaded directly with no Loading scene in
                         // between. Every other scene goes through EnterLoading, which loads the
@@ -2468,8 +2468,8 @@ namespace net.telderix.common
                     //添加历史记录
                     LogicSceneShowParam4GM history = new LogicSceneShowParam4GM(gmt,
                 unitySceneName, logicSceneName, showParam, true, showLoadingScene,
-                sceneInfoM != null ? sceneInfoM.additionalSceneName1 : string.Empty,
-                sceneInfoM != null ? sceneInfoM.additionalSceneName2 : string.Empty);
+                sceneInfoM?.additionalSceneName1,
+                sceneInfoM?.additionalSceneName2);
 
                     history.showResult = rs;
                     // The same logic scene is never stored twice in a row. The history keeps at
@@ -2529,8 +2529,8 @@ namespace net.telderix.common
                 //get unity3d scene name from logic sceneName
                 string unitySceneName = gm.getUnityScenebyLogicSceneName(logicSceneName, showParam);
                 // This looks up the scene table by Unity scene name, while showLogicScene looks it
-                // up by logic scene name. A missing row is only logged here, and the additional
-                // scene names then default to empty.
+                // up by logic scene name. A missing row is only logged here, and the list of
+                // additional scene names then stays empty.
                 var sceneInfoM = TcommLogicsceneinfo4ProtoArrayCsvHelper.GetBy(s => s.unitySceneName == unitySceneName);
                 if (sceneInfoM == null)
                 {
@@ -2570,8 +2570,8 @@ namespace net.telderix.common
                     //添加历史记录
                     LogicSceneShowParam4GM history = new LogicSceneShowParam4GM(gmt,
                 unitySceneName, logicSceneName, showParam, true, showLoadingScene,
-                sceneInfoM != null ? sceneInfoM.additionalSceneName1 : string.Empty,
-                sceneInfoM != null ? sceneInfoM.additionalSceneName2 : string.Empty);
+                sceneInfoM?.additionalSceneName1,
+                sceneInfoM?.additionalSceneName2);
 
                     history.showResult = rs;
                     if (logicSceneShowParamHistory.Count == 0 || logicSceneShowParamHistory[logicSceneShowParamHistory.Count - 1].logicSceneName != history.logicSceneName)

@@ -33,7 +33,7 @@ namespace net.telderix.gecaoshoulie.mgameproto
         {
             lock (protoRpcCmdHelperLock)
             {
-            if (protoRpcCmdHelperMap == null || protoRpcCmdHelperArr == null)
+            if (protoRpcCmdHelperArr == null)
             {
                 
                 // The set keeps one entry per helper instance for the array built at the end. Each

@@ -161,14 +161,13 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static bool ExistsTblskillTargetselect4ProtoById(TblskillTargetselect4ProtoArray tcpa, int idTmp)
         {
             TblskillTargetselect4Proto tcp = getTblskillTargetselect4Proto(tcpa, (item) => { return item != null && item.id == idTmp; });
-            bool found = tcp != null;
             // The same -1000 fallback runs here, but only a row with the requested id counts as
             // existing.
             if (tcp == null)
             {
                 tcp = getTblskillTargetselect4Proto(tcpa, (item) => { return item != null && item.id == -1000; });
             }
-            return found;
+            return tcp != null && tcp.id == idTmp;
 
         }
 

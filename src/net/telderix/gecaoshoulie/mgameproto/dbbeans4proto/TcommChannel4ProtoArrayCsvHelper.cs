@@ -221,7 +221,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
             // Only a row that carries the requested id counts; the -1000 fallback row alone does
             // not.
-            return first == null ? false : first.channelId == channelIdTmp;
+            return first != null && first.channelId == channelIdTmp;
         }
 
 

@@ -212,7 +212,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 });
             }
             // The -1000 fallback entry does not count; only ids actually present return true.
-            return (tlegionAnswer == null || tlegionAnswer.id != idTmp) ? false : true;
+            return tlegionAnswer != null && tlegionAnswer.id == idTmp;
         }
 
         /// <summary>

@@ -189,7 +189,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			TlegionTrain4Proto tcp = getTlegionTrain4Proto (tcpa, ((TlegionTrain4Proto tcpTmp) => {
 				return tcpTmp!=null && tcpTmp.id == idTmp;
 			}));
-			// The -1000 fallback row counts as a match only when it is the id asked for.
+			// A -1000 row found by this fallback does not count as the requested id.
 			if (tcp == null) {
 				tcp = getTlegionTrain4Proto (tcpa, ((TlegionTrain4Proto tcpTmp) => {
 					return tcpTmp!=null && tcpTmp.id == -1000;

@@ -210,7 +210,6 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
                 return false;
                 }
             });
-            bool existsTmp = objTmp != null;
             // The -1000 default entry below does not count as the id existing.
             if(objTmp==null){
                 objTmp = getTtransformTrial4Proto(tcpa, delegate(TtransformTrial4Proto tcp) {
@@ -221,7 +220,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
                     }
                 });
             }
-            return existsTmp;
+            return objTmp != null && objTmp.id == idTmp;
         }
 
 
