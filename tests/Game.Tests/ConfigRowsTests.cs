@@ -12,7 +12,7 @@ namespace Game.Tests
 	}
 
 	/// <summary>
-	/// Config rows and seed values the jobs look up by a fixed id, which show their values instead of
+	/// Config rows and seed values the game's windows look up by a fixed id, which show their values instead of
 	/// a lookup failure in the log; the settings' logout and language change back to the login; the
 	/// ranking season result's HP left; the arena's points rewards and rank titles.
 	/// </summary>

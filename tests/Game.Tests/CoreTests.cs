@@ -14,8 +14,10 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// The core services as the player reaches them from the main window: settings, sound and
-	/// language (job 41), GM commands typed in the chat (job 38), the misc module (job 46).
+	/// The core services as the player reaches them from the main window: the settings window's
+	/// music and language (sent to the server, the language kept for the next start), GM commands
+	/// typed in the chat (sent to the server, run here only when they name this player), and the misc
+	/// and GM admin modules (registered once, with no logic scene of their own).
 	/// </summary>
 	public class CoreTests
 	{
