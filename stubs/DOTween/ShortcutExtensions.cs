@@ -62,8 +62,7 @@ namespace DG.Tweening
 			{
 				return TweenManager.Add(new ValueTweener<Vector3>(target, () => target.localEulerAngles, v => target.localRotation = Quaternion.Euler(v), endValue, duration, Mathf4Tween.Lerp));
 			}
-			Quaternion end = Quaternion.Euler(endValue);
-			return TweenManager.Add(new ValueTweener<Quaternion>(target, () => target.localRotation, v => target.localRotation = v, end, duration, Quaternion.SlerpUnclamped));
+			return TweenManager.Add(new ValueTweener<Quaternion>(target, () => target.localRotation, v => target.localRotation = v, Quaternion.Euler(endValue), duration, Quaternion.SlerpUnclamped));
 		}
 
 		/// <summary>Shakes the position around where it was and ends there; the shake dies down when fadeOut.</summary>

@@ -23,8 +23,7 @@ namespace GameServer
 		{
 			get
 			{
-				string root = AppContext.GetData("GameServer.RepoRoot") as string;
-				return Path.GetFullPath(root ?? ".");
+				return Path.GetFullPath(AppContext.GetData("GameServer.RepoRoot") as string ?? ".");
 			}
 		}
 

@@ -230,8 +230,7 @@ namespace UnityEngine
 		public static GameObject Find(string name)
 		{
 			if (name == null) return null;
-			string path = name.TrimStart('/');
-			string[] parts = path.Split('/');
+			string[] parts = name.TrimStart('/').Split('/');
 			foreach (GameObject root in Engine.Roots())
 			{
 				if (!root.activeInHierarchy) continue;
