@@ -23,7 +23,7 @@ namespace Game.Tests
 	}
 
 	/// <summary>
-	/// The fighting modes' windows that no one had seen open, as the player reaches them from the
+	/// The fighting modes' windows opened as the player reaches them from the
 	/// main window: the arena's new best rank tip, a team slot emptied in the army group's scene,
 	/// the guard base's chest, the elite level's fight value warning and sweep, the stationed
 	/// levels and the mine's friend invitation.

@@ -16,7 +16,7 @@ namespace Game.Tests
 	}
 
 	/// <summary>
-	/// Windows and answers that no one had yet reached from the player: the feature popup after a
+	/// Windows and answers as the player reaches them: the feature popup after a
 	/// level-up, the assistants' skill choice from a team, a free cross-server war point occupied,
 	/// and in the army group the player creates, its announcement and a rebel member's rank details.
 	/// </summary>

@@ -76,7 +76,7 @@ namespace Game.Tests
 				Assert.True(s.Player.Click(pack));
 				Assert.True(s.Player.Wait("The payment did not go through."));
 				Assert.True(s.Received(TProto_Cmd.IAP_TAIQIUSDKPREORDERANDROID));
-				// The kit's order reply no longer throws for want of the store's product.
+				// The kit's order reply does not throw for want of the store's product.
 				Assert.DoesNotContain("HandleCallBack4IAPElnolinUsdkPreOrderAndroid", s.Player.Output);
 			}
 		}
