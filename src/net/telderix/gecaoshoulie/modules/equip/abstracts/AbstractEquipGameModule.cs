@@ -29,8 +29,7 @@ namespace net.telderix.gecaoshoulie.modules.equip.abstracts
         public HashSet<string> getSupportedLogicSceneList()
         {
             // This module declares no logic scenes, so the set is always empty.
-            HashSet<string> logicSceneList = new HashSet<string>();
-            return logicSceneList;
+            return new HashSet<string>();
         }
 
         /// <summary>

@@ -34,8 +34,7 @@ namespace net.telderix.gecaoshoulie.modules.lottery.abstracts
         public HashSet<string> getSupportedLogicSceneList()
         {
             // An empty set means no scene name is routed to this module.
-            HashSet<string> ret = new HashSet<string>();
-            return ret;
+            return new HashSet<string>();
         }
 
         /// <summary>

@@ -33,8 +33,7 @@ namespace net.telderix.gecaoshoulie.modules.mail.abstracts
         public HashSet<string> getSupportedLogicSceneList()
         {
             // An empty set means no scene name is routed to this module.
-            HashSet<string> ret = new HashSet<string>();
-            return ret;
+            return new HashSet<string>();
         }
 
         /// <summary>

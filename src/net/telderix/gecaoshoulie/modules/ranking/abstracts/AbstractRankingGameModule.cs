@@ -20,8 +20,7 @@ namespace net.telderix.gecaoshoulie.modules.ranking.abstracts
 
 		public HashSet<string> getSupportedLogicSceneList()
 		{
-			HashSet<string> hashSet = new HashSet<string>();
-			return hashSet;
+			return new HashSet<string>();
 		}
 
 		public virtual string getUnityScenebyLogicSceneName(string logicSceneName, LogicSceneShowParam showParam)

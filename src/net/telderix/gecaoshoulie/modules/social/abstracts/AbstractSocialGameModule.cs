@@ -18,8 +18,7 @@ namespace net.telderix.gecaoshoulie.modules.social.abstracts {
 		/// Builds a new empty set on each call.
 		/// </summary>
 		public HashSet<string> getSupportedLogicSceneList() {
-			HashSet<string> hashSet = new HashSet<string>();
-			return hashSet;
+			return new HashSet<string>();
 		}
 
 		public virtual string getUnityScenebyLogicSceneName(string logicSceneName, LogicSceneShowParam showParam) {

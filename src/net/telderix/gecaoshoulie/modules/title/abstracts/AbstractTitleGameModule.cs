@@ -30,8 +30,7 @@ public class AbstractTitleGameModule : GameModule
         {
             // Returns a new empty set on every call, so a caller that changes it does not change
             // the module.
-            HashSet<string> supportedLogicSceneList = new HashSet<string>();
-            return supportedLogicSceneList;
+            return new HashSet<string>();
         }
         public virtual string getUnityScenebyLogicSceneName(string logicSceneName, LogicSceneShowParam showParam)
         {
