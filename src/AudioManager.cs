@@ -218,8 +218,7 @@ public class AudioManager : GecaoMonoBehaviourSingleton4UnityGolbal<AudioManager
     /// </summary>
     public AudioClip GetAudioClip(string name)
     {
-        AudioClip audioClip = ResSoundManager.Instance.Instiantiate(name) as AudioClip;
-        return audioClip;
+        return ResSoundManager.Instance.Instiantiate(name) as AudioClip;
     }
 
     public static string GetAudioName(TblskillAnimationinfo4Proto dataProto)

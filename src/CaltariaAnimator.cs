@@ -113,8 +113,7 @@ public class CaltariaAnimator : MonoBehaviour
         var gpuSkinAnim = _gpuSkinObj.GetAnim(animName);
         if (gpuSkinAnim != null)
         {
-            var gpuSkinAnimLength = gpuSkinAnim.length;
-            return gpuSkinAnimLength;
+            return gpuSkinAnim.length;
         }
         return 0;
     }
@@ -129,8 +128,7 @@ public class CaltariaAnimator : MonoBehaviour
         if (currentGpuSkinAnim != null)
         {
             var currentGpuSkinAnimLength = _gpuSkinObj.GetCurrentAnim().length;
-            var currentGpuSkinAnimLengthNormalizedTime = _time / currentGpuSkinAnimLength;
-            return currentGpuSkinAnimLengthNormalizedTime;
+            return _time / currentGpuSkinAnimLength;
         }
         return 0;
     }

@@ -267,8 +267,7 @@ public class CaltariaMainSceneManager : GecaoMonoBehaviourSingleton4UnityScene<C
 	{
         CaltariaCamera.Instance.Stop();
         Destroy(player.cachedController);
-        var result = Telderix.Common.TUtils.Load3DToUI(player.cachedTransform, modelTran, layerName);
-        return result;
+        return Telderix.Common.TUtils.Load3DToUI(player.cachedTransform, modelTran, layerName);
 	}
 
 	public void onLeftJoyStickMoveEnd ()

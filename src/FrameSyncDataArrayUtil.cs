@@ -137,8 +137,7 @@ public class FrameSyncDataArrayUtil {
     /// </summary>
     private static int javaBytes2IntNew(byte[] intBytes) {
         int a = BitConverter.ToInt32(intBytes, 0);
-        int b = IPAddress.NetworkToHostOrder(a);
-        return b;
+        return IPAddress.NetworkToHostOrder(a);
     }
     #endregion//reqBytes to FrameSyncDataArray
     #region ByteArray 和 List之间的相互转换
@@ -288,8 +287,7 @@ public class FrameSyncDataArrayUtil {
         string[] array = str.Split('@');
         int zoneId = int.Parse(array[1]);
         int playerId = int.Parse(array[0]);
-        int shortIndex = GetShortIndex(zoneId, playerId);
-        return shortIndex;
+        return GetShortIndex(zoneId, playerId);
     }
 
     private static IntStringKeyValue toIntStringKeyValue(int aiIndex, int playerIndex)
@@ -374,8 +372,7 @@ public class FrameSyncDataArrayUtil {
         string[] array = str.Split('@');
         int zoneId = int.Parse(array[1]);
         int playerId = int.Parse(array[0]);
-        int shortIndex = GetShortIndex(zoneId, playerId);
-        return shortIndex;
+        return GetShortIndex(zoneId, playerId);
     }
     #endregion
 }

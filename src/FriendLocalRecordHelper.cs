@@ -85,8 +85,7 @@ public class FriendLocalRecordHelper
         MemoryStream tTargetStream = new MemoryStream();
         ProtoBuf.Serializer.Serialize<T>(tTargetStream, pTarget);
         //从流中获取字符数组并转换成字符串 
-        string tTargetStr = System.Convert.ToBase64String(tTargetStream.ToArray());
-        return tTargetStr;
+        return System.Convert.ToBase64String(tTargetStream.ToArray());
     }
     /// <summary>
     /// A malformed base64 string throws FormatException, which reaches the loaders uncaught.
@@ -95,7 +94,6 @@ public class FriendLocalRecordHelper
     {
         //将Base64字符串转换为字符数组 
         MemoryStream tBase64StringArray = new MemoryStream(System.Convert.FromBase64String(base64Str));
-        T tTarget = ProtoBuf.Serializer.Deserialize<T>(tBase64StringArray);
-        return tTarget;
+        return ProtoBuf.Serializer.Deserialize<T>(tBase64StringArray);
     }
 }

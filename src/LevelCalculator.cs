@@ -7,7 +7,6 @@ public class LevelCalculator
 	public static long GetLevel(long level)
 	{
 		// Adds the global fight offset; a negative offset lowers the level.
-		long offset = level + (long)Telderix.Gecaoshoulie.TSkill_FightData.GetGlobalFightParam(Telderix.Gecaoshoulie.GlobalFightParam.zhihuiguandengjihanshupianyi);
-		return offset;
+		return level + (long)Telderix.Gecaoshoulie.TSkill_FightData.GetGlobalFightParam(Telderix.Gecaoshoulie.GlobalFightParam.zhihuiguandengjihanshupianyi);
 	}
 }

@@ -40,8 +40,7 @@ public class SceneTriggerManager : GecaoMonoBehaviourSingleton4UnityScene<SceneT
     /// </summary>
     public bool IsActive(int triggerID)
     {
-        bool active = activeFlags[triggerID];
-        return active;
+        return activeFlags[triggerID];
     }
 
     public SceneTrigger GetTriggerType(SceneTrigger.TriggerType type)

@@ -692,8 +692,7 @@ public class SimpleCharacter : MonoBehaviour
             Vector3 aroundOnNavLine = hit.position;
             // The navmesh point is pulled in toward the centre by bodyRadius so the body stays
             // inside the mesh.
-            Vector3 innerPointOnLine = center + (aroundOnNavLine - center).ZeroYNormal() * ((aroundOnNavLine - center).magnitude - this.bodyRadius);
-            return innerPointOnLine;
+            return center + (aroundOnNavLine - center).ZeroYNormal() * ((aroundOnNavLine - center).magnitude - this.bodyRadius);
         }
         return center;
     }

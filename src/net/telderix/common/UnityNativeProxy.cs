@@ -35,8 +35,7 @@ namespace net.telderix.common
                     {
                         // The static Java method receives the argument JSON as one string and must
                         // return a JSON string.
-                        string resultJsonStr = androidJavaObj.CallStatic<string>(methodName, argsJson);
-                        return resultJsonStr;
+                        return androidJavaObj.CallStatic<string>(methodName, argsJson);
                     }
                 } 
                   
@@ -207,8 +206,7 @@ namespace net.telderix.common
                     object idfaTemp;
                     if (((JsonObject)json).TryGetValue("IDFA", out idfaTemp))
                     {
-                        string idfa = ""+idfaTemp;
-                        return idfa;
+                        return ""+idfaTemp;
                     }
 					return "NONE-"+ idfaTemp;
                    
@@ -248,8 +246,7 @@ namespace net.telderix.common
                     object idfvTemp;
                     if (((JsonObject)json).TryGetValue("IDFV", out idfvTemp))
                     {
-                        string idfv = ""+ idfvTemp;
-                        return idfv;
+                        return ""+ idfvTemp;
                     }
 					return "NONE-"+ idfvTemp;
                    
@@ -290,8 +287,7 @@ namespace net.telderix.common
                     object localUUIDTemp;
                     if (((JsonObject)json).TryGetValue("LocalUUID", out localUUIDTemp))
 					{
-						string localUUID = ""+ localUUIDTemp;
-						return localUUID;
+						return ""+ localUUIDTemp;
 					}
 					return "NONE-"+ SystemInfo.deviceUniqueIdentifier;
 				   
@@ -328,8 +324,7 @@ namespace net.telderix.common
                 object codeTemp;
                 if (((JsonObject)json).TryGetValue("code", out codeTemp))
                 {
-                    string code = ""+codeTemp;
-                    return code;
+                    return ""+codeTemp;
                 }
                 return "";
             }
@@ -361,8 +356,7 @@ namespace net.telderix.common
                 object codeTemp;
                 if (((JsonObject)json).TryGetValue("code", out codeTemp))
                 {
-                    string code = ""+codeTemp;
-                    return code;
+                    return ""+codeTemp;
                 }
                 return "";
             }
@@ -393,8 +387,7 @@ namespace net.telderix.common
                 object codeTemp;
                 if (((JsonObject)json).TryGetValue("code", out codeTemp))
                 {
-                    string code = ""+codeTemp;
-                    return code;
+                    return ""+codeTemp;
                 }
                 return "";
             }
@@ -444,8 +437,7 @@ namespace net.telderix.common
                 object codeTemp;
                 if (((JsonObject)json).TryGetValue("code", out codeTemp))
                 {
-                    string code = ""+codeTemp;
-                    return code;
+                    return ""+codeTemp;
                 }
                 return "noneSign";
             }
@@ -546,8 +538,7 @@ namespace net.telderix.common
                 object codeTemp;
                 if (((JsonObject)json).TryGetValue("code", out codeTemp))
                 {
-                    string code = ""+codeTemp;
-                    return code;
+                    return ""+codeTemp;
                 }
             }
             catch (Exception ex)
@@ -670,8 +661,7 @@ namespace net.telderix.common
 
                 // The native method name starts with a lower-case u. Renaming one side alone
                 // breaks the call. The raw reply is returned and may be an error JSON.
-                string resultJsonStr = UnityNativeProxy.u3dNativeCallStaticMethod("CaltariaLocalUtil", "unZipCaltariaRes", argsJson);
-                return resultJsonStr;
+                return UnityNativeProxy.u3dNativeCallStaticMethod("CaltariaLocalUtil", "unZipCaltariaRes", argsJson);
             }
             catch (Exception ex)
             {

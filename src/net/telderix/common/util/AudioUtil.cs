@@ -20,8 +20,7 @@ namespace net.telderix.common.util
 			{
 				audioPath = "Audios/" + audioPath;
 			}
-			AudioClip audioClip = Resources.Load<AudioClip>(audioPath);
-			return audioClip;
+			return Resources.Load<AudioClip>(audioPath);
 		}
 
 		/// <summary>

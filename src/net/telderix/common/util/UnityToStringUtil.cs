@@ -55,8 +55,7 @@ namespace net.telderix.common.util
         }
         public static string toStr(AnimatorClipInfo aci)
         {
-            string ret = string.Format("AnimatorClipInfo|clip={0},weight={1}", toStr(aci.clip), aci.weight);
-            return ret;
+            return string.Format("AnimatorClipInfo|clip={0},weight={1}", toStr(aci.clip), aci.weight);
         }
         /// <summary>
         /// Any exception while reading clip properties is logged and turned into an error marker,

@@ -56,14 +56,12 @@ namespace net.telderix.common.util
         /// <returns></returns>
         public static long MultiplyByWanfenbi(long src, long wanfenbi)
         {
-            long ln = (long)src * wanfenbi / 10000;
-            return ln;
+            return (long)src * wanfenbi / 10000;
         }
         public static float MultiplyByWanfenbi(float src, long wanfenbi)
         {
             // Float math keeps the fraction: 7f with 15000 gives 10.5f.
-            float f = src * wanfenbi / 10000;
-            return f;
+            return src * wanfenbi / 10000;
         }
         /// <summary>
         /// 计算一个整数通过给定的万分比加成后，算出结果整数.如原来数值是100，加成是20%，那么本方法传入2000，得出结果=120

@@ -21,8 +21,7 @@ namespace net.telderix.gecaoshoulie.skills{
 			}
 
 			// Only layer 0 is read; a state playing on another layer is not reported.
-			string shotName = GetCurrentStateShortName (animator.GetCurrentAnimatorStateInfo(0));
-			return shotName;
+			return GetCurrentStateShortName (animator.GetCurrentAnimatorStateInfo(0));
 		}
 
 		public static string GetNextStateShortName(this Animator animator){
@@ -32,8 +31,7 @@ namespace net.telderix.gecaoshoulie.skills{
 
 			// With no transition running, the next state info matches no name and the result is
 			// "unknowState".
-			string shotName = GetCurrentStateShortName (animator.GetNextAnimatorStateInfo(0));
-			return shotName;
+			return GetCurrentStateShortName (animator.GetNextAnimatorStateInfo(0));
 		}
 
 		public static string GetCurrentStateShortName(this AnimatorStateInfo asi){
