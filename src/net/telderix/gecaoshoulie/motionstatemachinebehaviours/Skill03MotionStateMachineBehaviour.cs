@@ -38,7 +38,7 @@ namespace net.telderix.gecaoshoulie.motionstatemachinebehaviours
 			{
 				// Reaching this branch means the model has no BLCharacter ancestor, so no weapon
 				// task is set.
-				BLDebug.LogError((object)"animator 缺失对应的BLCharacter脚本");
+				BLDebug.LogError("animator 缺失对应的BLCharacter脚本");
 			}
 		}
 
@@ -62,7 +62,7 @@ namespace net.telderix.gecaoshoulie.motionstatemachinebehaviours
 		{
 			if (BLDebug.isLogEnabled)
 			{
-				BLDebug.Log((object)("被禁用了" + this + "|" + ((!(_animator != null)) ? "unnkow" : _animator.name)));
+				BLDebug.Log("被禁用了" + this + "|" + ((!(_animator != null)) ? "unnkow" : _animator.name));
 			}
 			// When disabled mid-state, only the flag is reset. No exit callback runs.
 			if (_active)
@@ -71,7 +71,7 @@ namespace net.telderix.gecaoshoulie.motionstatemachinebehaviours
 			}
 			else if (BLDebug.isLogEnabled)
 			{
-				BLDebug.Log((object)"根本还没进入过该状态，即使强行隐藏也没关系");
+				BLDebug.Log("根本还没进入过该状态，即使强行隐藏也没关系");
 			}
 		}
 	}

@@ -37,7 +37,7 @@ namespace net.telderix.gecaoshoulie.motionstatemachinebehaviours
 		{
 			if (BLDebug.isLogEnabled)
 			{
-				BLDebug.Log((object)("被禁用了" + this + "|" + ((!(_animator != null)) ? "unnkow" : _animator.name)));
+				BLDebug.Log("被禁用了" + this + "|" + ((!(_animator != null)) ? "unnkow" : _animator.name));
 			}
 			// When disabled mid-state, only the flag is reset.
 			if (_active)
@@ -46,7 +46,7 @@ namespace net.telderix.gecaoshoulie.motionstatemachinebehaviours
 			}
 			else if (BLDebug.isLogEnabled)
 			{
-				BLDebug.Log((object)"根本还没进入过该状态，即使强行隐藏也没关系");
+				BLDebug.Log("根本还没进入过该状态，即使强行隐藏也没关系");
 			}
 		}
 	}
