@@ -193,7 +193,7 @@ public class BLPKUIBuffBar : MonoBehaviour
         {
             if (bufRunners[j].buffConfig.iconPriority < i)
             {
-                i = (int)bufRunners[j].buffConfig.iconPriority;
+                i = bufRunners[j].buffConfig.iconPriority;
             }
         }
         while (skTemp.Count < bufRunners.Count)

@@ -272,7 +272,7 @@ public class FrameSyncDataArrayUtil {
         {
             // The list position i becomes the restored key, so keys come back as 0..n-1 regardless
             // of what was sent.
-            int iv = (int)fsda.npcAIArray[i];
+            int iv = fsda.npcAIArray[i];
             IntStringKeyValue skv = toIntStringKeyValue(i, iv);
             fsda.npcAI.Add(skv);
         }
@@ -333,8 +333,8 @@ public class FrameSyncDataArrayUtil {
         // Reads pairs by stepping 2; an odd-length array throws at i + 1.
         for (int i = 0; i < fsda.playerAIArray.Count; i += 2)
         {
-            int fromIndex = (int)fsda.playerAIArray[i];
-            int toIndex = (int)fsda.playerAIArray[i + 1];
+            int fromIndex = fsda.playerAIArray[i];
+            int toIndex = fsda.playerAIArray[i + 1];
             StringStringKeyValue skv = toStringStringKeyValue(fromIndex, toIndex);
             fsda.playerAI.Add(skv);
         }

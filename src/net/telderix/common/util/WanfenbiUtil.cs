@@ -56,7 +56,7 @@ namespace net.telderix.common.util
         /// <returns></returns>
         public static long MultiplyByWanfenbi(long src, long wanfenbi)
         {
-            return (long)src * wanfenbi / 10000;
+            return src * wanfenbi / 10000;
         }
         public static float MultiplyByWanfenbi(float src, long wanfenbi)
         {
