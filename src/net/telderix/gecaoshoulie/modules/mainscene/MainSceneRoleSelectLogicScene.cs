@@ -158,9 +158,9 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
             if (obj is MainEnterZoneServerProtoBufResponse)
             {
                 MainEnterZoneServerProtoBufResponse resp = (MainEnterZoneServerProtoBufResponse) obj;
-                // This one error code (0x61a80, 400000) reloads role select with zoneId 0 instead
-                // of showing an error dialog.
-                if (resp.errcode == 0x61a80)
+                // The no-role-yet code reloads role select with zoneId 0 instead of showing an
+                // error dialog.
+                if (resp.errcode == ErrorCodeConstants.ZO_400000_NOT_DONE_ROLE_CREATING)
                 {
                     MainSceneRoleSelectLogicSceneShowParam scene = GecaoshoulieGameManager.Instance.newLogicSceneShowParam(GameModuleType.GM_MainScene, "RoleSelect") as MainSceneRoleSelectLogicSceneShowParam;
                     scene.zoneId = 0;
