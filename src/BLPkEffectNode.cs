@@ -119,7 +119,7 @@ public class BLPkEffectNode : MonoBehaviour
     {
         if (prefab)
         {
-            GameObject temp = GameObject.Instantiate(prefab) as GameObject;
+            GameObject temp = GameObject.Instantiate(prefab);
             temp.transform.parent = this.transform;
             temp.SetActive(false);
             if (!storeEffects.ContainsKey(efName.ToLower()))

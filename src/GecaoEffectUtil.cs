@@ -13,12 +13,12 @@ public class GecaoEffectUtil
 		{
             if (effectCache.ContainsKey(resPath))
 			{
-                return Object.Instantiate<GameObject>(effectCache[resPath], pos, Quaternion.identity) as GameObject;
+                return Object.Instantiate<GameObject>(effectCache[resPath], pos, Quaternion.identity);
 			} 
 			// A null load result is cached as well, so a missing path is not looked up again.
 			GameObject effectGo = Resources.Load<GameObject>(resPath);
             effectCache[resPath] = effectGo;
-            return Object.Instantiate<GameObject>(effectGo, pos, Quaternion.identity) as GameObject;
+            return Object.Instantiate<GameObject>(effectGo, pos, Quaternion.identity);
         
 	}
 

@@ -80,7 +80,7 @@ public class UIListBase : MonoBehaviour
 
         // Views start active even when the template m_item is hidden. Each view is named by the
         // index it was created for.
-        Transform item = (Instantiate(m_item) as GameObject).transform;
+        Transform item = Instantiate(m_item).transform;
         item.gameObject.SetActive(true);
         item.SetParent(m_itemParent);
 
