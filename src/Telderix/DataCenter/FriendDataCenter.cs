@@ -390,8 +390,7 @@ namespace Telderix.DataCenter
 
         public FriendShipInfo4ClientInfo GetFriendInfo(int id)
         {
-            var fi = friendList.Find(tmp => tmp.friendId==id);
-            return fi;
+            return friendList.Find(tmp => tmp.friendId==id);
         }
 
         /// <summary>
@@ -470,8 +469,7 @@ namespace Telderix.DataCenter
         
         public FriendShipInfo4ClientInfo GetStrangerInfo(int id)
         {
-            var fi = strangerList.Find(tmp => tmp.friendId==id);
-            return fi;
+            return strangerList.Find(tmp => tmp.friendId==id);
         }
 
         public List<FriendShipInfo4ClientInfo> GetStrangerList()

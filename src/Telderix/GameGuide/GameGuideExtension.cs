@@ -486,8 +486,7 @@ namespace Telderix.GameGuide
 				outArray.Add(obj);
 			}
 
-			var result=SimpleJson.SimpleJson.SerializeObject(outArray);
-			return result;
+			return SimpleJson.SimpleJson.SerializeObject(outArray);
 		}
 
 		/// <summary>

@@ -29,8 +29,7 @@ namespace Telderix.NewPk
 
         public static BufEndViewEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.bufEndViewEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.bufEndViewEvent;
         }
 
         /// <summary>

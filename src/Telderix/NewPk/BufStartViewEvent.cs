@@ -29,8 +29,7 @@ namespace Telderix.NewPk
 
         public static BufStartViewEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.bufStartViewEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.bufStartViewEvent;
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace Telderix.NewPk
 
         public static BuffBallViewEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.buffBallViewEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.buffBallViewEvent;
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace Telderix.NewPk
         /// </summary>
         public static BulletViewEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.bulletViewEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.bulletViewEvent;
         }
 
         public void OnBulletViewEvent(BulletViewEvent evt)

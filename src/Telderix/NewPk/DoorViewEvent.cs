@@ -26,8 +26,7 @@ namespace Telderix.NewPk
 
         public static DoorViewEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.doorViewEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.doorViewEvent;
         }
 
         /// <summary>

@@ -16,8 +16,7 @@ namespace Telderix.NewPk
 
         public static FightWinCameraRolEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.fightWinCameraRolEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.fightWinCameraRolEvent;
         }
 
         /// <summary>

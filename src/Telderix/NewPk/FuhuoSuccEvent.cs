@@ -22,8 +22,7 @@ namespace Telderix.NewPk
 
         public static FuhuoSuccEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.fuhuoSuccEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.fuhuoSuccEvent;
         }
 
         /// <summary>

@@ -22,8 +22,7 @@ namespace Telderix.NewPk
 
         public static HuilanSuccEvent NewEvent()
         {
-            var instance = GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.huilanSuccEvent;
-            return instance;
+            return GecaoMonoBehaviourSingleton4UnityScene<PKViewEventManager>.Instance.huilanSuccEvent;
         }
 
         /// <summary>

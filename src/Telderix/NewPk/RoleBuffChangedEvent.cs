@@ -24,8 +24,7 @@ namespace Telderix.NewPk
 		/// </summary>
 		public static RoleBuffChangedEvent NewEvent()
 		{
-			RoleBuffChangedEvent evt = PKViewEventManager.Instance.roleBuffChangedEvent;
-			return evt;
+			return PKViewEventManager.Instance.roleBuffChangedEvent;
 		}
 		
 		public void OnRoleBuffChangedEventCallBack(RoleBuffChangedEvent evt)

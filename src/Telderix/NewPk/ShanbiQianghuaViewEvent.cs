@@ -18,8 +18,7 @@ namespace Telderix.NewPk
 		/// </summary>
 		public static ShanbiQianghuaViewEvent NewEvent()
 		{
-			ShanbiQianghuaViewEvent evt = PKViewEventManager.Instance.shanbiQianghuaViewEvent;
-			return evt;
+			return PKViewEventManager.Instance.shanbiQianghuaViewEvent;
 		}
 
 		public void OnShanbiQianghuaViewEvent(ShanbiQianghuaViewEvent evt)

@@ -64,8 +64,7 @@ namespace Telderix.NewPk.Core
         protected override bool HasArrived(Vector3 point)
         {
             Vector3 position = thisRole.GetPosition();
-            bool flag = (position - point).ZeroY().magnitude < thisRole.GetRadius() * ConfigData.GetInstance().aiSet.pathing_target_judge;
-            return flag;
+            return (position - point).ZeroY().magnitude < thisRole.GetRadius() * ConfigData.GetInstance().aiSet.pathing_target_judge;
         }
 
         protected override void PlaySkill(Skill skill)

@@ -441,20 +441,17 @@ namespace Telderix.NewPk.Core {
 			float line2x1, float line2y1, float line2x2, float line2y2,
 			float k1, float k2)
 		{
-			float m1 = (line1x1 * k1 - line2x1 * k2 + line2y1 - line1y1) / (k1 - k2);
-			return m1;
+			return (line1x1 * k1 - line2x1 * k2 + line2y1 - line1y1) / (k1 - k2);
 		}
 
 		private float CrossPointY(float linex1, float liney1, float linex2, float liney2, float x, float k)
 		{
-			float m2 = (x - linex1) * k + liney1;
-			return m2;
+			return (x - linex1) * k + liney1;
 		}
 
         private float CrossPointY(float linex1, float liney1, float linex2, float liney2, float x)
 		{
-			float m2 = (x - linex1) * (liney2-liney1)/(linex2-linex1) + liney1;
-			return m2;
+			return (x - linex1) * (liney2-liney1)/(linex2-linex1) + liney1;
 		}
 
         public void DrawGizmos(Color color){

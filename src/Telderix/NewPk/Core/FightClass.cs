@@ -61,8 +61,7 @@ namespace Telderix.NewPk.Core
         public string GetFightClassName()
         {
             FightTypeInfo info = BuildFightTypeInfo();
-            string fightClassName = CommonFightUtil.GetFightClassName(info);
-            return fightClassName;
+            return CommonFightUtil.GetFightClassName(info);
         }
 
         /// <summary>
@@ -206,8 +205,7 @@ namespace Telderix.NewPk.Core
                     return hostageRole.IsEscaped();
                 }
             }
-            bool ret = PkLogicManager.GetInstance().IsAllEnimyDead(PkLogicManager.GetInstance().GetCrtRoleCollection());
-            return ret;
+            return PkLogicManager.GetInstance().IsAllEnimyDead(PkLogicManager.GetInstance().GetCrtRoleCollection());
         }
 
         protected virtual EnterFightData GetEnterFightData()

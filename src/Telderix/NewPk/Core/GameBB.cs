@@ -1035,8 +1035,7 @@ namespace Telderix.NewPk.Core
         }
 
         private RoleData4Share InitRoleData(string roleName) {
-            RoleData4Share d = new RoleData4Share();
-            return d;
+            return new RoleData4Share();
         }
 
     }

@@ -120,8 +120,7 @@ namespace Telderix.NewPk.Core
         }
         public int GetChapterType()
         {
-            int chapterType = GecaoMonoBehaviourSingleton4UnityGolbal<PVEManager>.Instance. GetPveLevelInfo(pbRes.orgReqObj.level_id).chapterType;
-            return chapterType;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<PVEManager>.Instance. GetPveLevelInfo(pbRes.orgReqObj.level_id).chapterType;
         }
         public int GetLevelId()
         {

@@ -27,8 +27,7 @@ namespace Telderix.NewPk.FightGuide
                 return BehaviorState.Success;
             }
             Behavior child = GetChild<Behavior>(0);
-            BehaviorState state = child.DoUpdate(data);
-            return state;
+            return child.DoUpdate(data);
         }
         protected override void OnExit(BehaviorData data)
         {

@@ -500,8 +500,7 @@ namespace Telderix.NewPk.View
 
                         return text;
                     }
-                    var blood = topTextBuffer.Dequeue();
-                    return blood;
+                    return topTextBuffer.Dequeue();
                 }
                 else
                 {
@@ -525,8 +524,7 @@ namespace Telderix.NewPk.View
 
                         return text;
                     }
-                    var blood = buffer.Dequeue();
-                    return blood;
+                    return buffer.Dequeue();
                 }
             }
 

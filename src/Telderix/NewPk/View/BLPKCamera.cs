@@ -505,8 +505,7 @@ namespace Telderix.NewPk.View
             //清空增量
             deltaSrceenPos = Vector2.zero;
             //确定摄像机下一帧是否还会自己转动
-            bool newIsMoving = speedMag > 0 && newSpeedMag > 0;
-            return newIsMoving;
+            return speedMag > 0 && newSpeedMag > 0;
         }
         public void OnUpdate(float deltaTime)
         {
