@@ -79,7 +79,7 @@ namespace Telderix.Net
         {
             ShoppickUpBuyMoneyRewardProtoBufRequest req = new ShoppickUpBuyMoneyRewardProtoBufRequest();
             req.moneyType = (int)type;
-            req.pickUpReward = (int)giftId;
+            req.pickUpReward = giftId;
             ProtoBufRPCUtil.addReqTask(req, OnResGetReward, true);
         }
 

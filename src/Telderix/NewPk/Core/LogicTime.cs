@@ -122,7 +122,7 @@ namespace Telderix.NewPk.Core {
 			set {
 				// Negative scales are clamped to 0, which stops scaled time but does not reverse
 				// it.
-				_timeScale = (float)Mathf.Max (0, value);
+				_timeScale = Mathf.Max (0, value);
 			}
 		}
 		/// <summary>
