@@ -280,7 +280,7 @@ namespace Telderix.GameGuide
 
                 // The skip flag is set before the write so it is persisted together with the
                 // current step.
-                this.currentLocalProgressEntity.isSkip = 1;
+                this.currentLocalProgressEntity.isSkip = (int)GuideSkipType.Skip;
 
                 this.WriteGuideStepsRecords();
 
@@ -425,7 +425,7 @@ namespace Telderix.GameGuide
 
                 if (lastStepId >= playGuide.config.finishStep && localProgressEntity.stepIds.Count > 0)
                 {
-                    localProgressEntity.hasDone = 1;
+                    localProgressEntity.hasDone = (int)GuideOperateLogicFinishType.Has_Done;
                     localProgressEntity.WriteGuideSteps(false);
                 }
             }
@@ -574,7 +574,7 @@ namespace Telderix.GameGuide
                         this.previousGuideObject.guideId, this.previousGuideObject.Priority, threholdPriority);
                     }
 
-                    progressEntity.hasDone = 1;
+                    progressEntity.hasDone = (int)GuideOperateLogicFinishType.Has_Done;
                     progressEntity.WriteGuideSteps(false);
                 }
             }
@@ -1058,7 +1058,7 @@ namespace Telderix.GameGuide
             for (int i = 0; i < guideInfos.Count; i++)
             {
                 var record = GetGuideProceesEntity(guideInfos[i].guideId);
-                record.hasDone = 1;
+                record.hasDone = (int)GuideOperateLogicFinishType.Has_Done;
                 this.serverProgressCache.Add(record);
             }
 

@@ -256,7 +256,7 @@ namespace Telderix.NewPk
         protected List<Role> GetTargetRoles(int _targetType)
         {
             List<Role> listRet = new List<Role>();
-            if (_targetType == 1)
+            if (_targetType == (int)BLSkillTargetType.ALL_MYSIDE)
             {
                 RoleCollection rc = holder.roleCollection;
 

@@ -486,7 +486,7 @@ namespace Telderix.NewPk.Core
                 for (int i = 0; i < pkObjects.Length; i++)
                 {
                     PKObject pKObject = pkObjects[i];
-                    if (pKObject.type == 4 || pKObject.type == 5)
+                    if (pKObject.type == (int)ModelType.Trap || pKObject.type == (int)ModelType.FixedTrap)
                     {
                         PkLogicManager.GetInstance().AddTraper(new BLTraper(pKObject));
                     }

@@ -23,7 +23,7 @@ namespace Telderix.NewPk.FightGuide
 			// The entity is dereferenced without a null check, so the guide manager must hold an
 			// entry for this id.
 			GuideProcessEntity entity = GecaoMonoBehaviourSingleton4UnityGolbal<GameGuideManager>.Instance.GetGuideProceesEntity (guideId);
-			return entity.hasDone == 1;
+			return entity.hasDone == (int)GuideOperateLogicFinishType.Has_Done;
 		}
 			
 		/// <summary>

@@ -18,7 +18,7 @@ namespace Telderix.NewPk.FightGuide
                 GuideProcessEntity guideProcessEntity = new GuideProcessEntity()
                 {
                     guideId = guideId,
-                    hasDone = 1
+                    hasDone = (int)GuideOperateLogicFinishType.Has_Done
                 };
                 //设为已完成时清空guideSteps，减少存储
                 guideProcessEntity.stepIds.Clear();
