@@ -177,9 +177,9 @@ namespace Telderix.DataCenter
                 // 8 * 1000 is 8000; the request is queued with an 8000 ms argument.
                 ProtoBufRPCUtil.addReqTask(new UserInfoGetMechaLeaderInfoProtoBufRequest(), null, true, false,
                     8 * 1000);
-                int zoneId2 = GecaoshoulieGameManager.Instance.zoneId;
-                int userId2 = GecaoshoulieGameManager.Instance.userId;
-                Debug.LogError("RequestMechaLeaderInfo|触发一次指挥官数据全拉|zoneId=" + zoneId2 + "|userId=" + userId2);
+                int zoneId = GecaoshoulieGameManager.Instance.zoneId;
+                int userId = GecaoshoulieGameManager.Instance.userId;
+                Debug.LogError("RequestMechaLeaderInfo|触发一次指挥官数据全拉|zoneId=" + zoneId + "|userId=" + userId);
             }
         }
 

@@ -11,26 +11,26 @@ namespace Telderix.GameGuide
 		{
 			// triggerParam is split on both ';' and ','; only the first field picks the condition
 			// type. A null triggerParam throws here.
-			string b = config.triggerParam.Replace(';', ',');
-			string[] conditionArray = b.Split(',');
+			string triggerParam = config.triggerParam.Replace(';', ',');
+			string[] conditionArray = triggerParam.Split(',');
 			switch (StringUtil.ToInteger(conditionArray[0]))
 			{
 				case 1:
-					PlayGuideLevelCondition rs3 = new PlayGuideLevelCondition();
-					rs3.SetContent(config.guideId);
-					return rs3;
+					PlayGuideLevelCondition levelCondition = new PlayGuideLevelCondition();
+					levelCondition.SetContent(config.guideId);
+					return levelCondition;
 				case 2:
-					PlayGuideTaskCondition rs5 =new PlayGuideTaskCondition();
-					rs5.SetContent(config.guideId);
-					return rs5;
+					PlayGuideTaskCondition taskCondition =new PlayGuideTaskCondition();
+					taskCondition.SetContent(config.guideId);
+					return taskCondition;
 				case 3:
 					// Type 3 has no condition object, so the caller gets null as it does for
 					// unknown types.
 					return null;
 				case 4:
-					PlayGuideMapLevelCondition rs7= new PlayGuideMapLevelCondition();
-					rs7.SetContent(config.guideId);
-					return rs7;
+					PlayGuideMapLevelCondition mapLevelCondition= new PlayGuideMapLevelCondition();
+					mapLevelCondition.SetContent(config.guideId);
+					return mapLevelCondition;
 				default:
 					if(BLDebug.isLogWarningEnabled)
 						BLDebug.LogWarningFormat("<color=#00C6FFFF>未支持的触发类型： {0}  {1} {2}</color>", conditionArray[0],config.guideId,config.guideName);

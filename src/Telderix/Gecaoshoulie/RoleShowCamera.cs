@@ -45,39 +45,39 @@ namespace Telderix.Gecaoshoulie
 
         public void SetRoleCameraForBaseTaskShow(Transform roleModel, string roleName, string layerName)
         {
-            TlightTmodelintask4Proto tmp1 = TlightTmodelintask4ProtoArrayCsvHelper.GetBy(config => config.modelName == roleName);
-            if (tmp1 == null && BLDebug.isLogWarningEnabled)
+            TlightTmodelintask4Proto lightConfig = TlightTmodelintask4ProtoArrayCsvHelper.GetBy(config => config.modelName == roleName);
+            if (lightConfig == null && BLDebug.isLogWarningEnabled)
             {
                 BLDebug.LogWarning(string.Format("TlightTmodelintask配置表中不存在{0}", roleName));
             }
             // With no config row for roleName, the camera sits at (0,2,4) turned 180° around Y and
             // the outline intensity is 2.
-            Vector3 localPosition = tmp1 == null ? new Vector3(0, 2, 4) : tmp1.modelPosition.JsonToVector3();
-            Vector3 localEulerAngles = tmp1 == null ? new Vector3(0, 180, 0) : tmp1.modelRotation.JsonToVector3();
-            float outlineIntensity = tmp1 == null ? 2 : tmp1.outlineIntensity;
+            Vector3 localPosition = lightConfig == null ? new Vector3(0, 2, 4) : lightConfig.modelPosition.JsonToVector3();
+            Vector3 localEulerAngles = lightConfig == null ? new Vector3(0, 180, 0) : lightConfig.modelRotation.JsonToVector3();
+            float outlineIntensity = lightConfig == null ? 2 : lightConfig.outlineIntensity;
             SetRoleCameraForShow(roleModel, roleName, LayerMask.NameToLayer(layerName), localPosition, localEulerAngles, outlineIntensity);
         }
 
         public void SetRoleCameraForPveDialogShow(Transform roleModel, string roleName, string layerName)
         {
-            TlightTmodelinpvedialog4Proto tmp1 = TlightTmodelinpvedialog4ProtoArrayCsvHelper.GetBy(config => config.modelName == roleName);
-            TmodelActionreqinfo4Proto cfg2 = TmodelActionreqinfo4ProtoArrayCsvHelper.GetBy(s => s.modelName == roleName);
-            if (tmp1 == null && BLDebug.isLogWarningEnabled)
+            TlightTmodelinpvedialog4Proto lightConfig = TlightTmodelinpvedialog4ProtoArrayCsvHelper.GetBy(config => config.modelName == roleName);
+            TmodelActionreqinfo4Proto actionConfig = TmodelActionreqinfo4ProtoArrayCsvHelper.GetBy(s => s.modelName == roleName);
+            if (lightConfig == null && BLDebug.isLogWarningEnabled)
             {
                 BLDebug.LogWarning(string.Format("TlightTmodelinpvedialog配置表中不存在{0}", roleName));
             }
             float multiple = 1;
-            if (cfg2 != null)
+            if (actionConfig != null)
             {
-                multiple = cfg2.modelSize;
+                multiple = actionConfig.modelSize;
             }
-            Vector3 localPosition = tmp1 == null ? new Vector3(0, 2, 4) : tmp1.modelPosition.JsonToVector3();
+            Vector3 localPosition = lightConfig == null ? new Vector3(0, 2, 4) : lightConfig.modelPosition.JsonToVector3();
             // Scaling y and z by modelSize keeps larger models framed. With modelSize 2 the
             // default (0,2,4) becomes (0,4,8), and x is unchanged.
             localPosition.z *= multiple;
             localPosition.y *= multiple;
-            Vector3 localEulerAngles = tmp1 == null ? new Vector3(0, 180, 0) : tmp1.modelRotation.JsonToVector3();
-            float outlineIntensity = tmp1 == null ? 3 : tmp1.outlineIntensity;
+            Vector3 localEulerAngles = lightConfig == null ? new Vector3(0, 180, 0) : lightConfig.modelRotation.JsonToVector3();
+            float outlineIntensity = lightConfig == null ? 3 : lightConfig.outlineIntensity;
             SetRoleCameraForShow(roleModel, roleName, LayerMask.NameToLayer(layerName), localPosition, localEulerAngles, outlineIntensity);
             // Hide re-enables EffectNode and sets _FlowEmission to 2 on every body material, not
             // to the value it had before.

@@ -258,10 +258,10 @@ public class PkInputManager {
 					break;
 				case FrameSyncDataType.FRAME_SYNC_CHANGE_FORWARD:
 					FrameSyncChangeForwardData fscfd = FrameSyncChangeForwardData.Deserialize(fsd.frameSyncBytes);
-					UnityEngine.Vector3 xx=FrameSyncObject.getVector3(fscfd.forard);
+					UnityEngine.Vector3 newForward=FrameSyncObject.getVector3(fscfd.forard);
 					// A positive y component sets the automatic facing, and zero or negative
 					// removes it.
-					if(0f<xx.y)
+					if(0f<newForward.y)
 					{
 						SyncEventCallback.SetAutoFwder(fsd.syncObj.zoneId, fscfd.playerId, fscfd.heroId, (int)fscfd.forard.x, (int)fscfd.forard.y, (int)fscfd.forard.z);
 					}else

@@ -68,13 +68,13 @@ namespace Telderix.NewPk
 				MPValue mpValue = damageWho.GetMPValue();
 				if (mpValue != null)
 				{
-					float tmp = mpValue.crtValue;	//普攻削蓝前能量
+					float energyBefore = mpValue.crtValue;	//普攻削蓝前能量
 					mpValue.crtValue = (mpValue.crtValue - (TimeUtil.WanfenbiLong2Time(_energyValue)));
-					float tmp2 = mpValue.crtValue;	//普攻削蓝后能量
+					float energyAfter = mpValue.crtValue;	//普攻削蓝后能量
 					if (BLDebug.isLogWarningEnabled)
 					{
-						BLDebug.LogWarning(holder.getRoleIdStr() + "伤害" + damageWho.getRoleIdStr() + "|普攻削蓝前能量为：" + tmp
-							+ "|普攻削蓝后能量为：" + tmp2);
+						BLDebug.LogWarning(holder.getRoleIdStr() + "伤害" + damageWho.getRoleIdStr() + "|普攻削蓝前能量为：" + energyBefore
+							+ "|普攻削蓝后能量为：" + energyAfter);
 					}
 				}
 			}

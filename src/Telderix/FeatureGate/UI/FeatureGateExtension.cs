@@ -42,10 +42,10 @@ namespace Telderix.FeatureGate.UI
                 conditionList.Add(Localization.GetTextFormatEx("wan_jia_deng_ji_da_dao_ji",me.openLevelCondition));
             }
             if (me.openMissionCondition != 0) {
-                TtaskTaskconfig4Proto tmp = TtaskTaskconfig4ProtoArrayCsvHelper.GetById(me.openMissionCondition);
+                TtaskTaskconfig4Proto taskConfig = TtaskTaskconfig4ProtoArrayCsvHelper.GetById(me.openMissionCondition);
                 var taskTargetDescribeSB = new StringBuilder();
-                for (int i = 0; i < tmp.taskTargetDescribe.Count; i++) {
-                    taskTargetDescribeSB.AppendFormat("{0}；",tmp.taskTargetDescribe[i]);
+                for (int i = 0; i < taskConfig.taskTargetDescribe.Count; i++) {
+                    taskTargetDescribeSB.AppendFormat("{0}；",taskConfig.taskTargetDescribe[i]);
                 }
                 // Drops the trailing separator, e.g. ["A","B"] gives "A；B".
                 if (taskTargetDescribeSB.Length > 0) {

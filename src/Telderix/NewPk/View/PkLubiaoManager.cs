@@ -54,37 +54,37 @@ namespace Telderix.NewPk.View
                 else
                 {
                     cornors = null;
-                    var empty = PkLogicManager
+                    var staticCollection = PkLogicManager
                                 .GetInstance()
                                 .GetRoleCollectionByType(RoleCollectionType.Static);
-                    if (empty != null)
+                    if (staticCollection != null)
                     {
                         // The static collection's kind is judged by its first role, so the
                         // collection is assumed to hold at least one role.
-                        if (empty.GetRoleByIndex(0).GetRoleType() == RoleType.EnergyColumn)
+                        if (staticCollection.GetRoleByIndex(0).GetRoleType() == RoleType.EnergyColumn)
                         {
                             var viewer = PkViewManager.GetInstance().GetCrtRoleViewer();
-                            Role bullet = null;
+                            Role targetColumn = null;
 
                             // Only the first active column is considered. The loop stops at it
                             // whatever its distance, and that column is targeted only when it is
                             // more than 20 away.
-                            for (var i = 0; i < empty.GetRoleCount(); i++)
+                            for (var i = 0; i < staticCollection.GetRoleCount(); i++)
                             {
-                                var role = empty.GetRoleByIndex(i);
+                                var role = staticCollection.GetRoleByIndex(i);
                                 
                                 if (role.stateMachine.IsActived())
                                 {
                                     if (20 < (role.GetPosition() - viewer.role.GetPosition()).magnitude)
                                     {
-                                        bullet = role;
+                                        targetColumn = role;
                                     }
 
                                     break;
                                 }
                             }
 
-                            if (bullet != null)
+                            if (targetColumn != null)
                             {
                                 guider.Enable(true);
                                 // While the flag is false, scale and marker offset are reapplied
@@ -111,7 +111,7 @@ namespace Telderix.NewPk.View
                                     }
                                 }
 
-                                guider.OnUpdate(deltaTime, viewer.groundPoint, bullet.GetPosition());
+                                guider.OnUpdate(deltaTime, viewer.groundPoint, targetColumn.GetPosition());
                             }
                             else
                             {
@@ -125,12 +125,12 @@ namespace Telderix.NewPk.View
                     }
                     else
                     {
-                        var empty2 = PkLogicManager.GetInstance().GetRoleCollectionIncludes(RoleType.Crystal);
-                        if (empty2 != null)
+                        var crystalCollection = PkLogicManager.GetInstance().GetRoleCollectionIncludes(RoleType.Crystal);
+                        if (crystalCollection != null)
                         {
                             //水晶战场本人一民3个小宇宙全部被摧毁引导线
 
-                            if (empty2.collectionType == RoleCollectionType.Camp02)
+                            if (crystalCollection.collectionType == RoleCollectionType.Camp02)
                             {
                                 bool show = true;
                                 
@@ -140,10 +140,10 @@ namespace Telderix.NewPk.View
                                      ind < j;
                                      ind++)
                                 {
-                                    var empty3 = PkLogicManager.GetInstance().GetRoleCollectionByIndex(ind);
-                                    if (empty3.collectionType == RoleCollectionType.Camp02 && empty3 !=empty2)
+                                    var otherCollection = PkLogicManager.GetInstance().GetRoleCollectionByIndex(ind);
+                                    if (otherCollection.collectionType == RoleCollectionType.Camp02 && otherCollection !=crystalCollection)
                                     {
-                                        if (empty3.stateMachine.IsInactive() || empty3.stateMachine.IsActived())
+                                        if (otherCollection.stateMachine.IsInactive() || otherCollection.stateMachine.IsActived())
                                         {
                                             show = false;
                                         }
@@ -155,10 +155,10 @@ namespace Telderix.NewPk.View
                                     RoleViewer viewer = PkViewManager.GetInstance().GetCrtRoleViewer();
                                     // Hidden within 15 units of the crystal center, where no
                                     // guidance is needed.
-                                    if (15 < (viewer.role.GetPosition() - empty2.center).magnitude)
+                                    if (15 < (viewer.role.GetPosition() - crystalCollection.center).magnitude)
                                     {
                                         guider.Enable(true);
-                                        guider.OnUpdate(deltaTime, viewer.groundPoint, empty2.center);
+                                        guider.OnUpdate(deltaTime, viewer.groundPoint, crystalCollection.center);
                                     }
                                     else
                                     {
@@ -196,11 +196,11 @@ namespace Telderix.NewPk.View
                 PkViewManager instance = PkViewManager.GetInstance();
                 for (int i = instance.GetRoleCollectionViewerCount(), ind = 0; ind < i; ind++)
                 {
-                    RoleCollectionViewer empty = instance.GetRoleCollectionViewerByIndex(ind);
-                    if (empty.thisRoleCollection.collectionType == RoleCollectionType.Camp02 &&
-                        empty.thisRoleCollection.stateMachine.IsInactive())
+                    RoleCollectionViewer collectionViewer = instance.GetRoleCollectionViewerByIndex(ind);
+                    if (collectionViewer.thisRoleCollection.collectionType == RoleCollectionType.Camp02 &&
+                        collectionViewer.thisRoleCollection.stateMachine.IsInactive())
                     {
-                        return empty;
+                        return collectionViewer;
                     }
                 }
             }
