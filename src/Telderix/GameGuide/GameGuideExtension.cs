@@ -219,9 +219,9 @@ namespace Telderix.GameGuide
 	                {
 		                // Each element is turned back into JSON text before it is parsed into a
 		                // Vector2.
-		                var camopa = outArray[j].ToString();
-		                var camopv = JsonUtils.JsonToVector2(camopa);
-		                rs.dialogPositions.Add(camopv);
+		                var positionJson = outArray[j].ToString();
+		                var position = JsonUtils.JsonToVector2(positionJson);
+		                rs.dialogPositions.Add(position);
 	                }
                 }
                 else
@@ -237,12 +237,12 @@ namespace Telderix.GameGuide
 				var temp = me.triggerRestrictions.Split(new string[] { ";" }, StringSplitOptions.None);
 				for (int i = 0; i < temp.Length; i++)
 				{
-					// Every ';' part must have the form "a=b"; a part with no '=' makes a[1]
+					// Every ';' part must have the form "a=b"; a part with no '=' makes parts[1]
 					// throw.
-					var a = temp[i].Split(new string[] { "=" }, StringSplitOptions.None);
-					var b = StringUtil.ToInteger(a[0]);
-					var c = StringUtil.ToInteger(a[1]);
-					rs.restrictions.Add(new KeyValuePair<int, int>(b, c));
+					var parts = temp[i].Split(new string[] { "=" }, StringSplitOptions.None);
+					var triggerId = StringUtil.ToInteger(parts[0]);
+					var restrictionType = StringUtil.ToInteger(parts[1]);
+					rs.restrictions.Add(new KeyValuePair<int, int>(triggerId, restrictionType));
 				}
 			}
 			return rs;
