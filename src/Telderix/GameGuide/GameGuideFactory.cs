@@ -54,16 +54,13 @@ namespace Telderix.GameGuide
 				switch (restrictionType)
 				{
 					case 1:
-						var ckp1=new KeyValuePair<int, GuideRestriction>(triggerId, new WindowContextRestriction(playGuide));
-						rs.Add(ckp1);
+						rs.Add(new KeyValuePair<int, GuideRestriction>(triggerId, new WindowContextRestriction(playGuide)));
 						break;
 					case 2:
-						var ckp2=new KeyValuePair<int, GuideRestriction>(triggerId, new OnlineTimeOkRestriction(playGuide));
-						rs.Add(ckp2);
+						rs.Add(new KeyValuePair<int, GuideRestriction>(triggerId, new OnlineTimeOkRestriction(playGuide)));
 						break;
 					case 3:
-						var ckp3=new KeyValuePair<int, GuideRestriction>(triggerId, new GiveEnergyRestriction(playGuide));
-						rs.Add(ckp3);
+						rs.Add(new KeyValuePair<int, GuideRestriction>(triggerId, new GiveEnergyRestriction(playGuide)));
 						break;
 					default:
 						if (BLDebug.isLogWarningEnabled)
