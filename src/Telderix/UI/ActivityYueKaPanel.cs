@@ -159,7 +159,7 @@ namespace Telderix.UI
                     CaltariaWinManager.Show<IOSIAPWindow>(IAPProductType.Monthly);
                     return;
                 }
-                GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.ActivityPickUpMonthCardInfoReward((int)MonthCardType.MonthCard);
+                GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.ActivityPickUpMonthCardInfoReward(MonthCardType.MonthCard);
             }
         }
 
@@ -169,7 +169,7 @@ namespace Telderix.UI
                     CaltariaWinManager.Show<IOSIAPWindow>(IAPProductType.Lifelong);
                     return;
                 }
-                GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.ActivityPickUpMonthCardInfoReward((int)MonthCardType.FinalMonthCard);
+                GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.ActivityPickUpMonthCardInfoReward(MonthCardType.FinalMonthCard);
             }
         }
 
@@ -181,7 +181,7 @@ namespace Telderix.UI
                     CaltariaWinManager.Show<IOSIAPWindow>(null);
                     return;
                 }
-                GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.ActivityPickUpMonthCardInfoReward((int)MonthCardType.DoubleCard);
+                GecaoMonoBehaviourSingleton4UnityGolbal<ActivityManager>.Instance.ActivityPickUpMonthCardInfoReward(MonthCardType.DoubleCard);
             }
         }
 

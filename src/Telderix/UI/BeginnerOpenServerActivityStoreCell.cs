@@ -57,30 +57,30 @@ namespace Telderix.UI
 			
 			// The item id decides where name, quality frame and icon come from: equipment tables,
 			// currency mappings, or backpack item data.
-			ItemIdType itemType = PackageManager.Instance.GetItemType((int)goods.itemId);
+			ItemIdType itemType = PackageManager.Instance.GetItemType(goods.itemId);
             if (itemType == ItemIdType.Equip_Item)
             {
-                nameTxt.text = EquipmentUtil.GetEquipNameOfEquipment((int)goods.itemId);
-                nameTxt.color = UIMappings.QualityToColor(EquipmentUtil.GetQualityOfEquipment((int)goods.itemId));
-                quality.sprite = EquipmentUtil.GetBgBoxSpriteOfEquipment((int)goods.itemId);
-                icon.sprite = EquipmentUtil.GetIconOfEquipment((int)goods.itemId);
+                nameTxt.text = EquipmentUtil.GetEquipNameOfEquipment(goods.itemId);
+                nameTxt.color = UIMappings.QualityToColor(EquipmentUtil.GetQualityOfEquipment(goods.itemId));
+                quality.sprite = EquipmentUtil.GetBgBoxSpriteOfEquipment(goods.itemId);
+                icon.sprite = EquipmentUtil.GetIconOfEquipment(goods.itemId);
             }
             else if (itemType == ItemIdType.Currency_Item)
             {
                 nameTxt.text = UIMappings.GetCurrencyHead((CurrencyType)goods.itemId);
                 // Currency items have no quality of their own, so they always use the white frame
                 // and text colour.
-                quality.sprite = UIMappings.QualityToPropCellBg(PropQuality.White, (int)goods.itemId, goods.count);
+                quality.sprite = UIMappings.QualityToPropCellBg(PropQuality.White, goods.itemId, goods.count);
                 nameTxt.color = UIMappings.QualityToColor(PropQuality.White);
                 icon.sprite = UIMappings.GetMoneyIcon((CurrencyType)goods.itemId);
             }
             else
             {
-                BackPackItemInfo info = PackageManager.Instance.GetProp((int)goods.itemId);
-                nameTxt.text = PackageUtil.GetItemNameOfBackpackItem((int)goods.itemId);
-                quality.sprite = PackageUtil.GetQualityBoxImageOfBackpackItem((int)goods.itemId);
-                nameTxt.color = UIMappings.QualityToColor(PackageUtil.GetPropertyQualityOfBackpackItem((int)goods.itemId));
-                icon.sprite = PackageUtil.GetIconOfBackpackItem((int)goods.itemId);
+                BackPackItemInfo info = PackageManager.Instance.GetProp(goods.itemId);
+                nameTxt.text = PackageUtil.GetItemNameOfBackpackItem(goods.itemId);
+                quality.sprite = PackageUtil.GetQualityBoxImageOfBackpackItem(goods.itemId);
+                nameTxt.color = UIMappings.QualityToColor(PackageUtil.GetPropertyQualityOfBackpackItem(goods.itemId));
+                icon.sprite = PackageUtil.GetIconOfBackpackItem(goods.itemId);
             }
 			
 			this.slotId = goods.id;

@@ -917,7 +917,7 @@ namespace Telderix.UI
             if (resp.enterFightData != null)
             {
                 var winInfo = new CrossServerWarCaptureFightClass();
-                var showInfo = winInfo.OnAwake(resp) as PKPKMainLogicSceneShowParam;
+                var showInfo = winInfo.OnAwake(resp);
                 GecaoshoulieGameManager.Instance.EnterPKScene(showInfo);
             }
         }
@@ -1047,7 +1047,7 @@ namespace Telderix.UI
         public void HandleCrossServerWarStartBossFight(CrossServerWarStartBossFightProtoBufResponse resp)
         {
             var winInfo = new CrossServerWarBossFightClass();
-            var showInfo = winInfo.OnAwake(resp) as PKPKMainLogicSceneShowParam;
+            var showInfo = winInfo.OnAwake(resp);
             GecaoshoulieGameManager.Instance.EnterPKScene(showInfo);
         }
 

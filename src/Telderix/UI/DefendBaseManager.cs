@@ -693,7 +693,7 @@ namespace Telderix.UI
             // so that small ratios are not truncated to zero. For example, a ratio of 500 with 90
             // s left gives 500 * 90 / 10000 = 4, which is then raised to the minimum if it falls
             // below it.
-            int price = (int) StringUtil.ToInteger(ratioConfig.valueStr) * (int) leftSeconds / 10000;
+            int price = StringUtil.ToInteger(ratioConfig.valueStr) * (int) leftSeconds / 10000;
             if (price < leaseGems)
                 price = leaseGems;
             return price;

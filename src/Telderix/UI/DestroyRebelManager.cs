@@ -195,7 +195,7 @@ namespace Telderix.UI
         public void HandleDestroyRebelStartFight(DestroyRebelStartFightProtoBufResponse resp)
         {
             DestroyRebealFightClass fightClass = new DestroyRebealFightClass();
-            PKPKMainLogicSceneShowParam showParam = fightClass.OnAwake(resp) as PKPKMainLogicSceneShowParam;
+            PKPKMainLogicSceneShowParam showParam = fightClass.OnAwake(resp);
             GecaoshoulieGameManager.Instance.EnterPKScene(showParam);
         }
         public void DestroyRebelFightReport(DestroyRebelReport report)

@@ -624,7 +624,7 @@ namespace Telderix.UI
             {
                 return;
             }
-            buyDialog = CaltariaWinManager.Show<RewardHallCubeBuyDialog>(null) as RewardHallCubeBuyDialog;
+            buyDialog = CaltariaWinManager.Show<RewardHallCubeBuyDialog>(null);
             SetBuyDialog();
         }
 

@@ -259,7 +259,7 @@ namespace Telderix.UI
 
 			buttonText.text = Localization.GetTextByKey ("jin_jie");
 
-			EquipManager equipCtrl = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance as EquipManager;
+			EquipManager equipCtrl = GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance;
 			EquipBreakInfo mInfo = equipCtrl.GetBreakInfo (equip);
 
 			//before
@@ -331,7 +331,7 @@ namespace Telderix.UI
 			{
 				for (int i = 0; i < mInfo.mats.Length; i++)
 				{
-					Transform go = GameObject.Instantiate(cellTemplate) as Transform;
+					Transform go = GameObject.Instantiate(cellTemplate);
 					go.gameObject.SetActive(true);
 					go.SetParent(parentTran);
 					go.localScale = Vector3.one;

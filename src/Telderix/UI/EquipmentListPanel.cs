@@ -210,7 +210,7 @@ namespace Telderix.UI
             int finallyIncreaseCount = countDiff <= availableSpace ? countDiff : availableSpace;
             for (int i = 0; i < finallyIncreaseCount; ++i)
             {
-                Transform clone = Instantiate(template) as Transform;
+                Transform clone = Instantiate(template);
                 // Named after its index as it is about to be appended.
                 clone.name = pages.childCount.ToString();
                 clone.transform.SetParent(pages);

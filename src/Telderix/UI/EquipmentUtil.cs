@@ -681,7 +681,7 @@ namespace Telderix.UI
                 BLDebug.LogError("GetSellCurrencyTypeOfEquipment|通过id查找装备出售货币类型，查找不到装备id为" + equipId + "的config，返回CurrencyType.Gold");
             }
             // The Gold fallback applies only when the equipment config is missing.
-            return (CurrencyType)CurrencyType.Gold; //早期的分解装备都只提供金币
+            return CurrencyType.Gold; //早期的分解装备都只提供金币
         }
 
         /// <summary>

@@ -207,7 +207,7 @@ namespace Telderix.UI
                 other.name.text = string.Format("{0} {1}", member.nickName, theTimeStr);
                 other.level.text = member.friendLeaderLevel.ToString();
                 other.icon.sprite = SpriteManager.GetSprite(member.icon, SpriteModule.MechaHead);
-                int titleId = (int)info.record.titleId;
+                int titleId = info.record.titleId;
                 other.title.enabled = titleId > 0;
                 if (titleId > 0)
                 {

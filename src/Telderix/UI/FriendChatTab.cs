@@ -339,7 +339,7 @@ namespace Telderix.UI
 			if (curObjectId == objId)
 			{
                 msgList.Add(message);
-                FriendManager.Instance.ClearNewMsgCountByFriendId((int)curObjectId);
+                FriendManager.Instance.ClearNewMsgCountByFriendId(curObjectId);
             }
             else
             {

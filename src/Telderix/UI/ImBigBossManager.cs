@@ -91,7 +91,7 @@ namespace Telderix.UI
         {
             // The old result window's loader is released before the jump code opens the boss
             // window again.
-            BossFightResultWindow win = CaltariaWinManager.GetWindow<BossFightResultWindow>() as BossFightResultWindow;
+            BossFightResultWindow win = CaltariaWinManager.GetWindow<BossFightResultWindow>();
             
             if (win)
             {

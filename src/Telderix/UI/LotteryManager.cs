@@ -528,7 +528,7 @@ namespace Telderix.UI{
 			// ready. Cooldown is in seconds and server time in milliseconds, so a 300 second cd
 			// becomes 300000 ms.
 			long baseTime = forgeState.lastMakeTime == 0 ? TimeUtil.serverTime - forgeConfig.cd * 1000 : forgeState.lastMakeTime ;
-            return (int)TimeUtil.GetNextPointTimeByMills(0, baseTime, forgeConfig.cd*1000, 1);
+            return TimeUtil.GetNextPointTimeByMills(0, baseTime, forgeConfig.cd*1000, 1);
         }
 	}
 }

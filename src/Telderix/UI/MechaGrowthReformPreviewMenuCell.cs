@@ -28,7 +28,7 @@ namespace Telderix.UI
 			{
 				selectFlagObj = transform.Find("Sel").gameObject;
 				titleText = transform.GetChildComponent<Text>("Title");
-				((ButtonSimple)transform.GetComponent<ButtonSimple>()).AppendClick(OnClickMenu);
+				transform.GetComponent<ButtonSimple>().AppendClick(OnClickMenu);
 				isInited = true;
 			}
 		}

@@ -402,7 +402,7 @@ namespace Telderix.UI {
             this.mineResMultText.transform.localScale = Vector3.one;
             yield return new WaitForSeconds(0.5f);
             this.mineResMultText.text = "x" + multTimes;
-            this.mineResMultText.transform.DOScale((Vector3) (Vector3.one * 1.5f), 0.2f);
+            this.mineResMultText.transform.DOScale(Vector3.one * 1.5f, 0.2f);
             yield return new WaitForSeconds(0.2f);
             this.mineResMultText.transform.DOScale(Vector3.one, 0.1f);
             yield return new WaitForSeconds(0.1f);

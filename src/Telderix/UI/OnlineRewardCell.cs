@@ -88,7 +88,7 @@ namespace Telderix.UI
 					// endTime and serverTime are in milliseconds, so the difference is divided by
 					// 1000 before formatting. It is clamped at zero so the countdown never shows a
 					// negative time.
-					long leftSecond = (long)entity.endTime - (long)TimeUtil.serverTime;
+					long leftSecond = entity.endTime - TimeUtil.serverTime;
 					if (leftSecond < 0L)
 					{
 						leftSecond = 0L;

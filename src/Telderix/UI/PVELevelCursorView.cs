@@ -43,7 +43,7 @@ namespace Telderix.UI {
                 if(dockCell.LevelType==MapLevelType.Common){
                     // Common levels use half the sprite width for both sides; example: width 200
                     // gives 100x100.
-                    gqsbTrans.rectTransform.sizeDelta = new Vector2((float)sizeDelta.size.x *0.5f,(float)sizeDelta.size.x *0.5f);
+                    gqsbTrans.rectTransform.sizeDelta = new Vector2(sizeDelta.size.x *0.5f,sizeDelta.size.x *0.5f);
                 } else{
                     gqsbTrans.rectTransform.sizeDelta = sizeDelta.size;
                 }

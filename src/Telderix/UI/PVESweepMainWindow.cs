@@ -270,7 +270,7 @@ namespace Telderix.UI
         /// </summary>
         private static int GetMaxSweepCount(int restSweepCount, int cost) {
             var actionPoint = CurrencyManager.Instance.GetLatestActionPoint();
-            long sweepCount = (long)actionPoint / cost;
+            long sweepCount = actionPoint / cost;
             return Mathf.Min(restSweepCount, (int)sweepCount);
         }
 

@@ -366,7 +366,7 @@ namespace Telderix.UI
         {
             int level;
             bool result =
-                GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.IsActivePolishMode((int) mode, out level);
+                GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.IsActivePolishMode(mode, out level);
 
             return result;
         }
@@ -375,7 +375,7 @@ namespace Telderix.UI
         {
             int level;
             bool result =
-                GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.IsActivePolishMode((int) mode, out level);
+                GecaoMonoBehaviourSingleton4UnityGolbal<EquipManager>.Instance.IsActivePolishMode(mode, out level);
             if (!result)
             {
                 Toast.ShowTip(Localization.GetTextFormatEx("ji_hou_jie_suo", level));

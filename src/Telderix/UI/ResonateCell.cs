@@ -285,7 +285,7 @@ namespace Telderix.UI
             cardComponent.SetContent(new ResonateMechaCell.Data() { relatedResonantMechaId = mainResonantMechaId });
             for (int i = 1; i < cards.Length; i++)
             {
-                var newCard = (GameObject.Instantiate(cardTemplate) as GameObject).transform;
+                var newCard = GameObject.Instantiate(cardTemplate).transform;
                 newCard.name = i.ToString();
                 newCard.SetParent(cardRoot);
                 newCard.localScale = Vector3.one;

@@ -66,7 +66,7 @@ namespace Telderix.UI
             slotId = goods.id;
             itemId = goods.itemId;
             price.text = goods.price.ToString();
-            moneyIcon.sprite = UIMappings.GetMoneySmallIcon((CurrencyType)goods.currencyType);
+            moneyIcon.sprite = UIMappings.GetMoneySmallIcon(goods.currencyType);
             // A count of 1 or less shows no number.
             count.text = goods.count > 1 ? goods.count.ToString() : string.Empty;
 
@@ -81,7 +81,7 @@ namespace Telderix.UI
             else if (itemType == ItemIdType.Currency_Item)
             {
                 nameTxt.text = UIMappings.GetCurrencyHead((CurrencyType) goods.itemId);
-                quality.sprite = UIMappings.QualityToPropCellBg(PropQuality.White, (int)goods.itemId, goods.count);
+                quality.sprite = UIMappings.QualityToPropCellBg(PropQuality.White, goods.itemId, goods.count);
                 nameTxt.color = UIMappings.QualityToColor(PropQuality.White);
                 icon.sprite = UIMappings.GetMoneyIcon((CurrencyType) goods.itemId);
             }

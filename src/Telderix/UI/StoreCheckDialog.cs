@@ -92,7 +92,7 @@ namespace Telderix.UI
                     return null;
                 }
                 goodsNameText.SetText(UIMappings.GetCurrencyHead((CurrencyType)goods.itemId));
-                qualityImage.sprite = UIMappings.QualityToPropCellBg(PropQuality.White, (int)goods.itemId, goods.count);
+                qualityImage.sprite = UIMappings.QualityToPropCellBg(PropQuality.White, goods.itemId, goods.count);
                 goodsNameText.txt.color = UIMappings.QualityToColor(PropQuality.White);
                 iconImage.sprite = UIMappings.GetMoneyIcon((CurrencyType)goods.itemId);
                 descText.SetText(CurrencyUtil.GetMoneyDesc(goods.itemId));

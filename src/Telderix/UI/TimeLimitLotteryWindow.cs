@@ -559,7 +559,7 @@ namespace Telderix.UI
                 if (particleEffect_jinse == null)
                 {
                     GameObject particlePrefab = AssetManager.Instance.GetAsset<GameObject>("effect_ui_xianshizhaomu_20");
-                    particleEffect_jinse = GameObject.Instantiate(particlePrefab) as GameObject;
+                    particleEffect_jinse = GameObject.Instantiate(particlePrefab);
                     particleEffect_jinse.transform.parent = mCells[0].transform;
                     particleEffect_jinse.transform.Normalize();
                     PCNut.ModifyShader(particleEffect_jinse);
@@ -583,7 +583,7 @@ namespace Telderix.UI
                 if (particleEffec_zise == null)
                 {
                     GameObject particlePrefab = AssetManager.Instance.GetAsset<GameObject>("effect_ui_xianshizhaomu(zise)_21");
-                    particleEffec_zise = GameObject.Instantiate(particlePrefab) as GameObject;
+                    particleEffec_zise = GameObject.Instantiate(particlePrefab);
                     particleEffec_zise.transform.parent = mCells[5].transform;
                     particleEffec_zise.transform.Normalize();
                     PCNut.ModifyShader(particleEffec_zise);

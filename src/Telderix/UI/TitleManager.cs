@@ -195,9 +195,7 @@ namespace Telderix.UI
         public int GetMountTitleId()
         {
             PlayerTitleInfo playerTitleInfo = dataCenter.GetPlayerTitleInfo();
-            // The stored mount id is cast to int, matching how title ids are compared elsewhere in
-            // this class.
-            return (int)playerTitleInfo.mountTitleId;
+            return playerTitleInfo.mountTitleId;
         }
 
         public bool IsMountTitle(int titleId)

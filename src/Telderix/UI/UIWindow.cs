@@ -130,7 +130,7 @@ namespace Telderix.UI
                     GameObject effPrefab = GecaoMonoBehaviourSingleton4UnityGolbal<AssetFrameWork.AssetManager>.Instance.GetAsset<GameObject>("effect_ui_jinjiechenggong_06");
                     if (effPrefab != null)
                     {
-                        GameObject go = GameObject.Instantiate(effPrefab) as GameObject;
+                        GameObject go = GameObject.Instantiate(effPrefab);
                         // The clone suffix is stripped so the FindChild check finds this child on
                         // the next call.
                         go.name = go.name.Replace("(Clone)", string.Empty);
