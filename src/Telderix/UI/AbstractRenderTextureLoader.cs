@@ -184,8 +184,7 @@ namespace Telderix.UI
 
 		protected virtual GameObject OnInstantiate3DModel(string resourceName)
 		{
-			var obj = GecaoMonoBehaviourSingleton4UnityGolbal<CaltariaPoolManager>.Instance.GetABInPool(resourceName, false, false) as GameObject;
-			return obj;
+			return GecaoMonoBehaviourSingleton4UnityGolbal<CaltariaPoolManager>.Instance.GetABInPool(resourceName, false, false) as GameObject;
 		}
 		
 		protected virtual void OnDockToPositionGameObject(List<Transform> modelTransforms)

@@ -17,8 +17,7 @@ namespace Telderix.UI
 			// Only row 1 is read; if the table has no row with this id, every roast getter fails
 			// when it reads a field.
 			const int id = 1;
-            var config = TlegionArmygroupcrystallucleus4ProtoArrayCsvHelper.GetById(id);
-            return config;
+            return TlegionArmygroupcrystallucleus4ProtoArrayCsvHelper.GetById(id);
         }
         public static String GetRoastBeginTime()
         {
@@ -56,8 +55,7 @@ namespace Telderix.UI
         {
 			// Quiz settings also come only from row 1.
 			const int id = 1;
-            var config = TlegionAnswer4ProtoArrayCsvHelper.GetById(id);
-            return config;
+            return TlegionAnswer4ProtoArrayCsvHelper.GetById(id);
         }
         public static String GetAnswerBeginTime()
         {

@@ -64,8 +64,7 @@ namespace Telderix.UI
 		//获取某个员工的信息
 		public AssistantInfo GetAssistantInfo(int assistantId)
 		{
-			var info = dataCenter.GetAssistantInfo(assistantId);
-			return info;
+			return dataCenter.GetAssistantInfo(assistantId);
 		}
 
 		//获取已经选择的助手ids
@@ -390,8 +389,7 @@ namespace Telderix.UI
 				}
 			}
 			// Can go negative if more helpers are chosen than are active.
-			var canSelectNum = activeList.Count - selectCount;
-			return canSelectNum;
+			return activeList.Count - selectCount;
 		}
 
 		#endregion

@@ -680,8 +680,7 @@ namespace Telderix.UI
             var config = TassistantBaptizecost4ProtoArrayCsvHelper.GetBy((c) => { return c.lockNum == lockCount; });
             if (config != null)
             {
-                KeyValuePair<int, int> retValue = new KeyValuePair<int, int>(config.itemId, config.itemNum);
-                return retValue;
+                return new KeyValuePair<int, int>(config.itemId, config.itemNum);
             }
             else
             {
@@ -741,8 +740,7 @@ namespace Telderix.UI
             var config = TassistantBaptizecost4ProtoArrayCsvHelper.GetBy((c) => { return c.lockNum == lockCount; });
             if (config != null)
             {
-                KeyValuePair<int, int> retValue = new KeyValuePair<int, int>(config.currency, config.cost);
-                return retValue;
+                return new KeyValuePair<int, int>(config.currency, config.cost);
             }
             else
             {

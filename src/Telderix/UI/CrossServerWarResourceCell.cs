@@ -300,8 +300,7 @@ namespace Telderix.UI
         {
             int pointValue = CrossServerWarUtil.GetResourceOutputCurrencyNum(cellResourceInfo.resourceId);
             int timeValue = CrossServerWarUtil.GetResourceOutputTime(cellResourceInfo.resourceId);
-            string resourceDesciption = Telderix.Common.Localization.GetTextFormatEx("ji_fen_shou_yi_format", pointValue, timeValue);
-            return resourceDesciption;
+            return Telderix.Common.Localization.GetTextFormatEx("ji_fen_shou_yi_format", pointValue, timeValue);
         }
 
         /// <summary>

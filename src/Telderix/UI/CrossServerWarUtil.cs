@@ -777,8 +777,7 @@ namespace Telderix.UI
         {
             var maxSeconds = CrossServerWarUtil.GetResourceProtectionCd(resourceInfo.resourceId);
             var currentSeconds = (TimeUtil.serverTime - resourceInfo.captureTime) / 1000;
-            var restSeconds = System.Math.Max(maxSeconds - currentSeconds, 0L);
-            return restSeconds;
+            return System.Math.Max(maxSeconds - currentSeconds, 0L);
         }
     }
 }

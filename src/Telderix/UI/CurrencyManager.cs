@@ -102,8 +102,7 @@ namespace Telderix.UI
 			// The stored count is only the value at the last calculation time, so the current
 			// stamina is derived from elapsed server time, the regen period (default 120000 ms,
 			// one point per two minutes) and a cap that depends on player level.
-			long value = TimeUtil.GetPointCount(consumptionGoodsInfo.actionPoint, consumptionGoodsInfo.lastActionPointCalcTimeLong, CommonConfManager.getLong("hp_count_cd_period", 120000L), UserInfoUtil.GetActionPointMax(GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayLevel()), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
-			return value;
+			return TimeUtil.GetPointCount(consumptionGoodsInfo.actionPoint, consumptionGoodsInfo.lastActionPointCalcTimeLong, CommonConfManager.getLong("hp_count_cd_period", 120000L), UserInfoUtil.GetActionPointMax(GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayLevel()), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
 		}
 
 		public long GetLatestActionPointNextTime()
@@ -111,8 +110,7 @@ namespace Telderix.UI
 			ConsumptionGoodsInfo consumptionGoodsInfo = this.dataCenter.GetConsumptionGoodsInfo();
 			// Uses the same inputs as GetLatestActionPoint so the countdown matches the shown
 			// value.
-			long value = TimeUtil.GetNextPointTime(consumptionGoodsInfo.actionPoint, consumptionGoodsInfo.lastActionPointCalcTimeLong, CommonConfManager.getLong("hp_count_cd_period", 120000L), UserInfoUtil.GetActionPointMax(GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayLevel()), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
-			return value;
+			return TimeUtil.GetNextPointTime(consumptionGoodsInfo.actionPoint, consumptionGoodsInfo.lastActionPointCalcTimeLong, CommonConfManager.getLong("hp_count_cd_period", 120000L), UserInfoUtil.GetActionPointMax(GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetPlayLevel()), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
 		}
 
 		/// <summary>
@@ -124,8 +122,7 @@ namespace Telderix.UI
 			ConsumptionGoodsInfo consumptionGoodsInfo = this.dataCenter.GetConsumptionGoodsInfo();
 			// Skill points regenerate like stamina, but the cap comes from VipUtil instead of the
 			// player level.
-			long value = TimeUtil.GetPointCount(consumptionGoodsInfo.skillPoint, consumptionGoodsInfo.lastSkillPointCalcTimeLong, CommonConfManager.getLong("skill_point_cd_period", 120000L), VipUtil.GetSkillPointUpperLimit(), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
-			return value;
+			return TimeUtil.GetPointCount(consumptionGoodsInfo.skillPoint, consumptionGoodsInfo.lastSkillPointCalcTimeLong, CommonConfManager.getLong("skill_point_cd_period", 120000L), VipUtil.GetSkillPointUpperLimit(), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
 		}
 
 		public long GetLatestSkillPointNextTime()
@@ -133,8 +130,7 @@ namespace Telderix.UI
 			ConsumptionGoodsInfo consumptionGoodsInfo = this.dataCenter.GetConsumptionGoodsInfo();
 			// Keep these arguments in step with GetLatestSkillPoint, or the timer and count will
 			// disagree.
-			long value = TimeUtil.GetNextPointTime(consumptionGoodsInfo.skillPoint, consumptionGoodsInfo.lastSkillPointCalcTimeLong, CommonConfManager.getLong("skill_point_cd_period", 120000L), VipUtil.GetSkillPointUpperLimit(), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
-			return value;
+			return TimeUtil.GetNextPointTime(consumptionGoodsInfo.skillPoint, consumptionGoodsInfo.lastSkillPointCalcTimeLong, CommonConfManager.getLong("skill_point_cd_period", 120000L), VipUtil.GetSkillPointUpperLimit(), Telderix.Common.ServerTimeUtil.GetServerTimeZoneDesc());
 		}
 
 		public net.telderix.gecaoshoulie.mgameproto.herogrow.ConsumptionGoodsInfo GetConsumptionGoodsInfo()

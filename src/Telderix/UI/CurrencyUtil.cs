@@ -18,8 +18,7 @@ namespace Telderix.UI
 		/// <param name="currencyId">Currency identifier.</param>
 		private static TcommMoneyenumeration4Proto GetCurrencyConfig(int currencyId)
 		{
-			TcommMoneyenumeration4Proto config = TcommMoneyenumeration4ProtoArrayCsvHelper.GetById(currencyId);
-			return config;
+			return TcommMoneyenumeration4ProtoArrayCsvHelper.GetById(currencyId);
 		}
 
 		public static string GetMoneyName(CurrencyType type)

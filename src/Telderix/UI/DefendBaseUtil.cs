@@ -77,14 +77,12 @@ namespace Telderix.UI
         {
             // Amounts are in ten-thousandths, so this gives whole percent with integer truncation.
             // For example, 250 becomes 2.
-            int valueIndeco = me.propAmount / 100;
-            return valueIndeco;
+            return me.propAmount / 100;
         }
 
         public static Sprite GetAtrributeBonusSprite(BuffItem me)
         {
-            Sprite target = UIMappings.GetDefendbaseAttributeBigIcon((MechaAttributeType) me.propType);
-            return target;
+            return UIMappings.GetDefendbaseAttributeBigIcon((MechaAttributeType) me.propType);
         }
 
         public static List<RuleRankGiftEntity> GetTop10RankRuleEntities()

@@ -156,8 +156,7 @@ namespace Telderix.UI{
             int index = Mathf.Clamp(spendTimes, 0, costData.Length - 1);
             var moneyType = (CurrencyType)costData[index][0];
             int moneyDeductNum = costData[index][1];
-            var str = Localization.GetTextFormatEx("destroyrebel_confirmStealthDetection", CurrencyUtil.GetMoneyName(moneyType), moneyDeductNum, leftTime, totalTimes);
-            return str;
+            return Localization.GetTextFormatEx("destroyrebel_confirmStealthDetection", CurrencyUtil.GetMoneyName(moneyType), moneyDeductNum, leftTime, totalTimes);
         }
 
         private void OnDestroyRebelPayForRefreshRebel() {

@@ -229,8 +229,7 @@ namespace Telderix.UI
                 // productTime is scaled by 1000 before being passed with the last calculation
                 // time. For example, a productTime of 300 is passed as 300000.
                 long time = cubeData.lastEnergyCubePointCalcTimeLong;
-                int countdown = TimeUtil.GetNextPointTime(cubeData.energyCubePoint, time, cubeConfig.productTime * 1000, cubeConfig.max, ServerTimeUtil.GetServerTimeZoneDesc());
-                return countdown;
+                return TimeUtil.GetNextPointTime(cubeData.energyCubePoint, time, cubeConfig.productTime * 1000, cubeConfig.max, ServerTimeUtil.GetServerTimeZoneDesc());
             }
         }
 

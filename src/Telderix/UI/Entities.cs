@@ -536,8 +536,7 @@ namespace Telderix.UI
             {
                 // Wraps the name in a rich-text color tag, so it only shows colored in text
                 // components that have rich text enabled.
-                string nameStr = string.Format("<color={0}>{1}</color>", UIMappings.QualityToHexColor(quality), itemName);
-                return nameStr;
+                return string.Format("<color={0}>{1}</color>", UIMappings.QualityToHexColor(quality), itemName);
             }
         }
 

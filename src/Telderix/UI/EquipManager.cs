@@ -888,8 +888,7 @@ namespace Telderix.UI
         {
             List<EquipmentInfo> equippedList = GetLocalEquippedList();
             // Returns the first worn item with this model id, or null.
-            var equip = equippedList.Find(obj => obj.equipId == id);
-            return equip;
+            return equippedList.Find(obj => obj.equipId == id);
         }
 
         /// <summary>
@@ -1878,8 +1877,7 @@ namespace Telderix.UI
         {
             var key = GetTargetSuiteSelectedStatePersistantKey(washType, suiteId);
             // Missing keys default to off, so no target suit is selected at first.
-            var isSelected = PlayerPrefs.GetInt(key, 0) == 1;
-            return isSelected;
+            return PlayerPrefs.GetInt(key, 0) == 1;
         }
 
         public void SetEquipAutoWashTargetSuiteState(int washType ,int suiteId , bool selectedState)
@@ -1892,8 +1890,7 @@ namespace Telderix.UI
         {
             var key = GetAutoWashGodKeySelectedStatePersistantKey(washType);
             // Missing keys default to on, unlike the suit choice.
-            var isSelected = PlayerPrefs.GetInt(key, 1) == 1;
-            return isSelected;
+            return PlayerPrefs.GetInt(key, 1) == 1;
         }
 
         public void SetEquipGodKeyAutoWashSuiteState(int washType , bool selectedState)

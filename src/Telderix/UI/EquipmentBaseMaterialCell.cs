@@ -64,8 +64,7 @@ namespace Telderix.UI
         {
             if (equipInfo != null)
             {
-                EquipmentType tp = EquipmentUtil.GetSlotTypeOfEquipment(equipInfo);
-                return tp;
+                return EquipmentUtil.GetSlotTypeOfEquipment(equipInfo);
             }
             return EquipmentType.None;
         }

@@ -20,8 +20,7 @@ namespace Telderix.UI
         /// </summary>
         public static EquipmentInfo CloneEquipmentInfo(EquipmentInfo equip)
         {
-            var protoClone = ProtoBufUtil.ProtoBufClone(equip);
-            return protoClone;
+            return ProtoBufUtil.ProtoBufClone(equip);
         }
 
         //------------------------------决定性红色箭头逻辑
@@ -933,8 +932,7 @@ namespace Telderix.UI
             int maxLevel = sys.GetStrenthenLevelLimit(equip.grade);
             // True only when the level equals the limit exactly; a limit of -1 or a level above
             // the limit gives false.
-            bool isMaxLevel = (maxLevel == equip.level);
-            return isMaxLevel;
+            return (maxLevel == equip.level);
         }
 
         /// <summary>
@@ -957,8 +955,7 @@ namespace Telderix.UI
                 // Reads the last uplevel row as the top level; an empty table throws.
                 var lastItem = array[array.Count - 1];
                 // Maxed means at or above that level with no leftover exp.
-                var isFinalMaxLevel = (lastItem.level <= equip.level && equip.leftExp <= 0);
-                return isFinalMaxLevel;
+                return (lastItem.level <= equip.level && equip.leftExp <= 0);
             }
             return false;
         }
@@ -1315,8 +1312,7 @@ namespace Telderix.UI
         {
             // Wraps the text in a rich-text color tag, so the target Text must have rich text
             // enabled.
-            string colorText = string.Format("<color={0}>{1}</color>", UIMappings.QualityToHexColor(quality), text);
-            return colorText;
+            return string.Format("<color={0}>{1}</color>", UIMappings.QualityToHexColor(quality), text);
         }
 
         public static int GetLevelLimitOfEquipment(int equipId)

@@ -59,8 +59,7 @@ namespace Telderix.UI
             // A missing sweep config yields an empty default object, so sweepFloors is then its
             // default value rather than a null error.
             TexpeditionExpeditionsweep4Proto config = ExpeditionUtil.GetExpeditionsweepConfig(dataCenter.GetLastResetLevel());
-            int maxLevel = config.sweepFloors;
-            return maxLevel;
+            return config.sweepFloors;
         }
 
         public KeyValuePair<CurrencyType, int> GetMopUpPrice()

@@ -960,8 +960,7 @@ namespace Telderix.UI
 		public FriendShipInfo4ClientInfo GetFriend(int id)
 		{
 
-			FriendShipInfo4ClientInfo friend = dataCenter.GetFriendInfo(id);
-			return friend;
+			return dataCenter.GetFriendInfo(id);
 		}
 
 		public FriendShipInfo4ClientInfo GetFriendOrCachedStranger(int id)

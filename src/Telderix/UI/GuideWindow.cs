@@ -183,8 +183,7 @@ namespace Telderix.UI
             var config = TcommCommconf4ProtoArrayCsvHelper.GetBy(c => c.keyName == "guide_max_wait_host_win_time");
             if (config != null)
             {
-                var value = config.valueStr.ToInteger();
-                return value;
+                return config.valueStr.ToInteger();
             }
             else
             {

@@ -179,8 +179,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
       DataNotifyGetLegionBossRaidDetailChanged bossBaseInfo = this.dataCenter.GetBossBaseInfo();
       // Converts the data center's bossModel into the boss id through the legion boss-level table;
       // throws if no detail has been stored or the row is missing.
-      int bossId = TlegionBosslevel4ProtoArrayCsvHelper.GetById(bossBaseInfo.bossModel).bossId;
-      return bossId;
+      return TlegionBosslevel4ProtoArrayCsvHelper.GetById(bossBaseInfo.bossModel).bossId;
     }
 
 

@@ -27,8 +27,7 @@ namespace Telderix.UI {
 		public static net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo CloneMechaInfo(net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo cloneTarget) {
 			// Returns a separate proto copy, so edits to the clone for preview do not change the
 			// cached MechaInfo.
-			var onCloned = net.telderix.common.util.ProtoBufUtil.ProtoBufClone(cloneTarget);
-			return onCloned;
+			return net.telderix.common.util.ProtoBufUtil.ProtoBufClone(cloneTarget);
 		}
 		public static bool IsMechaReachCommanderMaxLevel(int level) {
 			// Assumes the commander level table is non-empty and ordered with the highest level
@@ -54,28 +53,24 @@ namespace Telderix.UI {
 			// Every five star levels make one quality step. For example, levels 1-5 give 1, 6-10
 			// give 2 and 11 gives 3. Level 0 gives (−1)/5+1 = 1, because integer division
 			// truncates toward zero.
-			var quality = (Quality)((mechaStarLevel - 1) / 5 + 1);
-			return quality;
+			return (Quality)((mechaStarLevel - 1) / 5 + 1);
 		}
 		public static int GetStarCountOfMecha(net.telderix.gecaoshoulie.mgameproto.herogrow.MechaInfo mechaInfo) {
 			var mechaStarLevel = mechaInfo.starLevel;
 			// This is the star count within the current quality band, from 1 to 5. For example,
 			// level 7 gives (6%5)+1 = 2 stars. It must stay in step with the quality formula
 			// above.
-			var count = (mechaStarLevel - 1) % 5 + 1;
-			return count;
+			return (mechaStarLevel - 1) % 5 + 1;
 		}
 		public static int StarLevelToCount(int starLevel) {
 			// This uses the same band arithmetic as GetStarCountOfMecha, for callers that hold
 			// only a level.
-			var starCount = (starLevel - 1) % 5 + 1;
-			return starCount;
+			return (starLevel - 1) % 5 + 1;
 		}
 		public static Quality StarLevelToQuality(int starLevel) {
 			// This uses the same band arithmetic as GetStarQualityOfMecha. Keep the two pairs
 			// identical.
-			var quality = (Quality)((starLevel - 1) / 5 + 1);
-			return quality;
+			return (Quality)((starLevel - 1) / 5 + 1);
 		}
 		public static long GetMaxExpOfMachaByCurrentLevel(int level) {
 			var nextLevel = level + 1; //每升一级，需要消耗本级的经验到下一级
@@ -239,8 +234,7 @@ namespace Telderix.UI {
 					BLDebug.LogError("GetSkillBgImage|找不到配置|skillId=" + skillId);
 				}
 			}
-			var sprite = SpriteManager.GetSprite(found, SpriteModule.SkillIcon);
-			return sprite;
+			return SpriteManager.GetSprite(found, SpriteModule.SkillIcon);
 		}
 		public static string GetSkillName(int skillId) {
 			var config = TblskillSkillinfo4ProtoArrayCsvHelper.GetById(skillId);
@@ -274,8 +268,7 @@ namespace Telderix.UI {
 		}
 		public static string GetSkillTypeOfLocationText(int skillId) {
 			var skillType = GetSkillType(skillId);
-			var found = GetSkillTypeOfLocationText(skillType);
-			return found;
+			return GetSkillTypeOfLocationText(skillType);
 		}
 		public static string GetSkillTypeOfLocationText(SkillType type) {
 			var key = string.Empty;
@@ -301,8 +294,7 @@ namespace Telderix.UI {
 				key = "skill_type_ji_neng";
 				break;
 			}
-			var found = Localization.GetTextByKey(key);
-			return found;
+			return Localization.GetTextByKey(key);
 		}
 		/// <summary>
 		/// 技能是否未解锁
@@ -395,8 +387,7 @@ namespace Telderix.UI {
 				if (config.crystalClass == 0) {
 					return Localization.GetTextByKey("ji_jia_ji_huo_shi_zi_dong_jie_suo");
 				}
-				var found = Localization.GetTextFormatEx("jing_ti_jie_hou_jie_suo", config.crystalClass);
-				return found;
+				return Localization.GetTextFormatEx("jing_ti_jie_hou_jie_suo", config.crystalClass);
 			}
 			if (BLDebug.isLogErrorEnabled) {
 				BLDebug.LogErrorFormat("GetSkillTriggerInfoCrystalUnlockText|配置不存在|mechaId=" + mechaId + "|skillIndex" + skillIndex);
@@ -413,8 +404,7 @@ namespace Telderix.UI {
 					return Localization.GetTextByKey("ji_jia_ji_huo_shi_zi_dong_jie_suo");
 				}
 				var info = new MechaStarInfo(config.mechaStar);
-				var found = Localization.GetTextFormatEx("hero_grow_util_jie_suo", info.GetDesc());
-				return found;
+				return Localization.GetTextFormatEx("hero_grow_util_jie_suo", info.GetDesc());
 			}
 			if (BLDebug.isLogErrorEnabled) {
 				BLDebug.LogErrorFormat("GetSkillTriggerInfoCrystalUnlockText|配置不存在|mechaId=" + mechaId + "|skillIndex" + skillIndex);
@@ -433,8 +423,7 @@ namespace Telderix.UI {
 		}
 		public static string GetNumberDescritionOfSkill(int skill, int skillLevel) {
 			var ft = GetNumberDescFt(skill);
-			var result = ConvertFightExpresionToFinalResult(skillLevel, ft);
-			return result;
+			return ConvertFightExpresionToFinalResult(skillLevel, ft);
 		}
 		public static float GetSkillBaseParam(float baseValue, float grewValue, float skillLevel) {
 			// The skill level is floored at 1, so level 1 (or a locked level ≤ 0) uses the base
@@ -508,15 +497,13 @@ namespace Telderix.UI {
 			// Normal training reads column 1 of the trainType 1 row. A missing row throws on
 			// access.
 			var found = TlegionTrain4ProtoArrayCsvHelper.GetBy((obj) => { return obj.trainType == 1; });
-			var pair = new KeyValuePair<CurrencyType, long>((CurrencyType)found.expendMoneyType1, found.expendMoneyNum1);
-			return pair;
+			return new KeyValuePair<CurrencyType, long>((CurrencyType)found.expendMoneyType1, found.expendMoneyNum1);
 		}
 
 		public static KeyValuePair<CurrencyType, long> GetAdvanceCultureCost() {
 			var found = TlegionTrain4ProtoArrayCsvHelper.GetBy((obj) => { return obj.trainType == 2; });
 			// Advanced training reads column 2 of the trainType 2 row, not column 1.
-			var pair = new KeyValuePair<CurrencyType, long>((CurrencyType)found.expendMoneyType2, found.expendMoneyNum2);
-			return pair;
+			return new KeyValuePair<CurrencyType, long>((CurrencyType)found.expendMoneyType2, found.expendMoneyNum2);
 		}
 
 		public static bool IsMechaStarIsTopLevel(int mechaId, int starLevel) {
@@ -790,8 +777,7 @@ namespace Telderix.UI {
 				var minLevel = materialConfig.minInlayLevel;
 				var result0 = materialCount >= materialRequiredCount;
 				var result1 = !(mechaLevel < minLevel);
-				var result = result0 && result1;
-				return result;
+				return result0 && result1;
 			}
 			if (BLDebug.isLogErrorEnabled) {
 				BLDebug.LogErrorFormat("CanCrystalWearOnBody|配置不存在|crystalLevel=" + crystalClass + "|Seq=" + sequence + "|crystalMaterialId=" + crystalMaterialId);
@@ -1034,8 +1020,7 @@ namespace Telderix.UI {
 				}
 				// The key is the main mech, and the list holds the partner ids above 0, in slot
 				// order. A missing row gives key 0 and an empty list.
-				var pair = new System.Collections.Generic.KeyValuePair<int, List<int>>(found.resonanceMainMechaId, mechas);
-				return pair;
+				return new System.Collections.Generic.KeyValuePair<int, List<int>>(found.resonanceMainMechaId, mechas);
 			}
 			if (BLDebug.isLogErrorEnabled) {
 				BLDebug.LogErrorFormat("GetResonantMechaIds|配置不存在|resonanceId=" + resonanceId);

@@ -37,8 +37,7 @@ namespace Telderix.UI
 		public List<string> GetUsedFirtItemKeys()
 		{
 			IAPDataCenter dataCenter = DataCenterManager.Instance.GetIAPDataCenter();
-			List<string> keys = dataCenter.GetUsedFirstItemKeys();
-			return keys;
+			return dataCenter.GetUsedFirstItemKeys();
 		}
 
 		/// <summary>
@@ -52,8 +51,7 @@ namespace Telderix.UI
 			IAPDataCenter dataCenter = DataCenterManager.Instance.GetIAPDataCenter();
 			List<string> keys = dataCenter.GetUsedFirstItemKeys();
 			string myKey = IAPUtil.GetIapProductItemSendKey(itemId);
-			bool contained = keys.Contains(myKey);
-			return contained;
+			return keys.Contains(myKey);
 		}
 
 		/// <summary>

@@ -128,8 +128,7 @@ namespace Telderix.UI
         {
             LoginDataCenter loginDataCenter = DataCenterManager.GetLoginDataCenter();
             int defaultServerZoneId = loginDataCenter.GetDefaultServerZoneId();
-            ZoneServerInfoWithStatus serverInfo = this.GetServerInfo(defaultServerZoneId);
-            return serverInfo;
+            return this.GetServerInfo(defaultServerZoneId);
         }
 
         [ContextMenu("PrintServerList")]
@@ -157,8 +156,7 @@ namespace Telderix.UI
         public List<ZoneSeverInfoGroup> GetZoneServerInfoGroups()
         {
             LoginDataCenter loginDataCenter = DataCenterManager.GetLoginDataCenter();
-            List<ZoneSeverInfoGroup> groups = loginDataCenter.GetZoneServerInfoGroups();
-            return groups;
+            return loginDataCenter.GetZoneServerInfoGroups();
         }
 
         /// <summary>
@@ -177,8 +175,7 @@ namespace Telderix.UI
                 {
                     if (serverZoneId == group.zone_server_info[j].zone_id)
                     {
-                        ZoneServerInfoWithStatus info = group.zone_server_info[j];
-                        return info;
+                        return group.zone_server_info[j];
                     }
                 }
             }

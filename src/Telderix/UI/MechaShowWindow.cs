@@ -1179,8 +1179,7 @@ namespace Telderix.UI
 
 		public List<MechaInfo> GetDispalyList()
         {
-			List<MechaInfo> infos = GetFilterData(this.selType);
-			return infos;
+			return GetFilterData(this.selType);
 		}
 
 		/// <summary>

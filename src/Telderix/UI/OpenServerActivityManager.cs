@@ -448,8 +448,7 @@ namespace Telderix.UI
         static ToperateactivityActivitycondition4Proto GetConditionConfigById(int id)
         {
             var conditionConfigs = GecaoMonoBehaviourSingleton4UnityGolbal<OpenServerActivityManager>.Instance.ConditionConfigs;
-            ToperateactivityActivitycondition4Proto temp = conditionConfigs.Find(temp0 => temp0.conditionId == id);
-            return temp;
+            return conditionConfigs.Find(temp0 => temp0.conditionId == id);
         }
 
         /// <summary>

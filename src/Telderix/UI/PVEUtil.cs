@@ -232,8 +232,7 @@ namespace Telderix.UI
             var proto = TpveChapterlevel4ProtoArrayCsvHelper.GetById(chapterId);
             if (proto != null)
             {
-                var ret = IsChapterFunctionOpenned(proto);
-                return ret;
+                return IsChapterFunctionOpenned(proto);
             }
             if (BLDebug.isLogErrorEnabled)
             {
@@ -251,8 +250,7 @@ namespace Telderix.UI
         /// </summary>
         public static bool IsChapterFunctionOpenned(TpveChapterlevel4Proto config)
         {
-            var ret = config != null && config.functionOpen == 1;
-            return ret;
+            return config != null && config.functionOpen == 1;
         }
 
         /// <summary>

@@ -70,14 +70,12 @@ namespace Telderix.UI
 
         public BackPackItemInfo GetProp(int id)
         {
-            BackPackItemInfo info = dataCenter.GetItem(id);
-            return info;
+            return dataCenter.GetItem(id);
         }
 
         public int GetPropCount(int id)
         {
-            int count = dataCenter.GetItemCount(id);
-            return count;
+            return dataCenter.GetItemCount(id);
         }
 
         public BackPackItemInfo GetProp(int id, long itemSeq)
@@ -112,8 +110,7 @@ namespace Telderix.UI
             TbackpackItemparam4Proto tbackpackItemparam4Proto = TbackpackItemparam4ProtoArrayCsvHelper.GetById(id);
             // Counts as a gift bag only when the param row lists more than one packed item id. A
             // missing row or a single packed id returns false.
-            bool isGift = tbackpackItemparam4Proto != null && tbackpackItemparam4Proto.paramPackedItemIds.Length > 1;
-            return isGift;
+            return tbackpackItemparam4Proto != null && tbackpackItemparam4Proto.paramPackedItemIds.Length > 1;
         }
 
         /// <summary>

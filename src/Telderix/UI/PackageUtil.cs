@@ -14,8 +14,7 @@ namespace Telderix.UI
         /// singleton. The result is null when the id is unknown.
         /// </summary>
         private static TbackpackItem4Proto GetBackPackItemInfoConfig(int itemId) {
-            TbackpackItem4Proto configResult = net.telderix.common.GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetBackpackConfigById(itemId);
-            return configResult;
+            return net.telderix.common.GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetBackpackConfigById(itemId);
         }
 
         /// <summary>
@@ -436,8 +435,7 @@ namespace Telderix.UI
                 PropQuality quality = (PropQuality)t.quality;
                 // The result is a rich text color tag around the name, such as
                 // "<color=#hex>name</color>", so it needs a text component that parses rich text.
-                string result = string.Format("<color={0}>{1}</color>", UIMappings.QualityToHexColor(quality), t.itemName);
-                return result;
+                return string.Format("<color={0}>{1}</color>", UIMappings.QualityToHexColor(quality), t.itemName);
             }
             else
             {

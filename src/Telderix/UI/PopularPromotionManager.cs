@@ -231,15 +231,13 @@ namespace Telderix.UI
         {
             List<ProductItem> list = GetDailyShopInfo().boughtRecord;
             // Find returns null when this slot has no purchase record yet.
-            ProductItem find = list.Find(tmp => tmp.slotId == slotId);
-            return find;
+            return list.Find(tmp => tmp.slotId == slotId);
         }
 
         public ProductItem GetWeeklyRecordBySlot(int slotId)
         {
             List<ProductItem> list = GetWeeklyShopInfo().boughtRecord;
-            ProductItem find = list.Find(tmp => tmp.slotId == slotId);
-            return find;
+            return list.Find(tmp => tmp.slotId == slotId);
 
         }
 

@@ -686,8 +686,7 @@ namespace Telderix.UI
             {
                 return true;
             }
-            bool seasonResult = GetAvailableRedPoint();
-            return seasonResult;
+            return GetAvailableRedPoint();
         }
 
         private bool GetAvailableRedPoint()

@@ -37,8 +37,7 @@ namespace Telderix.UI
             // Interval days plus one gives the next start. For example, endDate 20181220 with an
             // interval of 3 gives 20181224. DateTime.AddDays handles month and year rollover.
             tmp = tmp.AddDays(config.gameSeasonIntervalTime + 1);  //加上间隔天数时应+1
-            int tmp_date = tmp.Year * 10000 + tmp.Month * 100 + tmp.Day;
-            return tmp_date;
+            return tmp.Year * 10000 + tmp.Month * 100 + tmp.Day;
         }
         //判断当前时间是否是可用时间
         public static bool IsAvailable()
@@ -215,8 +214,7 @@ namespace Telderix.UI
             TrankinggameDanreward4Proto dan = GetDanRewardProtoByScore(score);
             if (dan != null)
             {
-                List<RewardEntity> entity_list = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetRewardInfos(dan.itemReward1);
-                return entity_list;
+                return GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetRewardInfos(dan.itemReward1);
             }
             return new List<RewardEntity>();
         }
@@ -225,8 +223,7 @@ namespace Telderix.UI
             TrankinggameDanreward4Proto dan = GetDanRewardProtoByScore(score);
             if (dan != null)
             {
-                List<RewardEntity> entity_list = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetRewardInfos(dan.itemReward2);
-                return entity_list;
+                return GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetRewardInfos(dan.itemReward2);
             }
             // Unlike GetDanRewardByScore, this returns null rather than an empty list when no tier
             // matches.

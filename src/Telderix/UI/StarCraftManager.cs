@@ -59,8 +59,7 @@ namespace Telderix.UI
             StarCraftMyInfo me = dataCenter.GetStarCraftMyInfo();
             // Both zone and player id must match, because player ids can repeat across zones. This
             // throws if my info has not been loaded yet.
-            bool isMyFoe = me.myEnemies.Find(e => e.playerId == playerId && e.zoneId == zoneId) != null;
-            return isMyFoe;
+            return me.myEnemies.Find(e => e.playerId == playerId && e.zoneId == zoneId) != null;
         }
 
         /// <summary>

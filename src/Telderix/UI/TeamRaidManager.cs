@@ -335,8 +335,7 @@ namespace Telderix.UI
             if (subConfig == null)
                 return ConfigType.None;
 
-            var teamFightConfigType = ConvertToTeamFightConfigType(subConfig.belongRaidConfig.raidType);
-            return teamFightConfigType;
+            return ConvertToTeamFightConfigType(subConfig.belongRaidConfig.raidType);
         }
 
         string BecomeTeamLeaderTip { get; set; }
@@ -461,8 +460,7 @@ namespace Telderix.UI
                 return 0;
             }
 
-            int unlockedPurgotoryRaidId = GetFirstUnlockedRaidId(PurgatotyRaidConfig);
-            return unlockedPurgotoryRaidId;
+            return GetFirstUnlockedRaidId(PurgatotyRaidConfig);
 
             #endregion
         }

@@ -32,8 +32,7 @@ namespace Telderix.UI {
         /// 根据id获取称号配置表
         /// </summary>
         public static TtitleTitle4Proto GetTitleConfig(int titleId) {
-            var config = TtitleTitle4ProtoArrayCsvHelper.GetById(titleId);
-            return config;
+            return TtitleTitle4ProtoArrayCsvHelper.GetById(titleId);
         }
 
         /// <summary>

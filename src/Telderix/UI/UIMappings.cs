@@ -221,8 +221,7 @@ namespace Telderix.UI
             get
             {
                 // Resources.Load is called on every access. Nothing is cached here.
-                Material fxMaterial = Resources.Load<Material>("Material/Effect_ui_additive");
-                return fxMaterial;
+                return Resources.Load<Material>("Material/Effect_ui_additive");
             }
 
         }
@@ -1413,8 +1412,7 @@ namespace Telderix.UI
 
         public static SimpleCharacter LoadShowModel(int id)
         {
-            SimpleCharacter character = SimpleCharacter.GetCharacterFromRoleTable(id, SimpleCharacter.Identity.ForShow);
-            return character;
+            return SimpleCharacter.GetCharacterFromRoleTable(id, SimpleCharacter.Identity.ForShow);
         }
 
         public static Animator LoadMonsterModel(int id)

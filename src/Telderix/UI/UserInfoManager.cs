@@ -456,8 +456,7 @@ namespace Telderix.UI
         /// <returns></returns>
         public List<EquipResonanceInfo> GetEquipResonances()
         {
-            var res = dataCenter.GetEquipResonances();
-            return res;
+            return dataCenter.GetEquipResonances();
         }
 
         public int GetMainMechaId()

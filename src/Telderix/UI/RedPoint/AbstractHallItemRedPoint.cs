@@ -21,8 +21,7 @@ namespace Telderix.UI.RedPoint
         /// </summary>
         protected sealed override bool Verify()
         {
-            bool verifyCondition = RedPointUtility.CheckIfRewardSysteGetRedPoint(GetRewardHallItemType());
-            return verifyCondition;
+            return RedPointUtility.CheckIfRewardSysteGetRedPoint(GetRewardHallItemType());
         }
     }
 }

@@ -11,8 +11,7 @@ namespace Telderix.UI.RedPoint
         /// </summary>
         protected override bool Verify()
         {
-            bool hasAddingFreqeust = GecaoMonoBehaviourSingleton4UnityGolbal<FriendManager>.Instance.ApplyingFriends.Count > 0;
-            return hasAddingFreqeust;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<FriendManager>.Instance.ApplyingFriends.Count > 0;
         }
 
         /// <summary>

@@ -11,8 +11,7 @@ namespace Telderix.UI.RedPoint
         /// </summary>
         protected override bool Verify()
         {
-            bool hasNewGift = GecaoMonoBehaviourSingleton4UnityGolbal<FriendManager>.Instance.HasNewGift;
-            return hasNewGift;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<FriendManager>.Instance.HasNewGift;
         }
 
         /// <summary>

@@ -11,8 +11,7 @@ namespace Telderix.UI.RedPoint
         /// </summary>
         protected override bool Verify()
         {
-            bool hasMail = GecaoMonoBehaviourSingleton4UnityGolbal<MailManager>.Instance.HasMailBeOponedYet();
-            return hasMail;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<MailManager>.Instance.HasMailBeOponedYet();
         }
 
         /// <summary>

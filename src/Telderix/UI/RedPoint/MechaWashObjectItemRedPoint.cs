@@ -35,8 +35,7 @@ namespace Telderix.UI.RedPoint
                 return false;
             }
             
-            bool flag=RedPointUtility.CheckIfMechaWashItemGetRedPoint((int)objectType);
-            return flag;
+            return RedPointUtility.CheckIfMechaWashItemGetRedPoint((int)objectType);
         }
 
 

@@ -29,8 +29,7 @@ namespace Telderix.UI.RedPoint
         protected override bool Verify()
         {
             // The result comes only from the daily-active state held by RankingSeasonManager.
-            bool show = RankingSeasonManager.Instance.GetDailyActiveRedPoint();
-            return show;
+            return RankingSeasonManager.Instance.GetDailyActiveRedPoint();
         }
     }
 }

@@ -29,8 +29,7 @@ namespace Telderix.UI.RedPoint
         protected override bool Verify()
         {
             // The result comes only from the dan reward state.
-            bool show = RankingSeasonManager.Instance.GetDanRewardRedPoint();
-            return show;
+            return RankingSeasonManager.Instance.GetDanRewardRedPoint();
         }
     }
 }

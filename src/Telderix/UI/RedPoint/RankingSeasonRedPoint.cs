@@ -11,8 +11,7 @@ namespace Telderix.UI.RedPoint
         protected override bool Verify()
         {
             // One combined flag covers every ranking season badge.
-            bool show = RankingSeasonManager.Instance.GetAllRedPointStatus();
-            return show;
+            return RankingSeasonManager.Instance.GetAllRedPointStatus();
         }
     }
 }

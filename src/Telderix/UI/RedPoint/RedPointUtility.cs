@@ -47,8 +47,7 @@ namespace Telderix.UI.RedPoint
             if (GamePlayerInfoManager.Instance.redPointInfo != null && GamePlayerInfoManager.Instance.redPointInfo.leaderRedPoint != null)
             {
                 LeaderRedPoint leaderRedPointInfo = GamePlayerInfoManager.Instance.redPointInfo.leaderRedPoint;
-                bool titleRedPoint = leaderRedPointInfo.title.Count > 0;
-                return titleRedPoint;
+                return leaderRedPointInfo.title.Count > 0;
             }
             return false;
         }
@@ -409,8 +408,7 @@ namespace Telderix.UI.RedPoint
             if (state != FeatureGateState.ShowFree)  return false;
             bool hasRedPointA = CheckIfMechaWashItemGetRedPoint(1);
             if (hasRedPointA) return hasRedPointA;
-            bool hasRedPointB = CheckIfMechaWashItemGetRedPoint(2);
-            return hasRedPointB;
+            return CheckIfMechaWashItemGetRedPoint(2);
         }
         public static bool CheckIfMechaWashItemGetRedPoint(int objectType)
         {
@@ -419,8 +417,7 @@ namespace Telderix.UI.RedPoint
             KeyValuePair<int, int> propSeqCount = GecaoMonoBehaviourSingleton4UnityGolbal<HeroGrowManager>.Instance.GetAptitudePolishMataterial(objectType);
             //根据配置表的道具序列号查询红点条件
             BackPackItemInfo prop = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(propSeqCount.Key);
-            bool isCountEnough = prop.itemCount >= propSeqCount.Value;
-            return isCountEnough;
+            return prop.itemCount >= propSeqCount.Value;
         }
         #endregion
 
@@ -1238,8 +1235,7 @@ namespace Telderix.UI.RedPoint
         {      
             // Passes straight through to PackageManager; the result is only whether a prop of this
             // type is owned.
-            bool isOwnedAntiMute  = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.IsContainsPropType(prop);
-            return isOwnedAntiMute;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.IsContainsPropType(prop);
         }
         #endregion
     }

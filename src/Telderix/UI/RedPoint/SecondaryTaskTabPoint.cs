@@ -11,8 +11,7 @@ namespace Telderix.UI.RedPoint
         /// </summary>
         protected override bool Verify()
         {
-            bool hasCanBeAccepted = GecaoMonoBehaviourSingleton4UnityGolbal<TaskManager>.Instance.CheckTaskCanBeAcceptedGift(TaskType.Achievements);
-            return hasCanBeAccepted;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<TaskManager>.Instance.CheckTaskCanBeAcceptedGift(TaskType.Achievements);
         }
     }
 }

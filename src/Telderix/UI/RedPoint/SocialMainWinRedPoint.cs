@@ -39,8 +39,7 @@ namespace Telderix.UI.RedPoint
             FeatureGateState state_youjian = GecaoMonoBehaviourSingleton4UnityScene<FeatureGateManager>.Instance.GetFeatureGateState(54);
             if (state_youjian == FeatureGateState.ShowFree)
             {
-                bool hasMail = GecaoMonoBehaviourSingleton4UnityGolbal<MailManager>.Instance.HasMailBeOponedYet();
-                return hasMail;
+                return GecaoMonoBehaviourSingleton4UnityGolbal<MailManager>.Instance.HasMailBeOponedYet();
             }
             return false;
         }

@@ -6,8 +6,7 @@ namespace Telderix.UI.RedPoint
         {
 
             // Combines every StarCraft badge for the entrance.
-            bool has = RedPointUtility.HasAnyStarCraftRedPointRedPoint();
-            return has;
+            return RedPointUtility.HasAnyStarCraftRedPointRedPoint();
         }
     }
 }

@@ -11,8 +11,7 @@ namespace Telderix.UI.RedPoint
         /// </summary>
         protected override bool Verify()
         {
-            bool verifyCondition = RedPointUtility.CheckIfPurgatoryRaidRedPoint();
-            return verifyCondition;
+            return RedPointUtility.CheckIfPurgatoryRaidRedPoint();
         }
 
     }

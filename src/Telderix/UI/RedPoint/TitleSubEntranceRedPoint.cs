@@ -19,8 +19,7 @@ namespace Telderix.UI.RedPoint
                 {
                     LeaderRedPoint info = Common.GamePlayerInfoManager.Instance.redPointInfo.leaderRedPoint;
                     // The badge shows when the server reports any title entries.
-                    bool check = info.title.Count > 0;
-                    return check;
+                    return info.title.Count > 0;
                 }
             }
 

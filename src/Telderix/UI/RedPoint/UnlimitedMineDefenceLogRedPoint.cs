@@ -8,8 +8,7 @@ namespace Telderix.UI.RedPoint
     {
         protected override bool Verify()
         {
-            bool hasNewDefenceLog = GecaoMonoBehaviourSingleton4UnityGolbal<UnlimitedMineManager>.Instance.IsNewDefenceLogReceived();
-            return hasNewDefenceLog;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<UnlimitedMineManager>.Instance.IsNewDefenceLogReceived();
         }
     }
 }

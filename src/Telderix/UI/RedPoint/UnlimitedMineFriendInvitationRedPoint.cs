@@ -10,8 +10,7 @@ namespace Telderix.UI.RedPoint
         /// </summary>
         protected override bool Verify()
         {
-            bool canInviteFriend = GecaoMonoBehaviourSingleton4UnityGolbal<UnlimitedMineManager>.Instance.CanInviteFriend();
-            return canInviteFriend;
+            return GecaoMonoBehaviourSingleton4UnityGolbal<UnlimitedMineManager>.Instance.CanInviteFriend();
         }
     }
 }
