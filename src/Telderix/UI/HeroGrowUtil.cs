@@ -17,8 +17,8 @@ namespace Telderix.UI {
 		/// itself, so callers only need to stop on false.
 		/// </summary>
 		public static bool CheckIfMechaActivatedThenShowWarningMessage(int mechaId) {
-			var found = GecaoMonoBehaviourSingleton4UnityGolbal<HeroGrowManager>.Instance.IsActiveMecha(mechaId);
-			if (found) {
+			var isActive = GecaoMonoBehaviourSingleton4UnityGolbal<HeroGrowManager>.Instance.IsActiveMecha(mechaId);
+			if (isActive) {
 				return true;
 			}
 			Toast.ShowTip(Localization.GetTextByKey("ji_jia_shang_wei_ji_huo"));
@@ -215,18 +215,18 @@ namespace Telderix.UI {
 		public static Sprite GetAssitantSkillBgImage(int skillId) {
 			// Starts as the low-tier frame, so an unknown skillLevel or a missing row still yields
 			// a sprite.
-			var found = "ui_assistantskill_kuang_diji";
+			var spriteName = "ui_assistantskill_kuang_diji";
 			var config = TassistantSkillscore4ProtoArrayCsvHelper.GetById(skillId);
 			if (null != config) {
 				switch (config.skillLevel) {
 				case 1:
-					found = "ui_assistantskill_kuang_diji";
+					spriteName = "ui_assistantskill_kuang_diji";
 					break;
 				case 2:
-					found = "ui_assistantskill_kuang_zhongji";
+					spriteName = "ui_assistantskill_kuang_zhongji";
 					break;
 				case 3:
-					found = "ui_assistantskill_kuang_gaoji";
+					spriteName = "ui_assistantskill_kuang_gaoji";
 					break;
 				}
 			} else {
@@ -234,7 +234,7 @@ namespace Telderix.UI {
 					BLDebug.LogError("GetSkillBgImage|找不到配置|skillId=" + skillId);
 				}
 			}
-			return SpriteManager.GetSprite(found, SpriteModule.SkillIcon);
+			return SpriteManager.GetSprite(spriteName, SpriteModule.SkillIcon);
 		}
 		public static string GetSkillName(int skillId) {
 			var config = TblskillSkillinfo4ProtoArrayCsvHelper.GetById(skillId);
@@ -306,14 +306,14 @@ namespace Telderix.UI {
 		public static long GetSkillUpPrice(int skillLevel, int skillIndex) {
 			// Assumes the level table is non-empty and sorted with the highest levelId last.
 			var prices = TtransformerLevelinfo4ProtoArrayCsvHelper.GetList();
-			var maxLevelConfig = prices.Count - 1;
+			var maxLevelIndex = prices.Count - 1;
 			// The next level is capped at the table's top levelId, so a maxed skill still finds a
 			// price row instead of missing.
-			var nextSkillLevel = Mathf.Min(skillLevel + 1, prices[maxLevelConfig].levelId);
+			var nextSkillLevel = Mathf.Min(skillLevel + 1, prices[maxLevelIndex].levelId);
 			// skillIndex is 1-based from callers and mapped to columns 0-6. Out-of-range indexes
 			// clamp to the first or seventh price column.
 			skillIndex = Mathf.Clamp(skillIndex - 1, 0, 6);
-			var found = 0L;
+			var price = 0L;
 			var foundIndex = 0;
 			switch (skillIndex) {
 			case 0: {
@@ -324,7 +324,7 @@ namespace Telderix.UI {
 					// an index of -1. An unknown level therefore shows the lowest price, not an
 					// error.
 					foundIndex = foundIndex == -1 ? 0 : foundIndex;
-					found = prices[foundIndex].expendMoney1;
+					price = prices[foundIndex].expendMoney1;
 				}
 				break;
 			case 1: {
@@ -332,7 +332,7 @@ namespace Telderix.UI {
 						return nextSkillLevel == obj.maxSkillLevel2;
 					});
 					foundIndex = foundIndex == -1 ? 0 : foundIndex;
-					found = prices[foundIndex].expendMoney2;
+					price = prices[foundIndex].expendMoney2;
 				}
 				break;
 			case 2: {
@@ -340,7 +340,7 @@ namespace Telderix.UI {
 						return nextSkillLevel == obj.maxSkillLevel3;
 					});
 					foundIndex = foundIndex == -1 ? 0 : foundIndex;
-					found = prices[foundIndex].expendMoney3;
+					price = prices[foundIndex].expendMoney3;
 				}
 				break;
 			case 3: {
@@ -348,7 +348,7 @@ namespace Telderix.UI {
 						return nextSkillLevel == obj.maxSkillLevel4;
 					});
 					foundIndex = foundIndex == -1 ? 0 : foundIndex;
-					found = prices[foundIndex].expendMoney4;
+					price = prices[foundIndex].expendMoney4;
 				}
 				break;
 			case 4: {
@@ -356,7 +356,7 @@ namespace Telderix.UI {
 						return nextSkillLevel == obj.maxSkillLevel5;
 					});
 					foundIndex = foundIndex == -1 ? 0 : foundIndex;
-					found = prices[foundIndex].expendMoney5;
+					price = prices[foundIndex].expendMoney5;
 				}
 				break;
 			case 5: {
@@ -364,7 +364,7 @@ namespace Telderix.UI {
 						return nextSkillLevel == obj.maxSkillLevel6;
 					});
 					foundIndex = foundIndex == -1 ? 0 : foundIndex;
-					found = prices[foundIndex].expendMoney6;
+					price = prices[foundIndex].expendMoney6;
 				}
 				break;
 			default: {
@@ -372,11 +372,11 @@ namespace Telderix.UI {
 						return nextSkillLevel == obj.maxSkillLevel7;
 					});
 					foundIndex = foundIndex == -1 ? 0 : foundIndex;
-					found = prices[foundIndex].expendMoney7;
+					price = prices[foundIndex].expendMoney7;
 				}
 				break;
 			}
-			return found;
+			return price;
 		}
 		public static string GetSkillTriggerInfoCrystalUnlockText(int mechaId, int skillIndex) {
 			var config = TtransformerSkilltriggerinfo4ProtoArrayCsvHelper.GetBy((TtransformerSkilltriggerinfo4Proto tcp) => {
@@ -670,19 +670,19 @@ namespace Telderix.UI {
 				// list of [key, materialId] pairs. The other slots are fixed per class.
 				// mechaConfig is used without a null check.
 				if (sequence == 0) {
-					var o1Ids = net.telderix.utils.StringUtil.ToInt32Array2d(found.crystalShanghai);
-					for (int i = 0; i < o1Ids.Length; i++) {
-						var uniqueId = o1Ids[i];
-						if (uniqueId[0] == mechaConfig.shanghaiType) {
-							return uniqueId[1];
+					var pairs = net.telderix.utils.StringUtil.ToInt32Array2d(found.crystalShanghai);
+					for (int i = 0; i < pairs.Length; i++) {
+						var pair = pairs[i];
+						if (pair[0] == mechaConfig.shanghaiType) {
+							return pair[1];
 						}
 					}
 				} else if (sequence == 1) {
-					var o1Ids = net.telderix.utils.StringUtil.ToInt32Array2d(found.crystalProp);
-					for (int i = 0; i < o1Ids.Length; i++) {
-						var uniqueId = o1Ids[i];
-						if (uniqueId[0] == mechaConfig.propType) {
-							return uniqueId[1];
+					var pairs = net.telderix.utils.StringUtil.ToInt32Array2d(found.crystalProp);
+					for (int i = 0; i < pairs.Length; i++) {
+						var pair = pairs[i];
+						if (pair[0] == mechaConfig.propType) {
+							return pair[1];
 						}
 					}
 				} else if (sequence == 2) {
