@@ -12,9 +12,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.arena {
         /// the reader fills it from its own initializer. If only one of them changed, a sent 20
         /// could decode as something else.
         /// </summary>
-        private int _status = (int)20;
+        private int _status = 20;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"status", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)20)]
+        [global::System.ComponentModel.DefaultValue(20)]
         public int status
         {
             get { return _status; }

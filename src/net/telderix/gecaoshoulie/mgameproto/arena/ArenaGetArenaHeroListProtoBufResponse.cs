@@ -13,9 +13,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.arena {
         /// as 1, so a result of 0 is always written. Keep the initializer and the DefaultValue in
         /// step.
         /// </summary>
-        private int _result = (int)1;
+        private int _result = 1;
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)1)]
+        [global::System.ComponentModel.DefaultValue(1)]
         public int result
         {
             get { return _result; }

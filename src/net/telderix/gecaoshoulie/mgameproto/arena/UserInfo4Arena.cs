@@ -25,9 +25,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.arena {
         /// absent field decodes to 999999 rather than 0, so code that treats 0 as unset will
         /// misread it.
         /// </summary>
-        private int _currentArenaRankIndex = (int)999999;
+        private int _currentArenaRankIndex = 999999;
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"currentArenaRankIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)999999)]
+        [global::System.ComponentModel.DefaultValue(999999)]
         public int currentArenaRankIndex
         {
             get { return _currentArenaRankIndex; }
@@ -37,9 +37,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.arena {
         /// This field follows the same rule as currentArenaRankIndex: a value of 999999 never
         /// reaches the wire and is restored from the initializer.
         /// </summary>
-        private int _historyMaxRankIndex = (int)999999;
+        private int _historyMaxRankIndex = 999999;
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"historyMaxRankIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)999999)]
+        [global::System.ComponentModel.DefaultValue(999999)]
         public int historyMaxRankIndex
         {
             get { return _historyMaxRankIndex; }

@@ -61,9 +61,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.armyboss
 				/// off the wire and comes back from this initializer on read. If only one of them
 				/// changed, a sent 5000 or an absent field would decode to the wrong number.
 				/// </summary>
-				private long _refreshGap = (long)5000L;
+				private long _refreshGap = 5000L;
 				[global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"refreshGap", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-				[global::System.ComponentModel.DefaultValue((long)5000L)]
+				[global::System.ComponentModel.DefaultValue(5000L)]
 				public long refreshGap
 				{
 					get { return _refreshGap; }

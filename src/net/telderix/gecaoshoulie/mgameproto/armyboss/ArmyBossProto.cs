@@ -84,9 +84,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.armyboss
     /// it only because the initializer holds the same number. For example, if the initializer were
     /// 3000, a sent 5000 would be omitted and read back as 3000. Keep both values equal.
     /// </summary>
-    private int _refreshGap = (int)5000;
+    private int _refreshGap = 5000;
     [ProtoMember(4, IsRequired = false, Name=@"refreshGap", DataFormat = DataFormat.TwosComplement)]
-    [System.ComponentModel.DefaultValue((int)5000)]
+    [System.ComponentModel.DefaultValue(5000)]
     public int refreshGap
     {
       get { return _refreshGap; }

@@ -270,7 +270,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     /// A 64-bit varint whose DefaultValue is cast to long so the attribute value's type matches the
     /// property. The code fixes no unit for the value. 0 is omitted on write.
     /// </summary>
-    [ProtoMember(1, IsRequired=false, Name="exitTime", DataFormat=DataFormat.TwosComplement), DefaultValue((long) 0L)]
+    [ProtoMember(1, IsRequired=false, Name="exitTime", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
     public long exitTime
     {
       get => 

@@ -94,9 +94,9 @@ namespace net.telderix.gecaoshoulie.mgameproto.common
 		/// A tryCount of 1 is never sent; only other values reach the wire. Zero and negatives are
 		/// written as given. With TwosComplement a negative int is encoded as a ten-byte varint.
 		/// </summary>
-		private int _tryCount = (int)1;
+		private int _tryCount = 1;
 		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"tryCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-		[global::System.ComponentModel.DefaultValue((int)1)]
+		[global::System.ComponentModel.DefaultValue(1)]
 		public int tryCount
 		{
 			get { return _tryCount; }

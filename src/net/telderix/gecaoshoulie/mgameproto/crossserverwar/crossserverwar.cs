@@ -210,7 +210,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
         /// A long written as a plain varint: 0 is omitted, and values of 2^28 or more take five or
         /// more bytes.
         /// </summary>
-        [ProtoMember(4, IsRequired=false, Name="captureTime", DataFormat=DataFormat.TwosComplement), DefaultValue((long) 0L)]
+        [ProtoMember(4, IsRequired=false, Name="captureTime", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
         public long captureTime
         {
             get

@@ -110,30 +110,30 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// </summary>
     private string _rankName = "";
     private string _rankShortName = "";
-    private long _battleNum = (long)0L;
-    private int _expendId = (int)0;
-    private int _expendNum = (int)0;
+    private long _battleNum = 0L;
+    private int _expendId = 0;
+    private int _expendNum = 0;
     private string _rankResource = "";
     /// <summary>
     /// Seven parallel slots: an int type and a long amount, paired by the shared numeric suffix.
     /// </summary>
-    private int _propType1 = (int)0;
-    private long _propNum1 = (long)0L;
-    private int _propType2 = (int)0;
-    private long _propNum2 = (long)0L;
-    private int _propType3 = (int)0;
-    private long _propNum3 = (long)0L;
-    private int _propType4 = (int)0;
-    private long _propNum4 = (long)0L;
-    private int _propType5 = (int)0;
-    private long _propNum5 = (long)0L;
-    private int _propType6 = (int)0;
-    private long _propNum6 = (long)0L;
-    private int _propType7 = (int)0;
-    private long _propNum7 = (long)0L;
-    private long _added_time_long = (long)0L;
-    private long _lastupdated_time_long = (long)0L;
-    private int _del_flag = (int)0;
+    private int _propType1 = 0;
+    private long _propNum1 = 0L;
+    private int _propType2 = 0;
+    private long _propNum2 = 0L;
+    private int _propType3 = 0;
+    private long _propNum3 = 0L;
+    private int _propType4 = 0;
+    private long _propNum4 = 0L;
+    private int _propType5 = 0;
+    private long _propNum5 = 0L;
+    private int _propType6 = 0;
+    private long _propNum6 = 0L;
+    private int _propType7 = 0;
+    private long _propNum7 = 0L;
+    private long _added_time_long = 0L;
+    private long _lastupdated_time_long = 0L;
+    private int _del_flag = 0;
     private global::ProtoBuf.IExtension extensionObject;
 
     /// <summary>
@@ -437,14 +437,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// instance adds rows rather than replacing them.
     /// </summary>
     private readonly global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankRank4Proto> _trankRankItems = new global::System.Collections.Generic.List<net.telderix.gecaoshoulie.mgameproto.dbbeans4proto.TrankRank4Proto>();
-    private long _lastUpdateTime = (long)0L;
-    private long _lastUpdatedTime = (long)0L;
+    private long _lastUpdateTime = 0L;
+    private long _lastUpdatedTime = 0L;
     private global::ProtoBuf.IExtension extensionObject;
 
     /// <summary>
     /// Field 1, optional, default 0. A zero value is omitted on the wire and reads back as 0.
     /// </summary>
-    [global::System.ComponentModel.DefaultValue((long)0L)]
+    [global::System.ComponentModel.DefaultValue(0L)]
     [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"lastUpdateTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long lastUpdateTime {
       get {
@@ -468,7 +468,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// Field 8, separate from lastUpdateTime in field 1. The two are read and written
     /// independently, and nothing here keeps them in step.
     /// </summary>
-    [global::System.ComponentModel.DefaultValue((long)0L)]
+    [global::System.ComponentModel.DefaultValue(0L)]
     [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"lastUpdatedTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     public long lastUpdatedTime {
       get {

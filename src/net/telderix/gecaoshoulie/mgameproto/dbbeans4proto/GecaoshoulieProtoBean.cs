@@ -81,7 +81,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// TwosComplement.
         /// </summary>
         private int _isstandardtestexcluded;
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         [ProtoMember(6, IsRequired = false, Name = @"isstandardtestexcluded", DataFormat = DataFormat.TwosComplement)]
         public int isstandardtestexcluded
         {
@@ -125,7 +125,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// reads back as 0, and that is indistinguishable from an explicit 0.
         /// </summary>
         private int _guideId;
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         [ProtoMember(11, IsRequired = false, Name = @"guideId", DataFormat = DataFormat.TwosComplement)]
         public int guideId
         {
@@ -157,7 +157,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _ischeckpacklimit = value; }
         }
         private int _iscalcredpoint;
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         [ProtoMember(15, IsRequired = false, Name = @"iscalcredpoint", DataFormat = DataFormat.TwosComplement)]
         public int iscalcredpoint
         {

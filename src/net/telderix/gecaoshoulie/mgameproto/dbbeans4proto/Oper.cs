@@ -82,7 +82,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
       set { _itemReward = value; }
     }
     [ProtoMember(7, IsRequired = false, Name=@"integral", DataFormat = DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValueAttribute((int)0)]
+    [global::System.ComponentModel.DefaultValueAttribute(0)]
     public int integral {
       get { return _integral; }
       set { _integral = value; }

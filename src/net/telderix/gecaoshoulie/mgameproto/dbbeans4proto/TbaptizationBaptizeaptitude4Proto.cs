@@ -51,8 +51,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     private int _expendNum = default(int);
     private int _expendCurrencyType = default(int);
     private int _expendCurrencyNum = default(int);
-    private long _added_time_long = (long)0L;
-    private long _lastupdated_time_long = (long)0L;
+    private long _added_time_long = 0L;
+    private long _lastupdated_time_long = 0L;
     private int _del_flag = default(int);
     /// <summary>
     /// Tag 21 needs a two-byte key, since (21 &lt;&lt; 3) | 0 = 168 is above the 127 that one

@@ -44,7 +44,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         [ProtoMember(190, IsRequired = false, Name = @"lastupdated_time_long", DataFormat = DataFormat.TwosComplement)]
         public long lastupdated_time_long { get; set; }
 
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         [ProtoMember(191, IsRequired = false, Name = @"del_flag", DataFormat = DataFormat.TwosComplement)]
         public int del_flag { get; set; }
 

@@ -151,7 +151,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
                 rst = getTchatChatemotion4Proto(tcpa, (tcp) => {
                     // -1000 marks the default entry returned in place of any missing id; if the
                     // table has no such row the result is null.
-                    return (tcp != null) && tcp.id == (int)(-1000);
+                    return (tcp != null) && tcp.id == -1000;
                 });
             }
             return rst;
@@ -167,7 +167,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             });
             if (rst == null) {
                 rst = getTchatChatemotion4Proto(tcpa, (tcp) => {
-                    return (tcp != null) && tcp.id == (int)(-1000);
+                    return (tcp != null) && tcp.id == -1000;
                 });
             }
             return (rst != null);

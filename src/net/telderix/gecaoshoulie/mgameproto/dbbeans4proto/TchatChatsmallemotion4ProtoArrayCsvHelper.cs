@@ -145,7 +145,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
                 rst = getTchatChatsmallemotion4Proto(tcpa, (tcp) => {
                     // -1000 is the emotionId of the default row used for any missing id; without
                     // that row the result is null.
-                    return (tcp != null) && tcp.emotionId == (int)(-1000);
+                    return (tcp != null) && tcp.emotionId == -1000;
                 });
             }
             return rst;
@@ -161,7 +161,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
             });
             if (rst == null) {
                 rst = getTchatChatsmallemotion4Proto(tcpa, (tcp) => {
-                    return (tcp != null) && tcp.emotionId == (int)(-1000);
+                    return (tcp != null) && tcp.emotionId == -1000;
                 });
             }
             return (rst != null);

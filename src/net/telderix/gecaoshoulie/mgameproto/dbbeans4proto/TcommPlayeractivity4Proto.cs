@@ -233,7 +233,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// 0xbd is 189, so the two timestamps and del_flag use tags 189, 190 and 191. Tags above 15
     /// need a two-byte key, which adds one byte for each of these fields when it is written.
     /// </summary>
-    [ProtoMember(0xbd, IsRequired=false, Name=@"added_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue((long) 0L)]
+    [ProtoMember(0xbd, IsRequired=false, Name=@"added_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
     public long added_time_long
     {
       get
@@ -246,7 +246,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       }
     }
 
-    [ProtoMember(190, IsRequired=false, Name=@"lastupdated_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue((long) 0L)]
+    [ProtoMember(190, IsRequired=false, Name=@"lastupdated_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
     public long lastupdated_time_long
     {
       get

@@ -27,7 +27,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
       return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
     }
 
-    [DefaultValue((long) 0L), ProtoMember(1, IsRequired=false, Name=@"lastUpdateTime", DataFormat=DataFormat.TwosComplement)]
+    [DefaultValue(0L), ProtoMember(1, IsRequired=false, Name=@"lastUpdateTime", DataFormat=DataFormat.TwosComplement)]
     public long lastUpdateTime
     {
       get
@@ -53,7 +53,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
     /// This is a separate field from lastUpdateTime at tag 1. Each is stored on its own and omitted
     /// on write when it is 0.
     /// </summary>
-    [ProtoMember(8, IsRequired=false, Name=@"lastUpdatedTime", DataFormat=DataFormat.TwosComplement), DefaultValue((long) 0L)]
+    [ProtoMember(8, IsRequired=false, Name=@"lastUpdatedTime", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
     public long lastUpdatedTime
     {
       get

@@ -28,7 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
         }
 
-        [DefaultValue((long) 0L), ProtoMember(1, IsRequired=false, DataFormat=DataFormat.TwosComplement, Name="lastUpdateTime")]
+        [DefaultValue(0L), ProtoMember(1, IsRequired=false, DataFormat=DataFormat.TwosComplement, Name="lastUpdateTime")]
         public long lastUpdateTime
         {
             get
@@ -50,7 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
         }
 
-        [ProtoMember(8, IsRequired=false, DataFormat=DataFormat.TwosComplement, Name="lastUpdatedTime"), DefaultValue((long) 0L)]
+        [ProtoMember(8, IsRequired=false, DataFormat=DataFormat.TwosComplement, Name="lastUpdatedTime"), DefaultValue(0L)]
         public long lastUpdatedTime
         {
             get

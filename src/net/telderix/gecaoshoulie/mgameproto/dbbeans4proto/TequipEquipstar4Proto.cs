@@ -28,7 +28,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// and "not set" cannot be told apart on the wire.
         /// </summary>
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "levelLimit", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int levelLimit
         {
             get { return this._levelLimit; }
@@ -84,7 +84,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
         private int _commonOdds4;
         [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = "commonOdds4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int commonOdds4
         {
             get { return this._commonOdds4; }
@@ -92,7 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
         private int _middleOdds1;
         [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = "middleOdds1", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int middleOdds1
         {
             get { return this._middleOdds1; }
@@ -108,7 +108,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
         private int _middleOdds3;
         [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name = "middleOdds3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int middleOdds3
         {
             get { return this._middleOdds3; }
@@ -116,7 +116,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
         private int _middleOdds4;
         [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name = "middleOdds4", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int middleOdds4
         {
             get { return this._middleOdds4; }
@@ -140,7 +140,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
         private int _highOdds3;
         [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name = "highOdds3", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int highOdds3
         {
             get { return this._highOdds3; }
@@ -181,7 +181,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
         private int _del_flag;
         [global::ProtoBuf.ProtoMember(191, IsRequired = false, Name = "del_flag", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int)0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int del_flag
         {
             get { return this._del_flag; }

@@ -130,63 +130,63 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// zero decode as the new default.
         /// </summary>
         [ProtoMember(3, IsRequired = false, Name = @"totalChallengeTime", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int totalChallengeTime
         {
             get { return _totalChallengeTime; }
             set { _totalChallengeTime = value; }
         }
         [ProtoMember(4, IsRequired = false, Name = @"promotionLowerLimit", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int promotionLowerLimit
         {
             get { return _promotionLowerLimit; }
             set { _promotionLowerLimit = value; }
         }
         [ProtoMember(5, IsRequired = false, Name = @"promotionUpperLimit", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int promotionUpperLimit
         {
             get { return _promotionUpperLimit; }
             set { _promotionUpperLimit = value; }
         }
         [ProtoMember(6, IsRequired = false, Name = @"relegationLowerLimit", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int relegationLowerLimit
         {
             get { return _relegationLowerLimit; }
             set { _relegationLowerLimit = value; }
         }
         [ProtoMember(7, IsRequired = false, Name = @"relegationUpperLimit", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int relegationUpperLimit
         {
             get { return _relegationUpperLimit; }
             set { _relegationUpperLimit = value; }
         }
         [ProtoMember(8, IsRequired = false, Name = @"downgradeLowerLimit", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int downgradeLowerLimit
         {
             get { return _downgradeLowerLimit; }
             set { _downgradeLowerLimit = value; }
         }
         [ProtoMember(9, IsRequired = false, Name = @"downgradeUpperLimit", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int downgradeUpperLimit
         {
             get { return _downgradeUpperLimit; }
             set { _downgradeUpperLimit = value; }
         }
         [ProtoMember(10, IsRequired = false, Name = @"hpIntegral", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int hpIntegral
         {
             get { return _hpIntegral; }
             set { _hpIntegral = value; }
         }
         [ProtoMember(11, IsRequired = false, Name = @"timeIntegral", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int timeIntegral
         {
             get { return _timeIntegral; }
@@ -198,7 +198,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// stage fields. The Name strings appear in generated schemas, not in the bytes.
         /// </summary>
         [ProtoMember(12, IsRequired = false, Name = @"levelMapId1", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelMapId1
         {
             get { return _levelMapId1; }
@@ -212,14 +212,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelMonsterImage1 = value; }
         }
         [ProtoMember(14, IsRequired = false, Name = @"levelChallengeTime1", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelChallengeTime1
         {
             get { return _levelChallengeTime1; }
             set { _levelChallengeTime1 = value; }
         }
         [ProtoMember(15, IsRequired = false, Name = @"levelIntegralReward1", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelIntegralReward1
         {
             get { return _levelIntegralReward1; }
@@ -247,7 +247,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelColor1 = value; }
         }
         [ProtoMember(19, IsRequired = false, Name = @"levelMapId2", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelMapId2
         {
             get { return _levelMapId2; }
@@ -261,14 +261,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelMonsterImage2 = value; }
         }
         [ProtoMember(21, IsRequired = false, Name = @"levelChallengeTime2", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelChallengeTime2
         {
             get { return _levelChallengeTime2; }
             set { _levelChallengeTime2 = value; }
         }
         [ProtoMember(22, IsRequired = false, Name = @"levelIntegralReward2", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelIntegralReward2
         {
             get { return _levelIntegralReward2; }
@@ -289,7 +289,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelColor2 = value; }
         }
         [ProtoMember(26, IsRequired = false, Name = @"levelMapId3", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelMapId3
         {
             get { return _levelMapId3; }
@@ -303,14 +303,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelMonsterImage3 = value; }
         }
         [ProtoMember(28, IsRequired = false, Name = @"levelChallengeTime3", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelChallengeTime3
         {
             get { return _levelChallengeTime3; }
             set { _levelChallengeTime3 = value; }
         }
         [ProtoMember(29, IsRequired = false, Name = @"levelIntegralReward3", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelIntegralReward3
         {
             get { return _levelIntegralReward3; }
@@ -331,7 +331,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelColor3 = value; }
         }
         [ProtoMember(33, IsRequired = false, Name = @"levelMapId4", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelMapId4
         {
             get { return _levelMapId4; }
@@ -345,14 +345,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelMonsterImage4 = value; }
         }
         [ProtoMember(35, IsRequired = false, Name = @"levelChallengeTime4", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelChallengeTime4
         {
             get { return _levelChallengeTime4; }
             set { _levelChallengeTime4 = value; }
         }
         [ProtoMember(36, IsRequired = false, Name = @"levelIntegralReward4", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelIntegralReward4
         {
             get { return _levelIntegralReward4; }
@@ -373,7 +373,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelColor4 = value; }
         }
         [ProtoMember(40, IsRequired = false, Name = @"levelMapId5", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelMapId5
         {
             get { return _levelMapId5; }
@@ -387,14 +387,14 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelMonsterImage5 = value; }
         }
         [ProtoMember(42, IsRequired = false, Name = @"levelChallengeTime5", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelChallengeTime5
         {
             get { return _levelChallengeTime5; }
             set { _levelChallengeTime5 = value; }
         }
         [ProtoMember(43, IsRequired = false, Name = @"levelIntegralReward5", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int levelIntegralReward5
         {
             get { return _levelIntegralReward5; }
@@ -415,28 +415,28 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _levelColor5 = value; }
         }
         [ProtoMember(47, IsRequired = false, Name = @"promotionReward", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int promotionReward
         {
             get { return _promotionReward; }
             set { _promotionReward = value; }
         }
         [ProtoMember(48, IsRequired = false, Name = @"gradingReward", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int gradingReward
         {
             get { return _gradingReward; }
             set { _gradingReward = value; }
         }
         [ProtoMember(49, IsRequired = false, Name = @"demotionReward", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int demotionReward
         {
             get { return _demotionReward; }
             set { _demotionReward = value; }
         }
         [ProtoMember(50, IsRequired = false, Name = @"layerReward", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int layerReward
         {
             get { return _layerReward; }
@@ -455,140 +455,140 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// two bytes. Tags 1 to 15 fit in one.
         /// </summary>
         [ProtoMember(101, IsRequired = false, Name = @"giftPackId1", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId1
         {
             get { return _giftPackId1; }
             set { _giftPackId1 = value; }
         }
         [ProtoMember(102, IsRequired = false, Name = @"giftPackId2", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId2
         {
             get { return _giftPackId2; }
             set { _giftPackId2 = value; }
         }
         [ProtoMember(103, IsRequired = false, Name = @"giftPackId3", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId3
         {
             get { return _giftPackId3; }
             set { _giftPackId3 = value; }
         }
         [ProtoMember(104, IsRequired = false, Name = @"giftPackId4", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId4
         {
             get { return _giftPackId4; }
             set { _giftPackId4 = value; }
         }
         [ProtoMember(105, IsRequired = false, Name = @"giftPackId5", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId5
         {
             get { return _giftPackId5; }
             set { _giftPackId5 = value; }
         }
         [ProtoMember(106, IsRequired = false, Name = @"giftPackId6", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId6
         {
             get { return _giftPackId6; }
             set { _giftPackId6 = value; }
         }
         [ProtoMember(107, IsRequired = false, Name = @"giftPackId7", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId7
         {
             get { return _giftPackId7; }
             set { _giftPackId7 = value; }
         }
         [ProtoMember(108, IsRequired = false, Name = @"giftPackId8", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId8
         {
             get { return _giftPackId8; }
             set { _giftPackId8 = value; }
         }
         [ProtoMember(109, IsRequired = false, Name = @"giftPackId9", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId9
         {
             get { return _giftPackId9; }
             set { _giftPackId9 = value; }
         }
         [ProtoMember(110, IsRequired = false, Name = @"giftPackId10", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId10
         {
             get { return _giftPackId10; }
             set { _giftPackId10 = value; }
         }
         [ProtoMember(111, IsRequired = false, Name = @"giftPackId11", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId11
         {
             get { return _giftPackId11; }
             set { _giftPackId11 = value; }
         }
         [ProtoMember(112, IsRequired = false, Name = @"giftPackId12", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId12
         {
             get { return _giftPackId12; }
             set { _giftPackId12 = value; }
         }
         [ProtoMember(113, IsRequired = false, Name = @"giftPackId13", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId13
         {
             get { return _giftPackId13; }
             set { _giftPackId13 = value; }
         }
         [ProtoMember(114, IsRequired = false, Name = @"giftPackId14", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId14
         {
             get { return _giftPackId14; }
             set { _giftPackId14 = value; }
         }
         [ProtoMember(115, IsRequired = false, Name = @"giftPackId15", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId15
         {
             get { return _giftPackId15; }
             set { _giftPackId15 = value; }
         }
         [ProtoMember(116, IsRequired = false, Name = @"giftPackId16", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId16
         {
             get { return _giftPackId16; }
             set { _giftPackId16 = value; }
         }
         [ProtoMember(117, IsRequired = false, Name = @"giftPackId17", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId17
         {
             get { return _giftPackId17; }
             set { _giftPackId17 = value; }
         }
         [ProtoMember(118, IsRequired = false, Name = @"giftPackId18", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId18
         {
             get { return _giftPackId18; }
             set { _giftPackId18 = value; }
         }
         [ProtoMember(119, IsRequired = false, Name = @"giftPackId19", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId19
         {
             get { return _giftPackId19; }
             set { _giftPackId19 = value; }
         }
         [ProtoMember(120, IsRequired = false, Name = @"giftPackId20", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int giftPackId20
         {
             get { return _giftPackId20; }
@@ -615,7 +615,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _lastupdated_time_long = value; }
         }
         [ProtoMember(191, IsRequired = false, Name = @"del_flag", DataFormat = DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int del_flag
         {
             get { return _del_flag; }

@@ -263,7 +263,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         private int _del_flag;
         [ProtoBuf.ProtoMember(191, IsRequired = false, Name="del_flag", DataFormat = ProtoBuf.DataFormat.TwosComplement)]
-        [DefaultValue((int)0)]
+        [DefaultValue(0)]
         public int del_flag
         {
             get { return _del_flag; }

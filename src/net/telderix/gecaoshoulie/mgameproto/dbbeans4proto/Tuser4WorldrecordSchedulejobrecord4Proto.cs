@@ -52,7 +52,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// 0xbd is tag 189. As an optional field with DefaultValue 0, a value of 0 is left out when
         /// writing, and a message without it decodes to 0 because the backing field starts at 0.
         /// </summary>
-        [ProtoMember(0xbd, IsRequired=false, Name="added_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue((long) 0L)]
+        [ProtoMember(0xbd, IsRequired=false, Name="added_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
         public long added_time_long
         {
             get
@@ -99,7 +99,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
 
         [ProtoMember(7, IsRequired=false, Name="actualExcuteTime", DataFormat=DataFormat.TwosComplement)]
-        [DefaultValue((long) 0L)]
+        [DefaultValue(0L)]
         public long actualExcuteTime
         {
             get
@@ -115,7 +115,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// <summary>
         /// Tag 0xbe is 190. It is optional and omitted when 0.
         /// </summary>
-        [ProtoMember(0xbe, IsRequired=false, Name="lastupdated_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue((long) 0L)]
+        [ProtoMember(0xbe, IsRequired=false, Name="lastupdated_time_long", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]
         public long lastupdated_time_long
         {
             get
@@ -201,7 +201,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         }
 
         [ProtoMember(6, IsRequired=false, Name="planExcuteTime", DataFormat=DataFormat.TwosComplement)]
-        [DefaultValue((long) 0L)]
+        [DefaultValue(0L)]
         public long planExcuteTime
         {
             get

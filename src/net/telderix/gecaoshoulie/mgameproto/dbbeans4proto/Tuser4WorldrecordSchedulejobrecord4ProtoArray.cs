@@ -35,7 +35,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// Tag 8 is a separate wire field from lastUpdateTime at tag 1, despite the similar name.
         /// Each is omitted when 0.
         /// </summary>
-        [DefaultValue((long) 0L), ProtoMember(8, IsRequired=false, Name="lastUpdatedTime", DataFormat=DataFormat.TwosComplement)]
+        [DefaultValue(0L), ProtoMember(8, IsRequired=false, Name="lastUpdatedTime", DataFormat=DataFormat.TwosComplement)]
         public long lastUpdatedTime
         {
             get
@@ -51,7 +51,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// <summary>
         /// Tag 1. It is optional, and a value of 0 is not written.
         /// </summary>
-        [DefaultValue((long) 0L), ProtoMember(1, IsRequired=false, Name="lastUpdateTime", DataFormat=DataFormat.TwosComplement)]
+        [DefaultValue(0L), ProtoMember(1, IsRequired=false, Name="lastUpdateTime", DataFormat=DataFormat.TwosComplement)]
         public long lastUpdateTime
         {
             get

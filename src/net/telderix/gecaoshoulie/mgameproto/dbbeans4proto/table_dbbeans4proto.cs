@@ -180,7 +180,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _endTime = value; }
         }
         [ProtoMember(5, IsRequired = false, Name = "invitationFriend", DataFormat = DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int invitationFriend
         {
             get { return _invitationFriend; }
@@ -191,7 +191,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// here, because the numbers alone decide which value lands in which property.
         /// </summary>
         [ProtoMember(7, IsRequired = false, Name = "friendIncreaseUpperLimit", DataFormat = DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int friendIncreaseUpperLimit
         {
             get { return _friendIncreaseUpperLimit; }
@@ -221,7 +221,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// sign-extended to ten bytes; 0 equals the default and is omitted.
         /// </summary>
         [ProtoMember(191, IsRequired = false, Name = "del_flag", DataFormat = DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int del_flag
         {
             get { return _del_flag; }
@@ -309,7 +309,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             set { _id = value; }
         }
         [ProtoMember(2, IsRequired = false, Name = "miningAreaId", DataFormat = DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int miningAreaId
         {
             get { return _miningAreaId; }
@@ -331,20 +331,20 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// belongs to the mine or area named in this record.
         /// </summary>
         [ProtoMember(4, IsRequired = false, Name = "mineId", DataFormat = DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int mineId
         {
             get { return _mineId; }
             set { _mineId = value; }
         }
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         [ProtoMember(5, IsRequired = false, Name = "minePositionId", DataFormat = DataFormat.TwosComplement)]
         public int minePositionId
         {
             get { return _minePositionId; }
             set { _minePositionId = value; }
         }
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         [ProtoMember(7, IsRequired = false, Name = "produceCurrencyId", DataFormat = DataFormat.TwosComplement)]
         public int produceCurrencyId
         {
@@ -355,7 +355,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// yield is only a contextual keyword in C#, so it works as a property name here.
         /// </summary>
         [ProtoMember(8, IsRequired = false, Name = "yield", DataFormat = DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int yield
         {
             get { return _yield; }
@@ -366,7 +366,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// value, and a zero limit is simply omitted on the wire.
         /// </summary>
         [ProtoMember(9, IsRequired = false, Name = "produceTotalUpperLimit", DataFormat = DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         public int produceTotalUpperLimit
         {
             get { return _produceTotalUpperLimit; }
@@ -390,7 +390,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// Same encoding as del_flag in the opening record: 0 is omitted, small positive values
         /// take one byte, and negative values take ten.
         /// </summary>
-        [global::System.ComponentModel.DefaultValue((int) 0)]
+        [global::System.ComponentModel.DefaultValue(0)]
         [ProtoMember(191, IsRequired = false, Name = "del_flag", DataFormat = DataFormat.TwosComplement)]
         public int del_flag
         {

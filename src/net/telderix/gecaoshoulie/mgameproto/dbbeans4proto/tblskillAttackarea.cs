@@ -110,7 +110,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set {_chufabanjing = value;}
 		}
 
-		[ProtoMember(3, IsRequired = false, Name="weizhileixing", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue((int) 0)]
+		[ProtoMember(3, IsRequired = false, Name="weizhileixing", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue(0)]
 		public int weizhileixing
 		{
 			get {return _weizhileixing;}
@@ -137,7 +137,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// <summary>
 		/// TwosComplement is a plain varint, so a negative value takes 10 bytes.
 		/// </summary>
-		[ProtoMember(6, IsRequired = false, Name="hudu", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue((int) 0)]
+		[ProtoMember(6, IsRequired = false, Name="hudu", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue(0)]
 		public int hudu
 		{
 			get {return _hudu;}
@@ -232,7 +232,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			set {_lastupdated_time_long = value;}
 		}
 
-		[ProtoMember(191, IsRequired = false, Name="del_flag", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue((int) 0)]
+		[ProtoMember(191, IsRequired = false, Name="del_flag", DataFormat = ProtoBuf.DataFormat.TwosComplement), DefaultValue(0)]
 		public int del_flag
 		{
 			get {return _del_flag;}

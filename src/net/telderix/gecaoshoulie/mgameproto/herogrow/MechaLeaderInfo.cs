@@ -30,7 +30,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// Starts at -1, matching the DefaultValue on the property, so a profile with no sex field
     /// decodes to -1, while 0 is an ordinary value.
     /// </summary>
-    private int _sex = (int)-1;
+    private int _sex = -1;
     private long _regTime = default(long);
     private long _fightValue = default(long);
     private long _palyerTotalFightValue = default(long);
@@ -74,7 +74,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.herogrow
     /// take ten bytes.
     /// </summary>
     [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"sex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValueAttribute((int)-1)]
+    [global::System.ComponentModel.DefaultValueAttribute(-1)]
     public int sex
     {
       get { return _sex; }
