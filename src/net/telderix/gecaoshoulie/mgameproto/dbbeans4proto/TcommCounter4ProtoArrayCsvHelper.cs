@@ -134,8 +134,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
         public static TcommCounter4ProtoArray loadTcommCounter4ProtoArrayFromCsvFile(string csvFilePath)
         {
-            var tcpa = new TcommCounter4ProtoArray();
-            return tcpa;
+            return new TcommCounter4ProtoArray();
         }
 
         public static TcommCounter4Proto getTcommCounter4ProtobyId(TcommCounter4ProtoArray tcpa, int counterIdTmp)

@@ -130,8 +130,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
         public static TcommErrcode4ProtoArray loadTcommErrcode4ProtoArrayFromCsvFile(string csvFilePath)
         {
-            var tcpa = new TcommErrcode4ProtoArray();
-            return tcpa;
+            return new TcommErrcode4ProtoArray();
         }
 
         public static TcommErrcode4Proto getTcommErrcode4ProtobyId(TcommErrcode4ProtoArray tcpa, int errcodeTmp)

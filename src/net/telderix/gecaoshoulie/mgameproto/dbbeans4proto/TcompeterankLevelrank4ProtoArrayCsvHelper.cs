@@ -164,8 +164,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static TcompeterankLevelrank4ProtoArray loadTcompeterankLevelrank4ProtoArrayFromCsvFile(string csvFilePath)
         {
             // The path is ignored; this always returns an empty array.
-            var tcpa = new TcompeterankLevelrank4ProtoArray();
-            return tcpa;
+            return new TcompeterankLevelrank4ProtoArray();
         }
 
 

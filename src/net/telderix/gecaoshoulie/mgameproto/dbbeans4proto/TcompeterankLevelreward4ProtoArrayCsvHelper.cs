@@ -164,8 +164,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static TcompeterankLevelreward4ProtoArray loadTcompeterankLevelreward4ProtoArrayFromCsvFile(string csvFilePath)
         {
             // The path is ignored; this always returns an empty array.
-            var tcpa = new TcompeterankLevelreward4ProtoArray();
-            return tcpa;
+            return new TcompeterankLevelreward4ProtoArray();
         }
 
 

@@ -155,8 +155,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         public static TrankedgameEnergypackage4ProtoArray loadTrankedgameEnergypackage4ProtoArrayFromCsvFile(string csvFilePath)
         {
-            var tcpa = new TrankedgameEnergypackage4ProtoArray();
-            return tcpa;
+            return new TrankedgameEnergypackage4ProtoArray();
         }
 
 

@@ -106,8 +106,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             //如果使用的是相对路径（不加斜杠/开头）例如 csvfiles/xx 则默认从 StreamAssets 开始读取
             //如果使用的是绝对路径（加斜杠/开头） 例如 /csvfiles/xx 需从项目配置根部开始读取
             string csvFilePath = "/csvfiles/Public/Common/TRankedGame(排位赛)_Trapbullet(子弹表).csv";
-            var dataTmp = TrankedgameTrapbullet4ProtoArrayCsvHelper.loadTrankedgameTrapbullet4ProtoArrayFromCsvFile(csvFilePath);
-            return dataTmp;
+            return TrankedgameTrapbullet4ProtoArrayCsvHelper.loadTrankedgameTrapbullet4ProtoArrayFromCsvFile(csvFilePath);
         }
         public static TrankedgameTrapbullet4ProtoArray loadTrankedgameTrapbullet4ProtoArrayFromCsvFile2Memory()
         {

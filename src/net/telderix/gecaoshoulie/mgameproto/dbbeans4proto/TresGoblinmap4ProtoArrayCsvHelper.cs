@@ -102,8 +102,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 }
             }
             var arr = loadTresGoblinmap4ProtoArrayFromCsvFile();
-            var obj = getTresGoblinmap4ProtobyId(arr, mapIdTmp);
-            return obj;
+            return getTresGoblinmap4ProtobyId(arr, mapIdTmp);
         }
         public static TresGoblinmap4Proto GetBy(System.Func<TresGoblinmap4Proto, bool> compareFunc)
         {
@@ -119,8 +118,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static bool ExistsById(int mapIdTmp)
         {
             var arr = loadTresGoblinmap4ProtoArrayFromCsvFile();
-            var obj =  ExistsTresGoblinmap4ProtoById(arr, mapIdTmp);
-            return obj;
+            return ExistsTresGoblinmap4ProtoById(arr, mapIdTmp);
         }
         /// <summary>
         /// True only for a real match. There is no default-record fallback here, unlike ExistsById.

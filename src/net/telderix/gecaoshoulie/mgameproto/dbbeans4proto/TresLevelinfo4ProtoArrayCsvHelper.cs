@@ -102,8 +102,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 }
             }
             var arr = loadTresLevelinfo4ProtoArrayFromCsvFile();
-            var obj = getTresLevelinfo4ProtobyId(arr, idTmp);
-            return obj;
+            return getTresLevelinfo4ProtobyId(arr, idTmp);
         }
         public static TresLevelinfo4Proto GetBy(System.Func<TresLevelinfo4Proto, bool> compareFunc)
         {
@@ -119,8 +118,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         public static bool ExistsById(int idTmp)
         {
             var arr = loadTresLevelinfo4ProtoArrayFromCsvFile();
-            var obj =  ExistsTresLevelinfo4ProtoById(arr, idTmp);
-            return obj;
+            return ExistsTresLevelinfo4ProtoById(arr, idTmp);
         }
         /// <summary>
         /// True only for a real match. There is no default-record fallback here, unlike ExistsById.

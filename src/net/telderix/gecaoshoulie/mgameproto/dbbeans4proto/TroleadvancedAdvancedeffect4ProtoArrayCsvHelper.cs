@@ -55,8 +55,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		{
 			// The live list of the cached table is returned, not a copy. Changing it changes what
 			// every lookup sees.
-			var obj = loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile().troleadvancedAdvancedeffectItems;
-			return obj;
+			return loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile().troleadvancedAdvancedeffectItems;
 		}
 
 		/// <summary>
@@ -78,8 +77,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				}
 			}
 
-			var obj = getTroleadvancedAdvancedeffect4ProtobyId(loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile(), idTmp);
-			return obj;
+			return getTroleadvancedAdvancedeffect4ProtobyId(loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile(), idTmp);
 		}
 
 		/// <summary>
@@ -89,8 +87,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// <param name="compareFunc">Compare func.</param>
 		public static TroleadvancedAdvancedeffect4Proto GetBy(System.Func<TroleadvancedAdvancedeffect4Proto, bool> compareFunc)
 		{
-			var obj = getTroleadvancedAdvancedeffect4Proto(loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile(), compareFunc);
-			return obj;
+			return getTroleadvancedAdvancedeffect4Proto(loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile(), compareFunc);
 		}
 
 		/// <summary>
@@ -100,8 +97,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		/// <param name="idTmp">Identifier temporary.</param>
 		public static bool ExistsById(int idTmp)
 		{
-			var obj = ExistsTroleadvancedAdvancedeffect4ProtoById(loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile(), idTmp);
-			return obj;
+			return ExistsTroleadvancedAdvancedeffect4ProtoById(loadTroleadvancedAdvancedeffect4ProtoArrayFromCsvFile(), idTmp);
 		}
 
 		/// <summary>

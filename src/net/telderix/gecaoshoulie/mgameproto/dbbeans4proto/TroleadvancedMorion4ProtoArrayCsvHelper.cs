@@ -154,8 +154,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         /// </summary>
         public static TroleadvancedMorion4ProtoArray loadTroleadvancedMorion4ProtoArrayFromCsvFile(string csvFilePath)
         {
-            var obj = new TroleadvancedMorion4ProtoArray();
-		return obj;
+            return new TroleadvancedMorion4ProtoArray();
 		}
 		
 

@@ -110,8 +110,7 @@ public class TstarcraftReplaceprice4ProtoArrayCsvHelper
 	/// </summary>
 	public static TstarcraftReplaceprice4ProtoArray loadTstarcraftReplaceprice4ProtoArrayFromCsvFile (string csvFilePath)
 	{
-		var tcpa = new TstarcraftReplaceprice4ProtoArray ();
-		return tcpa;
+		return new TstarcraftReplaceprice4ProtoArray ();
 	}
 
 

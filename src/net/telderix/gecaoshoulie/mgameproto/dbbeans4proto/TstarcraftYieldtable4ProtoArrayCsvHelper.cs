@@ -109,8 +109,7 @@ public class TstarcraftYieldtable4ProtoArrayCsvHelper
 	/// </summary>
 	public static TstarcraftYieldtable4ProtoArray loadTstarcraftYieldtable4ProtoArrayFromCsvFile (string csvFilePath)
 	{
-		var tcpa = new TstarcraftYieldtable4ProtoArray ();
-		return tcpa;
+		return new TstarcraftYieldtable4ProtoArray ();
 	}
 
 

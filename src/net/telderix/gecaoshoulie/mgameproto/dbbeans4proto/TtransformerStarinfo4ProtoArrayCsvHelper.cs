@@ -50,8 +50,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 			// This returns the live list, so changes made by the caller affect the shared table.
 			var arr = loadTtransformerStarinfo4ProtoArrayFromCsvFile();
 			if (arr == null) return null;
-            var newList = arr.ttransformerStarinfoItems;
-			return newList;
+            return arr.ttransformerStarinfoItems;
         }
 		//根据ID 获取元素。
 		public static TtransformerStarinfo4Proto GetById(int idTmp) {

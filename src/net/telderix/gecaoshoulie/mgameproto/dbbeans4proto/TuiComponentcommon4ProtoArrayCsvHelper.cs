@@ -85,8 +85,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
                     return result;
                 }
             }
-            var checkObj = TuiComponentcommon4ProtoArrayCsvHelper.getTuiComponentcommon4ProtobyId(TuiComponentcommon4ProtoArrayCsvHelper.loadTuiComponentcommon4ProtoArrayFromCsvFile(), idTmp);
-            return checkObj;
+            return TuiComponentcommon4ProtoArrayCsvHelper.getTuiComponentcommon4ProtobyId(TuiComponentcommon4ProtoArrayCsvHelper.loadTuiComponentcommon4ProtoArrayFromCsvFile(), idTmp);
         }
 
         public static TuiComponentcommon4Proto GetBy(Func<TuiComponentcommon4Proto,Boolean> compareFunc)
@@ -100,8 +99,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         /// </summary>
         public static Boolean ExistsById(int idTmp)
         {
-            var isObj = TuiComponentcommon4ProtoArrayCsvHelper.ExistsTuiComponentcommon4ProtoById(TuiComponentcommon4ProtoArrayCsvHelper.loadTuiComponentcommon4ProtoArrayFromCsvFile(), idTmp);
-            return isObj;
+            return TuiComponentcommon4ProtoArrayCsvHelper.ExistsTuiComponentcommon4ProtoById(TuiComponentcommon4ProtoArrayCsvHelper.loadTuiComponentcommon4ProtoArrayFromCsvFile(), idTmp);
         }
 
         public static Boolean ExistsBy(Func<TuiComponentcommon4Proto, Boolean> compareFunc)

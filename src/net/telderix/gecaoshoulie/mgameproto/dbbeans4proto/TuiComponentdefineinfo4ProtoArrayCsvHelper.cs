@@ -82,8 +82,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
                     return result;
                 }
             }
-            var checkObj = TuiComponentdefineinfo4ProtoArrayCsvHelper.getTuiComponentdefineinfo4ProtobyId(TuiComponentdefineinfo4ProtoArrayCsvHelper.loadTuiComponentdefineinfo4ProtoArrayFromCsvFile(), idTmp);
-            return checkObj;
+            return TuiComponentdefineinfo4ProtoArrayCsvHelper.getTuiComponentdefineinfo4ProtobyId(TuiComponentdefineinfo4ProtoArrayCsvHelper.loadTuiComponentdefineinfo4ProtoArrayFromCsvFile(), idTmp);
         }
 
         public static TuiComponentdefineinfo4Proto GetBy(Func<TuiComponentdefineinfo4Proto,Boolean> compareFunc)
@@ -96,8 +95,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
         /// </summary>
         public static Boolean ExistsById(int idTmp)
         {
-            var isObj = TuiComponentdefineinfo4ProtoArrayCsvHelper.ExistsTuiComponentdefineinfo4ProtoById(TuiComponentdefineinfo4ProtoArrayCsvHelper.loadTuiComponentdefineinfo4ProtoArrayFromCsvFile(), idTmp);
-            return isObj;
+            return TuiComponentdefineinfo4ProtoArrayCsvHelper.ExistsTuiComponentdefineinfo4ProtoById(TuiComponentdefineinfo4ProtoArrayCsvHelper.loadTuiComponentdefineinfo4ProtoArrayFromCsvFile(), idTmp);
         }
 
         public static Boolean ExistsBy(Func<TuiComponentdefineinfo4Proto, Boolean> compareFunc)

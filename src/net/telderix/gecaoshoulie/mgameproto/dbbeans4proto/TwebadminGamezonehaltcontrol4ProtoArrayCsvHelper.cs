@@ -87,8 +87,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				return localArray;
 			}
 			string csvFileSubPathTmp = "/csvfiles/Public/World/TWebAdmin(运营管理平台)_Gamezonehaltcontrol(服务区开关控制表).csv";
-			var tcpa = loadTwebadminGamezonehaltcontrol4ProtoArrayFromCsvFile(csvFileSubPathTmp);
-			return tcpa;
+			return loadTwebadminGamezonehaltcontrol4ProtoArrayFromCsvFile(csvFileSubPathTmp);
 		}
 
 		public static
