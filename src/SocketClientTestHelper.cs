@@ -74,10 +74,10 @@ public class SocketClientTestHelper : MonoBehaviour {
 		req.idfv = UnityNativeProxy.GetDeviceIDFV ();
 		req.imei = UnityNativeProxy.GetDeviceIMEI ();
 
-		// Client info is queued before the guest login, and both use the same 8000 timeout and
+		// Client info is queued before the guest login, and both use the same default timeout and
 		// flags.
-		ProtoBufRPCUtil.addReqTask (crciReq, testCallBack5, true, false, 8000, null, false);
-		ProtoBufRPCUtil.addReqTask (req, testCallBack4LoginbyGuest, true, false, 8000, null, false);
+		ProtoBufRPCUtil.addReqTask (crciReq, testCallBack5, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
+		ProtoBufRPCUtil.addReqTask (req, testCallBack4LoginbyGuest, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 	
 	}
 
@@ -112,7 +112,7 @@ public class SocketClientTestHelper : MonoBehaviour {
 
 			// The zone request is sent even when guest_userid is not positive, with a fixed nick
 			// name and zone 40002.
-			ProtoBufRPCUtil.addReqTask (new MainEnterZoneServerProtoBufRequest () { nick_name="haha",zone_id=40002}, testCallBack4MainEnterZoneServer, true, false, 8000, null, false);
+			ProtoBufRPCUtil.addReqTask (new MainEnterZoneServerProtoBufRequest () { nick_name="haha",zone_id=40002}, testCallBack4MainEnterZoneServer, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 
 		}
 	}

@@ -756,9 +756,9 @@ public static class GMUtility
 			+"|z="+GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.zoneId
 			+"|p="+GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.playerInfo.playerId+"@"+SystemInfo.deviceName;
 			req.clientInfo.Add (ent2);
-            // Sent with no callback and an 8000 timeout, as fire-and-forget. The player.info entry
+            // Sent with no callback and the default timeout, as fire-and-forget. The player.info entry
             // packs ids as "u=..|z=..|p=..@device".
-            ProtoBufRPCUtil.addReqTask(req, null, false, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, null, false, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 			return true;
 		}
 

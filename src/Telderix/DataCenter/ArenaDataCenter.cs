@@ -168,7 +168,7 @@ namespace Telderix.DataCenter
             lastSyncArenaUserInfoTime = TimeUtil.currentTimeMillis();
 
             ArenagetArenaUserInfoProtoBufRequest req = new ArenagetArenaUserInfoProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, null, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace Telderix.DataCenter
 
             ArenaGetArenaHeroListProtoBufRequest req = new ArenaGetArenaHeroListProtoBufRequest();
             req.status = 20;
-            ProtoBufRPCUtil.addReqTask(req, null, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
     }
 }

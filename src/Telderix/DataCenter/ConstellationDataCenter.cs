@@ -87,7 +87,7 @@ namespace Telderix.DataCenter
             // The time is stamped before the request goes out, so a failed request still blocks
             // retries for ten seconds.
             lastSyncAllDataTime = TimeUtil.currentTimeMillis();
-            ProtoBufRPCUtil.addReqTask(new ConstellationGetSpecifyConstellationInfoProtoBufRequest(), null, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(new ConstellationGetSpecifyConstellationInfoProtoBufRequest(), null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
     }
 }

@@ -246,7 +246,7 @@ namespace Telderix.DataCenter
                 latestSyncAllDataTime = now;
                 net.telderix.common.util.ProtoBufRPCUtil.addReqTask(
                     new net.telderix.gecaoshoulie.mgameproto.equip.EquipGetEquipmentListProtoBufRequest()
-                    , null, true, false, 8000, null, false);
+                    , null, true, false, net.telderix.common.util.ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
                 Debug.LogError("触发一次全量拉取装备操作|Count|" + equipmentInfos.Count);
             }
         }

@@ -37,7 +37,7 @@ namespace Telderix.DataCenter
             if (now - latestSyncAllDataTime > Next_Sync_All_Data_Wait_Time)
             {
                 latestSyncAllDataTime = now;
-                net.telderix.common.util.ProtoBufRPCUtil.addReqTask(new net.telderix.gecaoshoulie.mgameproto.expedition.ExpeditionGetLevelListProtoBufRequest(), null, true, false, 8000, null, false);
+                net.telderix.common.util.ProtoBufRPCUtil.addReqTask(new net.telderix.gecaoshoulie.mgameproto.expedition.ExpeditionGetLevelListProtoBufRequest(), null, true, false, net.telderix.common.util.ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
             }
         }
 

@@ -425,7 +425,7 @@ namespace Telderix.DataCenter
                 // arrived yet.
                 latestSyncAllDataTime = TimeUtil.currentTimeMillis();
                 HeroGrowGetHeroListProtoBufRequest checkPointGetEvidenceListRequestData = new HeroGrowGetHeroListProtoBufRequest();
-                ProtoBufRPCUtil.addReqTask(checkPointGetEvidenceListRequestData, null, true, false, 8000, null, false);
+                ProtoBufRPCUtil.addReqTask(checkPointGetEvidenceListRequestData, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
                 Debug.LogError("触发一次全量拉取机甲信息操作|Count|" + myActiveMechaInfos.Count);
             }
         }

@@ -254,7 +254,7 @@ namespace Telderix.DataCenter
 			{
 				latestSyncAllDataTime = TimeUtil.currentTimeMillis();
 				net.telderix.gecaoshoulie.mgameproto.backpack.BackPackGetBackPackListProtoBufRequest req = new net.telderix.gecaoshoulie.mgameproto.backpack.BackPackGetBackPackListProtoBufRequest();
-				ProtoBufRPCUtil.addReqTask(req, null, true, false, 8000, null, false);
+				ProtoBufRPCUtil.addReqTask(req, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 
 				Debug.LogError("触发一次全量拉取背包操作|Count|" + backPackItemInfos.Count);
 			}

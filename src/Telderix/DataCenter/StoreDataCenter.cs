@@ -62,7 +62,7 @@ namespace Telderix.DataCenter
 			// The time is stamped before sending, so a failed request also blocks retries for ten
 			// seconds.
 			this.lastSyncAllDataTime = TimeUtil.currentTimeMillis();
-			ProtoBufRPCUtil.addReqTask(new ShopgetShopInfoProtoBufRequest(), null, true, false, 8000, null, false);
+			ProtoBufRPCUtil.addReqTask(new ShopgetShopInfoProtoBufRequest(), null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 	}
 }

@@ -161,7 +161,7 @@ namespace Telderix.DataCenter
             TeamRaidGetRaidInfoListProtoBufRequest req = new TeamRaidGetRaidInfoListProtoBufRequest();
             // No response callback is passed; the data arrives through the
             // DataNotifyGetRaidInfoListChanged event instead.
-            ProtoBufRPCUtil.addReqTask(req, null, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
     }
 }

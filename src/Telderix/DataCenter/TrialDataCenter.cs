@@ -105,7 +105,7 @@ namespace Telderix.DataCenter
             TrialGetTeamInfoProtoBufRequest trialGetTeamInfoProtoBufRequest = new TrialGetTeamInfoProtoBufRequest();
             // Asks for the current day's data.
             trialGetTeamInfoProtoBufRequest.isToday = true;
-            ProtoBufRPCUtil.addReqTask(trialGetTeamInfoProtoBufRequest, new Action<IExtensible>(HandleTrialGetTeamInfoProtoBufResponse), true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(trialGetTeamInfoProtoBufRequest, new Action<IExtensible>(HandleTrialGetTeamInfoProtoBufResponse), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleTrialGetTeamInfoProtoBufResponse(IExtensible obj)

@@ -174,9 +174,8 @@ namespace Telderix.DataCenter
                 // The timestamp is stamped before the request goes out. A request that fails or
                 // times out still blocks a retry for ten seconds.
                 latestSyncAllDataTime = TimeUtil.currentTimeMillis();
-                // 8 * 1000 is 8000; the request is queued with an 8000 ms argument.
                 ProtoBufRPCUtil.addReqTask(new UserInfoGetMechaLeaderInfoProtoBufRequest(), null, true, false,
-                    8 * 1000);
+                    ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
                 int zoneId = GecaoshoulieGameManager.Instance.zoneId;
                 int userId = GecaoshoulieGameManager.Instance.userId;
                 Debug.LogError("RequestMechaLeaderInfo|触发一次指挥官数据全拉|zoneId=" + zoneId + "|userId=" + userId);

@@ -213,12 +213,12 @@ namespace Telderix.Net
             tmpReq.commFightReport.dpsInfo = report.dpsInfo;
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler handleTimeOut = this.HandleArenareportResultTimeOut;
 
-            // Reporting a result is the only call here that passes a timeout: 8000 (milliseconds,
-            // judging by the scale) plus a handler, so a lost report still reaches the arena
+            // Reporting a result is the only call here that passes a timeout: the default one
+            // plus a handler, so a lost report still reaches the arena
             // manager through the timeout path instead of leaving the battle unresolved. The
             // literal false is passed positionally; check the addReqTask signature before
             // reordering arguments.
-            ProtoBufRPCUtil.addReqTask(tmpReq, this.HandleArenareportResultArenaProtoBufResponse, true, false, 8000, handleTimeOut);
+            ProtoBufRPCUtil.addReqTask(tmpReq, this.HandleArenareportResultArenaProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, handleTimeOut);
         }
 
         void HandleArenareportResultArenaProtoBufResponse(global::ProtoBuf.IExtensible obj)

@@ -28,7 +28,7 @@ namespace Telderix.Net
             // Every call in this file passes the same argument list to addReqTask, apart from the
             // request and the handler. Change it everywhere or nowhere, so the two variants of a
             // request stay consistent.
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastCheckInProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastCheckInProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Telderix.Net
             };
             // The reply handler is a private method of this class, so the result always goes to
             // the manager. Use the 4CallBack variant to get the reply yourself.
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGoAwayProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGoAwayProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastGoAwayProtoBufResponse(IExtensible obj)
@@ -77,7 +77,7 @@ namespace Telderix.Net
             };
             // The same group id must be sent as was used at check-in. This method does no check of
             // its own.
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastSettleUpProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastSettleUpProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastSettleUpProtoBufResponse(IExtensible obj)
@@ -96,7 +96,7 @@ namespace Telderix.Net
             {
                 armyGroupId = armyGroupId,
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastAddExpSpeedProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastAddExpSpeedProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastAddExpSpeedProtoBufResponse(IExtensible obj)
@@ -117,7 +117,7 @@ namespace Telderix.Net
             {
                 armyGroupId = armyGroupId,
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetRoastInfoProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetRoastInfoProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastGetRoastInfoProtoBufResponse(IExtensible obj)
@@ -136,7 +136,7 @@ namespace Telderix.Net
             {
                 armyGroupId = armyGroupId,
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetLatestQuestionProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetLatestQuestionProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastGetLatestQuestionProtoBufResponse(IExtensible obj)
@@ -158,7 +158,7 @@ namespace Telderix.Net
                 questionSeq = questionSeq,
                 answerOption = answerOption,
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastSubmitAnswerProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastSubmitAnswerProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastSubmitAnswerProtoBufResponse(IExtensible obj)
@@ -178,7 +178,7 @@ namespace Telderix.Net
             {
                 giftpackId = giftpackId,
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastPickUpAnswerGiftPackProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastPickUpAnswerGiftPackProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastPickUpAnswerGiftPackProtoBufResponse(IExtensible obj)
@@ -198,7 +198,7 @@ namespace Telderix.Net
             {
                 helpMsg = helpMsg,
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastSendQuestionHelpMsgProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastSendQuestionHelpMsgProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastSendQuestionHelpMsgProtoBufResponse(IExtensible obj)
@@ -217,7 +217,7 @@ namespace Telderix.Net
             ArmyRoastGetLoopNoticeProtoBufRequest request = new ArmyRoastGetLoopNoticeProtoBufRequest
             {
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetLoopNoticeProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetLoopNoticeProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastGetLoopNoticeProtoBufResponse(IExtensible obj)
@@ -235,7 +235,7 @@ namespace Telderix.Net
             ArmyRoastGetPeopleChangeMsgProtoBufRequest request = new ArmyRoastGetPeopleChangeMsgProtoBufRequest
             {
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetPeopleChangeMsgProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetPeopleChangeMsgProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastGetPeopleChangeMsgProtoBufResponse(IExtensible obj)
@@ -255,7 +255,7 @@ namespace Telderix.Net
             ArmyRoastGetAnswerActivityTimesProtoBufRequest request = new ArmyRoastGetAnswerActivityTimesProtoBufRequest
             {
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetAnswerActivityTimesProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleArmyRoastGetAnswerActivityTimesProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleArmyRoastGetAnswerActivityTimesProtoBufResponse(IExtensible obj)
@@ -279,7 +279,7 @@ namespace Telderix.Net
             };
             // callBack receives the untyped IExtensible. The caller must cast it to
             // ArmyRoastCheckInProtoBufResponse and handle null itself.
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace Telderix.Net
             {
                 armyGroupId = armyGroupId,
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace Telderix.Net
             };
             // The manager's HandleArmyRoastSettleUp is skipped here. Any bookkeeping it does has
             // to be repeated by the caller if needed.
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace Telderix.Net
             {
                 armyGroupId = armyGroupId,
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace Telderix.Net
             {
                 armyGroupId = armyGroupId,
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace Telderix.Net
             {
                 armyGroupId = armyGroupId,
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace Telderix.Net
             };
             // The argument list matches the manager variant, so timeout and other settings are the
             // same in both paths.
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace Telderix.Net
             {
                 giftpackId = giftpackId,
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace Telderix.Net
             {
                 helpMsg = helpMsg,
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace Telderix.Net
             ArmyRoastGetLoopNoticeProtoBufRequest request = new ArmyRoastGetLoopNoticeProtoBufRequest
             {
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace Telderix.Net
             ArmyRoastGetPeopleChangeMsgProtoBufRequest request = new ArmyRoastGetPeopleChangeMsgProtoBufRequest
             {
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace Telderix.Net
             ArmyRoastGetAnswerActivityTimesProtoBufRequest request = new ArmyRoastGetAnswerActivityTimesProtoBufRequest
             {
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Telderix.Net
             // The request object is empty because the info query has no parameters.
             AssistantGetAssisantInfoProtoBufRequest request = new AssistantGetAssisantInfoProtoBufRequest
             { };
-            ProtoBufRPCUtil.addReqTask(request, HandleAssistantGetAssisantInfoProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleAssistantGetAssisantInfoProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace Telderix.Net
             {
                 assistantId = assistantId
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleAssistantActivateProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleAssistantActivateProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Telderix.Net
                 itemId = itemId,
                 itemCount = itemCount
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleAssistantLevelUpProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleAssistantLevelUpProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Telderix.Net
             {
                 assistantId = assistantId,
             };
-            ProtoBufRPCUtil.addReqTask(request, HandleAssistantStarUpProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleAssistantStarUpProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Telderix.Net
             // in order and duplicates are kept, and an empty list sends no locked attributes.
             request.lockAttr.AddRange(lockAttr);
             // The reply goes to AssistantManager.HandleAssistantRebirth.
-            ProtoBufRPCUtil.addReqTask(request, HandleAssistantRebirthProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleAssistantRebirthProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Telderix.Net
             // Every id in the list is sent, in the given order and including duplicates. A null
             // list throws here before anything is sent.
             request.assistantId.AddRange(assistantId);
-            ProtoBufRPCUtil.addReqTask(request, HandleAssistantChooseAssistantProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, HandleAssistantChooseAssistantProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace Telderix.Net
             AssistantGetAssisantInfoProtoBufRequest request = new AssistantGetAssisantInfoProtoBufRequest
             { };
             // The raw reply goes to callBack and AssistantManager is not updated.
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace Telderix.Net
             {
                 assistantId = assistantId
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace Telderix.Net
             };
             // The same arguments are sent as in RequestAssistantLevelUp, but the reply bypasses
             // the manager.
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Telderix.Net
             {
                 assistantId = assistantId,
             };
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace Telderix.Net
             // As in the manager variant, a null lockAttr throws here and the callback is never
             // registered.
             request.lockAttr.AddRange(lockAttr);
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace Telderix.Net
             { };
             // A null assistantId list throws here, before the request is handed to addReqTask.
             request.assistantId.AddRange(assistantId);
-            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
     }
 }

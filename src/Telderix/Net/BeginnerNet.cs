@@ -25,12 +25,12 @@ namespace Telderix.Net
 			BegingerGetBeginnerRewardInfoProtoBufRequest request 
 				= new BegingerGetBeginnerRewardInfoProtoBufRequest ();
 
-			// Every request here passes the same arguments to addReqTask, including 8000 as the
+			// Every request here passes the same arguments to addReqTask, including the default timeout as the
 			// fourth argument, so a change to one should be mirrored across the file to keep
 			// behaviour uniform.
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleBegingerGetBeginnerRewardInfoProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleBegingerGetBeginnerRewardInfoProtoBufResponse (IExtensible obj)
@@ -55,7 +55,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleBegingerFetchBeginnerRewardProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleBegingerFetchBeginnerRewardProtoBufResponse (IExtensible obj)
@@ -77,7 +77,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleBegingerFetchBeginnerPointsRewardProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleBegingerFetchBeginnerPointsRewardProtoBufResponse (IExtensible obj)
@@ -99,7 +99,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleBegingerBuyBeginnerUpGoodProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleBegingerBuyBeginnerUpGoodProtoBufResponse (IExtensible obj)
@@ -119,7 +119,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 			                            , HandleBegingerPickUpSevenDayLoginRewardProtoBufResponse
-			                            , true, false, 8000, null, false);
+			                            , true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}			
 
 		private void HandleBegingerPickUpSevenDayLoginRewardProtoBufResponse (IExtensible obj)
@@ -141,7 +141,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 			                            , HandleBegingerFetchUpSevenDayLoginRewardProtoBufResponse
-			                            , true, false, 8000, null, false);
+			                            , true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}			
 		
 		private void HandleBegingerFetchUpSevenDayLoginRewardProtoBufResponse (IExtensible obj)
@@ -157,7 +157,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 			                            , HandleBegingerGetSevenDayLoginInfoProtoBufResponse
-			                            , true, false, 8000, null, false);
+			                            , true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleBegingerGetSevenDayLoginInfoProtoBufResponse (IExtensible obj)
@@ -177,7 +177,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, callBack
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}						
 
 		public void RequestBegingerFetchBeginnerReward4CallBack (int targetRewardId, Action<IExtensible> callBack)
@@ -188,7 +188,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, callBack
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}		
 
 		public void RequestBegingerFetchBeginnerPointsReward4CallBack (int targetRewardId, Action<IExtensible> callBack)
@@ -199,7 +199,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, callBack
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		public void RequestBegingerBuyBeginnerUpGood4CallBack (int targetRewardId, int targetItemId, Action<IExtensible> callBack)
@@ -211,7 +211,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, callBack
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		/// <summary>
@@ -226,7 +226,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 				, callBack
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}			
 
 		public void RequestBegingerFetchUpSevenDayLoginReward4CallBack (int day, Action<IExtensible> callBack)
@@ -237,7 +237,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 				, callBack
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}		
 		
 		public void RequestBegingerGetSevenDayLoginInfo4CallBack (Action<IExtensible> callBack)
@@ -247,7 +247,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 				, callBack
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		#endregion 回调方法

@@ -73,7 +73,7 @@ namespace Telderix.Net
 
         /// <summary>
         /// Uploads the result of a ladder fight. It is the only request in this class queued with a
-        /// timeout handler. The extra arguments true, false and 8000 are passed to addReqTask as
+        /// timeout handler. The extra arguments true, false and the default timeout are passed to addReqTask as
         /// they stand.
         /// </summary>
         public void RequestGuardBaseReportResultPK(
@@ -97,7 +97,7 @@ namespace Telderix.Net
             net.telderix.common.util.ProtoBufRPCUtil.addReqTask(req, new
                     System.Action<ProtoBuf.
                         IExtensible>(
-                    HandleGuardBaseReportResultPKProtoBufResponse), true, false, 8000,
+                    HandleGuardBaseReportResultPKProtoBufResponse), true, false, net.telderix.common.util.ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND,
                 protbufTimeoutHandler);
         }
 

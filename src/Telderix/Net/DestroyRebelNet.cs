@@ -226,13 +226,13 @@ namespace Telderix.Net
                 };
 
             // As in the defence mode, only the fight report is queued with the timeout handler and
-            // the arguments true, false and 8000. All other rebel requests use the plain overload.
+            // the arguments true, false and the default timeout. All other rebel requests use the plain overload.
             net.telderix.common.util.ProtoBufRPCUtil.ProtbufRPCTimeoutHandler
                 protbufTimeoutHandler = HandleDestroyRebelFightReportTimeout;
             net.telderix.common.util.ProtoBufRPCUtil.addReqTask(req, new
                     System.Action<ProtoBuf.
                         IExtensible>(
-                    HandleDestroyRebelFightReportProtoBufResponse), true, false, 8000,
+                    HandleDestroyRebelFightReportProtoBufResponse), true, false, net.telderix.common.util.ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND,
                 protbufTimeoutHandler);
         }
 

@@ -26,9 +26,9 @@ namespace Telderix.Net
             var req = new SocialgetFriendshipListProtoBufRequest();
             req.friendType = friendType;
             // Every addReqTask call in this class passes the same trailing arguments (true, false,
-            // 8000, null, false). Keep them identical across all methods unless one request is
+            // the default timeout, null, false). Keep them identical across all methods unless one request is
             // meant to behave differently on purpose.
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialgetFriendshipListProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialgetFriendshipListProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Telderix.Net
         {
             var req = new SocialgetFriendInfoDetailProtoBufRequest();
             req.friendId = friendId;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialgetFriendInfoDetailProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialgetFriendInfoDetailProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialgetFriendInfoDetailProtoBufResponse(IExtensible obj)
@@ -67,7 +67,7 @@ namespace Telderix.Net
         {
             var req = new SocialgiveUpFriendshipProtoBufRequest();
             req.friendIdList.AddRange(friendIdList);
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialgiveUpFriendshipProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialgiveUpFriendshipProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialgiveUpFriendshipProtoBufResponse(IExtensible obj)
@@ -86,7 +86,7 @@ namespace Telderix.Net
         {
             var req = new SocialBatchAcceptForFriendshipProtoBufRequest();
             req.targetFriends.AddRange(targetFriends);
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialBatchAcceptForFriendshipProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialBatchAcceptForFriendshipProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialBatchAcceptForFriendshipProtoBufResponse(IExtensible obj)
@@ -105,7 +105,7 @@ namespace Telderix.Net
         {
             var req = new SocialStartApplyForFriendshipProtoBufRequest();
             req.targetFriends.AddRange(targetFriends);
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialStartApplyForFriendshipProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialStartApplyForFriendshipProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialStartApplyForFriendshipProtoBufResponse(IExtensible obj)
@@ -120,7 +120,7 @@ namespace Telderix.Net
         {
             var req = new SocialapplyForFriendshipProtoBufRequest();
             req.targetFriends.AddRange(targetFriends);
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialapplyForFriendshipProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialapplyForFriendshipProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialapplyForFriendshipProtoBufResponse(IExtensible obj)
@@ -138,7 +138,7 @@ namespace Telderix.Net
         {
             var req = new SocialsearchForFriendshipProtoBufRequest();
             req.friendNickName = friendNickName;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialsearchForFriendshipProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialsearchForFriendshipProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialsearchForFriendshipProtoBufResponse(IExtensible obj)
@@ -155,7 +155,7 @@ namespace Telderix.Net
         public void RequestSocialyaoYiYao()
         {
             var req = new SocialyaoYiYaoProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialyaoYiYaoProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialyaoYiYaoProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialyaoYiYaoProtoBufResponse(IExtensible obj)
@@ -169,7 +169,7 @@ namespace Telderix.Net
         public void RequestSocialReceiveFriendMsg()
         {
             var req = new SocialReceiveFriendMsgProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialReceiveFriendMsgProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialReceiveFriendMsgProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialReceiveFriendMsgProtoBufResponse(IExtensible obj)
@@ -191,7 +191,7 @@ namespace Telderix.Net
             req.msg = msg;
             req.voiceMsgUrl = voiceMsgUrl;
             req.voiceMsgLength = voiceMsgLength;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialSendFriendMsgProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialSendFriendMsgProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialSendFriendMsgProtoBufResponse(IExtensible obj)
@@ -205,7 +205,7 @@ namespace Telderix.Net
         public void RequestSocialOpenFriendGiftList()
         {
             var req = new SocialOpenFriendGiftListProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialOpenFriendGiftListProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialOpenFriendGiftListProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialOpenFriendGiftListProtoBufResponse(IExtensible obj)
@@ -220,7 +220,7 @@ namespace Telderix.Net
         {
             var req = new SocialSendFriendGiftProtoBufRequest();
             req.targetFriendId = targetFriendId;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialSendFriendGiftProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialSendFriendGiftProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialSendFriendGiftProtoBufResponse(IExtensible obj)
@@ -235,7 +235,7 @@ namespace Telderix.Net
         {
             var req = new SocialReceiveFriendGiftProtoBufRequest();
             req.targetFriendId = targetFriendId;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialReceiveFriendGiftProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialReceiveFriendGiftProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialReceiveFriendGiftProtoBufResponse(IExtensible obj)
@@ -249,7 +249,7 @@ namespace Telderix.Net
         public void RequestSocialReceiveAllFriendGift()
         {
             var req = new SocialReceiveAllFriendGiftProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialReceiveAllFriendGiftProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialReceiveAllFriendGiftProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialReceiveAllFriendGiftProtoBufResponse(IExtensible obj)
@@ -263,7 +263,7 @@ namespace Telderix.Net
         public void RequestSocialGetOnlineFriends()
         {
             var req = new SocialGetOnlineFriendsProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetOnlineFriendsProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetOnlineFriendsProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialGetOnlineFriendsProtoBufResponse(IExtensible obj)
@@ -283,7 +283,7 @@ namespace Telderix.Net
             var req = new SocialGetFriendChatRecordProtoBufRequest();
             req.friendId = friendId;
             req.chatRecordCursor = chatRecordCursor;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetFriendChatRecordProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetFriendChatRecordProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialGetFriendChatRecordProtoBufResponse(IExtensible obj)
@@ -297,7 +297,7 @@ namespace Telderix.Net
         public void RequestSocialGetNewGiftReceivedNotice()
         {
             var req = new SocialGetNewGiftReceivedNoticeProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetNewGiftReceivedNoticeProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetNewGiftReceivedNoticeProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialGetNewGiftReceivedNoticeProtoBufResponse(IExtensible obj)
@@ -315,7 +315,7 @@ namespace Telderix.Net
         public void RequestSocialFriendStatusChangeNotice()
         {
             var req = new SocialFriendStatusChangeNoticeProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialFriendStatusChangeNoticeProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialFriendStatusChangeNoticeProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialFriendStatusChangeNoticeProtoBufResponse(IExtensible obj)
@@ -330,7 +330,7 @@ namespace Telderix.Net
         {
             var req = new SocialAdd2FilterListProtoBufRequest();
             req.targetPlayerId = targetPlayerId;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialAdd2FilterListProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialAdd2FilterListProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialAdd2FilterListProtoBufResponse(IExtensible obj)
@@ -345,7 +345,7 @@ namespace Telderix.Net
         {
             var req = new SocialRemoveFromFilterListProtoBufRequest();
             req.targetPlayerId = targetPlayerId;
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialRemoveFromFilterListProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialRemoveFromFilterListProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialRemoveFromFilterListProtoBufResponse(IExtensible obj)
@@ -359,7 +359,7 @@ namespace Telderix.Net
         public void RequestSocialPullFilterList()
         {
             var req = new SocialPullFilterListProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialPullFilterListProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialPullFilterListProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialPullFilterListProtoBufResponse(IExtensible obj)
@@ -373,7 +373,7 @@ namespace Telderix.Net
         public void RequestSocialResendAllFriendGift()
         {
             var req = new SocialResendAllFriendGiftProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialResendAllFriendGiftProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialResendAllFriendGiftProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialResendAllFriendGiftProtoBufResponse(IExtensible obj)
@@ -395,25 +395,25 @@ namespace Telderix.Net
             req.client_mail_cursor = client_mail_cursor;
             // callBack gets the raw IExtensible. The caller must cast it to
             // SocialReceiveMailProtoBufResponse and handle the case where that cast fails.
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialFetchAttachment4CallBack(int mailId, Action<IExtensible> callBack)
         {
             var req = new SocialFetchAttachmentProtoBufRequest();
             req.mailId = mailId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialReadMail4CallBack(int mailId, Action<IExtensible> callBack)
         {
             var req = new SocialReadMailProtoBufRequest();
             req.mailId = mailId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialDeleteMail4CallBack(int mailId, Action<IExtensible> callBack)
         {
             var req = new SocialDeleteMailProtoBufRequest();
             req.mailId = mailId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// targetMailId is copied into the request. An empty list sends a request with no mail ids.
@@ -422,7 +422,7 @@ namespace Telderix.Net
         {
             var req = new SocialFetchAllMailProtoBufRequest();
             req.targetMailId.AddRange(targetMailId);
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// Same rule as the fetch-all call: the list is copied, and an empty list is still sent.
@@ -431,7 +431,7 @@ namespace Telderix.Net
         {
             var req = new SocialDeleteAllMailProtoBufRequest();
             req.targetMailId.AddRange(targetMailId);
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// From here on, each callback variant mirrors a method above. When this form is used,
@@ -442,37 +442,37 @@ namespace Telderix.Net
         {
             var req = new SocialgetFriendshipListProtoBufRequest();
             req.friendType = friendType;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialgetFriendInfoDetail4CallBack(int friendId, Action<IExtensible> callBack)
         {
             var req = new SocialgetFriendInfoDetailProtoBufRequest();
             req.friendId = friendId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialgiveUpFriendship4CallBack(List<int> friendIdList, Action<IExtensible> callBack)
         {
             var req = new SocialgiveUpFriendshipProtoBufRequest();
             req.friendIdList.AddRange(friendIdList);
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialBatchAcceptForFriendship4CallBack(List<int> targetFriends, Action<IExtensible> callBack)
         {
             var req = new SocialBatchAcceptForFriendshipProtoBufRequest();
             req.targetFriends.AddRange(targetFriends);
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialStartApplyForFriendship4CallBack(List<int> targetFriends, Action<IExtensible> callBack)
         {
             var req = new SocialStartApplyForFriendshipProtoBufRequest();
             req.targetFriends.AddRange(targetFriends);
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialapplyForFriendship4CallBack(List<int> targetFriends, Action<IExtensible> callBack)
         {
             var req = new SocialapplyForFriendshipProtoBufRequest();
             req.targetFriends.AddRange(targetFriends);
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// The caller's callback replaces HandleSocialsearchForFriendshipProtoBufResponse entirely.
@@ -482,17 +482,17 @@ namespace Telderix.Net
         {
             var req = new SocialsearchForFriendshipProtoBufRequest();
             req.friendNickName = friendNickName;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialyaoYiYao4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialyaoYiYaoProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialReceiveFriendMsg4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialReceiveFriendMsgProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// The field set matches RequestSocialSendFriendMsg. Keep the two in step when the message
@@ -505,34 +505,34 @@ namespace Telderix.Net
             req.msg = msg;
             req.voiceMsgUrl = voiceMsgUrl;
             req.voiceMsgLength = voiceMsgLength;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialOpenFriendGiftList4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialOpenFriendGiftListProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialSendFriendGift4CallBack(int targetFriendId, Action<IExtensible> callBack)
         {
             var req = new SocialSendFriendGiftProtoBufRequest();
             req.targetFriendId = targetFriendId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialReceiveFriendGift4CallBack(int targetFriendId, Action<IExtensible> callBack)
         {
             var req = new SocialReceiveFriendGiftProtoBufRequest();
             req.targetFriendId = targetFriendId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialReceiveAllFriendGift4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialReceiveAllFriendGiftProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialGetOnlineFriends4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialGetOnlineFriendsProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// The cursor rule is the same as RequestSocialGetFriendChatRecord: the caller tracks it
@@ -543,39 +543,39 @@ namespace Telderix.Net
             var req = new SocialGetFriendChatRecordProtoBufRequest();
             req.friendId = friendId;
             req.chatRecordCursor = chatRecordCursor;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialGetNewGiftReceivedNotice4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialGetNewGiftReceivedNoticeProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialFriendStatusChangeNotice4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialFriendStatusChangeNoticeProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialAdd2FilterList4CallBack(int targetPlayerId, Action<IExtensible> callBack)
         {
             var req = new SocialAdd2FilterListProtoBufRequest();
             req.targetPlayerId = targetPlayerId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialRemoveFromFilterList4CallBack(int targetPlayerId, Action<IExtensible> callBack)
         {
             var req = new SocialRemoveFromFilterListProtoBufRequest();
             req.targetPlayerId = targetPlayerId;
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialPullFilterList4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialPullFilterListProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void RequestSocialResendAllFriendGift4CallBack(Action<IExtensible> callBack)
         {
             var req = new SocialResendAllFriendGiftProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// This request comes from the userinfo proto namespace, not social, but its reply is still
@@ -586,7 +586,7 @@ namespace Telderix.Net
         {
             var req = new UserInfogetPlayerInfoProtoBufRequest();
             req.targetPlayerIds.AddRange(pIds);
-            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetPlayerInfoProtoBufResponse, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, HandleSocialGetPlayerInfoProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         void HandleSocialGetPlayerInfoProtoBufResponse(IExtensible obj)

@@ -170,9 +170,9 @@ namespace Telderix.Net
             // A lost result upload would leave the fight unresolved. With this handler the manager
             // can recover instead of waiting on a reply that never comes.
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler timeoutHandler = new ProtoBufRPCUtil.ProtbufRPCTimeoutHandler(HandleGuildBossResultReportTimeout);
-            // 8000 is the timeout passed to the RPC utility. Only the two result uploads set a
+            // The default timeout is passed to the RPC utility. Only the two result uploads set a
             // timeout handler; the other requests use the default call.
-            ProtoBufRPCUtil.addReqTask(req, HandleArmyBossArmyBossChallengeResultUploadProtoBufResponse, true, false, 8000, timeoutHandler);
+            ProtoBufRPCUtil.addReqTask(req, HandleArmyBossArmyBossChallengeResultUploadProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, timeoutHandler);
         }
 
         private void HandleArmyBossArmyBossChallengeResultUploadProtoBufResponse(IExtensible obj)
@@ -205,7 +205,7 @@ namespace Telderix.Net
             // Uses its own timeout callback, which tells the manager that a rob failed, not a boss
             // challenge.
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler timeoutHandler = new ProtoBufRPCUtil.ProtbufRPCTimeoutHandler(HandleGuildRobResultReportTimeout);
-            ProtoBufRPCUtil.addReqTask(req, HandleArmyBossArmyBossSpoliateResultUploadProtoBufResponse, true, false, 8000, timeoutHandler);
+            ProtoBufRPCUtil.addReqTask(req, HandleArmyBossArmyBossSpoliateResultUploadProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, timeoutHandler);
         }
 
         private void HandleArmyBossArmyBossSpoliateResultUploadProtoBufResponse(IExtensible obj)

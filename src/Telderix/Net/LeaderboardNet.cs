@@ -7,7 +7,7 @@ namespace Telderix.Net
 {
     /// <summary>
     /// Sends ranking requests and passes each reply to LeaderboardManager. Every request uses the
-    /// same addReqTask flags and an 8000 ms timeout.
+    /// same addReqTask flags and the default timeout.
     /// </summary>
     public class LeaderboardNet
     {
@@ -20,7 +20,7 @@ namespace Telderix.Net
         {
             var obj = new RankingGetRankListByTypeProtoBufRequest();
             obj.type = type;
-            ProtoBufRPCUtil.addReqTask(obj, HandleRankingGetRankListByTypeProtoBufResponse, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(obj, HandleRankingGetRankListByTypeProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Telderix.Net
             var obj = new RankingWorshipPlayerOnRankProtoBufRequest();
             obj.worshipPlayerId = worshipPlayerId;
             obj.rankType = rankType;
-            ProtoBufRPCUtil.addReqTask(obj, HandleRankingWorshipPlayerOnRankProtoBufResponse, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(obj, HandleRankingWorshipPlayerOnRankProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         private void HandleRankingWorshipPlayerOnRankProtoBufResponse(IExtensible obj)
@@ -62,7 +62,7 @@ namespace Telderix.Net
             var obj = new RankingGatherPlayerRankInfoProtoBufRequest();
             obj.playerZoneId = zoneId;
             obj.playerId = playerId;
-            ProtoBufRPCUtil.addReqTask(obj, HandleRankingGatherPlayerRankInfoProtoBufResponse, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(obj, HandleRankingGatherPlayerRankInfoProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         private void HandleRankingGatherPlayerRankInfoProtoBufResponse(IExtensible obj)

@@ -21,7 +21,7 @@ namespace Telderix.Net
         public void ReqInfos()
         {
             var req = new ArmyGroupGetWorshipListProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(req, ResInfos, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(req, ResInfos, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace Telderix.Net
         {
             var req = new ArmyGroupDoWorshipProtoBufRequest();
             req.worshipPlayerId = playerId;
-            ProtoBufRPCUtil.addReqTask(req, ResTop, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(req, ResTop, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Telderix.Net
         {
             var req = new ArmyGroupGetWorshipRecordListProtoBufRequest();
             req.targetPlayerId = targetId;
-            ProtoBufRPCUtil.addReqTask(req, ResTopRecord, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(req, ResTopRecord, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
         private void ResTopRecord(object obj)
         {

@@ -24,11 +24,11 @@ namespace Telderix.Net
 			StartUpGetStartUpRewardInfoProtoBufRequest request 
 				= new StartUpGetStartUpRewardInfoProtoBufRequest ();
 
-			// The same addReqTask arguments as every other request in this file, including 8000 as
-			// the fourth argument.
+			// The same addReqTask arguments as every other request in this file, including the default
+			// timeout as the fourth argument.
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleStartUpGetStartUpRewardInfoProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleStartUpGetStartUpRewardInfoProtoBufResponse (IExtensible obj)
@@ -51,7 +51,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleStartUpFetchStartUpRewardProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleStartUpFetchStartUpRewardProtoBufResponse (IExtensible obj)
@@ -73,7 +73,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleStartUpFetchStartUpPointsRewardProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleStartUpFetchStartUpPointsRewardProtoBufResponse (IExtensible obj)
@@ -95,7 +95,7 @@ namespace Telderix.Net
 
 			ProtoBufRPCUtil.addReqTask (request
 				, HandleStartUpBuyStartUpGoodProtoBufResponse
-				, true, false, 8000, null, false);
+				, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 
 		private void HandleStartUpBuyStartUpGoodProtoBufResponse (IExtensible obj)
@@ -116,7 +116,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 			                            , callBack
-			                            , true, false, 8000, null, false);
+			                            , true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 		
 		
@@ -129,7 +129,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 			                            , callBack
-			                            , true, false, 8000, null, false);
+			                            , true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}		
 		
 		
@@ -142,7 +142,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 			                            , callBack
-			                            , true, false, 8000, null, false);
+			                            , true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}		
 		
 		
@@ -155,7 +155,7 @@ namespace Telderix.Net
 			
 			ProtoBufRPCUtil.addReqTask (request
 			                            , callBack
-			                            , true, false, 8000, null, false);
+			                            , true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 		}
 		#endregion  回调方法
 	}

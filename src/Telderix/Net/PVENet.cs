@@ -143,10 +143,10 @@ namespace Telderix.Net
             // Only this request has a timeout handler, so a lost result report reaches PVEManager
             // as a timeout instead of waiting for no reply.
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler handler = new ProtoBufRPCUtil.ProtbufRPCTimeoutHandler(HandlePVEreportResultPKTimeout);
-            // Passes false and 8000 where the other requests use the defaults, which gives the
+            // Passes false and the default timeout where the other requests use the defaults, which gives the
             // report its own wait limit before the timeout handler runs.
             ProtoBufRPCUtil.addReqTask(req, HandlePVEreportResultPKProtoBufResponse, true, false,
-                                       8000, handler);
+                                       ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, handler);
 
         }
 

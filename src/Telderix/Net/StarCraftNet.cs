@@ -176,10 +176,10 @@ namespace Telderix.Net
             commFightReport.dpsInfo = report.dpsInfo;
             req.commFightReport = commFightReport;
 
-            // The fight report uses an explicit 8000 timeout and a handler, so a lost reply is
+            // The fight report uses the default timeout and a handler, so a lost reply is
             // reported to the manager rather than left waiting.
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler reportTimeoutHandler = HandleStarCraftCaptureFightReportTimeout;
-            ProtoBufRPCUtil.addReqTask(req, HandleStarCraftCaptureFightReportProtoBufResponse, true, false, 8000, reportTimeoutHandler);
+            ProtoBufRPCUtil.addReqTask(req, HandleStarCraftCaptureFightReportProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, reportTimeoutHandler);
         }
 
         void HandleStarCraftCaptureFightReportProtoBufResponse(IExtensible obj)
@@ -222,7 +222,7 @@ namespace Telderix.Net
             req.commFightReport = commFightReport;
 
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler reportTimeoutHandler = HandleStarCraftPlunderFightReportTimeout;
-            ProtoBufRPCUtil.addReqTask(req, HandleStarCraftPlunderFightReportProtoBufResponse, true, false, 8000, reportTimeoutHandler);
+            ProtoBufRPCUtil.addReqTask(req, HandleStarCraftPlunderFightReportProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, reportTimeoutHandler);
         }
 
         void HandleStarCraftPlunderFightReportProtoBufResponse(IExtensible obj)

@@ -23,7 +23,7 @@ namespace Telderix.Net
                 BLDebug.Log(string.Format("任务|请求|任务信息"));
             }
             TaskGetTaskInProgressProtoBufRequest message = new TaskGetTaskInProgressProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseGetMainSceneTaskInfo), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseGetMainSceneTaskInfo), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void ResponseGetMainSceneTaskInfo(object message)
@@ -47,7 +47,7 @@ namespace Telderix.Net
             request.targetTaskId = taskId;
             request.targetTaskType = taskType;
             // A null callback means no direct reply is handled for this request.
-            ProtoBufRPCUtil.addReqTask(request, null, true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(request, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         public void RequestTouchNpc(int npcId)
@@ -58,7 +58,7 @@ namespace Telderix.Net
             }
             TaskTouchTaskTargetProtoBufRequest request = new TaskTouchTaskTargetProtoBufRequest();
             request.npcId = npcId;
-            ProtoBufRPCUtil.addReqTask(request, null, true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(request, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         public void RequestGetReward(int taskId, int taskType)
@@ -70,7 +70,7 @@ namespace Telderix.Net
             TaskFinishedTaskProtoBufRequest request = new TaskFinishedTaskProtoBufRequest();
             request.targetTaskId = taskId;
             request.targetTaskType = taskType;
-            ProtoBufRPCUtil.addReqTask(request, null, true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(request, null, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
 
@@ -78,8 +78,7 @@ namespace Telderix.Net
         public void RequestTaskFetchAllCareerReward()
         {
             TaskFetchAllCareerRewardProtoBufRequest request = new TaskFetchAllCareerRewardProtoBufRequest();
-            // Timing value 8000 is the decimal form of the 0x1f40 used by the other requests.
-            ProtoBufRPCUtil.addReqTask(request, (x) =>  HandleTaskFetchAllCareerRewardProtoBufResponse(x), true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(request, (x) =>  HandleTaskFetchAllCareerRewardProtoBufResponse(x), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void HandleTaskFetchAllCareerRewardProtoBufResponse(IExtensible obj)

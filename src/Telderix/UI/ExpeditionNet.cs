@@ -64,8 +64,8 @@ namespace Telderix.UI
 			// If no reply comes within the time limit, the manager is told through the timeout
 			// handler so the fight does not wait forever.
 			ProtoBufRPCUtil.ProtbufRPCTimeoutHandler timeOut = new ProtoBufRPCUtil.ProtbufRPCTimeoutHandler(HandleRequestExpeditionFightResultTimeout);
-            // Waits 8000 ms, that is 8 seconds, before timeOut runs.
-            ProtoBufRPCUtil.addReqTask(request, HandleRequestExpeditionFightResult, true, false,8000, timeOut);
+            // Waits the default timeout before timeOut runs.
+            ProtoBufRPCUtil.addReqTask(request, HandleRequestExpeditionFightResult, true, false,ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, timeOut);
         }
 
         /// <summary>

@@ -556,7 +556,7 @@ namespace Telderix.UI
 
             if (BLDebug.isLogWarningEnabled)
                 BLDebug.LogWarning(req.seq + " 假血量同步 " + req.damageCaused);
-            ProtoBufRPCUtil.addReqTask(req, null, false, true, 8000,null,false);
+            ProtoBufRPCUtil.addReqTask(req, null, false, true, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND,null,false);
         }
 
         /// <summary>

@@ -8,8 +8,7 @@ namespace Telderix.UI
 
     /// <summary>
     /// Sends each lottery request over ProtoBufRPCUtil and hands the typed reply to the
-    /// LotteryManager singleton; every request here passes the same flags and 0x1f40 (8000) timing
-    /// value.
+    /// LotteryManager singleton; every request here passes the same flags and the default timeout.
     /// </summary>
     public class LotteryNet
     {
@@ -18,7 +17,7 @@ namespace Telderix.UI
             LotteryGetLotteryListProtoBufRequest message = new LotteryGetLotteryListProtoBufRequest();
             // The callback casts to the list response type, so it must only be registered for this
             // request; a reply of another type would throw InvalidCastException.
-            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseList), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseList), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -37,19 +36,19 @@ namespace Telderix.UI
             // The request carries no fields, so the draw's cost and result are decided entirely by
             // the server reply.
             LotteryJuniorLotteryProtoBufRequest message = new LotteryJuniorLotteryProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseJuniorRecruitLottery), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseJuniorRecruitLottery), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         public void ReqeustJuniorRecruitTenTimes()
         {
             LotteryJuniorLotteryOfTenProtoBufRequest message = new LotteryJuniorLotteryOfTenProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseJuniorRecruitLotteryTenTimes), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseJuniorRecruitLotteryTenTimes), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         public void ReqeustSeniorRecruit()
         {
             LotterySeniorLotteryProtoBufRequest request = new LotterySeniorLotteryProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponseSeniorRecruitLottery), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponseSeniorRecruitLottery), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// The ten-draw reply is read from lottery_reward, while the single draws read
@@ -58,7 +57,7 @@ namespace Telderix.UI
         public void ReqeustSeniorRecruitTenTimes()
         {
             LotterySeniorLotteryOfTenProtoBufRequest request = new LotterySeniorLotteryOfTenProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponseSeniorRecruitLotteryTenTimes), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponseSeniorRecruitLotteryTenTimes), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -96,13 +95,13 @@ namespace Telderix.UI
         public void ReqeustCommonForge()
         {
             LotteryCommonForgeProtoBufRequest message = new LotteryCommonForgeProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseCommonForgeLottery), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseCommonForgeLottery), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         public void ReqeustEliteForge()
         {
             LotteryEliteForgeProtoBufRequest request = new LotteryEliteForgeProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponseEliteForgeLottery), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponseEliteForgeLottery), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         
         public void ReqeustLegendForge()
@@ -110,7 +109,7 @@ namespace Telderix.UI
             LotteryLegendForgeProtoBufRequest request = new LotteryLegendForgeProtoBufRequest();
             // The callback name ResponsetLegendForgeLottery must match the private method below;
             // renaming one without the other breaks the build.
-            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponsetLegendForgeLottery), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.ResponsetLegendForgeLottery), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void ResponseCommonForgeLottery(IExtensible obj)
@@ -136,7 +135,7 @@ namespace Telderix.UI
         {
             LotteryVIPLotteryProtoBufRequest message = new LotteryVIPLotteryProtoBufRequest();
             // Single VIP draw; there is no ten-draw variant.
-            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseVIPRecruitLottory), true, false, 0x1f40, null, false);
+            ProtoBufRPCUtil.addReqTask(message, new Action<IExtensible>(this.ResponseVIPRecruitLottory), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         private void ResponseVIPRecruitLottory(IExtensible obj)

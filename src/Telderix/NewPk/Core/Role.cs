@@ -1547,7 +1547,7 @@ namespace Telderix.NewPk.Core
                     {
                         BLDebug.LogWarning("boss当前血量"+receiver.GetHpValue() + "|低于|"+PkLogicManager.GetInstance().armyBossHpRealtimeReportNeed+ "|" + request.seq + "每次产生伤害上报军团boss血量：" + sender.name + "#" + sender.roleId + "|damagedValue=" + damagedResult.damagedValue + "|sender.currentPKSkill.id=" +  skill.Id);
                     }
-                    ProtoBufRPCUtil.addReqTask(request, null, false, true, 8000, null, false);
+                    ProtoBufRPCUtil.addReqTask(request, null, false, true, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
                 }
                 else
                 {

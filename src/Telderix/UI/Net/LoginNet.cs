@@ -96,7 +96,7 @@ namespace Telderix.UI.Net
                 if (BLDebug.isLogErrorEnabled) BLDebug.LogError("ReqEnterGame没有服务区的端口信息");
             }
 
-            // Zone entry gets 20000 ms instead of the usual 8000 ms, and it is queued after any
+            // Zone entry gets 20000 ms instead of the usual default timeout, and it is queued after any
             // server switch above.
             ProtoBufRPCUtil.addReqTask(req, ResponseEnterGame, true, false, 20000);
         }
@@ -245,7 +245,7 @@ namespace Telderix.UI.Net
             }
 
             // Sent even when no server info was found.
-            ProtoBufRPCUtil.addReqTask(new UserInfoRandomNickProtoBufRequest() { zoneId = serverId, excludeName = lastRandName }, ResponseRandomNickName, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(new UserInfoRandomNickProtoBufRequest() { zoneId = serverId, excludeName = lastRandName }, ResponseRandomNickName, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         private void ResponseRandomNickName(object message)
@@ -281,7 +281,7 @@ namespace Telderix.UI.Net
             req.app_device_model = SystemInfo.deviceModel;
             req.app_sign_info = UnityNativeProxy.GetAppSginStr();
 
-            ProtoBufRPCUtil.addReqTask(req, ResponseLogin, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(req, ResponseLogin, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace Telderix.UI.Net
         #region 注册
         public void RequestRegister(String accout, String password)
         {
-            ProtoBufRPCUtil.addReqTask(new LoginregisterProtoBufRequest() { userNick = accout, passWord = password }, ResponseRegister, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(new LoginregisterProtoBufRequest() { userNick = accout, passWord = password }, ResponseRegister, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace Telderix.UI.Net
 
 
 
-            ProtoBufRPCUtil.addReqTask(info, HandleLogingetServerListProtoBufResponse, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(info, HandleLogingetServerListProtoBufResponse, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
 
         private void HandleLogingetServerListProtoBufResponse(IExtensible obj)
@@ -372,7 +372,7 @@ namespace Telderix.UI.Net
 
 
 
-            ProtoBufRPCUtil.addReqTask(info, callBack, true, false, 8000);
+            ProtoBufRPCUtil.addReqTask(info, callBack, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND);
         }
         #endregion
     }

@@ -917,9 +917,9 @@ namespace net.telderix.common
 
             if (BLDebug.isLogWarningEnabled)
                 BLDebug.LogWarning(commonsyncConfigProtoBufRequest.needForceSync + "需要提交的dbVerList|" + commonsyncConfigProtoBufRequest.dbVerList.Count);
-            // Request timeout is 8000 ms. No response callback is given here; the response is
+            // Sent with the default timeout. No response callback is given here; the response is
             // handled by the listener that initGecaoshoulieGame registered for COMMON_SYNCCONFIG.
-            ProtoBufRPCUtil.addReqTask(commonsyncConfigProtoBufRequest, null, false, true, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(commonsyncConfigProtoBufRequest, null, false, true, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         #endregion
@@ -2331,7 +2331,7 @@ namespace net.telderix.common
             {
                 if (BLDebug.isLogEnabled && BLDebug.isLogEnabled)
                     BLDebug.Log(StringUtil.toXML(obj));
-            }), true, false, 8000, null, false);
+            }), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         public void retryReportIAPPiaoju(string jsonStr)
         {
@@ -2354,7 +2354,7 @@ namespace net.telderix.common
             {
                 if (BLDebug.isLogEnabled && BLDebug.isLogEnabled)
                     BLDebug.Log(StringUtil.toXML(obj));
-            }), true, false, 8000, null, false);
+            }), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         #endregion

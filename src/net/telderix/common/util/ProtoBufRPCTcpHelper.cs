@@ -471,7 +471,7 @@ namespace net.telderix.common.util
 						request.localSqlTimeLong = net.telderix.utils.TimeUtil.currentSqlTimestamp4Long();
 						request.serverTime = net.telderix.utils.TimeUtil.serverTime;
 						lastSendHeartCheckTime = net.telderix.utils.TimeUtil.currentTimeMillis();
-						ProtoBufRPCUtil.addReqTask(request, testCallBack4CommonHeartBeatCheck, false, true, 8000, null, false);
+						ProtoBufRPCUtil.addReqTask(request, testCallBack4CommonHeartBeatCheck, false, true, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 					}
 				}
 			}

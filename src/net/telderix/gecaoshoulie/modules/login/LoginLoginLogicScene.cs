@@ -112,9 +112,9 @@ namespace net.telderix.gecaoshoulie.modules.login
 				idfv = UnityNativeProxy.GetDeviceIDFV(),
 				imei = UnityNativeProxy.GetDeviceIMEI()
 			};
-            // The 8000 argument is the same value every request in this file passes; the response
+            // Every request in this file passes the default timeout; the response
             // goes to the auto-enter callback.
-            ProtoBufRPCUtil.addReqTask(build, new System.Action<IExtensible>(testCallBack4LoginbyGuestAndAutoEnter), true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(build, new System.Action<IExtensible>(testCallBack4LoginbyGuestAndAutoEnter), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace net.telderix.gecaoshoulie.modules.login
                     if (BLDebug.isLogEnabled) BLDebug.Log("mezspbr.zone_id====" + mezspbr.zone_id);
                     if (BLDebug.isLogEnabled) BLDebug.Log("ZoneServerOnClick|" + StringUtil.toXML<MainEnterZoneServerProtoBufRequest>(mezspbr));
 
-                    ProtoBufRPCUtil.addReqTask(mezspbr, new System.Action<IExtensible>(testCallBack4MainEnterZoneServer), true, false, 8000, null, false);
+                    ProtoBufRPCUtil.addReqTask(mezspbr, new System.Action<IExtensible>(testCallBack4MainEnterZoneServer), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
                 }
                 else
                 {
@@ -307,7 +307,7 @@ namespace net.telderix.gecaoshoulie.modules.login
                     if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
                         mezspbr.zone_id = 40002;
                     if (BLDebug.isLogEnabled) BLDebug.Log("testCallBack4LoginbyGuestAndAutoEnterLocalhost|mezspbr.zone_id====" + mezspbr.zone_id);
-                    ProtoBufRPCUtil.addReqTask(mezspbr, new System.Action<IExtensible>(testCallBack4MainEnterZoneServer), true, false, 8000, null, false);
+                    ProtoBufRPCUtil.addReqTask(mezspbr, new System.Action<IExtensible>(testCallBack4MainEnterZoneServer), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 
 
                 }
@@ -380,14 +380,14 @@ namespace net.telderix.gecaoshoulie.modules.login
         public static void getPveInfo()
         {
             PVEGetPVEChapterListProtoBufRequest pveGetPVEChapterListProtoBufRequest=new PVEGetPVEChapterListProtoBufRequest();
-            ProtoBufRPCUtil.addReqTask(pveGetPVEChapterListProtoBufRequest, new System.Action<IExtensible>(LoginLoginLogicScene.testCallBack4PVEGetPVEChapterList), true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(pveGetPVEChapterListProtoBufRequest, new System.Action<IExtensible>(LoginLoginLogicScene.testCallBack4PVEGetPVEChapterList), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
             PVEGetPVEChapterListProtoBufRequest build2 = new PVEGetPVEChapterListProtoBufRequest();
             build2.chapterType = 1;
-            ProtoBufRPCUtil.addReqTask(build2, new System.Action<IExtensible>(LoginLoginLogicScene.testCallBack4PVEGetPVEChapterList), true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(build2, new System.Action<IExtensible>(LoginLoginLogicScene.testCallBack4PVEGetPVEChapterList), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 
             PVEGetPVEChapterListProtoBufRequest build3 = new PVEGetPVEChapterListProtoBufRequest();
             build3.chapterType = 2;
-            ProtoBufRPCUtil.addReqTask(build3, new System.Action<IExtensible>(LoginLoginLogicScene.testCallBack4PVEGetPVEChapterList), true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(build3, new System.Action<IExtensible>(LoginLoginLogicScene.testCallBack4PVEGetPVEChapterList), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         /// <summary>
         /// Empty on purpose: chapter-list responses are received but nothing is done with them

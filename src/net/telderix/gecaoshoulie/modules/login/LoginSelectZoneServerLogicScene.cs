@@ -99,7 +99,7 @@ namespace net.telderix.gecaoshoulie.modules.login
             req.nick_name = string.Empty + SystemInfo.deviceName + "|" + System.DateTime.Now.ToString("yyyyMMddHH");
             req.zone_id = (int)script.data;
             if (BLDebug.isLogErrorEnabled) BLDebug.LogError("ZoneServerOnClick|" + StringUtil.toXML<MainEnterZoneServerProtoBufRequest>(req));
-            ProtoBufRPCUtil.addReqTask(req, new System.Action<IExtensible>(testCallBack4MainEnterZoneServer), true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, new System.Action<IExtensible>(testCallBack4MainEnterZoneServer), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
 
         }
 
@@ -141,7 +141,7 @@ namespace net.telderix.gecaoshoulie.modules.login
                     //测试账号可以强行同步服务器配置到本地内存
                     if (BLDebug.isLogErrorEnabled) BLDebug.LogError("阿明测试的时候可以强行同步服务器配置到本地内存");
                     CommonsyncConfigProtoBufRequest build=new CommonsyncConfigProtoBufRequest();
-                    ProtoBufRPCUtil.addReqTask(build, new System.Action<IExtensible>(GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.testCallBack4CommonsyncConfig), true, false, 8000, null, false);
+                    ProtoBufRPCUtil.addReqTask(build, new System.Action<IExtensible>(GecaoMonoBehaviourSingleton4UnityGolbal<GecaoshoulieGameManager>.Instance.testCallBack4CommonsyncConfig), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
                 }
                 else
                 {

@@ -75,8 +75,8 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
             }
             
             PVEGetMapLevelListProtoBufRequest req = new PVEGetMapLevelListProtoBufRequest();
-            // Uses an 8000 timeout for the request; ShowMapLevelList is the response callback.
-            ProtoBufRPCUtil.addReqTask(req, ShowMapLevelList, true, false, 8000, null, false);
+            // Uses the default timeout for the request; ShowMapLevelList is the response callback.
+            ProtoBufRPCUtil.addReqTask(req, ShowMapLevelList, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         
         public void ShowMapLevelList(object obj)
@@ -110,7 +110,7 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
             {
                 BLDebug.LogError("btnButton4StarCraftMainOnClick|" + StringUtil.toXML(req));
             }
-            ProtoBufRPCUtil.addReqTask(req, testCallBack4StarCraftGetStrongHoldList, true, false, 8000, null, false);
+            ProtoBufRPCUtil.addReqTask(req, testCallBack4StarCraftGetStrongHoldList, true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
         }
         
         

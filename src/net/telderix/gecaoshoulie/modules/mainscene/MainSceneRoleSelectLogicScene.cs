@@ -140,9 +140,8 @@ namespace net.telderix.gecaoshoulie.modules.mainscene
                             {
                                 BLDebug.LogError("ZoneServerOnClick|" + StringUtil.toXML<MainEnterZoneServerProtoBufRequest>(request));
                             }
-                            // The response is delivered to testCallBack4MainEnterZoneServer;
-                            // 0x1f40 is 8000.
-                            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.testCallBack4MainEnterZoneServer), true, false, 0x1f40, null, false);
+                            // The response is delivered to testCallBack4MainEnterZoneServer.
+                            ProtoBufRPCUtil.addReqTask(request, new Action<IExtensible>(this.testCallBack4MainEnterZoneServer), true, false, ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, null, false);
                         }
                     }
                 }
