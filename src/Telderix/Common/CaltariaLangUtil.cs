@@ -36,8 +36,7 @@ namespace Telderix.Common {
             }
             else
             {
-                string f = BLDebug.streamingAssetsPath + "/ProtoBufBytes/DbbeansConfig4Proto." + CaltariaLangUtil.GetPlayerPreferenceLang() + ".bytes";
-                return f;
+                return BLDebug.streamingAssetsPath + "/ProtoBufBytes/DbbeansConfig4Proto." + CaltariaLangUtil.GetPlayerPreferenceLang() + ".bytes";
             }
         }
 
@@ -52,8 +51,7 @@ namespace Telderix.Common {
             UnityEngine.Debug.LogError("GetBytesLocalPathByLang|zoneId|" + zoneId + "|lang|" + curLang);
             // E.g. zone 3 with "ko" gives DbbeansConfig4Proto_3.ko.bytes under the persistent data
             // path.
-            string f = BLDebug.unityPersistentDataPath + "/DbbeansConfig4Proto_" + zoneId + "." + curLang + ".bytes";
-            return f;
+            return BLDebug.unityPersistentDataPath + "/DbbeansConfig4Proto_" + zoneId + "." + curLang + ".bytes";
         }
 
         /// <summary>
@@ -64,8 +62,7 @@ namespace Telderix.Common {
             string curLang = CaltariaLangUtil.GetPlayerPreferenceLang();
             UnityEngine.Debug.LogError("GetBytes0LocalPathByLang|lang|" + curLang);
             // Same path as GetBytesLocalPathByLang(0).
-            string f = BLDebug.unityPersistentDataPath + "/DbbeansConfig4Proto_0." + curLang + ".bytes";
-            return f;
+            return BLDebug.unityPersistentDataPath + "/DbbeansConfig4Proto_0." + curLang + ".bytes";
         }
 
         /// <summary>把服务端数据保存到本地文件<DbbeansConfig4Proto>

@@ -347,8 +347,7 @@ namespace Telderix.Common
             if (effectObjs.ContainsKey(name))
             {
                 UnityEngine.Object go = (UnityEngine.Object)effectObjs[name];
-                GameObject effect = UnityEngine.GameObject.Instantiate((GameObject)go);
-                return effect;
+                return UnityEngine.GameObject.Instantiate((GameObject)go);
             }
             return null;
         }

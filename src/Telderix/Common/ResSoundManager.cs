@@ -28,8 +28,7 @@ namespace Telderix.Common
                 am.Add(name, false);
             }
 
-            AudioClip tt = am.GetAsset<AudioClip>(name);
-            return tt;
+            return am.GetAsset<AudioClip>(name);
         }
 
 
@@ -48,8 +47,7 @@ namespace Telderix.Common
                 am.Add(name, stayInMemory);
             }
 
-            AudioClip tt = am.GetAsset<AudioClip>(name);
-            return tt;
+            return am.GetAsset<AudioClip>(name);
         }
 
         public void Release(string name)

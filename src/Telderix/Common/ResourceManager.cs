@@ -58,8 +58,7 @@ namespace Telderix.Common
 			// Find returns a pair with a null key when nothing matches, so an empty key also
 			// counts as absent.
 			KeyValuePair<string,string> mapping= manifestPool.Find (m => m.Key == key);
-			bool isContaint = !string.IsNullOrEmpty (mapping.Key);
-			return isContaint;
+			return !string.IsNullOrEmpty (mapping.Key);
 		}
 
 		protected override void Init ()

@@ -65,8 +65,7 @@ namespace Telderix.Common
 			// Shifts UTC to the server's wall clock: UTC 03:00 with -05:00 gives 22:00 on the
 			// previous day. Kind is Unspecified because the value is no longer UTC.
 			var svrTime = utcTime + GetServerTimeZoneBaseUtcOffset ();
-			var result = DateTime.SpecifyKind (svrTime, DateTimeKind.Unspecified);
-			return result;
+			return DateTime.SpecifyKind (svrTime, DateTimeKind.Unspecified);
 		}
 
 		/// <summary>

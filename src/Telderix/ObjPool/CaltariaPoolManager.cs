@@ -139,8 +139,7 @@ namespace Telderix.ObjPool
         /// <param name="expireTime">过期时间</param>
         public Pool CreateAbPool(string name, int capacity, float expireTime)
         {
-            Pool pool = CreateObjectPool(name, capacity, expireTime);
-            return pool;
+            return CreateObjectPool(name, capacity, expireTime);
         }
 
         /// <summary>
