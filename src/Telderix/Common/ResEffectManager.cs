@@ -333,7 +333,7 @@ namespace Telderix.Common
             // Returns null only when the name is absent; any stored entry is cast to GameObject.
             if (effectObjs.ContainsKey(name))
             {
-                UnityEngine.Object go = (UnityEngine.Object)effectObjs[name];
+                UnityEngine.Object go = effectObjs[name];
                 transform = UnityEngine.Object.Instantiate((GameObject)go).transform;
                 return transform;
             }
@@ -346,7 +346,7 @@ namespace Telderix.Common
             // Same rule as InstiantiateFromCache: null only when the name is absent.
             if (effectObjs.ContainsKey(name))
             {
-                UnityEngine.Object go = (UnityEngine.Object)effectObjs[name];
+                UnityEngine.Object go = effectObjs[name];
                 return UnityEngine.GameObject.Instantiate((GameObject)go);
             }
             return null;
