@@ -162,7 +162,7 @@ namespace Telderix.ObjPool
             if (!string.IsNullOrEmpty(objectPool.Key))
             {
                 Pool pool = objectPool.Value;
-                if (pool != null && pool.Type == 0)
+                if (pool != null && pool.Type == PoolType.ab)
                 {
                     GecaoMonoBehaviourSingleton4UnityGolbal<AssetFrameWork.AssetManager>.Instance.UnLoad(name, false,0);
                 }
