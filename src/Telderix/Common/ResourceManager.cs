@@ -269,9 +269,8 @@ namespace Telderix.Common
 		void Update ()
 		{
 			count++;
-			// 方案3: 状态机模式，simple & easy to extend
 			bool isAllDone = true;
-			// Progress is rebuilt every frame. Each task weighs 1/count, and in-flight tasks are
+			// Progress is rebuilt every frame. Each task weighs 1/loadTasks.Count, and in-flight tasks are
 			// scaled by their request progress. With 4 tasks, 2 done and one at 0.5, progress is
 			// 0.625.
 			progress = 0;
