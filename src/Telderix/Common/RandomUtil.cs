@@ -24,16 +24,16 @@ namespace Telderix.Common
 			}
 
 
-			float tmp = 0;
-			float value = Random.Range (tmp, sum);
+			float start = 0;
+			float value = Random.Range (start, sum);
 			for (int i = 0; i < weights.Length; i++) {
-				float end = tmp + weights [i];
-				if (value >= tmp && value < end) {
+				float end = start + weights [i];
+				if (value >= start && value < end) {
 					
 					return i + 1;
 				}
 
-				tmp += weights [i];
+				start += weights [i];
 
 			}
 
