@@ -72,7 +72,7 @@ namespace Telderix.Common {
             string f = BLDebug.unityPersistentDataPath + "/DbbeansConfig4Proto_" + zoneId + "." + curLang + ".bytes";
             // A second copy under zone 0, so GetBytes0LocalPathByLang finds the latest data for
             // this language whatever the zone.
-            string f2 = BLDebug.unityPersistentDataPath + "/DbbeansConfig4Proto_0." + curLang + ".bytes"; ;
+            string f2 = BLDebug.unityPersistentDataPath + "/DbbeansConfig4Proto_0." + curLang + ".bytes";
             FileInfo saveDbbeansConfigLocalFI = new FileInfo(f);
             string filenameSaveDbbeansConfigLocal = saveDbbeansConfigLocalFI.FullName;
             UnityEngine.Debug.LogError("saveDbbeansConfigLocal==" + f + "|" + filenameSaveDbbeansConfigLocal);
