@@ -603,7 +603,7 @@ namespace AssetFrameWork
                 string localPath = perDataPath + kvp.Value;
                 if (FileUtil.Exists(localPath))
                 {
-                    if (tesssMd5.Md5Sum(localPath) != kvp.Value)
+                    if (FileMd5.Md5Sum(localPath) != kvp.Value)
                     {
                         return true;
                     }
@@ -625,7 +625,7 @@ namespace AssetFrameWork
                 if (localDictPer.ContainsValue(sDictKvp.Value))//存在相同文件
                 {
                     string path = perDataPath + sDictKvp.Value;
-                    string md5Str = tesssMd5.Md5Sum(path);
+                    string md5Str = FileMd5.Md5Sum(path);
                     if (md5Str != sDictKvp.Value)
                     {
                         downList.Add(sDictKvp.Value);
@@ -880,7 +880,7 @@ namespace AssetFrameWork
         {
             if (FileUtil.Exists(path))
             {
-                string md5 = tesssMd5.Md5Sum(path);
+                string md5 = FileMd5.Md5Sum(path);
 
                 if (path.Contains(md5))
                 {
@@ -969,7 +969,7 @@ namespace AssetFrameWork
             }
             else
             {
-                string md5c = tesssMd5.Md5Sum(filePath);
+                string md5c = FileMd5.Md5Sum(filePath);
                 if (md5c != vi.zipFileMd5)
                 {
                     flag = false;

@@ -5,7 +5,7 @@ using System.Text;
 namespace AssetFrameWork
 {
     /// <summary>MD5 of a file's bytes, the checksum the update lists name files by.</summary>
-    public class tesssMd5
+    public class FileMd5
     {
         /// <summary>32 lower-case hex digits; empty when the file is not there.</summary>
         public static string Md5Sum(string filePath)
