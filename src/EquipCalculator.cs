@@ -38,7 +38,7 @@ public class EquipCalculator
 		int baseLevel = 1;
 		int quality = equipConf.pinji;
 		TequipEquipquality4Proto qualityConf = TequipEquipquality4ProtoArrayCsvHelper.GetById(quality);
-		float qualityRatio = (float)qualityConf.pinjixishuWfb / 10000f;
+		float qualityRatio = qualityConf.pinjixishuWfb / 10000f;
 		long value1 = (long)((float)equipConf.propNum1 * LevelCalculator.GetLevel(baseLevel) * qualityRatio);
 		long value2 = (long)((float)equipConf.propNum2 * LevelCalculator.GetLevel(baseLevel) * qualityRatio);
 		stats.Add(new KeyValuePair<MechaAttributeType, long>((MechaAttributeType)equipConf.propType1, value1));
@@ -87,7 +87,7 @@ public class EquipCalculator
 		// config pinji instead.
 		TequipEquipquality4Proto qualityConf = TequipEquipquality4ProtoArrayCsvHelper.GetById(grade);
 		// pinjixishuWfb is stored in ten-thousandths, so 12000 gives a ratio of 1.2.
-		float qualityRatio = (float)qualityConf.pinjixishuWfb / 10000f;
+		float qualityRatio = qualityConf.pinjixishuWfb / 10000f;
 		// Casting to long truncates toward zero. For example, 100 * 1.5 * 1.2 = 180, while 7 * 1.0
 		// * 1.3 = 9.1 becomes 9.
 		long value1 = (long)((float)equipConf.propNum1 * LevelCalculator.GetLevel(equipLevel) * qualityRatio);
@@ -108,8 +108,8 @@ public class EquipCalculator
 		// propType2.
 		List<KeyValuePair<MechaAttributeType, long>> previewStats = GetPreviewStats(equipment, 0, 0, false);
 		MechaEquipSlotInfo slotInfoOfEquipment = EquipmentUtil.GetSlotInfoOfEquipment(equipment);
-		float starRatio = (float)CommonConfManager.getInt("xingjixishu", 0) / (float)FightConst.BASE_RATIO;
-		float starBase = (float)CommonConfManager.getInt("xingjijishu", 0) / (float)FightConst.BASE_RATIO;
+		float starRatio = CommonConfManager.getInt("xingjixishu", 0) / FightConst.BASE_RATIO;
+		float starBase = CommonConfManager.getInt("xingjijishu", 0) / FightConst.BASE_RATIO;
 		int starLevel = slotInfoOfEquipment.starLevel;
 		// The preview shows the next star level. The same starLevel value also scales the flat
 		// propStarNum bonus.
@@ -120,13 +120,13 @@ public class EquipCalculator
 		// The star multiplier grows linearly with star level. With xingjixishu 1000, xingjijishu
 		// 10000 and a BASE_RATIO of 10000, star level 2 gives 2 * 0.1 + 1.0 = 1.2, so a base of
 		// 500 becomes 600 before the flat bonus.
-		float multiplier = (float)starLevel * starRatio + starBase;
+		float multiplier = starLevel * starRatio + starBase;
 		List<KeyValuePair<MechaAttributeType, long>> stats = new List<KeyValuePair<MechaAttributeType, long>>();
 		TequipTequip4Proto equipConf = TequipTequip4ProtoArrayCsvHelper.GetById(equipment.equipId);
 		for (int i = 0; i < previewStats.Count; i++)
 		{
 			MechaAttributeType key = previewStats[i].Key;
-			long value = (long)((float)previewStats[i].Value * multiplier);
+			long value = (long)(previewStats[i].Value * multiplier);
 			// The flat star bonus is added only when the stat at index 0 or 1 still carries the
 			// type configured for that slot. It depends on previewStats keeping the added order,
 			// which is why GetPreviewStats is called unsorted here.
@@ -258,7 +258,7 @@ public class EquipCalculator
 						// weighted share, so the same equipment stat is counted once per
 						// qualifying hero and summed. With value 1000, aptitude 150 and a global
 						// param of 100, one hero adds 1500; two such heroes add 3000.
-						FightValCalculator.AddStatsVal(weightedValues, statType, (long)((float)value * (float)aptitudeVal / globalFightParam));
+						FightValCalculator.AddStatsVal(weightedValues, statType, (long)(value * (float)aptitudeVal / globalFightParam));
 					}
 				}
 			}
@@ -320,7 +320,7 @@ public class EquipCalculator
 					{
 						long value = statValues[statType];
 						long aptitudeVal = GetAptitudeVal(mechaInfo.attrQualificationInfos, statType);
-						FightValCalculator.AddStatsVal(weightedValues, statType, (long)((float)value * (float)aptitudeVal / globalFightParam));
+						FightValCalculator.AddStatsVal(weightedValues, statType, (long)(value * (float)aptitudeVal / globalFightParam));
 					}
 				}
 			}
@@ -392,7 +392,7 @@ public class EquipCalculator
 					{
 						long value = statValues[statType];
 						long aptitudeVal = GetAptitudeVal(mechaInfo.attrQualificationInfos, statType);
-						FightValCalculator.AddStatsVal(weightedValues, statType, (long)((float)value * (float)aptitudeVal / globalFightParam));
+						FightValCalculator.AddStatsVal(weightedValues, statType, (long)(value * (float)aptitudeVal / globalFightParam));
 					}
 				}
 			}

@@ -29,7 +29,7 @@ public class FightValCalculator
 		}
 		// Float math loses precision on large totals and the cast truncates toward zero. Example:
 		// 1000 * 1.2 * 0.5 * 1.0 gives 600.
-		return (long)((float)num * skillFightValFactor * TSkill_FightData.GetGlobalFightParam(GlobalFightParam.shuxingjiazhi) * TSkill_FightData.GetGlobalFightParam(GlobalFightParam.zhanlisuofangxishu));
+		return (long)(num * skillFightValFactor * TSkill_FightData.GetGlobalFightParam(GlobalFightParam.shuxingjiazhi) * TSkill_FightData.GetGlobalFightParam(GlobalFightParam.zhanlisuofangxishu));
 	}
 
 	/// <summary>

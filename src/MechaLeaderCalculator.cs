@@ -47,7 +47,7 @@ public class MechaLeaderCalculator
 		// Config is stored as an integer scaled by BASE_RATIO. A missing key gives 0, so every
 		// previewed value becomes 0.
 		int @int = CommonConfManager.getInt("dengjigongmingxishu", 0);
-		float num = (float)@int / FightConst.BASE_RATIO;
+		float num = @int / FightConst.BASE_RATIO;
 		Dictionary<MechaAttributeType, long> allEquipmentStats = MechaLeaderCalculator.GetAllEquipmentStats();
 		using (Dictionary<MechaAttributeType, long>.Enumerator enumerator = allEquipmentStats.GetEnumerator())
 		{
@@ -79,7 +79,7 @@ public class MechaLeaderCalculator
 			return list;
 		}
 		int @int = CommonConfManager.getInt("dengjigongmingxishu", 0);
-		float num = (float)@int / FightConst.BASE_RATIO;
+		float num = @int / FightConst.BASE_RATIO;
 		KeyValuePair<MechaAttributeType, long>[] attrInfosKVList = GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetAttrInfosKVList();
 		for (int i = 0; i < attrInfosKVList.Length; i++)
 		{
@@ -103,7 +103,7 @@ public class MechaLeaderCalculator
 			return list;
 		}
 		int @int = CommonConfManager.getInt("xingjigongmingxishu", 0);
-		float num = (float)@int / FightConst.BASE_RATIO;
+		float num = @int / FightConst.BASE_RATIO;
 		Dictionary<MechaAttributeType, long> allEquipmentStats = MechaLeaderCalculator.GetAllEquipmentStats();
 		using (Dictionary<MechaAttributeType, long>.Enumerator enumerator = allEquipmentStats.GetEnumerator())
 		{
@@ -130,7 +130,7 @@ public class MechaLeaderCalculator
 			return list;
 		}
 		int @int = CommonConfManager.getInt("xingjigongmingxishu", 0);
-		float num = (float)@int / FightConst.BASE_RATIO;
+		float num = @int / FightConst.BASE_RATIO;
 		KeyValuePair<MechaAttributeType, long>[] attrInfosKVList = GecaoMonoBehaviourSingleton4UnityGolbal<UserInfoManager>.Instance.GetAttrInfosKVList();
 		for (int i = 0; i < attrInfosKVList.Length; i++)
 		{

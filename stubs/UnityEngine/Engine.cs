@@ -149,7 +149,7 @@ namespace UnityEngine
 							// A script that is a prefab of its own (a window the code hands in) is no part of this one.
 							if (mb.gameObject.blankDepth >= 8 || !(ft == typeof(GameObject) || typeof(Component).IsAssignableFrom(ft)) || ft.IsAbstract || Resources.IsOwnAsset(ft.Name)) continue;
 							GameObject child = mb.transform.Find(f.Name).gameObject;
-							f.SetValue(mb, ft == typeof(GameObject) ? (object)child : child.GetComponent(ft));
+							f.SetValue(mb, ft == typeof(GameObject) ? child : child.GetComponent(ft));
 						}
 						else if (!ft.IsAbstract && !ft.IsInterface && ft.GetCustomAttribute<SerializableAttribute>() != null && ft.GetConstructor(Type.EmptyTypes) != null && !typeof(Delegate).IsAssignableFrom(ft))
 						{
@@ -280,7 +280,7 @@ namespace UnityEngine
 					foreach (Component c in t.gameObject.components.ToArray()) if (c is MonoBehaviour) Wake((MonoBehaviour)c);
 				}
 			}
-			return original is GameObject ? (Object)copy : map[original];
+			return original is GameObject ? copy : map[original];
 		}
 
 		static GameObject CopyTree(GameObject src, Transform parent, Dictionary<Object, Object> map)

@@ -18,7 +18,7 @@ public class AutoRunnerModule: MonoBehaviour
 		{
 				// Survives scene loads, so a test keeps running across the login and battle
 				// scenes.
-				UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)this.gameObject);
+				UnityEngine.Object.DontDestroyOnLoad(this.gameObject);
 		}
 		private void Update()
 		{

@@ -187,7 +187,7 @@ namespace Telderix.Common
                 var eff = effectObjs[name];
                 if (eff)
                 {
-                    effect =UnityEngine.Object.Instantiate((GameObject)eff, position, rotation) as GameObject;
+                    effect =UnityEngine.Object.Instantiate((GameObject)eff, position, rotation);
                 }
 
             }
@@ -219,7 +219,7 @@ namespace Telderix.Common
                     return null;
                 }
                 effectObjs[name]= effe;
-                effect = UnityEngine.Object.Instantiate(effe, position, rotation) as GameObject;
+                effect = UnityEngine.Object.Instantiate(effe, position, rotation);
                 Release(name);
             }
             #endregion

@@ -46,7 +46,7 @@ namespace Telderix.NewPk
 
                 var projectPos = global::VectorExtension.ToVector2XZ(trigger.transform.position);
                 var pkEdgeManager = PkEdgeManager.GetInstance();
-                if (pkEdgeManager.Contains(evt.edgeType, (Vector2) projectPos))
+                if (pkEdgeManager.Contains(evt.edgeType, projectPos))
                 {
                     if (trigger.animRef != null)
                     {

@@ -39,7 +39,7 @@ namespace Telderix.NewPk
             // above. Every damage call passes this trigger, not the buff's own trigger.
             _shanghaiSkillTrigger = new SkillTrigger(sender, 4, skillLevel);
             SecurityLong[][] shanghaiParamArrayArray = _shanghaiSkillTrigger.GetAllParameters();
-            shanghaiParamArrayArray[0] = new SecurityLong[] { (long)_shanghaileixing };
+            shanghaiParamArrayArray[0] = new SecurityLong[] { _shanghaileixing };
             shanghaiParamArrayArray[1] = new SecurityLong[] { _shanghaizhi };
             shanghaiParamArrayArray[2] = new SecurityLong[] { _shanghaiWanfenbi };
             if (BLDebug.isLogWarningEnabled)

@@ -42,7 +42,7 @@ namespace Telderix.NewPk
             // level or 0, with its first three groups overwritten.
             _shanghaiSkillTrigger = new SkillTrigger(sender, 4, skillLevel);
             SecurityLong[][] shanghaiParamArrayArray = _shanghaiSkillTrigger.GetAllParameters();
-            shanghaiParamArrayArray[0] = new SecurityLong[] { (long)_shanghaileixing };
+            shanghaiParamArrayArray[0] = new SecurityLong[] { _shanghaileixing };
             shanghaiParamArrayArray[1] = new SecurityLong[] { _shanghaizhi };
             shanghaiParamArrayArray[2] = new SecurityLong[] { _shanghaiWanfenbi };
 
@@ -54,7 +54,7 @@ namespace Telderix.NewPk
             burnParamArrayArray[1] = new SecurityLong[] { this._skillTrigger.GetParameters(1)[0] };//原点播放次数
             // Groups 2 and 7 both hold _chuanrangailv. Any change to the chance must update both.
             burnParamArrayArray[2] = new SecurityLong[] { _chuanrangailv };
-            burnParamArrayArray[3] = new SecurityLong[] { (long)_shanghaileixing };
+            burnParamArrayArray[3] = new SecurityLong[] { _shanghaileixing };
             burnParamArrayArray[4] = new SecurityLong[] { _shanghaizhi };
             burnParamArrayArray[5] = new SecurityLong[] { _shanghaiWanfenbi };
             burnParamArrayArray[6] = new SecurityLong[] { _shanghaijiange };

@@ -37,7 +37,7 @@ namespace Telderix.NewPk
             // every poison hit passes this trigger.
             _shanghaiSkillTrigger = new SkillTrigger(sender, 4, skillLevel);
             SecurityLong[][] shanghaiParamArrayArray = _shanghaiSkillTrigger.GetAllParameters();
-            shanghaiParamArrayArray[0] = new SecurityLong[] { (long)_shanghaileixing };
+            shanghaiParamArrayArray[0] = new SecurityLong[] { _shanghaileixing };
             shanghaiParamArrayArray[1] = new SecurityLong[] { _shanghaizhi };
             shanghaiParamArrayArray[2] = new SecurityLong[] { _shanghaiWanfenbi };
             if (BLDebug.isLogWarningEnabled)

@@ -236,8 +236,8 @@ namespace Telderix.NewPk
                     ipOrDomain = domain;
 
                 }
-                IPEndPoint ipendpoint = new System.Net.IPEndPoint(IPAddress.Parse(ipOrDomain), (int)(ushort)port);
-                this.pureUdpClient = new global::System.Net.Sockets.UdpClient(ipOrDomain, (int)port);
+                IPEndPoint ipendpoint = new System.Net.IPEndPoint(IPAddress.Parse(ipOrDomain), port);
+                this.pureUdpClient = new global::System.Net.Sockets.UdpClient(ipOrDomain, port);
                 try
                 {
                     this.pureUdpClient.Connect(ipendpoint);

@@ -76,7 +76,7 @@ namespace Telderix.NewPk
                 if (shengran)
                 {
                     shengran = false;
-                    holder.RemovePassiveSkillList4Guanghuan((BLPassiveSkill)this);
+                    holder.RemovePassiveSkillList4Guanghuan(this);
                     {
                         var eve = ShengranZhinuViewEvent.NewEvent();
                         eve.type = ShengranZhinuViewEventType.Hide;

@@ -41,8 +41,8 @@ namespace Telderix.NewPk
             nvcikeFenshen.GetSkillManager().OnInitSkillManager(nvcikeFenshen, holder.GetDataFromServer());
             // The clone's hp pool is set from the holder's max hp at creation and replaced with
             // the holder's current hp when it is shown.
-            var damageValue = (long)holder.hpValue.maxValue;
-            var maxHpValue = (long)holder.hpValue.maxValue;
+            var damageValue = holder.hpValue.maxValue;
+            var maxHpValue = holder.hpValue.maxValue;
             nvcikeFenshen.InitHpValue(damageValue, maxHpValue);
             nvcikeFenshen.InitMPValue();
             nvcikeFenshen.InitSpeed(holder.speed.stdValue, holder.speed.sprintValue);

@@ -207,7 +207,7 @@ namespace Telderix.UI
                             isReach = UserInfoManager.Instance.GetPlayLevel() >= proto.activationcondition1;
                             // Progress is the player level divided by the required level. A
                             // requirement of 0 or less counts as complete.
-                            progress = ((proto.activationcondition1 <= 0) ? 1f : ((float)UserInfoManager.Instance.GetPlayLevel()/(float)proto.activationcondition1));
+                            progress = ((proto.activationcondition1 <= 0) ? 1f : (UserInfoManager.Instance.GetPlayLevel()/(float)proto.activationcondition1));
                             progress = Mathf.Clamp01(progress);
                         }
                         else
@@ -230,7 +230,7 @@ namespace Telderix.UI
                             if (info != null)
                             {
                                 isReach = info.currentLevel >= proto.activationcondition21;
-                                progress = ((proto.activationcondition21 <= 0) ? 1f : ((float)info.currentLevel/(float)proto.activationcondition21));
+                                progress = ((proto.activationcondition21 <= 0) ? 1f : (info.currentLevel/(float)proto.activationcondition21));
                                 progress = Mathf.Clamp01(progress);
                             }
                         }
@@ -272,7 +272,7 @@ namespace Telderix.UI
                             desc = Localization.GetTextFormatEx("huo_de_ge_se_xing_ji_jia", totalCount, strQuality,
                                     starNumber);
                             isReach = count >= totalCount;
-                            progress = ((totalCount <= 0) ? 1f : ((float)count/(float)totalCount));
+                            progress = ((totalCount <= 0) ? 1f : (count/(float)totalCount));
                             progress = Mathf.Clamp01(progress);
                         }
                         else
@@ -288,7 +288,7 @@ namespace Telderix.UI
                             isReach = UserInfoManager.Instance.GetEquipRosonateLevel() >= proto.activationcondition4;
                             // Unlike the other conditions, this one treats only exactly 0 as
                             // complete, not negative values.
-                            progress = ((proto.activationcondition4 == 0) ? 1f : ((float)UserInfoManager.Instance.GetEquipRosonateLevel() / (float)proto.activationcondition4));
+                            progress = ((proto.activationcondition4 == 0) ? 1f : (UserInfoManager.Instance.GetEquipRosonateLevel() / (float)proto.activationcondition4));
                             progress = Mathf.Clamp01(progress);
                         }
                         else
@@ -302,7 +302,7 @@ namespace Telderix.UI
                             stop = false;
                             desc = Localization.GetTextFormatEx("zhuang_bei_xing_ji_gong_ming_deng_ji_da_dao_ji", proto.activationcondition5);
                             isReach = UserInfoManager.Instance.GetStarRosonateLevel() >= proto.activationcondition5;
-                            progress = ((proto.activationcondition5 <= 0) ? 1f : ((float)UserInfoManager.Instance.GetStarRosonateLevel() / (float)proto.activationcondition5));
+                            progress = ((proto.activationcondition5 <= 0) ? 1f : (UserInfoManager.Instance.GetStarRosonateLevel() / (float)proto.activationcondition5));
                             progress = Mathf.Clamp01(progress);
                         }
                         else
@@ -320,7 +320,7 @@ namespace Telderix.UI
                             // A level id of 0 or less counts as passed. Progress is
                             // all-or-nothing.
                             isReach = proto.activationcondition6 <= 0 || PVEManager.Instance.IsPassedPveLevel(proto.activationcondition6);
-                            progress =(float)((!isReach) ? 0 : 1);
+                            progress =(!isReach) ? 0 : 1;
                             progress = Mathf.Clamp01(progress);
                         }
                         else
@@ -335,7 +335,7 @@ namespace Telderix.UI
                             desc = Localization.GetTextFormatEx("yong_you_ji_jia",proto.activationcondition7);
                             int count = HeroGrowManager.Instance.GetActiveMechaCount();
                             isReach = count >= proto.activationcondition7;
-                            progress = (((float) proto.activationcondition7 <= 0) ? 1f : ((float) count/(float) proto.activationcondition7));
+                            progress = (((float) proto.activationcondition7 <= 0) ? 1f : (count/(float) proto.activationcondition7));
                             progress = Mathf.Clamp01(progress);
                         }
                         else

@@ -421,13 +421,13 @@ namespace Telderix.UI
         void OnPre()
         {
             currentConstellationId = GecaoMonoBehaviourSingleton4UnityGolbal<ConstellationManager>.Instance.GetPreConstellationId(currentConstellationId);
-            SetContent((object) null);
+            SetContent(null);
         }
 
         void OnNext()
         {
             currentConstellationId = GecaoMonoBehaviourSingleton4UnityGolbal<ConstellationManager>.Instance.GetNextConstellationId(currentConstellationId);
-            SetContent((object) null);
+            SetContent(null);
         }
 
         /// <summary>

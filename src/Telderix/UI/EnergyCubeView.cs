@@ -277,13 +277,13 @@ namespace Telderix.UI
             countdownText = tran.GetChildComponent<Text>("Factory/Countdown");
 
             var basicCubeDetail = tran.GetChildComponent<ButtonSimple>("Level1");
-            (basicCubeDetail as Button).AppendClick(ShowBasicCubeDetailPanel);
+            basicCubeDetail.AppendClick(ShowBasicCubeDetailPanel);
 
             var intermediateCubeDetail = tran.GetChildComponent<ButtonSimple>("Level2");
-            (intermediateCubeDetail as Button).AppendClick(ShowIntermediateCubeDetailPanel);
+            intermediateCubeDetail.AppendClick(ShowIntermediateCubeDetailPanel);
 
             var advancedCubeDetail = tran.GetChildComponent<ButtonSimple>("Level3");
-            (advancedCubeDetail as Button).AppendClick(ShowAdvancedCubeDetailPanel);
+            advancedCubeDetail.AppendClick(ShowAdvancedCubeDetailPanel);
 
             factoryButton = tran.GetChildComponent<ButtonRepeat>("FactoryButton");
             factoryButton.AppendClick(OnPressedFactoryButton);

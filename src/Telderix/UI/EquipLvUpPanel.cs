@@ -765,8 +765,8 @@ namespace Telderix.UI
                 sliceBarTweenList.Add(new SliceBarTween.Data()
                 {
                     duration = 1.0f,
-                    from = (float)mockLeftExp / (float)tmpLeftMaxExp,
-                    to = (float)restExp / (float)tmpLeftMaxExp,
+                    from = mockLeftExp / (float)tmpLeftMaxExp,
+                    to = restExp / (float)tmpLeftMaxExp,
                 });
             }
             else
@@ -774,14 +774,14 @@ namespace Telderix.UI
                 sliceBarTweenList.Add(new SliceBarTween.Data()
                 {
                     duration = 1.0f,
-                    from = (float)mockLeftExp / (float)tmpLeftMaxExp,
+                    from = mockLeftExp / (float)tmpLeftMaxExp,
                     to = 1.0f,
                 });
                 sliceBarTweenList.Add(new SliceBarTween.Data()
                 {
                     duration = 1.0f,
                     from = 0.0f,
-                    to = (float)restExp / (float)tmpFinalMaxExp,
+                    to = restExp / (float)tmpFinalMaxExp,
                 });
             }
             // 播放经验动画
@@ -823,8 +823,8 @@ namespace Telderix.UI
                 sliceBarTweenList.Add(new SliceBarTween.Data()
                 {
                     duration = 1.0f,
-                    from = (float)mockLeftExp / (float)mockFinalLevelOfMaxExp,
-                    to = (float)restExp / (float)mockFinalLevelOfMaxExp,
+                    from = mockLeftExp / (float)mockFinalLevelOfMaxExp,
+                    to = restExp / (float)mockFinalLevelOfMaxExp,
                 });
             }
             else
@@ -832,14 +832,14 @@ namespace Telderix.UI
                 sliceBarTweenList.Add(new SliceBarTween.Data()
                 {
                     duration = 1.0f,
-                    from = (float)mockLeftExp / (float)mockFinalLevelOfMaxExp,
+                    from = mockLeftExp / (float)mockFinalLevelOfMaxExp,
                     to = 0
                 });
                 sliceBarTweenList.Add(new SliceBarTween.Data()
                 {
                     duration = 1.0f,
                     from = 1.0f,
-                    to = (float)restExp / (float)curLimitExp,
+                    to = restExp / (float)curLimitExp,
                 });
             }
             // mock前值

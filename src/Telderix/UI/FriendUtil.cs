@@ -78,7 +78,7 @@ namespace Telderix.UI {
     public static string SerializeToBase64Str<T>(T pTarget)
     {
       MemoryStream memoryStream = new MemoryStream();
-      Serializer.Serialize<T>((Stream) memoryStream, pTarget);
+      Serializer.Serialize<T>(memoryStream, pTarget);
       return Convert.ToBase64String(memoryStream.ToArray());
     }
 
@@ -88,7 +88,7 @@ namespace Telderix.UI {
     /// </summary>
     public static T DeserializeFromBase64Str<T>(string base64Str)
     {
-      return Serializer.Deserialize<T>((Stream) new MemoryStream(Convert.FromBase64String(base64Str)));
+      return Serializer.Deserialize<T>(new MemoryStream(Convert.FromBase64String(base64Str)));
     }
 
     public static TfriendFriend4Proto GetFriendConfig()

@@ -226,7 +226,7 @@ namespace Telderix.UI
                                     // 1.0 s, and the close countdown is raised to at least that.
                                     waitTime = System.Math.Min(maxWait, waitTime);
                                 }
-                                var closableWaitTime = (float)waitTime / 1000f;
+                                var closableWaitTime = waitTime / 1000f;
                                 //修改可关闭结束时间
                                 closableCountDown = Mathf.Max(closableCountDown, closableWaitTime);
 
@@ -257,7 +257,7 @@ namespace Telderix.UI
         {
             // waitTime is in milliseconds; 1500 gives 1.5 seconds of real time, so pausing the
             // game's time scale does not stretch it.
-            var duration = (float)waitTime / 1000f;
+            var duration = waitTime / 1000f;
 
             yield return new CaltariaWaitForSecondsRealtime(duration);
 

@@ -77,10 +77,10 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
     {
       // The challenge request is sent only from the callback passed to CheckBeforeEnterFight, not
       // straight away.
-      CommonFightUtil.CheckBeforeEnterFight ((System.Action)(() =>
+      CommonFightUtil.CheckBeforeEnterFight (() =>
       {
         this.net.RequestArmyBossChallengeArmyBoss(Mecha);
-      }));
+      });
     }
 
     public void HandleArmyBossChallengeArmyBoss (
@@ -123,10 +123,10 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
     {
       // Fetching the raid target list also waits for CheckBeforeEnterFight, like a boss challenge
       // does.
-      CommonFightUtil.CheckBeforeEnterFight ((System.Action)(() =>
+      CommonFightUtil.CheckBeforeEnterFight (() =>
       {
         this.net.RequestArmyBossGetAvailableSpoliateList();
-      }));
+      });
     }
 
     public void HandleArmyBossGetAvailableSpoliateList (
@@ -206,7 +206,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
       int bossId = TlegionBosslevel4ProtoArrayCsvHelper.GetById(id).bossId;
 
       TblfightNpcinfo4Proto byId = TblfightNpcinfo4ProtoArrayCsvHelper.GetById(bossId);
-      if (byId != (TblfightNpcinfo4Proto) null)
+      if (byId != null)
       {
         result.modelName = byId.assetName;
 
@@ -224,7 +224,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
     {
       // Copies the array into a new list, so later changes to the caller's array do not reach the
       // request.
-      List<int> fightMechas = new List<int>((IEnumerable<int>) mechas);
+      List<int> fightMechas = new List<int>(mechas);
       this.ArmyBossChallengeArmyBoss(fightMechas);
     }
 
@@ -241,7 +241,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
       for (int index = 0; index < report.damages.Count; ++index)
       {
         mechaId.Add(report.damages[index].key);
-        damage.Add((long) report.damages[index].value);
+        damage.Add(report.damages[index].value);
       }
       // The upload sends the result as an int, 1 for a win and 0 for a loss.
       int isWin = report.isWin ? 1 : 0;
@@ -260,7 +260,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
     /// <param name="targetPlayerId">目标玩家Id</param>
     public void ReqRobPlayer(int[] mechas, int targetPlayerId)
     {
-      List<int> fightMechas = new List<int>((IEnumerable<int>) mechas);
+      List<int> fightMechas = new List<int>(mechas);
       this.ArmyBossSpoliateOtherPlayer(fightMechas, targetPlayerId);
     }
 
@@ -275,7 +275,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
       for (int index = 0; index < report.damages.Count; ++index)
       {
         mechaId.Add(report.damages[index].key);
-        damage.Add((long) report.damages[index].value);
+        damage.Add(report.damages[index].value);
       }
       // Same packing as the boss upload, plus the id of the raided player.
       int targetPlayerId = report.targetId;
@@ -364,7 +364,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
       TlegionArmygroupboss4Proto byId = TlegionArmygroupboss4ProtoArrayCsvHelper.GetById(1);
       // HP left as a share of 10000. For example, 2500 out of 10000 gives 2500.0 and rounds to
       // 2500. Both range checks are inclusive.
-      int num = Mathf.RoundToInt((float) ((double) curHp / (double) maxHp * 10000.0));
+      int num = Mathf.RoundToInt((float) (curHp / (double) maxHp * 10000.0));
       if (num <= byId.bloodIntervalUp1 && num >= byId.bloodIntervalLow1)
         return byId.integralMultiple1;
       // HP shares in neither configured range fall back to integralMultiple3.
@@ -380,8 +380,7 @@ public class GuildBossManager : GecaoMonoBehaviourSingleton4UnityGolbal<GuildBos
       GuildBossBaseInfo result = new GuildBossBaseInfo();
       DataNotifyGetLegionBossRaidDetailChanged raidDetailChanged =
         this.dataCenter.GetBossBaseInfo();
-      if (raidDetailChanged != (
-        DataNotifyGetLegionBossRaidDetailChanged) null)
+      if (raidDetailChanged != null)
       {
         result.bossId = raidDetailChanged.bossModel;
         result.elementType = raidDetailChanged.buffType;

@@ -606,11 +606,11 @@ namespace Telderix.UI
             // would not survive the cast.
             return new EnchanInfo()
             {
-                requireExp = (int)config.exp,
-                gold = (int)config.expendMoney,
-                diamond = (int)config.expendDiamond,
-                backPropId = (int)config.objectId,
-                backPropCount = (int)config.objectNum,
+                requireExp = config.exp,
+                gold = config.expendMoney,
+                diamond = config.expendDiamond,
+                backPropId = config.objectId,
+                backPropCount = config.objectNum,
                 attributes = new KeyValuePair<MechaAttributeType, long>[]
                 {
                     new KeyValuePair<MechaAttributeType, long>((MechaAttributeType)crystalConfig.propType1, numOne),
@@ -672,11 +672,11 @@ namespace Telderix.UI
                 enchantInfoList[i] = new EnchanInfo
                 {
                     id = info.addMagicId,
-                    requireExp = (int)info.exp,
-                    gold = (int)info.expendMoney,
-                    diamond = (int)info.expendDiamond,
-                    backPropId = (int)info.objectId,
-                    backPropCount = (int)info.objectNum,
+                    requireExp = info.exp,
+                    gold = info.expendMoney,
+                    diamond = info.expendDiamond,
+                    backPropId = info.objectId,
+                    backPropCount = info.objectNum,
                     attributes = attrs.ToArray(),
                 };
             }

@@ -886,7 +886,7 @@ namespace Telderix.UI {
 			if (BLDebug.isLogErrorEnabled) {
 				BLDebug.LogErrorFormat("GetResonantConditionType|配置不存在|resonanceId=" + resonanceId + "|indexOfCondition=" + indexOfCondition);
 			}
-			return (ResonanceConditionType)0;
+			return 0;
 		}
 
 		public static List<System.Collections.Generic.KeyValuePair<net.telderix.gecaoshoulie.mgameproto.common.MechaAttributeType, string>> GetAttributeBonusKeyValues(int resonanceId, int indexOfCondition) {

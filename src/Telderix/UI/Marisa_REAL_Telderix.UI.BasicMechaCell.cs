@@ -99,8 +99,8 @@ namespace Telderix.UI
 			{
 				// Errors are logged with the arguments rather than thrown, so one bad entry cannot
 				// break the list that builds it.
-				UnityEngine.Debug.LogError((object)("SetContent|出错|" + StringUtil.ObjectArrayToString(args) + "|" + ex));
-				UnityEngine.Debug.LogError((object)ex);
+				UnityEngine.Debug.LogError("SetContent|出错|" + StringUtil.ObjectArrayToString(args) + "|" + ex);
+				UnityEngine.Debug.LogError(ex);
 			}
 		}
 	}

@@ -52,8 +52,8 @@ namespace Telderix.UI
 				// cells fits 3 per row, so 7 cells need 3 rows.
 				Vector2 size = cells[0].Size;
 				int num = Mathf.FloorToInt(zoneSize.x / size.x);
-				int num2 = Mathf.CeilToInt((float)cells.Count / (float)num);
-				float num3 = size.y * (float)num2;
+				int num2 = Mathf.CeilToInt(cells.Count / (float)num);
+				float num3 = size.y * num2;
 				layout.childAlignment = ((num2 <= 1) ? whenSingle : whenMultiply);
 				layout.padding = ((num2 <= 1) ? singleOffset : multiplyOffset);
 				for (int i = 0; i < cells.Count; i++)
@@ -64,7 +64,7 @@ namespace Telderix.UI
 				}
 				// Height grows to rows times cell height only when that reaches the zone height;
 				// shorter content keeps the zone height.
-				rectTransform.sizeDelta = ((num3 >= zoneSize.y) ? new Vector2(rectTransform.sizeDelta.x, size.y * (float)num2) : new Vector2(rectTransform.sizeDelta.x, zoneSize.y));
+				rectTransform.sizeDelta = ((num3 >= zoneSize.y) ? new Vector2(rectTransform.sizeDelta.x, size.y * num2) : new Vector2(rectTransform.sizeDelta.x, zoneSize.y));
 			}
 		}
 	}

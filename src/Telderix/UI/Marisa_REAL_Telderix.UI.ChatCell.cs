@@ -215,7 +215,7 @@ namespace Telderix.UI
 					info.voiceContentNode.SetActiveEfficiently(true);
 					// The bubble width scales with duration up to a 60 s cap, e.g. 30000 ms gives
 					// 100 of the 200 units.
-					info.voiceSpaceElement.preferredWidth = (float)(200L * (long)Mathf.Min(this.info.voiceLength, 60000) / 60000L);
+					info.voiceSpaceElement.preferredWidth = 200L * Mathf.Min(this.info.voiceLength, 60000) / 60000L;
 					// Whole seconds rounded to nearest, e.g. 1499 ms shows 1 and 1500 ms shows 2.
 					info.voiceLengthText.text = $"{(this.info.voiceLength + 500) / 1000}''";
 					msgBodyButton.targetGraphic = info.voiceContentBg;

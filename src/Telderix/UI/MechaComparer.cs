@@ -233,12 +233,12 @@ namespace Telderix.UI
             // The collection rate is capped at 1, so holding more than required does not rank a
             // suit above others that already have enough. Example: 30 held of 20 required gives 1,
             // the same as 20 of 20.
-            float va_Rate = Mathf.Min(1, (float)va_MaterialCount / (float)va_MaterialRequiredCount);
+            float va_Rate = Mathf.Min(1, va_MaterialCount / (float)va_MaterialRequiredCount);
 
             int vb_MaterialId = HeroGrowUtil.GetMechaMaterialId(b.mechaId);
             int vb_MaterialRequiredCount = HeroGrowUtil.GetMechaMaterialRequiredCountForActivatingMecha(b.mechaId);
             int vb_MaterialCount = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetPropCount(vb_MaterialId);
-            float vb_Rate = Mathf.Min(1, (float)vb_MaterialCount / (float)vb_MaterialRequiredCount);
+            float vb_Rate = Mathf.Min(1, vb_MaterialCount / (float)vb_MaterialRequiredCount);
 
             // Rates within 0.001 of each other count as a tie, which absorbs float rounding.
             // Example: 1/3 and 333/1000 differ by about 0.0003, so they tie.

@@ -20,7 +20,7 @@ namespace Telderix.UI
 
     public override void InitUI()
     {
-      this.dragButton = ((Component) this).GetComponent<ButtonDrag>();
+      this.dragButton = this.GetComponent<ButtonDrag>();
       this.dragButton.onClick.AddListener(new Action(this.OnClickedModel));
       this.dragButton.onDrag.AddListener(new Action<Vector2>(this.OnDragingModel));
     }
@@ -64,14 +64,14 @@ namespace Telderix.UI
     /// </summary>
     public void ShowReformFeedbackEffect()
     {
-      if (!(this.modelTrans != (UnityEngine.Object) null))
+      if (!(this.modelTrans != null))
         return;
       GameObject gameObject = ModelEffectPreviewStateMachineBehaviour.loadPrefabToGameObject("effect_ui_gaizaoshengji_26", this.modelTrans, true, false);
     }
 
     private void OnDragingModel(Vector2 delta)
     {
-      if (!(this.modelTrans != (UnityEngine.Object) null))
+      if (!(this.modelTrans != null))
         return;
       Vector3 localEulerAngles = this.modelTrans.localEulerAngles;
       // Turns 2 degrees of yaw per unit of horizontal drag, and dragging right turns the model
@@ -82,7 +82,7 @@ namespace Telderix.UI
 
     private void OnClickedModel()
     {
-      if (!(this.modelTrans != (UnityEngine.Object) null))
+      if (!(this.modelTrans != null))
         return;
       UIMappings.PlayZhanShi(this.modelTrans);
     }

@@ -43,7 +43,7 @@ public class MechaGrowthAttributePanel : UIPanel
     CaltariaUnityEventManager.AddListener<DataNotifyMechaResonantedInfoChanged>("OnDataNotifyMechaResonantedInfoChanged", new Action<DataNotifyMechaResonantedInfoChanged>(this.OnDataNotifyMechaResonantedInfoChanged));
     if (this.mechaInfo == null)
       return;
-    this.SetContent((object) this.mechaInfo.mechaId);
+    this.SetContent(this.mechaInfo.mechaId);
   }
 
   private void OnDisable()
@@ -56,7 +56,7 @@ public class MechaGrowthAttributePanel : UIPanel
   {
     if (this.mechaInfo == null)
       return;
-    this.SetContent((object) this.mechaInfo.mechaId);
+    this.SetContent(this.mechaInfo.mechaId);
   }
 
   /// <summary>
@@ -67,7 +67,7 @@ public class MechaGrowthAttributePanel : UIPanel
   {
     if (this.mechaInfo == null || notify.mechaInfo.mechaId != this.mechaInfo.mechaId)
       return;
-    this.SetContent((object) this.mechaInfo.mechaId);
+    this.SetContent(this.mechaInfo.mechaId);
   }
 
   public override void SetContent(object data)
@@ -118,7 +118,7 @@ public class MechaGrowthAttributePanel : UIPanel
       MechaAttributeInfo target = sortedMechaAtrributeInfos[index];
       if (HeroGrowUtil.IsAttributeVisible(target.attrType))
       {
-        MechaAttributeInfo mechaAttributeInfo = attrBonusInfos.Find((Predicate<MechaAttributeInfo>) (added => added.attrType == target.attrType));
+        MechaAttributeInfo mechaAttributeInfo = attrBonusInfos.Find(added => added.attrType == target.attrType);
         MechaGrowthAttributeCell.Data data = new MechaGrowthAttributeCell.Data();
         data.attribute = target.attrValue;
         data.addedAttribute = mechaAttributeInfo == null ? 0L : mechaAttributeInfo.attrValue;
@@ -139,7 +139,7 @@ public class MechaGrowthAttributePanel : UIPanel
     for (int index = 0; index < qualificationInfos.Count && index < this.aptitudeList.Count; ++index)
     {
       MechaAttributeInfo aptitude = qualificationInfos[index];
-      MechaAttributeInfo mechaAttributeInfo = addedQualificationInfos.Find((Predicate<MechaAttributeInfo>) (added => added.attrType == aptitude.attrType));
+      MechaAttributeInfo mechaAttributeInfo = addedQualificationInfos.Find(added => added.attrType == aptitude.attrType);
       MechaGrowthAptitudeCell.Data data = new MechaGrowthAptitudeCell.Data();
       data.mechaId = this.mechaInfo.mechaId;
       data.attributeType = aptitude.attrType;
@@ -147,7 +147,7 @@ public class MechaGrowthAttributePanel : UIPanel
       data.addedAttributeValue = mechaAttributeInfo == null ? 0L : mechaAttributeInfo.attrValue;
       this.aptitudeList[index].SetContent(new object[1]
       {
-        (object) data
+        data
       });
     }
   }

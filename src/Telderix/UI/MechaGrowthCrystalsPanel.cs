@@ -64,7 +64,7 @@ public class MechaGrowthCrystalsPanel : UIPanel
     CaltariaUnityEventManager.AddListener<DataNotifyBackPackItemInfoChanged>("OnDataNotifyBackPackItemInfoChanged", new Action<DataNotifyBackPackItemInfoChanged>(this.OnDataNotifyBackPackItemInfoChanged));
     if (this.mechaInfo == null)
       return;
-    this.SetContent((object) this.mechaInfo.mechaId);
+    this.SetContent(this.mechaInfo.mechaId);
   }
 
   private void OnDisable()
@@ -78,14 +78,14 @@ public class MechaGrowthCrystalsPanel : UIPanel
   {
     if (this.mechaInfo == null)
       return;
-    this.SetContent((object) this.mechaInfo.mechaId);
+    this.SetContent(this.mechaInfo.mechaId);
   }
 
   private void OnDataNotifyMechaInfoChanged(DataNotifyMechaInfoChanged notify)
   {
     if (this.mechaInfo == null || notify.mechaInfo.mechaId != this.mechaInfo.mechaId)
       return;
-    this.SetContent((object) this.mechaInfo.mechaId);
+    this.SetContent(this.mechaInfo.mechaId);
   }
 
   public override void SetContent(object data)
@@ -100,7 +100,7 @@ public class MechaGrowthCrystalsPanel : UIPanel
     if (this.mechaInfo != null)
     {
       // Displays the grade as "+N"; grade 0 and any negative value both show "+0".
-      string text = this.mechaInfo.crystalClass > 0 ? string.Format("+{0}", (object) this.mechaInfo.crystalClass) : "+0";
+      string text = this.mechaInfo.crystalClass > 0 ? string.Format("+{0}", this.mechaInfo.crystalClass) : "+0";
       this.levelText.SetText(text);
       int maxCrystalClass = HeroGrowUtil.GetMaxCrystalClass();
       // At the top grade the slots and the button are hidden. The button state below is still
@@ -127,7 +127,7 @@ public class MechaGrowthCrystalsPanel : UIPanel
           this.materialCells[sequence].EnableMaterialButton();
           this.materialCells[sequence].SetContent(new object[1]
           {
-            (object) data1
+            data1
           });
         }
       }
@@ -247,7 +247,7 @@ public class MechaGrowthCrystalsPanel : UIPanel
       cell.PlayWearOnDoneFx();
     }
     // The wait lets the slot effects play before the result dialog appears.
-    yield return (object) new WaitForSeconds(1.2f);
+    yield return new WaitForSeconds(1.2f);
     HeroGrowManager instance = net.telderix.common.GecaoMonoBehaviourSingleton4UnityGolbal<HeroGrowManager>.Instance;
     MechaInfo currentMechaInfo = instance.GetActiveMecha(this.mechaInfo.mechaId);
     AdvanceOkWindow.Data data = new AdvanceOkWindow.Data();
@@ -257,11 +257,11 @@ public class MechaGrowthCrystalsPanel : UIPanel
     data.oldFilghtValue = this.oldMechaInfoForAdvance.fightValue;
     data.oldCrystalClass = this.oldMechaInfoForAdvance.crystalClass;
     data.oldLevel = this.oldMechaInfoForAdvance.level;
-    data.oldAttributeInfos.AddRange((IEnumerable<MechaAttributeInfo>) this.oldMechaInfoForAdvance.attrInfos);
+    data.oldAttributeInfos.AddRange(this.oldMechaInfoForAdvance.attrInfos);
     for (int i = 0; i < this.oldMechaInfoForAdvance.skillInfos.Count; ++i)
     {
       MechaSkillInfo oldSkillInfo = this.oldMechaInfoForAdvance.skillInfos[i];
-      MechaSkillInfo newSkillInfo = currentMechaInfo.skillInfos.Find((Predicate<MechaSkillInfo>) (s => s.skillId == oldSkillInfo.skillId));
+      MechaSkillInfo newSkillInfo = currentMechaInfo.skillInfos.Find(s => s.skillId == oldSkillInfo.skillId);
       // A skill counts as newly unlocked when its level goes from negative to zero or higher; only
       // the first such skill is shown.
       if (newSkillInfo != null && oldSkillInfo.skillId == newSkillInfo.skillId && oldSkillInfo.skillLevel < 0 && newSkillInfo.skillLevel >= 0)
@@ -275,10 +275,10 @@ public class MechaGrowthCrystalsPanel : UIPanel
     if (data.newSkill != null)
     {
       data.onWindowClosed = new Action(this.PlayAttributeToastAnimationForAdvance);
-      CaltariaWinManager.Show<AdvanceOkWindow>((object) data);
+      CaltariaWinManager.Show<AdvanceOkWindow>(data);
     }
     else if (data.returnItemDroppedPack != null && (data.returnItemDroppedPack.currencyList.Count > 0 || data.returnItemDroppedPack.equipList.Count > 0 || data.returnItemDroppedPack.itemList.Count > 0))
-      CaltariaWinManager.Show<RewardDialogNoMask>((object) new RewardDialogNoMask.Data()
+      CaltariaWinManager.Show<RewardDialogNoMask>(new RewardDialogNoMask.Data()
       {
         title = Localization.GetTextByKey("jin_jie_fan_hai_cai_liao"),
         droppedPack = data.returnItemDroppedPack
@@ -323,7 +323,7 @@ public class MechaGrowthCrystalsPanel : UIPanel
     {
       int materialIdBySequence = HeroGrowUtil.GetCrystalMaterialIdBySequence(this.mechaInfo.mechaId, this.mechaInfo.crystalClass + 1, sequence);
       BackPackItemInfo prop = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(materialIdBySequence);
-      bool isMounted = this.mechaInfo.mountedCrystals.FindIndex((Predicate<MechaCrystalEnchantInfo>) (c => c.mountedCrystalId == materialIdBySequence)) >= 0;
+      bool isMounted = this.mechaInfo.mountedCrystals.FindIndex(c => c.mountedCrystalId == materialIdBySequence)>= 0;
       int crystalMountMaxCount = HeroGrowUtil.GetCrystalMaterialMountMaxCount(this.mechaInfo.crystalClass + 1, sequence);
       if (!isMounted)
       {

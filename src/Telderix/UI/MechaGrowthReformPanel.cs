@@ -219,7 +219,7 @@ namespace Telderix.UI
             this.progressValueText.text = "(" + curProgress + "/" + maxProgress + ")";
             // Full progress is 88 wide and the height is fixed at 28; for example, 3/8 gives a
             // width of 33. A maxProgress of 0 makes the width non-finite.
-            this.progressImg.rectTransform.sizeDelta = new Vector2((float)curProgress / (float)maxProgress * 88, 28);
+            this.progressImg.rectTransform.sizeDelta = new Vector2(curProgress / (float)maxProgress * 88, 28);
 
             List<int> attrList, addonPropIdList, addonValues;
             int gemCost;

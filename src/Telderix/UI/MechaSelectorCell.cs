@@ -253,7 +253,7 @@ namespace Telderix.UI
                 if (data.hpFromFigthMap != null && data.hpFromFigthMap.crtHp > 0)
                 {
                     hpSliderRoot.gameObject.SetActiveEfficiently(true);
-                    hpSlider.fillAmount = (float)data.hpFromFigthMap.crtHp / (float)data.hpFromFigthMap.maxHp;
+                    hpSlider.fillAmount = data.hpFromFigthMap.crtHp / (float)data.hpFromFigthMap.maxHp;
                 }
 
                 // Uses activeInHierarchy, which reads the states set just above, so the background

@@ -432,7 +432,7 @@ namespace Telderix.UI
 				if (mechaCell.hpSlider != null && hpMap != null && hpMap.ContainsKey (mechaId)) {
 					mechaCell.hpSliderRoot.gameObject.SetActiveEfficiently(true);
 					// Fraction of HP left. Example: crtHp 300 of maxHp 1200 gives 0.25.
-					mechaCell.hpSlider.fillAmount = (float)hpMap [mechaId].crtHp / (float)hpMap [mechaId].maxHp;
+					mechaCell.hpSlider.fillAmount = hpMap [mechaId].crtHp / (float)hpMap [mechaId].maxHp;
 				}
 			}
 

@@ -85,7 +85,7 @@ namespace Telderix.UI
 	            var currentForce = GecaoMonoBehaviourSingleton4UnityGolbal<PVEManager>.Instance.GetAttackBattleArrayFightValueInPVE();
 	            // The recommended value is coloured by comparing the current force with the
 	            // level's requirement, then wrapped in a rich-text color tag.
-	            var color = currentForce.GetRecommondForceColorString((long) tpveMaplevel4Proto.abilityRequst);
+	            var color = currentForce.GetRecommondForceColorString(tpveMaplevel4Proto.abilityRequst);
 	            var abilityRequest = MonoExt.ToTenThousandString((long) tpveMaplevel4Proto.abilityRequst);
                 recommendValueText.text = string.Format("<color={0}>{1}</color>",color, abilityRequest); 
                 currentValueText.GetComponent<Text>().text = MonoExt.ToTenThousandString(currentForce);

@@ -108,7 +108,7 @@ namespace Telderix.UI
         {
             // The argument is boxed to object so this calls the panel override that rebuilds the
             // list, not the TitleItem overload.
-            SetContent((object)0);
+            SetContent(0);
         }
 
         /// <summary>

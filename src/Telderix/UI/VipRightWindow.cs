@@ -49,7 +49,7 @@ namespace Telderix.UI
 		{
 			// 左上角的返回
 			ButtonSimple backBtn = transform.GetChildComponent<ButtonSimple>("TopBar/Back");
-			backBtn.AppendClick((UnityAction) Close);
+			backBtn.AppendClick(Close);
 
 			// 初始化充值说明
 			Transform t0 = transform.FindChild("VipInfoPanel");

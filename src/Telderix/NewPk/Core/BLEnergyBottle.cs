@@ -44,7 +44,7 @@ namespace Telderix.NewPk.Core {
                             BLDebug.LogError("drink bottle |" + bossAttribute.ballReplyPoint + "|" + ConfigData.GetInstance().bottleSet.energyBall_apply_delay);
                         }
                         var pzEvt = PiaoziViewEvent.NewEvent(_energyColumn, role, shanghaiLeixing: 1,
-                            shanghai: (long)bossAttribute.ballReplyPoint,
+                            shanghai: bossAttribute.ballReplyPoint,
                             bloodType: BloodType.RoleEnergyAdding);
                         PKViewEventManager.Send(pzEvt);
                     }

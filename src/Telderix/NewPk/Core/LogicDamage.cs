@@ -36,7 +36,7 @@ namespace Telderix.NewPk.Core {
 			bool isTempAddAttr = false;
 			// The attributes added here go straight into the sender's live damage property, and
 			// must be removed again further down once the damage has been computed.
-			DebuffGongjiXiuzhengBLPassiveSkill debuffGongjiXiuzhengBLPassiveSkill = (DebuffGongjiXiuzhengBLPassiveSkill)(sender.GetDebuffGongjiXiuzhengBLPassiveSkill ());
+			DebuffGongjiXiuzhengBLPassiveSkill debuffGongjiXiuzhengBLPassiveSkill = sender.GetDebuffGongjiXiuzhengBLPassiveSkill ();
 			if (debuffGongjiXiuzhengBLPassiveSkill != null) {
 				// Only a receiver carrying one of the listed buffs triggers the bonus, and
 				// isTempAddAttr records it so that exactly the same values are deducted
@@ -279,7 +279,7 @@ namespace Telderix.NewPk.Core {
 			if (recevier.stateMachine.skillActionStatusMachine.currentState == BLSkillActionStatusType.ACTIONSTATUS_JIFEI) {
 				// Only the sender's passive counts, and only while the receiver is in the knock-up
 				// state.
-				JifeiZhuangtaiShanghaiJiashenBLPassiveSkill jifeiShanghaiJiashenPassiveSkill = (JifeiZhuangtaiShanghaiJiashenBLPassiveSkill)(sender.GetJifeiZhuangtaiShanghaiJiashenBLPassiveSkill ());
+				JifeiZhuangtaiShanghaiJiashenBLPassiveSkill jifeiShanghaiJiashenPassiveSkill = sender.GetJifeiZhuangtaiShanghaiJiashenBLPassiveSkill ();
 				if (jifeiShanghaiJiashenPassiveSkill != null) {
 					if (jifeiShanghaiJiashenPassiveSkill.shanghaiWanfenbi > 0) {
 						float JiashenHouDamage = damageValue * (1 + TimeUtil.WanfenbiLong2Time (jifeiShanghaiJiashenPassiveSkill.shanghaiWanfenbi));
@@ -315,7 +315,7 @@ namespace Telderix.NewPk.Core {
 			}
 
 			//对特定目标类型伤害加深
-			TeshuMubiaoShanghaiJiashenBLPassiveSkill teshuMubiaoShanghaiJiashenBLPassiveSkill = (TeshuMubiaoShanghaiJiashenBLPassiveSkill)(sender.GetTeshuMubiaoShanghaiJiaShenBLPassiveSkill ());
+			TeshuMubiaoShanghaiJiashenBLPassiveSkill teshuMubiaoShanghaiJiashenBLPassiveSkill = sender.GetTeshuMubiaoShanghaiJiaShenBLPassiveSkill ();
 			if (teshuMubiaoShanghaiJiashenBLPassiveSkill != null) {
 				long targetWanfenbi = teshuMubiaoShanghaiJiashenBLPassiveSkill.GetShangHaiWanfenbi (recevier);
 				if (0 < targetWanfenbi) {
@@ -329,7 +329,7 @@ namespace Telderix.NewPk.Core {
 
 			//控制状态下受击伤害加深
 			if (recevier.HaveControlDebuffBLSkillBuffRunner ()) {//如果目标处控制状态下
-				KongzhiZhuangtaiShanghaiJiashenBLPassiveSkill kongzhiZhuangtaiShanghaiJiashenBLPassiveSkill = (KongzhiZhuangtaiShanghaiJiashenBLPassiveSkill)(sender.GetKongzhiZhuangtaiShanghaiJiashenBLPassiveSkill ());
+				KongzhiZhuangtaiShanghaiJiashenBLPassiveSkill kongzhiZhuangtaiShanghaiJiashenBLPassiveSkill = sender.GetKongzhiZhuangtaiShanghaiJiashenBLPassiveSkill ();
 				if (kongzhiZhuangtaiShanghaiJiashenBLPassiveSkill != null) {
 					float JiashenHouDamage = damageValue * (1 + TimeUtil.WanfenbiLong2Time (kongzhiZhuangtaiShanghaiJiashenBLPassiveSkill.shanghaiWanfenbi));
 					if (PkLogicManager.isLog2FileForceEnable) {
@@ -340,7 +340,7 @@ namespace Telderix.NewPk.Core {
 			}
 
 			//斩杀
-			ZhanShaBLPassiveSkill zhanShaBLPassiveSkill = (ZhanShaBLPassiveSkill)(sender.GetZhanShaBLPassiveSkill ());
+			ZhanShaBLPassiveSkill zhanShaBLPassiveSkill = sender.GetZhanShaBLPassiveSkill ();
 			if (zhanShaBLPassiveSkill != null) {
 				if (zhanShaBLPassiveSkill.shanghaiWanfenbi > 0) {
 						// The receiver's normalized HP is converted to parts per ten thousand to
@@ -355,7 +355,7 @@ namespace Telderix.NewPk.Core {
 				}
 			}
 			//雪虐
-			XueXuexianBLPassiveSkill xueXuexianBLPassiveSkill = (XueXuexianBLPassiveSkill)(sender.GetXuexuexianBLPassiveSkill ());
+			XueXuexianBLPassiveSkill xueXuexianBLPassiveSkill = sender.GetXuexuexianBLPassiveSkill ();
 			if (xueXuexianBLPassiveSkill != null) {
 				if (xueXuexianBLPassiveSkill.shanghaiWanfenbi > 0) {
 						// This is the mirror of the execute check above: it boosts only while HP
@@ -372,7 +372,7 @@ namespace Telderix.NewPk.Core {
 
 			//对承受dot伤受伤伤害加深
 			if (IsFromDot (damageSource)) {
-				DotShanghaiZhengjiaGuanghuanBLPassiveSkill dotShanghaiZhengjiaGuanghuanBLPassiveSkill = (DotShanghaiZhengjiaGuanghuanBLPassiveSkill)(sender.GetDotShanghaiZhengjiaGuanghuanBLPassiveSkill ());
+				DotShanghaiZhengjiaGuanghuanBLPassiveSkill dotShanghaiZhengjiaGuanghuanBLPassiveSkill = sender.GetDotShanghaiZhengjiaGuanghuanBLPassiveSkill ();
 				if (dotShanghaiZhengjiaGuanghuanBLPassiveSkill != null) {
 					long targetWanfenbi = dotShanghaiZhengjiaGuanghuanBLPassiveSkill.GetShangHaiWanfenbi (damageSource);
 
@@ -391,7 +391,7 @@ namespace Telderix.NewPk.Core {
 				// Both skill-type bonuses apply only to Jineng and Dazhao skills. Buff and jump
 				// damage with a null skill are excluded.
 				if (skill.type == SkillType.Jineng || skill.type == SkillType.Dazhao) {
-					JinengJishuQianghuaBLPassiveSkill jinengJishuQianghuaBLPassiveSkill = (JinengJishuQianghuaBLPassiveSkill)(sender.GetJinengJishuQianghuaBLPassiveSkill ());
+					JinengJishuQianghuaBLPassiveSkill jinengJishuQianghuaBLPassiveSkill = sender.GetJinengJishuQianghuaBLPassiveSkill ();
 					if (jinengJishuQianghuaBLPassiveSkill != null) {
 						long shanghaiValue = jinengJishuQianghuaBLPassiveSkill.GetJiachengWanfenbi ();
 						if (0 < shanghaiValue) {

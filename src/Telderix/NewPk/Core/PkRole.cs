@@ -184,7 +184,7 @@ namespace Telderix.NewPk.Core
             {
                 return;
             }
-            Role receiver = (Role)this;//recoder
+            Role receiver = this;//recoder
             if (receiver.stateMachine.IsDead())
             {
                 if (BLDebug.isLogErrorEnabled)

@@ -1921,7 +1921,7 @@ namespace Telderix.NewPk.Core
                     continue;
                 }
 
-                if (shandiaowupinliebiao.Contains((long)buffRunnerTmp.buffId) || shandiaocategory.Contains((long)buffRunnerTmp.buffConfig.buffTendency))
+                if (shandiaowupinliebiao.Contains(buffRunnerTmp.buffId) || shandiaocategory.Contains(buffRunnerTmp.buffConfig.buffTendency))
                 {
                     toBeRemoveBuffList.Add(buffRunnerTmp); //临时存储之疯了
                 }

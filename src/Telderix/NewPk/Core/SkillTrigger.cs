@@ -102,7 +102,7 @@ namespace Telderix.NewPk.Core {
 		{
 			// With no step list, or a single step of 0, the base values are used unchanged at
 			// every level.
-			if ((object)buchangs == null || buchangs.Count <= 0) {
+			if (buchangs == null || buchangs.Count <= 0) {
 				return SecurityCore.ConvertToSecurityLongArray(canshus.ToArray());
 			}
 			if (buchangs.Count == 1 && buchangs[0] == 0) {

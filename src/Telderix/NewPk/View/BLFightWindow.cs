@@ -848,14 +848,14 @@ namespace Telderix.NewPk.View
 					}
 					else
 					{
-						anchoredPosition.y = Mathf.Min(anchoredPosition.y + (float)num, hitCountBasePos.y + 40f);
+						anchoredPosition.y = Mathf.Min(anchoredPosition.y + num, hitCountBasePos.y + 40f);
 					}
 				}
 				else
 				{
 					// With no new hit this frame, the counter sinks back toward its base by the
 					// same step.
-					anchoredPosition.y = Mathf.Max(anchoredPosition.y - (float)num, hitCountBasePos.y);
+					anchoredPosition.y = Mathf.Max(anchoredPosition.y - num, hitCountBasePos.y);
 				}
 				hitComboNumTextTrans.anchoredPosition = anchoredPosition;
 				Vector2 anchoredPosition2 = hitComboCharImageTrans.anchoredPosition;
@@ -874,12 +874,12 @@ namespace Telderix.NewPk.View
 					}
 					else
 					{
-						anchoredPosition2.y = Mathf.Min(anchoredPosition2.y + (float)num * 1.625f, hitCharBasePos.y + 65f);
+						anchoredPosition2.y = Mathf.Min(anchoredPosition2.y + num * 1.625f, hitCharBasePos.y + 65f);
 					}
 				}
 				else
 				{
-					anchoredPosition2.y = Mathf.Max(anchoredPosition2.y - (float)num * 1.625f, hitCharBasePos.y);
+					anchoredPosition2.y = Mathf.Max(anchoredPosition2.y - num * 1.625f, hitCharBasePos.y);
 				}
 				hitComboCharImageTrans.anchoredPosition = anchoredPosition2;
 				if (hitInfo.IsTimeToChanageColor())
@@ -930,7 +930,7 @@ namespace Telderix.NewPk.View
 					rectTransform2.anchoredPosition = hitComboBgPoints[j];
 					// The pulse widens X only: 1.2, or 3.6 on a frame that also switched the
 					// background, with Y held at 1. It then eases back to 1 after 0.04 s.
-					Vector3 a = Vector3.one * 1.2f * ((float)(flag4 ? 3 : 1));
+					Vector3 a = Vector3.one * 1.2f * (flag4 ? 3 : 1);
 					a.y = 1f;
 					Sequence sequence = DOTween.Sequence();
 					TweenSettingsExtensions.Insert(sequence, 0f, rectTransform2.DOShakeAnchorPos(0.16f, 8f, 10, 90f));
@@ -1399,11 +1399,11 @@ namespace Telderix.NewPk.View
 				// the dictionary is never cleared after that.
 				if (!percentTmps.ContainsKey(i))
 				{
-					float num = 1f / (float)playerEnergyList.Count;
+					float num = 1f / playerEnergyList.Count;
 					// Thresholds are truncated to two decimals and cached per index; with 10 pips,
 					// pip i lights once percent reaches (i+1)/10, e.g. pip 2 at 0.3. The cache
 					// assumes the pip count never changes after the first call.
-					percentTmps.Add(i, (int)((float)(i + 1) * num * 100f) / 100f);
+					percentTmps.Add(i, (int)((i + 1) * num * 100f) / 100f);
 				}
 				float num2 = percentTmps[i];
 				if (num2 <= percent)
@@ -1440,7 +1440,7 @@ namespace Telderix.NewPk.View
 			// num4 is 3 and the fill is 0.7. At exactly 1.0 the fill is 0.
 			float num3 = percent * 10f;
 			int num4 = Mathf.FloorToInt(num3);
-			float num5 = num3 - (float)num4;
+			float num5 = num3 - num4;
 			if (frontImage.fillAmount != num5)
 			{
 				frontImage.fillAmount = num5;

@@ -93,7 +93,7 @@ namespace Telderix.NewPk.View
             if (effectDuration < duration)
             {
                 Telderix.NewPk.Core.LogicTime.GetCurrent().DelayRunByTime(duration - effectDuration,
-                    (System.Action) (() =>
+                    () =>
                     {
                         if (!caches.ContainsKey(bottle))
                         {
@@ -131,7 +131,7 @@ namespace Telderix.NewPk.View
                             ani.Rebind();
                         }
                         cDingEffect.timeScale = 1f;
-                    }));
+                    });
             }
             else
             {
@@ -177,12 +177,12 @@ namespace Telderix.NewPk.View
                      .LogicTime
                      .GetCurrent()
                      .DelayRunByTime(duration,
-                         (System.Action) (() =>
+                         () =>
                          {
                              CDingEffect cDingEffect = caches[bottle];
                              GameObject cdObj = cDingEffect.cdObj;
                              cdObj.SetActive(false);
-                         }));
+                         });
         }
 
         /// <summary>

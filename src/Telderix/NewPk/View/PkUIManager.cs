@@ -45,9 +45,9 @@ namespace Telderix.NewPk.View
 			PreparePveDialog();
 
             // Times InitData in milliseconds for the performance log.
-            long currTime = (long)TimeUtil.currentTimeMillis();
+            long currTime = TimeUtil.currentTimeMillis();
             pkWindow.InitData();
-            long finishTime = (long)TimeUtil.currentTimeMillis();
+            long finishTime = TimeUtil.currentTimeMillis();
             if (BLDebug.isLog2FileEnable)
             {
                 BLDebug.Log2File("[PerformanceCounter] - pkWindow.InitData|耗时：" + (finishTime - currTime) + "|Time.realtimeSinceStartup" + Time.realtimeSinceStartup); 

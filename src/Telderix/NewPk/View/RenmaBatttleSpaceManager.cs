@@ -96,7 +96,7 @@ namespace Telderix.NewPk.View
 					{
 						// The light exists only if "level_02" is found; otherwise OnEnableSkyBox
 						// and OnDisableSkyBox dereference a null light.
-						gzc = GameObject.Find ("level_02") as GameObject;
+						gzc = GameObject.Find ("level_02");
 						if (gzc != null) {
 							gzc.transform.position = center;
 							GameObject dlight = new GameObject ("DirLight");

@@ -44,7 +44,7 @@ namespace net.telderix.common.util
         {
             // src is widened to long before multiplying, so src * wanfenbi cannot overflow int.
             // The integer division truncates: 7 * 15000 / 10000 = 10.
-            long ln = (long)src * wanfenbi / 10000;
+            long ln = src * wanfenbi / 10000;
             return (int)ln;
         }
 

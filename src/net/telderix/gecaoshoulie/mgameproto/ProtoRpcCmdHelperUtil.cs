@@ -329,7 +329,7 @@ namespace net.telderix.gecaoshoulie.mgameproto
                 ProtoRpcCmdHelper protoRpcCmdHelper = protoRpcCmdHelperArr[i];
                 // The helper's result is cast to int so it can be compared with the plain number
                 // that every helper returns when the object is not its own.
-                int reslult = (int)protoRpcCmdHelper.getCmdFromRequest(obj);
+                int reslult = protoRpcCmdHelper.getCmdFromRequest(obj);
                 // -2499 is the only value treated as "not this helper". Any other value, including
                 // zero or a negative number, ends the search and is returned as a command.
                 if (reslult != -2499)

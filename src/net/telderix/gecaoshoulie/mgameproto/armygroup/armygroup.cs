@@ -92,7 +92,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     /// written as an embedded message when non-null. When it is null nothing is written, and the
     /// receiver sees null.
     /// </summary>
-    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue(null)]
     public ArmyGroupDoContributionProtoBufRequest orgReqObj
     {
       get => 
@@ -150,7 +150,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     /// <summary>
     /// Echo of the worship request. It is null if the sender left it unset.
     /// </summary>
-    [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+    [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
     public ArmyGroupDoWorshipProtoBufRequest orgReqObj
     {
       get => 
@@ -224,7 +224,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
         this._noticeContent = value;
     }
 
-    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue(null)]
     public ArmyGroupEditArmyGroupNoticeProtoBufRequest orgReqObj
     {
       get => 
@@ -279,7 +279,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
         this._exitTime = value;
     }
 
-    [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+    [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
     public ArmyGroupExitArmyGroupProtoBufRequest orgReqObj
     {
       get => 
@@ -331,7 +331,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     public List<ArmyGroupJoinApplyMemberModel> applicants =>
       this._applicants;
 
-    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue(null)]
     public ArmyGroupGetApplyArmyGroupListProtoBufRequest orgReqObj
     {
       get => 
@@ -377,7 +377,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     /// An embedded message that is null when the reply omits tag 1, so readers need a null check
     /// before using groupDetailInfo.
     /// </summary>
-    [ProtoMember(1, IsRequired=false, Name="groupDetailInfo", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+    [ProtoMember(1, IsRequired=false, Name="groupDetailInfo", DataFormat=DataFormat.Default), DefaultValue(null)]
     public ArmyGroupDetailInfo groupDetailInfo
     {
       get => 
@@ -386,7 +386,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
         this._groupDetailInfo = value;
     }
 
-    [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+    [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
     public ArmyGroupGetArmyGroupDetailInfoProtoBufRequest orgReqObj
     {
       get => 
@@ -449,7 +449,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     public List<ArmyGroupMember> members =>
       this._members;
 
-    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue(null)]
     public ArmyGroupGetArmyGroupHallInfoProtoBufRequest orgReqObj
     {
       get => 
@@ -511,7 +511,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     public List<int> myApplyList =>
       this._myApplyList;
 
-    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue(null)]
     public ArmyGroupGetArmyGroupListForMergeProtoBufRequest orgReqObj
     {
       get => 
@@ -575,7 +575,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     public List<ArmyGroupIndexInfo> armyGroupSimpleInfos =>
       this._armyGroupSimpleInfos;
 
-    [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+    [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
     public ArmyGroupGetArmyGroupListProtoBufRequest orgReqObj
     {
       get => 
@@ -624,7 +624,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     public List<ArmyGroupMemberItemModel> members =>
       this._members;
 
-    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+    [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue(null)]
     public ArmyGroupGetArmyGroupMemberListProtoBufRequest orgReqObj
     {
       get => 
@@ -687,7 +687,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     /// A non-null but empty request is still written here as an embedded message with zero length,
     /// so the receiver gets an instance rather than null.
     /// </summary>
-    [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+    [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
     public ArmyGroupGetContributionInfoProtoBufRequest orgReqObj
     {
       get => 
@@ -735,7 +735,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
     /// Echo of the field-less request. The same null versus empty-instance distinction applies as
     /// in the contribution reply.
     /// </summary>
-    [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+    [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
     public ArmyGroupGetMergeApplicationListProtoBufRequest orgReqObj
     {
       get => 

@@ -56,19 +56,19 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
 				{
 					// An empty byte array decodes to a message with every field at its default,
 					// not to null, since protobuf-net reads zero fields from an empty stream.
-					case TProto_Cmd.CROSSSERVERWAR_GETACTIVITYINFO:return Serializer.Deserialize<CrossServerWarGetActivityInfoProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_STARTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarStartCaptureFightProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_REPORTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarReportCaptureFightProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GETAREAINFO:return Serializer.Deserialize<CrossServerWarGetAreaInfoProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_PICKUPREWARD:return Serializer.Deserialize<CrossServerWarPickUpRewardProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_EDITTEAM:return Serializer.Deserialize<CrossServerWarEditTeamProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GETRANKINFO:return Serializer.Deserialize<CrossServerWarGetRankInfoProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GIVEUPCAPTURE:return Serializer.Deserialize<CrossServerWarGiveUpCaptureProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_PRECAPTURECHECK:return Serializer.Deserialize<CrossServerWarPreCaptureCheckProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_ISOPEN:return Serializer.Deserialize<CrossServerWarIsOpenProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_STARTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarStartBossFightProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_REPORTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarReportBossFightProtoBufRequest>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GETBOSSPROFIT:return Serializer.Deserialize<CrossServerWarGetBossProfitProtoBufRequest>((Stream)new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETACTIVITYINFO:return Serializer.Deserialize<CrossServerWarGetActivityInfoProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_STARTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarStartCaptureFightProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_REPORTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarReportCaptureFightProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETAREAINFO:return Serializer.Deserialize<CrossServerWarGetAreaInfoProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_PICKUPREWARD:return Serializer.Deserialize<CrossServerWarPickUpRewardProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_EDITTEAM:return Serializer.Deserialize<CrossServerWarEditTeamProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETRANKINFO:return Serializer.Deserialize<CrossServerWarGetRankInfoProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GIVEUPCAPTURE:return Serializer.Deserialize<CrossServerWarGiveUpCaptureProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_PRECAPTURECHECK:return Serializer.Deserialize<CrossServerWarPreCaptureCheckProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_ISOPEN:return Serializer.Deserialize<CrossServerWarIsOpenProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_STARTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarStartBossFightProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_REPORTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarReportBossFightProtoBufRequest>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETBOSSPROFIT:return Serializer.Deserialize<CrossServerWarGetBossProfitProtoBufRequest>(new MemoryStream(bytes)); 
 	
 				}
 			}
@@ -90,19 +90,19 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
 			{
 				switch (cmd)
 				{
-					case TProto_Cmd.CROSSSERVERWAR_GETACTIVITYINFO:return Serializer.Deserialize<CrossServerWarGetActivityInfoProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_STARTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarStartCaptureFightProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_REPORTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarReportCaptureFightProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GETAREAINFO:return Serializer.Deserialize<CrossServerWarGetAreaInfoProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_PICKUPREWARD:return Serializer.Deserialize<CrossServerWarPickUpRewardProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_EDITTEAM:return Serializer.Deserialize<CrossServerWarEditTeamProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GETRANKINFO:return Serializer.Deserialize<CrossServerWarGetRankInfoProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GIVEUPCAPTURE:return Serializer.Deserialize<CrossServerWarGiveUpCaptureProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_PRECAPTURECHECK:return Serializer.Deserialize<CrossServerWarPreCaptureCheckProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_ISOPEN:return Serializer.Deserialize<CrossServerWarIsOpenProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_STARTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarStartBossFightProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_REPORTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarReportBossFightProtoBufResponse>((Stream)new MemoryStream(bytes)); 
-					case TProto_Cmd.CROSSSERVERWAR_GETBOSSPROFIT:return Serializer.Deserialize<CrossServerWarGetBossProfitProtoBufResponse>((Stream)new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETACTIVITYINFO:return Serializer.Deserialize<CrossServerWarGetActivityInfoProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_STARTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarStartCaptureFightProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_REPORTCAPTUREFIGHT:return Serializer.Deserialize<CrossServerWarReportCaptureFightProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETAREAINFO:return Serializer.Deserialize<CrossServerWarGetAreaInfoProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_PICKUPREWARD:return Serializer.Deserialize<CrossServerWarPickUpRewardProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_EDITTEAM:return Serializer.Deserialize<CrossServerWarEditTeamProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETRANKINFO:return Serializer.Deserialize<CrossServerWarGetRankInfoProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GIVEUPCAPTURE:return Serializer.Deserialize<CrossServerWarGiveUpCaptureProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_PRECAPTURECHECK:return Serializer.Deserialize<CrossServerWarPreCaptureCheckProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_ISOPEN:return Serializer.Deserialize<CrossServerWarIsOpenProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_STARTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarStartBossFightProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_REPORTBOSSFIGHT:return Serializer.Deserialize<CrossServerWarReportBossFightProtoBufResponse>(new MemoryStream(bytes)); 
+					case TProto_Cmd.CROSSSERVERWAR_GETBOSSPROFIT:return Serializer.Deserialize<CrossServerWarGetBossProfitProtoBufResponse>(new MemoryStream(bytes)); 
 	
 				}
 			}

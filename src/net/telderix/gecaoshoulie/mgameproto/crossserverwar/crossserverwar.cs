@@ -20,7 +20,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
     public class CrossServerWarStartBossFightProtoBufResponse : IExtensible
     {
         private net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo _errInfo;
-        [ProtoMember(1, IsRequired=false, Name="errInfo", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(1, IsRequired=false, Name="errInfo", DataFormat=DataFormat.Default), DefaultValue(null)]
         public net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo errInfo
         {
             get
@@ -34,7 +34,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
         }
 
         private net.telderix.gecaoshoulie.mgameproto.common.EnterFightData _enterFightData;
-        [DefaultValue((string) null), ProtoMember(2, IsRequired=false, Name="enterFightData", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(2, IsRequired=false, Name="enterFightData", DataFormat=DataFormat.Default)]
         public net.telderix.gecaoshoulie.mgameproto.common.EnterFightData enterFightData
         {
             get
@@ -71,7 +71,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
         /// &lt;&lt; 3) | 2 = 1594, a two-byte varint, and the request is written as a
         /// length-prefixed sub-message only when non-null.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
         public CrossServerWarStartBossFightProtoBufRequest orgReqObj
         {
             get
@@ -108,7 +108,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
     public class CrossServerWarStartCaptureFightProtoBufRequest : IExtensible
     {
         private net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo _errInfo;
-        [ProtoMember(1, IsRequired=false, Name="errInfo", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(1, IsRequired=false, Name="errInfo", DataFormat=DataFormat.Default), DefaultValue(null)]
         public net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo errInfo
         {
             get
@@ -164,7 +164,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
     public class CrossServerWarStartCaptureFightProtoBufResponse : IExtensible
     {
         private net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo _errInfo;
-        [ProtoMember(1, IsRequired=false, Name="errInfo", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(1, IsRequired=false, Name="errInfo", DataFormat=DataFormat.Default), DefaultValue(null)]
         public net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo errInfo
         {
             get
@@ -178,7 +178,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
         }
 
         private net.telderix.gecaoshoulie.mgameproto.common.EnterFightData _enterFightData;
-        [DefaultValue((string) null), ProtoMember(2, IsRequired=false, Name="enterFightData", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(2, IsRequired=false, Name="enterFightData", DataFormat=DataFormat.Default)]
         public net.telderix.gecaoshoulie.mgameproto.common.EnterFightData enterFightData
         {
             get
@@ -224,7 +224,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crossserverwar
         }
 
         private CrossServerWarStartCaptureFightProtoBufRequest _orgReqObj;
-        [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
         public CrossServerWarStartCaptureFightProtoBufRequest orgReqObj
         {
             get

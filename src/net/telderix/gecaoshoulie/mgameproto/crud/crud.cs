@@ -42,7 +42,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crud
         /// never interprets. A null array is not written and stays null on read.
         /// </summary>
         private byte[] _beanProtobufBytes;
-        [ProtoMember(4, IsRequired=false, Name="beanProtobufBytes", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(4, IsRequired=false, Name="beanProtobufBytes", DataFormat=DataFormat.Default), DefaultValue(null)]
         public byte[] beanProtobufBytes
         {
             get
@@ -102,7 +102,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crud
             }
         }
 
-        [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue((string) null)]
+        [ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default), DefaultValue(null)]
         public CRUDaddDbBeanforIdProtoBufRequest orgReqObj
         {
             get
@@ -214,7 +214,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crud
         }
 
         private CRUDdelDbBeanbyIdProtoBufRequest _orgReqObj;
-        [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
         public CRUDdelDbBeanbyIdProtoBufRequest orgReqObj
         {
             get
@@ -298,7 +298,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crud
         /// The record comes back in the same tag-4 bytes field the add request uses. Decoding it by
         /// beanClassName is left to the caller.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(4, IsRequired=false, Name="beanProtobufBytes", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(4, IsRequired=false, Name="beanProtobufBytes", DataFormat=DataFormat.Default)]
         public byte[] beanProtobufBytes
         {
             get
@@ -312,7 +312,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crud
         }
 
         private CRUDgetDbBeanbyIdProtoBufRequest _orgReqObj;
-        [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
         public CRUDgetDbBeanbyIdProtoBufRequest orgReqObj
         {
             get
@@ -519,7 +519,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.crud
         /// <summary>
         /// Nests the query that produced this page under tag 199, written only when non-null.
         /// </summary>
-        [DefaultValue((string) null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
+        [DefaultValue(null), ProtoMember(0xc7, IsRequired=false, Name="orgReqObj", DataFormat=DataFormat.Default)]
         public CRUDqueryDbBeanProtoBufRequest orgReqObj
         {
             get

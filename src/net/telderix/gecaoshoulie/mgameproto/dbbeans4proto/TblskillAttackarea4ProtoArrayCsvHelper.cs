@@ -256,7 +256,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 
             string filepath = UnityEngine.Application.streamingAssetsPath + "/ProtoBufBytes/" + "TblskillAttackarea4ProtoArray.bytes";
             System.IO.FileInfo fileInfo = new System.IO.FileInfo(filepath);
-            string fullName = (fileInfo as System.IO.FileSystemInfo).FullName;
+            string fullName = fileInfo.FullName;
             BLDebug.LogWarning("saveProtobufBytes==" + fileInfo.Name + "|元素个数：" + tcpa.tblskillAttackareaItems.Count + filepath + "|" + fullName);
             
             byte[] bytes = ProtoBufUtil.ProtoBufToBytes<TblskillAttackarea4ProtoArray>(tcpa);

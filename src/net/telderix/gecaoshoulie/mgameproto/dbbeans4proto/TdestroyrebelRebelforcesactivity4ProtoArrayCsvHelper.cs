@@ -49,7 +49,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 localArray = arr;
                 // The existing dictionary is reused and cleared, so ids missing from the new array
                 // stop resolving through the index.
-                if ((object)localDic == null)
+                if (localDic == null)
                 {
                     localDic = new Dictionary<int, TdestroyrebelRebelforcesactivity4Proto>();
                 }
@@ -79,7 +79,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             // The index is used only when it is non-empty. An id missing from it still falls
             // through to the scan, which may return the -1000 default row.
-            if (localArray != null && (object)localDic != null && localDic.Count > 0)
+            if (localArray != null && localDic != null && localDic.Count > 0)
             {
                 TdestroyrebelRebelforcesactivity4Proto value = null;
                 if (localDic.TryGetValue(activityIdTmp, out value))
@@ -187,7 +187,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             // A null array, a null item list or a null predicate all give null. The loop would
             // otherwise throw.
-            if (tcpa == null || (object)tcpa.tdestroyrebelRebelforcesactivityItems == null || (object)compareFunc == null)
+            if (tcpa == null || tcpa.tdestroyrebelRebelforcesactivityItems == null || (object)compareFunc == null)
             {
                 return null;
             }
@@ -213,7 +213,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         {
             // Null input gives null, while no matches gives an empty list, so callers must handle
             // both.
-            if (tcpa == null || (object)tcpa.tdestroyrebelRebelforcesactivityItems == null || (object)compareFunc == null)
+            if (tcpa == null || tcpa.tdestroyrebelRebelforcesactivityItems == null || (object)compareFunc == null)
             {
                 return null;
             }

@@ -252,7 +252,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
                 return;
             }
             // Zeroed before serializing so the saved bytes do not carry a sync timestamp.
-            tcpa.lastUpdateTime = (long)0;
+            tcpa.lastUpdateTime = 0;
             string path = Application.streamingAssetsPath + "/ProtoBufBytes/" + "TequipBaptizetype4ProtoArray" + ".bytes";
             FileInfo fileInfo = new FileInfo(path);
             string fullPath = fileInfo.FullName;

@@ -47,7 +47,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		   // replaced.
 		   for (int i = 0; i < arr.tequipFailoddsItems.Count; i++) {
 		      TequipFailodds4Proto objTmp = arr.tequipFailoddsItems[i];
-			localDic[(int)(objTmp.rateProgressType)] = objTmp;
+			localDic[objTmp.rateProgressType] = objTmp;
 		   }
 		}
 

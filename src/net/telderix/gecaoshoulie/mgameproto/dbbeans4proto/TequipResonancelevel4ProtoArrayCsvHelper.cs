@@ -48,7 +48,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 		   // replaced.
 		   for (int i = 0; i < arr.tequipResonancelevelItems.Count; i++) {
 		      TequipResonancelevel4Proto objTmp = arr.tequipResonancelevelItems[i];
-			localDic[(int)(objTmp.resonanceLevel)] = objTmp;
+			localDic[objTmp.resonanceLevel] = objTmp;
 		   }
 		}
 

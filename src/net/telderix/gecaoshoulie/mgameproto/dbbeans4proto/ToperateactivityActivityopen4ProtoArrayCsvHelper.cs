@@ -166,7 +166,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             string csvFilePath = "/csvfiles/Public/World/TOperateActivity(运营活动)_Activityopen(活动开启控制表).csv";
             // This caches the result, unlike the method above. Any later load returns this array
             // until syncServerConfig replaces it.
-            localArray = ToperateactivityActivityopen4ProtoArrayCsvHelper.loadToperateactivityActivityopen4ProtoArrayFromCsvFile(csvFilePath) as ToperateactivityActivityopen4ProtoArray;
+            localArray = ToperateactivityActivityopen4ProtoArrayCsvHelper.loadToperateactivityActivityopen4ProtoArrayFromCsvFile(csvFilePath);
             return localArray;
         }
 

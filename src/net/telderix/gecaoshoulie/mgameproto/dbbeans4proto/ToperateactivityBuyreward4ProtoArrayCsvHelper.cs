@@ -158,7 +158,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             string csvFilePath = "/csvfiles/Public/World/TOperateActivity(运营活动)_Buyreward(购买有礼).csv";
             // Caches the result, so later loads keep returning it until syncServerConfig replaces
             // it.
-            localArray = ToperateactivityBuyreward4ProtoArrayCsvHelper.loadToperateactivityBuyreward4ProtoArrayFromCsvFile(csvFilePath) as ToperateactivityBuyreward4ProtoArray;
+            localArray = ToperateactivityBuyreward4ProtoArrayCsvHelper.loadToperateactivityBuyreward4ProtoArrayFromCsvFile(csvFilePath);
             return localArray;
         }
 

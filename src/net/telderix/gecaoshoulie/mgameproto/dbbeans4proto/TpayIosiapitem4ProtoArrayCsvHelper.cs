@@ -247,7 +247,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
             for (int i = 0; i < tcpa.tpayIosiapitemItems.Count; i++)
             {
-                TpayIosiapitem4Proto tcp = (TpayIosiapitem4Proto)tcpa.tpayIosiapitemItems[i];
+                TpayIosiapitem4Proto tcp = tcpa.tpayIosiapitemItems[i];
                 // The first match in list order wins, so with duplicate ids the earliest row is
                 // returned.
                 if (compareFunc(tcp))
@@ -277,7 +277,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
             for (int i = 0; i < tcpa.tpayIosiapitemItems.Count; i++)
             {
-                TpayIosiapitem4Proto tcp = (TpayIosiapitem4Proto)tcpa.tpayIosiapitemItems[i];
+                TpayIosiapitem4Proto tcp = tcpa.tpayIosiapitemItems[i];
                 if (compareFunc(tcp))
                 {
                     resultList.Add(tcp);

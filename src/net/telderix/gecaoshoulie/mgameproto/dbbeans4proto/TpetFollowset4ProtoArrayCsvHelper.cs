@@ -238,7 +238,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
             for (int i = 0; i < tcpa.tpetFollowsetItems.Count; i++)
             {
-                TpetFollowset4Proto tcp = (TpetFollowset4Proto)tcpa.tpetFollowsetItems[i];
+                TpetFollowset4Proto tcp = tcpa.tpetFollowsetItems[i];
                 // The first match in list order wins.
                 if (compareFunc(tcp))
                 {
@@ -267,7 +267,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
             for (int i = 0; i < tcpa.tpetFollowsetItems.Count; i++)
             {
-                TpetFollowset4Proto tcp = (TpetFollowset4Proto)tcpa.tpetFollowsetItems[i];
+                TpetFollowset4Proto tcp = tcpa.tpetFollowsetItems[i];
                 if (compareFunc(tcp))
                 {
                     resultList.Add(tcp);

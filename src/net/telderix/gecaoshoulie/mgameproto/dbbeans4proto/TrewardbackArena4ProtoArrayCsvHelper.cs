@@ -156,7 +156,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			{
 				// Serial number -1000 acts as the default row for any id that has no row of its
 				// own.
-				tcp = getTrewardbackArena4Proto(tcpa, (TrewardbackArena4Proto tcp2) => tcp2 != null && (int)tcp2.serialNumber == -1000);
+				tcp = getTrewardbackArena4Proto(tcpa, (TrewardbackArena4Proto tcp2) => tcp2 != null && tcp2.serialNumber == -1000);
 			}
 			return tcp;
 		}
@@ -168,7 +168,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			{
 				// Because of the -1000 fallback, this returns true for every id whenever a default
 				// row exists.
-				tcp = getTrewardbackArena4Proto(tcpa, (TrewardbackArena4Proto tcp2) => tcp2 != null && (int)tcp2.serialNumber == -1000);
+				tcp = getTrewardbackArena4Proto(tcpa, (TrewardbackArena4Proto tcp2) => tcp2 != null && tcp2.serialNumber == -1000);
 			}
 			return tcp != null;
 		}

@@ -155,7 +155,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			{
 				// Serial number -1000 is the default row returned for ids that have no row of
 				// their own.
-				tcp = getTrewardbackArmynuclei4Proto(tcpa, (TrewardbackArmynuclei4Proto tcp2) => tcp2 != null && (int)tcp2.serialNumber == -1000);
+				tcp = getTrewardbackArmynuclei4Proto(tcpa, (TrewardbackArmynuclei4Proto tcp2) => tcp2 != null && tcp2.serialNumber == -1000);
 			}
 			return tcp;
 		}
@@ -167,7 +167,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			{
 				// With a -1000 row present, this returns true for any id, not just for ids that
 				// exist.
-				tcp = getTrewardbackArmynuclei4Proto(tcpa, (TrewardbackArmynuclei4Proto tcp2) => tcp2 != null && (int)tcp2.serialNumber == -1000);
+				tcp = getTrewardbackArmynuclei4Proto(tcpa, (TrewardbackArmynuclei4Proto tcp2) => tcp2 != null && tcp2.serialNumber == -1000);
 			}
 			return tcp != null;
 		}

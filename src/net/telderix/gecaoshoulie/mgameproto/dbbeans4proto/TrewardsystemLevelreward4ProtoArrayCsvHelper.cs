@@ -30,7 +30,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 				public static void loadBytesOnAndroidOrIOS (){
 		loadProtobufBytes(obj =>
 				{
-					localArray = (TrewardsystemLevelreward4ProtoArray)obj;
+					localArray = obj;
 				},msg =>
 				{
 					BLDebug.LogError("TrewardsystemLevelreward4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);

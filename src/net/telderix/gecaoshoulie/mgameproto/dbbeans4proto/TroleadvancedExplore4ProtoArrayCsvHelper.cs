@@ -151,7 +151,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		public static TroleadvancedExplore4Proto getTroleadvancedExplore4Proto(TroleadvancedExplore4ProtoArray tcpa,Func<TroleadvancedExplore4Proto,bool> compareFunc) {
 			if (tcpa == null || tcpa.troleadvancedExploreItems == null || compareFunc==null) return null;
 			for(int i=0;i< tcpa.troleadvancedExploreItems.Count;i++){
-				TroleadvancedExplore4Proto bean = (TroleadvancedExplore4Proto)tcpa.troleadvancedExploreItems[i];
+				TroleadvancedExplore4Proto bean = tcpa.troleadvancedExploreItems[i];
 				if(compareFunc(bean)){
 					return bean;
 				}
@@ -167,7 +167,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 			if (tcpa == null || tcpa.troleadvancedExploreItems == null || compareFunc==null) return null;
 			List<TroleadvancedExplore4Proto> list = new List<TroleadvancedExplore4Proto> (); 
 			for(int i=0;i< tcpa.troleadvancedExploreItems.Count;i++){
-				TroleadvancedExplore4Proto bean = (TroleadvancedExplore4Proto)tcpa.troleadvancedExploreItems[i];
+				TroleadvancedExplore4Proto bean = tcpa.troleadvancedExploreItems[i];
 				if(compareFunc(bean)){
 					list.Add(bean);
 				}

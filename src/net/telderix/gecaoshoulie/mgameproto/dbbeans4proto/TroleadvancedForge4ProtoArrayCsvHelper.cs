@@ -147,7 +147,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 		public static TroleadvancedForge4Proto getTroleadvancedForge4Proto(TroleadvancedForge4ProtoArray tcpa,Func<TroleadvancedForge4Proto,bool> compareFunc) {
 			if (tcpa == null || tcpa.troleadvancedForgeItems == null || compareFunc==null) return null;
 			for(int i=0;i< tcpa.troleadvancedForgeItems.Count;i++){
-				TroleadvancedForge4Proto bean = (TroleadvancedForge4Proto)tcpa.troleadvancedForgeItems[i];
+				TroleadvancedForge4Proto bean = tcpa.troleadvancedForgeItems[i];
 				if(compareFunc(bean)){
 					return bean;
 				}
@@ -159,7 +159,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto {
 			if (tcpa == null || tcpa.troleadvancedForgeItems == null || compareFunc==null) return null;
 			List<TroleadvancedForge4Proto> list = new List<TroleadvancedForge4Proto> (); 
 			for(int i=0;i< tcpa.troleadvancedForgeItems.Count;i++){
-				TroleadvancedForge4Proto bean = (TroleadvancedForge4Proto)tcpa.troleadvancedForgeItems[i];
+				TroleadvancedForge4Proto bean = tcpa.troleadvancedForgeItems[i];
 				if(compareFunc(bean)){
 					list.Add(bean);
 				}

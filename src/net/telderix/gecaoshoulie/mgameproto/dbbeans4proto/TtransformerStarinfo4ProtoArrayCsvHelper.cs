@@ -228,7 +228,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 			tcpa.lastUpdateTime = 0;
 			var path = Application.streamingAssetsPath + "/ProtoBufBytes/TtransformerStarinfo4ProtoArray.bytes";
 			FileInfo dicFile=new FileInfo(path);
-			var fnameStr = ((FileSystemInfo)dicFile).FullName;
+			var fnameStr = dicFile.FullName;
 			BLDebug.LogWarning("saveProtobufBytes=="+dicFile.Name+"|元素个数："+tcpa.ttransformerStarinfoItems.Count+path+"|"+fnameStr);
 			var bytes = ProtoBufUtil.ProtoBufToBytes<TtransformerStarinfo4ProtoArray>(tcpa);
             FileUtil.WriteAllBytes(path, bytes);

@@ -19,7 +19,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 
 		public static
 		void loadBytesOnAndroidOrIOS() {
-			loadProtobufBytes((obj) => { localArray = (TwebadminGamezonehaltcontrol4ProtoArray)obj; },
+			loadProtobufBytes((obj) => { localArray = obj; },
 			(msg) => {
 				BLDebug.LogError("TwebadminGamezonehaltcontrol4ProtoArrayCsvHelper.loadBytesOnAndroidOrIOS error:" + msg);
 			});

@@ -229,7 +229,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			}
 			for (int i = 0; i < tcpa.ttitleTitleItems.Count; i++)
 			{
-				TtitleTitle4Proto tmpTtitleTitle4Proto = (TtitleTitle4Proto)tcpa.ttitleTitleItems[i];
+				TtitleTitle4Proto tmpTtitleTitle4Proto = tcpa.ttitleTitleItems[i];
 				// The first match in list order is returned, so with duplicates the earliest row
 				// wins. This is the opposite of syncServerConfig, where the later row wins.
 				if (compareFunc(tmpTtitleTitle4Proto))
@@ -258,7 +258,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	
 			for (int i = 0; i < tcpa.ttitleTitleItems.Count; i++)
 			{
-				TtitleTitle4Proto tmpTtitleTitle4Proto = (TtitleTitle4Proto)tcpa.ttitleTitleItems[i];
+				TtitleTitle4Proto tmpTtitleTitle4Proto = tcpa.ttitleTitleItems[i];
 				if (compareFunc(tmpTtitleTitle4Proto))
 				{
 					result.Add(tmpTtitleTitle4Proto);

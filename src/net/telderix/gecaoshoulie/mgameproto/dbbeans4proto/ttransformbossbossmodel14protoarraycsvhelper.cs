@@ -225,7 +225,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			}
 			for (int i = 0; i < tcpa.ttransformBossbossmodel1Items.Count; i++)
 			{
-				TtransformBossbossmodel14Proto tmpTtransformBossbossmodel14Proto = (TtransformBossbossmodel14Proto)tcpa.ttransformBossbossmodel1Items[i];
+				TtransformBossbossmodel14Proto tmpTtransformBossbossmodel14Proto = tcpa.ttransformBossbossmodel1Items[i];
 				// The first matching row in list order wins. syncServerConfig keeps the last row
 				// for duplicate ids, so the two paths can disagree.
 				if (compareFunc(tmpTtransformBossbossmodel14Proto))
@@ -253,7 +253,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 	
 			for (int i = 0; i < tcpa.ttransformBossbossmodel1Items.Count; i++)
 			{
-				TtransformBossbossmodel14Proto tmpTtransformBossbossmodel14Proto = (TtransformBossbossmodel14Proto)tcpa.ttransformBossbossmodel1Items[i];
+				TtransformBossbossmodel14Proto tmpTtransformBossbossmodel14Proto = tcpa.ttransformBossbossmodel1Items[i];
 				if (compareFunc(tmpTtransformBossbossmodel14Proto))
 				{
 					result.Add(tmpTtransformBossbossmodel14Proto);

@@ -14,7 +14,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.starcraft
 		/// left out.
 		/// </summary>
 		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"errInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-		[global::System.ComponentModel.DefaultValue((string)null)]
+		[global::System.ComponentModel.DefaultValue(null)]
 		public net.telderix.gecaoshoulie.mgameproto.common.CommErrorInfo errInfo
 		{
 			get { return _errInfo; }

@@ -29,7 +29,7 @@ namespace net.telderix.gecaoshoulie.modules.starcraft {
 			uiRootWindow = PrefabUtils.loadPrefabToGameObject("forClient/ui/login/" + uiPrefabName, UGUIUtil.getCanvasGameObject().transform, true);
 			// Find returns null if the child is missing, and the GetComponent call would then
 			// throw. The prefab must contain this child.
-			scrollUpDown = (ScrollPanelUpDown)uiRootWindow.transform.Find("ui_scrollpanelupdown_login_zoneserverlist").GetComponent<ScrollPanelUpDown>();
+			scrollUpDown = uiRootWindow.transform.Find("ui_scrollpanelupdown_login_zoneserverlist").GetComponent<ScrollPanelUpDown>();
 
 			// The item prefab path comes from the scroll panel component on the loaded window.
 			zoneServerPrefab = PrefabUtils.LoadUI(scrollUpDown.itemPrefabPath);
