@@ -333,8 +333,7 @@ namespace Telderix.Common
             // Returns null only when the name is absent; any stored entry is cast to GameObject.
             if (effectObjs.ContainsKey(name))
             {
-                UnityEngine.Object go = effectObjs[name];
-                transform = UnityEngine.Object.Instantiate((GameObject)go).transform;
+                transform = UnityEngine.Object.Instantiate((GameObject)effectObjs[name]).transform;
                 return transform;
             }
             
@@ -346,8 +345,7 @@ namespace Telderix.Common
             // Same rule as InstiantiateFromCache: null only when the name is absent.
             if (effectObjs.ContainsKey(name))
             {
-                UnityEngine.Object go = effectObjs[name];
-                return UnityEngine.GameObject.Instantiate((GameObject)go);
+                return UnityEngine.GameObject.Instantiate((GameObject)effectObjs[name]);
             }
             return null;
         }

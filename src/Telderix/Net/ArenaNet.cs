@@ -213,8 +213,8 @@ namespace Telderix.Net
             tmpReq.commFightReport.dpsInfo = report.dpsInfo;
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler handleTimeOut = this.HandleArenareportResultTimeOut;
 
-            // Reporting a result is the only call here that passes a timeout: the default one
-            // plus a handler, so a lost report still reaches the arena
+            // Reporting a result is the only call here that passes a timeout handler (with the
+            // default timeout before it), so a lost report still reaches the arena
             // manager through the timeout path instead of leaving the battle unresolved. The
             // literal false is passed positionally; check the addReqTask signature before
             // reordering arguments.

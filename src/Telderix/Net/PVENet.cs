@@ -143,8 +143,8 @@ namespace Telderix.Net
             // Only this request has a timeout handler, so a lost result report reaches PVEManager
             // as a timeout instead of waiting for no reply.
             ProtoBufRPCUtil.ProtbufRPCTimeoutHandler handler = new ProtoBufRPCUtil.ProtbufRPCTimeoutHandler(HandlePVEreportResultPKTimeout);
-            // Passes false and the default timeout where the other requests use the defaults, which gives the
-            // report its own wait limit before the timeout handler runs.
+            // Spells out false and the default timeout only because the timeout handler comes
+            // after them; the wait is the same as the other requests'.
             ProtoBufRPCUtil.addReqTask(req, HandlePVEreportResultPKProtoBufResponse, true, false,
                                        ProtoBufRPCUtil.DEFAULT_TIMEOUT_MILLSECOND, handler);
 

@@ -602,8 +602,6 @@ namespace Telderix.UI
                     numTwo = crystalConfig.magic5PropNum2;
                     break;
             }
-            // Costs and returns are narrowed from long to int, so config values above int.MaxValue
-            // would not survive the cast.
             return new EnchanInfo()
             {
                 requireExp = config.exp,

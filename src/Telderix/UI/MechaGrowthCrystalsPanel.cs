@@ -323,7 +323,7 @@ public class MechaGrowthCrystalsPanel : UIPanel
     {
       int materialIdBySequence = HeroGrowUtil.GetCrystalMaterialIdBySequence(this.mechaInfo.mechaId, this.mechaInfo.crystalClass + 1, sequence);
       BackPackItemInfo prop = GecaoMonoBehaviourSingleton4UnityGolbal<PackageManager>.Instance.GetProp(materialIdBySequence);
-      bool isMounted = this.mechaInfo.mountedCrystals.FindIndex(c => c.mountedCrystalId == materialIdBySequence)>= 0;
+      bool isMounted = this.mechaInfo.mountedCrystals.FindIndex(c => c.mountedCrystalId == materialIdBySequence) >= 0;
       int crystalMountMaxCount = HeroGrowUtil.GetCrystalMaterialMountMaxCount(this.mechaInfo.crystalClass + 1, sequence);
       if (!isMounted)
       {

@@ -119,7 +119,7 @@ namespace Telderix.UI {
                         string percentTitle = HeroGrowUtil.GetAttributeTitleEx(pair2.Key, this.mechaId);
                         // Percent values are stored in hundredths of a percent; for example, 250
                         // is shown as "+2.50%", right-aligned to 10 characters.
-                        this.attributeTextList[index].text = percentTitle + ("+" + (pair2.Value/ 100f).ToString("f2") + "%").PadLeft(10, ' ');
+                        this.attributeTextList[index].text = percentTitle + ("+" + (pair2.Value / 100f).ToString("f2") + "%").PadLeft(10, ' ');
                         index++;
                         if (index >= this.attributeTextList.Count)
                         {

@@ -106,8 +106,8 @@ namespace Telderix.UI
         /// </summary>
         public override void RefreshContent()
         {
-            // The argument is boxed to object so this calls the panel override that rebuilds the
-            // list, not the TitleItem overload.
+            // An int goes to the panel override that rebuilds the list, not the private TitleItem
+            // overload.
             SetContent(0);
         }
 

@@ -120,7 +120,7 @@ namespace Telderix.NewPk.View
         /// </summary>
         public void showPlayer()
         {
-            UnityEngine.Camera camera = (this.mainCamera.GetComponent<UnityEngine.Camera>());
+            UnityEngine.Camera camera = this.mainCamera.GetComponent<UnityEngine.Camera>();
             // OR sets the Player layer bit in the culling mask. Calling this again leaves the mask
             // unchanged.
             camera.cullingMask |= 1 << LayerMask.NameToLayer("Player");
@@ -131,7 +131,7 @@ namespace Telderix.NewPk.View
         /// </summary>
         public void hidePlayer()
         {
-            UnityEngine.Camera camera = (this.mainCamera.GetComponent<UnityEngine.Camera>());
+            UnityEngine.Camera camera = this.mainCamera.GetComponent<UnityEngine.Camera>();
             camera.cullingMask &= ~(1 << UnityEngine.LayerMask.NameToLayer("Player"));
         }
 

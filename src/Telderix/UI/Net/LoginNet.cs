@@ -96,8 +96,8 @@ namespace Telderix.UI.Net
                 if (BLDebug.isLogErrorEnabled) BLDebug.LogError("ReqEnterGame没有服务区的端口信息");
             }
 
-            // Zone entry gets 20000 ms instead of the usual default timeout, and it is queued after any
-            // server switch above.
+            // Zone entry gets 20000 ms instead of the usual default timeout, and it is queued after
+            // any server switch above.
             ProtoBufRPCUtil.addReqTask(req, ResponseEnterGame, true, false, 20000);
         }
 

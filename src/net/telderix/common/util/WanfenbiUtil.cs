@@ -42,7 +42,7 @@ namespace net.telderix.common.util
         /// <returns></returns>
         public static int MultiplyByWanfenbi(int src, long wanfenbi)
         {
-            // src is widened to long before multiplying, so src * wanfenbi cannot overflow int.
+            // wanfenbi is long, so src is widened to long and src * wanfenbi cannot overflow int.
             // The integer division truncates: 7 * 15000 / 10000 = 10.
             long ln = src * wanfenbi / 10000;
             return (int)ln;

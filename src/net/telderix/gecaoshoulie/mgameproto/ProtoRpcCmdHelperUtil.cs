@@ -327,8 +327,6 @@ namespace net.telderix.gecaoshoulie.mgameproto
             for (int i = 0; i < protoRpcCmdHelperArr.Length; i++)
             {
                 ProtoRpcCmdHelper protoRpcCmdHelper = protoRpcCmdHelperArr[i];
-                // The helper's result is cast to int so it can be compared with the plain number
-                // that every helper returns when the object is not its own.
                 int reslult = protoRpcCmdHelper.getCmdFromRequest(obj);
                 // -2499 is the only value treated as "not this helper". Any other value, including
                 // zero or a negative number, ends the search and is returned as a command.

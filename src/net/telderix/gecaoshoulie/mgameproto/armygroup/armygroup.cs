@@ -267,7 +267,7 @@ namespace net.telderix.gecaoshoulie.mgameproto.armygroup
       Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
 
     /// <summary>
-    /// A 64-bit varint whose DefaultValue is cast to long so the attribute value's type matches the
+    /// A 64-bit varint whose DefaultValue is the long 0L so the attribute value's type matches the
     /// property. The code fixes no unit for the value. 0 is omitted on write.
     /// </summary>
     [ProtoMember(1, IsRequired=false, Name="exitTime", DataFormat=DataFormat.TwosComplement), DefaultValue(0L)]

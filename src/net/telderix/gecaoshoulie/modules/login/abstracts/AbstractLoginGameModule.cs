@@ -15,7 +15,7 @@ namespace net.telderix.gecaoshoulie.modules.login.abstracts
         public const string LS_SELECTZONESERVER = "SelectZoneServer";
         /// <summary>
         /// Maps each logic scene name to the scene instance last shown under it; a second show of
-        /// the same name replaces the earlier entry without hiding it.
+        /// SelectZoneServer hides the earlier scene first, while Login's entry is just replaced.
         /// </summary>
         protected Dictionary<string, LogicScene> showedSceneMap = new Dictionary<string, LogicScene>();
 

@@ -15,7 +15,7 @@ namespace net.telderix.gecaoshoulie.modules.pve.abstracts
 		public const string LS_MAINSCENE = "MainScene";
 
 		/// <summary>
-		/// One scene per name; a repeat show overwrites the entry without hiding the older scene.
+		/// One scene per name; a repeat show hides the older scene before replacing its entry.
 		/// </summary>
 		protected Dictionary<string, LogicScene> showedSceneMap = new Dictionary<string, LogicScene>();
 
