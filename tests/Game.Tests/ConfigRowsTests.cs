@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using Xunit;
 
 namespace Game.Tests
@@ -238,6 +239,19 @@ namespace Game.Tests
 				}
 			}
 			Directory.Delete(seeds, true);
+		}
+
+		[Fact]
+		public void AClonedRowKeepsItsDeletionFlagAndUpdateTime()
+		{
+			JalvovexLuckyreward4Proto lucky = JalvovexLuckyreward4ProtoArrayCsvHelper.CloneJalvovexLuckyreward4Proto(
+				new JalvovexLuckyreward4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			TcommLogicsceneinfo4Proto scene = TcommLogicsceneinfo4ProtoArrayCsvHelper.CloneTcommLogicsceneinfo4Proto(
+				new TcommLogicsceneinfo4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			TcompeterankLevelrank4Proto rank = TcompeterankLevelrank4ProtoArrayCsvHelper.CloneTcompeterankLevelrank4Proto(
+				new TcompeterankLevelrank4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			Assert.Equal(new[] { 1, 1, 1 }, new[] { lucky.del_flag, scene.del_flag, rank.del_flag });
+			Assert.Equal(new[] { 5L, 5L, 5L }, new[] { lucky.lastupdated_time_long, scene.lastupdated_time_long, rank.lastupdated_time_long });
 		}
 	}
 }

@@ -199,6 +199,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
         	
             JalvovexLuckyreward4Proto obj = new JalvovexLuckyreward4Proto();
 			obj.added_time_long = src.added_time_long;
+			obj.lastupdated_time_long = src.lastupdated_time_long;
+			obj.del_flag = src.del_flag;
 			obj.id = src.id;
 			obj.rankUp1 = src.rankUp1;
 			obj.rankDown1 = src.rankDown1;

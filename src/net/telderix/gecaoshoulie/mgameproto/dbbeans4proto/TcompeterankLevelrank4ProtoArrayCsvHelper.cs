@@ -274,6 +274,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             TcompeterankLevelrank4Proto dst = new TcompeterankLevelrank4Proto
             {
                 added_time_long = src.added_time_long,
+                lastupdated_time_long = src.lastupdated_time_long,
+                del_flag = src.del_flag,
                 id = src.id,
                 rankup = src.rankup,
                 rankdown = src.rankdown,
