@@ -1,4 +1,5 @@
 using net.telderix.gecaoshoulie.mgameproto.teamraid;
+using Telderix.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -53,6 +54,16 @@ namespace Game.Tests
 				s.Until(() => s.Shows(Team + "TeamingPanel/CaptainBtns/Challenge"));
 				Assert.False(s.Shows("UIRoot/Windows/TeamRewardWonWindow"));
 			}
+		}
+
+		/// <summary>Out of a team raid there is no team raid manager: the check before a fight lets the fight in at once.</summary>
+		[Fact]
+		public void WithNoTeamRaidManagerTheCheckBeforeAFightLetsTheFightIn()
+		{
+			if (TeamRaidManager.InstanceWithNotCreate != null) UnityEngine.Object.DestroyImmediate(TeamRaidManager.InstanceWithNotCreate);
+			bool entered = false;
+			CommonFightUtil.CheckBeforeEnterFight(() => entered = true);
+			Assert.True(entered);
 		}
 	}
 }

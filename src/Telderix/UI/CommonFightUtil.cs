@@ -18,11 +18,14 @@ namespace Telderix.UI
         public static void CheckBeforeEnterFight(Action action)
         {
             // InstanceWithNotCreate is used so this check never creates a TeamRaidManager. When
-            // there is none, the action is not invoked here at all, so callers must run it
-            // themselves in that case.
+            // there is none, the player is in no team, so the action runs at once.
             if (TeamRaidManager.InstanceWithNotCreate != null)
             {
                 TeamRaidManager.InstanceWithNotCreate.CheckAndTipWhenEnterOtherFight(action);
+            }
+            else
+            {
+                action();
             }
         }
 
