@@ -1,4 +1,5 @@
 using net.telderix.gecaoshoulie.mgameproto.crossserverwar;
+using Telderix.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -58,6 +59,20 @@ namespace Game.Tests
 				s.Click(War + "ToggleMenus/AreaType_1_Toggle");
 				s.Until(() => s.Text(Points + "0/RightCell/ProfilePanel/CaptureState/PlayerInfo/Name") == "Pilot");
 				Assert.Equal("10 points every 5 min", s.Text(Points + "1/RightCell/ProfilePanel/EmptyPointState/CreditBonusOnlyText"));
+			}
+		}
+
+		/// <summary>The season, a day old, ends in six days: the war has not ended.</summary>
+		[Fact]
+		public void WhileTheSeasonRunsTheWarHasNotEnded()
+		{
+			using (InProcessGame game = new InProcessGame("Module/Competitive"))
+			{
+				game.Click("UIRoot/Windows/MainWindow/Root/Module/Competitive");
+				game.Click("UIRoot/Windows/ArenaChooseWindow/UIGrid/Mask/Root/Card7");
+				Assert.True(game.Until(() => CrossServerWarManager.Instance.GetWarSeasonInfo() != null));
+				Assert.True(CrossServerWarManager.Instance.IsCrossServerWarHolding());
+				Assert.True(CrossServerWarManager.Instance.IsCrossServerWarNotEnded());
 			}
 		}
 	}

@@ -553,7 +553,7 @@ namespace Telderix.UI
             var seasonInfo = GetWarSeasonInfo();
             if (seasonInfo != null)
             {
-                return TimeUtil.serverTime > seasonInfo.startDate && TimeUtil.serverTime > seasonInfo.endDate;
+                return TimeUtil.serverTime < seasonInfo.endDate;
             }
 
             return false;
