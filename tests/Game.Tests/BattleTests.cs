@@ -259,5 +259,22 @@ namespace Game.Tests
 				Assert.Null(game.Player.Find("UIRoot/Windows/PVEFightResultWindow"));
 			}
 		}
+
+		/// <summary>A fight guide's step on a hidden part of the fight screen highlights nothing and leaves no copy of it.</summary>
+		[Fact]
+		public void AFightGuideStepOnAHiddenTargetHighlightsNothing()
+		{
+			GameObject cursorGo = new GameObject("Cursor");
+			new GameObject("FakeDocker").AddComponent<RectTransform>().SetParent(cursorGo.transform);
+			Telderix.UI.FightGuideFingerCursor cursor = cursorGo.AddComponent<Telderix.UI.FightGuideFingerCursor>();
+			GameObject hidden = new GameObject("Skill03Btn");
+			hidden.AddComponent<RectTransform>();
+			Telderix.FightGuide.GuideTargetIdentity target = hidden.AddComponent<Telderix.FightGuide.GuideTargetIdentity>();
+			target.id = Telderix.FightGuide.GuideTargetMapping.role0Skill3ImageId;
+			hidden.SetActive(false);
+
+			cursor.SetTarget(null, Telderix.UI.FightGuideType.Unknown, new[] { target });
+			Assert.Equal(0, cursorGo.transform.Find("FakeDocker").childCount);
+		}
 	}
 }

@@ -36,6 +36,10 @@ namespace Telderix.UI
 			currentFightGuideType = guideType;
 			List<KeyValuePair<RectTransform, RectTransform>> sourceTargets = new List<KeyValuePair<RectTransform, RectTransform>> ();
 			for (int i = 0; i < targets.Length; i++) {
+				// A hidden target has no clone to show, so it is not highlighted.
+				if (!targets [i].gameObject.activeSelf) {
+					continue;
+				}
 				// The joystick is reset before cloning so that the copy shows it at rest and fully
 				// visible.
 				PreprocessGraphicSpecially (targets [i]);
@@ -162,7 +166,7 @@ namespace Telderix.UI
 			Transform fakeTran = fakeGo.transform;
 			fakeTran.SetParent (fakeDocker);
 			fakeTran.Normalize ();
-			// The clone is null when the target is inactive, and the next line would throw.
+			// SetTarget passes only active targets, so the clone is never null here.
 			var fakeChild = CloneGraphicRecursively (targetGraphicTransform, fakeTran);
 			// 方向标
 			var fakeChildRect = fakeChild.GetComponent<RectTransform> ();
