@@ -261,6 +261,19 @@ namespace Game.Tests
 			s.Click(Windows + "RewardWindow/BlurEffect");
 			s.Click(Windows + "SettingWindow/TopBar/Back");
 		}
+
+		[Fact]
+		public void FightValuePacksTabShowsItsOwnActivitysDescription()
+		{
+			s.Until(() => s.Shows(Main + "Activity2/ZhanLiChongCi"));
+			s.Click(Main + "Activity2/ZhanLiChongCi");
+			const string content = Windows + "ZhanLiChongCiWindow/Content/";
+			s.Until(() => s.Text(content + "Info/Desc") == "The strongest pilots win diamonds");
+			// The packs tab ranks by fight value too, but its activity is another one.
+			s.Click(content + "Menu/4");
+			Assert.Equal("Packs for a stronger team", s.Text(content + "Info/Desc"));
+			s.Click(content + "MainPanel/Close");
+		}
 	}
 
 	/// <summary>

@@ -15,8 +15,8 @@ namespace Telderix.UI
 {
     /// <summary>
     /// Contest window with ranking tabs and reward-pack tabs. Only one rank type (fight force or
-    /// commander level) is loaded at a time, and the header text is rebuilt only when the rank type
-    /// changes.
+    /// commander level) is loaded at a time, and the own-rank text is rebuilt only when the rank
+    /// type changes.
     /// </summary>
     public class ZhanLiChongCiWindow : FullScreenWindow
     {
@@ -353,9 +353,10 @@ namespace Telderix.UI
         }
 
         /// <summary>
-        /// Odd types map to FIGHT_FORCE and even types to COMMANDER_LEVEL. Work is done only when
-        /// the rank type differs from the last one. Switching between two tabs of the same rank
-        /// type keeps the request, description, end time and own-rank text as they were.
+        /// Odd types map to FIGHT_FORCE and even types to COMMANDER_LEVEL. The description and end
+        /// time are read for every tab, as each tab has its own activity; the rest is done only
+        /// when the rank type differs from the last one. Switching between two tabs of the same
+        /// rank type keeps the request and own-rank text as they were.
         /// </summary>
         private void SetPanelType(int panelType)
         {
@@ -373,13 +374,13 @@ namespace Telderix.UI
                     rankType = RankType.COMMANDER_LEVEL;
                     break;
             }
+            SetActivityInfo(panelType);
             if (lastPanelType != rankType)
             {
                 lastPanelType = rankType;
                 // The request is only sent here. The reads that follow use whatever is already
                 // cached, and fresher data arrives later through OnRankListChanged.
                 RequestRankInfo();
-                SetActivityInfo(panelType);
                 GetRankRoleInfo();
                 if (lastPanelType == RankType.COMMANDER_LEVEL)
                 {
