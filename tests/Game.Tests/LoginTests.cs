@@ -74,5 +74,21 @@ namespace Game.Tests
 				Assert.True(game.Wait("You are offline"));
 			}
 		}
+
+		[Fact]
+		public void AZoneButtonsBackgroundIsPutOnItsImage()
+		{
+			// The zone list's button (IconButton) on its own, as the zone list makes it.
+			UnityEngine.GameObject go = new UnityEngine.GameObject("zoneServerGo_1");
+			UnityEngine.GameObject bgGo = new UnityEngine.GameObject("ui_image_common_bg");
+			bgGo.transform.SetParent(new UnityEngine.GameObject("Pause=iconbtn").transform);
+			bgGo.transform.parent.SetParent(go.transform);
+			UnityEngine.UI.Image image = bgGo.AddComponent<UnityEngine.UI.Image>();
+			net.telderix.common.uihelpers.IconButton button = go.AddComponent<net.telderix.common.uihelpers.IconButton>();
+			UnityEngine.Sprite bg = UnityEngine.Sprite.Create(new UnityEngine.Texture2D(4, 4), new UnityEngine.Rect(0, 0, 4, 4), UnityEngine.Vector2.zero);
+			button.SetBg(bg);
+			Assert.Same(bg, image.sprite);
+			UnityEngine.Object.DestroyImmediate(go);
+		}
 	}
 }

@@ -28,6 +28,7 @@ namespace net.telderix.common.uihelpers
 			chacheTransform = transform;
             // These child paths must match the prefab's hierarchy names, or the cached references
             // won't point at the intended children.
+            bgImage = chacheTransform.GetChildComponent<Image>( "Pause=iconbtn/ui_image_common_bg" );
             iconImage = chacheTransform.GetChildComponent<Image>( "Pause=iconbtn/ui_image_common_icon" );
 			textText = chacheTransform.GetChildComponent<Text>( "Pause=iconbtn/ui_label_common_text" );
         }
