@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using net.telderix.gecaoshoulie.mgameproto.common;
+using net.telderix.gecaoshoulie.mgameproto.dbbeans4proto;
 using net.telderix.gecaoshoulie.mgameproto.guardbase;
 using net.telderix.gecaoshoulie.mgameproto.herogrow;
 using net.telderix.gecaoshoulie.mgameproto.pve;
@@ -275,6 +276,27 @@ namespace Game.Tests
 
 			cursor.SetTarget(null, Telderix.UI.FightGuideType.Unknown, new[] { target });
 			Assert.Equal(0, cursorGo.transform.Find("FakeDocker").childCount);
+		}
+
+		/// <summary>A PVE fight's own lookup of the map its fight data names.</summary>
+		sealed class MapOfFight : PveFightClass
+		{
+			public TresGoblinmap4Proto Of(EnterFightData data) { return GetResGoblinMapProtoFromEnterFightData(data); }
+		}
+
+		[Fact]
+		public void FightDataWithoutItsMapTableTakesTheMapOfItsIdFromTheConfigTable()
+		{
+			TresGoblinmap4Proto map = new TresGoblinmap4Proto { mapId = 1001, assetName = "level_1001" };
+			TresGoblinmap4ProtoArray maps = new TresGoblinmap4ProtoArray();
+			maps.tresGoblinmapItems.Add(map);
+			TresGoblinmap4ProtoArray config = TresGoblinmap4ProtoArrayCsvHelper.loadTresGoblinmap4ProtoArrayFromCsvFile();
+			TresGoblinmap4ProtoArrayCsvHelper.syncServerConfig(maps);
+			try
+			{
+				Assert.Same(map, new MapOfFight().Of(new EnterFightData { mapId = 1001 }));
+			}
+			finally { TresGoblinmap4ProtoArrayCsvHelper.syncServerConfig(config); }
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace Telderix.NewPk.Core
         {
             if (enterFightData.mapTable != null)
                 return enterFightData.mapTable;
-            return GetResGoblinMapProto(resGoblinMapProto.mapId);
+            return GetResGoblinMapProto(enterFightData.mapId);
         }
 
         private TresGoblinmap4Proto GetResGoblinMapProto(int mapId)
