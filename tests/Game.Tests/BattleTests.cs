@@ -298,5 +298,14 @@ namespace Game.Tests
 			}
 			finally { TresGoblinmap4ProtoArrayCsvHelper.syncServerConfig(config); }
 		}
+
+		[Fact]
+		public void ARectangleOnASlantingForwardHoldsTheNearPointsAlongItAndNotTheFarOnes()
+		{
+			// 2 long and 2 wide, pointing between x and y.
+			RectangleArea area = new RectangleArea { halfWidth = 1, haltHeight = 1, forward = new Vector2(1, 1) };
+			Assert.True(area.Contains(new Vector2(0.5f, 0.5f), 0));
+			Assert.False(area.Contains(new Vector2(10, 10), 0));
+		}
 	}
 }

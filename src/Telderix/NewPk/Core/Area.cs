@@ -74,12 +74,12 @@ namespace Telderix.NewPk.Core{
             //localPosition与forward的夹角
             float steinAngle=Vector2.Angle(localPosition,forward);
 
-            float minYCosSin = Mathf.Cos(steinAngle*Mathf.Deg2Rad);
+            float minYCosSin = localPosition.magnitude * Mathf.Cos(steinAngle*Mathf.Deg2Rad);
 
             if ((-halfHeightDis + offset) <= minYCosSin
                 && minYCosSin <= (halfHeightDis + offset))
             {
-                float maxXCosSin=Mathf.Abs(Mathf.Sin(steinAngle*Mathf.Deg2Rad));
+                float maxXCosSin=localPosition.magnitude * Mathf.Abs(Mathf.Sin(steinAngle*Mathf.Deg2Rad));
 
                 if(maxXCosSin <= halfWidthDis){
                     return true;
