@@ -117,9 +117,9 @@ namespace Telderix.NewPk.View
                             {
                                 GameObject rootObj = new GameObject("camroot");
                                 root = rootObj.transform;
-                                this.transform.SetParent(root);
-                                this.transform.localPosition = Vector3.zero;
                             }
+                            this.transform.SetParent(root);
+                            this.transform.localPosition = Vector3.zero;
                             root.position = thisRoleViewer.character.thisModel.position;
                             root.forward = thisRoleViewer.character.thisModel.forward;
                         }
