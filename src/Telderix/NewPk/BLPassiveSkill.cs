@@ -439,7 +439,7 @@ namespace Telderix.NewPk
             }
         }
 
-        private void OnPlaySkill(Skill skill)
+        public void OnPlaySkill(Skill skill)
         {
             for (int i = 0; (passiveSkillList != null && (i < passiveSkillList.Count)); i++)
             {
