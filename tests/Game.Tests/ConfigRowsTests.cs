@@ -250,8 +250,15 @@ namespace Game.Tests
 				new TcommLogicsceneinfo4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
 			TcompeterankLevelrank4Proto rank = TcompeterankLevelrank4ProtoArrayCsvHelper.CloneTcompeterankLevelrank4Proto(
 				new TcompeterankLevelrank4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
-			Assert.Equal(new[] { 1, 1, 1 }, new[] { lucky.del_flag, scene.del_flag, rank.del_flag });
-			Assert.Equal(new[] { 5L, 5L, 5L }, new[] { lucky.lastupdated_time_long, scene.lastupdated_time_long, rank.lastupdated_time_long });
+			TequipBaptizetype4Proto baptize = TequipBaptizetype4ProtoArrayCsvHelper.CloneTequipBaptizetype4Proto(
+				new TequipBaptizetype4Proto { baptizeType = 1, del_flag = 1, lastupdated_time_long = 5 });
+			TfriendFriend4Proto friend = TfriendFriend4ProtoArrayCsvHelper.CloneTfriendFriend4Proto(
+				new TfriendFriend4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			TlegionQuestionbank4Proto question = TlegionQuestionbank4ProtoArrayCsvHelper.CloneTlegionQuestionbank4Proto(
+				new TlegionQuestionbank4Proto { questionId = 1, del_flag = 1, lastupdated_time_long = 5 });
+			Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { lucky.del_flag, scene.del_flag, rank.del_flag, baptize.del_flag, friend.del_flag, question.del_flag });
+			Assert.Equal(new[] { 5L, 5L, 5L, 5L, 5L, 5L }, new[] { lucky.lastupdated_time_long, scene.lastupdated_time_long, rank.lastupdated_time_long,
+				baptize.lastupdated_time_long, friend.lastupdated_time_long, question.lastupdated_time_long });
 		}
 	}
 }

@@ -218,6 +218,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
             TequipBaptizetype4Proto clone = new TequipBaptizetype4Proto();
             clone.added_time_long = src.added_time_long;
+            clone.lastupdated_time_long = src.lastupdated_time_long;
+            clone.del_flag = src.del_flag;
             clone.baptizeType = src.baptizeType;
             clone.openLevel = src.openLevel;
             clone.odds1 = src.odds1;

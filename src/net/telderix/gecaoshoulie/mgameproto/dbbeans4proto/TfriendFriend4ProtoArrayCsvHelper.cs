@@ -183,6 +183,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			}
 			return new TfriendFriend4Proto{
 				added_time_long = src.added_time_long,
+				lastupdated_time_long = src.lastupdated_time_long,
+				del_flag = src.del_flag,
 id = src.id,
 friendMax = src.friendMax,
 receivingGiftsNum = src.receivingGiftsNum,

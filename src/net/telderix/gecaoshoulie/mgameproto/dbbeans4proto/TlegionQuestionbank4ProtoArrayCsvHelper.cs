@@ -262,6 +262,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
 			}
 			TlegionQuestionbank4Proto dest = new TlegionQuestionbank4Proto ();
 			dest.added_time_long = src.added_time_long;
+			dest.lastupdated_time_long = src.lastupdated_time_long;
+			dest.del_flag = src.del_flag;
 			dest.questionId = src.questionId;
 			dest.questionType = src.questionType;
 			dest.topicDesc = src.topicDesc;
