@@ -256,9 +256,17 @@ namespace Game.Tests
 				new TfriendFriend4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
 			TlegionQuestionbank4Proto question = TlegionQuestionbank4ProtoArrayCsvHelper.CloneTlegionQuestionbank4Proto(
 				new TlegionQuestionbank4Proto { questionId = 1, del_flag = 1, lastupdated_time_long = 5 });
-			Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { lucky.del_flag, scene.del_flag, rank.del_flag, baptize.del_flag, friend.del_flag, question.del_flag });
-			Assert.Equal(new[] { 5L, 5L, 5L, 5L, 5L, 5L }, new[] { lucky.lastupdated_time_long, scene.lastupdated_time_long, rank.lastupdated_time_long,
-				baptize.lastupdated_time_long, friend.lastupdated_time_long, question.lastupdated_time_long });
+			ToperateactivityCodepackfetchrecord4Proto fetch = ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper.CloneToperateactivityCodepackfetchrecord4Proto(
+				new ToperateactivityCodepackfetchrecord4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			ToperateactivityNewserveractivity4Proto newServer = ToperateactivityNewserveractivity4ProtoArrayCsvHelper.CloneToperateactivityNewserveractivity4Proto(
+				new ToperateactivityNewserveractivity4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			TrankedgameTrapgroup4Proto trapGroup = TrankedgameTrapgroup4ProtoArrayCsvHelper.CloneTrankedgameTrapgroup4Proto(
+				new TrankedgameTrapgroup4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1 }, new[] { lucky.del_flag, scene.del_flag, rank.del_flag, baptize.del_flag, friend.del_flag, question.del_flag,
+				fetch.del_flag, newServer.del_flag, trapGroup.del_flag });
+			Assert.Equal(new[] { 5L, 5L, 5L, 5L, 5L, 5L, 5L, 5L, 5L }, new[] { lucky.lastupdated_time_long, scene.lastupdated_time_long, rank.lastupdated_time_long,
+				baptize.lastupdated_time_long, friend.lastupdated_time_long, question.lastupdated_time_long,
+				fetch.lastupdated_time_long, newServer.lastupdated_time_long, trapGroup.lastupdated_time_long });
 		}
 	}
 }

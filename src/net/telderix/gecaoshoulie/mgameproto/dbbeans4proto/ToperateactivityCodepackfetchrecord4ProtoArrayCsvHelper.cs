@@ -200,6 +200,8 @@ public class ToperateactivityCodepackfetchrecord4ProtoArrayCsvHelper {
         }
         ToperateactivityCodepackfetchrecord4Proto pab = new ToperateactivityCodepackfetchrecord4Proto();
             pab.added_time_long=src.added_time_long;
+            pab.lastupdated_time_long=src.lastupdated_time_long;
+            pab.del_flag=src.del_flag;
             pab.id=src.id;
             pab.fetcher=src.fetcher;
             pab.zoneId=src.zoneId;

@@ -188,6 +188,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto{
 			// added here too.
 			return new ToperateactivityNewserveractivity4Proto(){
 				added_time_long = src.added_time_long,
+				lastupdated_time_long = src.lastupdated_time_long,
+				del_flag = src.del_flag,
 				
 				id = src.id,
 				day = src.day,

@@ -182,6 +182,8 @@ namespace net.telderix.gecaoshoulie.mgameproto.dbbeans4proto
             }
             TrankedgameTrapgroup4Proto retObj = new TrankedgameTrapgroup4Proto();
             retObj.added_time_long = src.added_time_long;
+            retObj.lastupdated_time_long = src.lastupdated_time_long;
+            retObj.del_flag = src.del_flag;
             retObj.id = src.id;
             retObj.groupname = src.groupname;
             retObj.traps.AddRange(src.traps);
