@@ -262,11 +262,13 @@ namespace Game.Tests
 				new ToperateactivityNewserveractivity4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
 			TrankedgameTrapgroup4Proto trapGroup = TrankedgameTrapgroup4ProtoArrayCsvHelper.CloneTrankedgameTrapgroup4Proto(
 				new TrankedgameTrapgroup4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
-			Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1 }, new[] { lucky.del_flag, scene.del_flag, rank.del_flag, baptize.del_flag, friend.del_flag, question.del_flag,
-				fetch.del_flag, newServer.del_flag, trapGroup.del_flag });
-			Assert.Equal(new[] { 5L, 5L, 5L, 5L, 5L, 5L, 5L, 5L, 5L }, new[] { lucky.lastupdated_time_long, scene.lastupdated_time_long, rank.lastupdated_time_long,
+			TstarcraftReplaceprice4Proto replacePrice = TstarcraftReplaceprice4ProtoArrayCsvHelper.CloneTstarcraftReplaceprice4Proto(
+				new TstarcraftReplaceprice4Proto { id = 1, del_flag = 1, lastupdated_time_long = 5 });
+			Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 }, new[] { lucky.del_flag, scene.del_flag, rank.del_flag, baptize.del_flag, friend.del_flag, question.del_flag,
+				fetch.del_flag, newServer.del_flag, trapGroup.del_flag, replacePrice.del_flag });
+			Assert.Equal(new[] { 5L, 5L, 5L, 5L, 5L, 5L, 5L, 5L, 5L, 5L }, new[] { lucky.lastupdated_time_long, scene.lastupdated_time_long, rank.lastupdated_time_long,
 				baptize.lastupdated_time_long, friend.lastupdated_time_long, question.lastupdated_time_long,
-				fetch.lastupdated_time_long, newServer.lastupdated_time_long, trapGroup.lastupdated_time_long });
+				fetch.lastupdated_time_long, newServer.lastupdated_time_long, trapGroup.lastupdated_time_long, replacePrice.lastupdated_time_long });
 		}
 	}
 }

@@ -176,6 +176,8 @@ public class TstarcraftReplaceprice4ProtoArrayCsvHelper
 		}
 		TstarcraftReplaceprice4Proto target = new TstarcraftReplaceprice4Proto ();
 		target.added_time_long = src.added_time_long;
+		target.lastupdated_time_long = src.lastupdated_time_long;
+		target.del_flag = src.del_flag;
 		target.id = src.id;
 		target.resourcesCurrencyType = src.resourcesCurrencyType;
 		target.resourcesReplaceCost = src.resourcesReplaceCost;
